@@ -1,0 +1,913 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Drawing.Imaging;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Microsoft.Win32;
+using System.Collections.Generic;
+using System.Windows.Forms.VisualStyles;
+using Encoding = System.Text.Encoding;
+using Genel.Designer;
+
+namespace nDocument
+{
+    public partial class DocView: UserControl
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void View_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (DesignMode || Environment.TickCount - lastPopupTick < 500)
+                return;
+
+            UpdateHover(sender, e);
+
+            Point[] points = new Point[] { new Point(e.X, e.Y) };
+
+            viewGraphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, points);
+
+            Point location = points[0];
+
+            if (pageListView.Visible)
+            {
+                if (e.X <= pageListView.Left - 10 || e.Y <= pageListView.Top - 10)
+                {
+                    pageScrollBar.Focus();
+                    pageListView.Visible = false;
+                }
+            }
+
+            bool overLink = IsOverLink(location);
+
+            foreach (TextBlock.LinkArea area in linkAreas)
+                if (area.Location.X < location.X && area.Location.Y < location.Y && area.Location.X + area.Size.X > location.X && area.Location.Y + area.Size.Y > location.Y)
+                {
+                    overLink = true;
+                    break;
+                }
+
+            if (overLink)
+                SetCursorMode(3);
+            else
+                if ((ModifierKeys & Keys.Control) != Keys.None)
+                SetCursorMode(5);
+            else
+                SetCursorMode(0);
+
+            if (ModifierKeys == Keys.None && e.Button == MouseButtons.Left)
+            {
+                float
+                    offset = location.Y - dragStartY,
+                    step = (-(int)(100 * offset / GetPageDisplayHeight()));
+
+                int
+                    value = dragStartScroll + (int)step;
+
+                if (value < pageScrollBar.Minimum)
+                    pageScrollBar.Value = pageScrollBar.Minimum;
+                else
+                    if (value > pageScrollBar.Maximum)
+                    pageScrollBar.Value = pageScrollBar.Maximum;
+                else
+                    pageScrollBar.Value = value;
+
+                PageScrollBar_Scroll(null, null);
+
+                return;
+            }
+            else
+            {
+                if (ModifierKeys == Keys.None && e.Button == MouseButtons.Right)
+                {
+                    float
+                        offset = e.Y - dragStartScreenY,
+                        step = offset / 15;
+
+                    int
+                        value = dragStartZoom + (int)step,
+                        previous = zoomBar.Value;
+
+                    if (value < zoomBar.Minimum)
+                        zoomBar.Value = zoomBar.Minimum;
+                    else
+                        if (value > zoomBar.Maximum)
+                        zoomBar.Value = zoomBar.Maximum;
+                    else
+                        zoomBar.Value = value;
+
+                    if (zoomBar.Value != previous)
+                        ZoomBar_ValueChanged(null, null);
+
+                    return;
+                }
+                else
+                    if ((ModifierKeys & Keys.Control) != Keys.None && e.Button == MouseButtons.Left && pageWords.Count > 0)
+                {
+                    int
+                        stamp = Environment.TickCount;
+
+                    selectionStamp = stamp;
+
+                    if (pageWords[0].Width == 0)
+                        foreach (WordBox word in pageWords)
+                        {
+                            SizeF
+                                size = MeasureTextSize(word.Text, screenLayout.TextFont, viewGraphics);
+
+                            word.Bottom = word.Top + size.Height;
+                            word.Width = size.Width;
+                        }
+
+                    float
+                        left = dragStartX,
+                        right = location.X,
+                        top = dragStartY,
+                        bottom = location.Y,
+                        padding = (pageWords[0].Bottom - pageWords[0].Top) * 0.3f;
+
+                    top += padding;
+                    bottom += padding;
+
+                    if (left > right)
+                        Genel.MyM.swap(ref left, ref right);
+
+                    if (top > bottom)
+                        Genel.MyM.swap(ref top, ref bottom);
+
+                    List<WordBox>
+                        previousSelection = selectedWords;
+
+                    selectedWords = new List<WordBox>();
+
+                    foreach (WordBox word in pageWords)
+                    {
+                        if (selectionStamp != stamp)
+                            break;
+
+                        if (selectedWords.Contains(word) || word.Bottom <= top)
+                            continue;
+
+                        if (word.Top <= top && top <= word.Bottom)
+                        {
+                            if (bottom <= word.Bottom)
+                            {
+                                if (left < word.Left && word.Left < right)
+                                    selectedWords.Add(word);
+                            }
+                            else if (left < word.Left)
+                                selectedWords.Add(word);
+                        }
+                        else if (top <= word.Top && word.Bottom <= bottom)
+                            selectedWords.Add(word);
+                        else if (word.Top <= bottom && bottom <= word.Bottom)
+                        {
+                            if (word.Left < right)
+                                selectedWords.Add(word);
+                        }
+                        else
+                            if (bottom > word.Top && Genel.Arayuz.Debugging && Genel.Arayuz.DebugHelp == "")
+                            throw new Exception("kontrol");
+                    }
+
+                    if (selectionStamp == stamp)
+                    {
+                        bool
+                            changed = previousSelection.Count != selectedWords.Count;
+
+                        if (!changed)
+                        {
+                            int
+                                last = selectedWords.Count - 1;
+
+                            for (int index = last; index >= 0; index--)
+                                if (!ReferenceEquals(previousSelection[index].Item, selectedWords[index].Item))
+                                {
+                                    changed = true;
+
+                                    break;
+                                }
+                        }
+
+                        if (changed && selectionStamp == stamp)
+                        {
+                            hasSelection = true;
+
+                            RedrawView();
+
+                            foreach (WordBox word in selectedWords)
+                            {
+                                HighlightWord(word.Item, word);
+
+                                if (selectionStamp != stamp)
+                                    break;
+                            }
+
+                            if (selectionStamp == stamp)
+                                Refresh();
+                        }
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void View_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (DesignMode || Environment.TickCount - lastPopupTick < 500)
+                return;
+
+            SetCursorMode(1);
+
+            if (selectedWords.Count <= 0)
+                return;
+
+            string
+                text = "";
+
+            float
+                lineTop = selectedWords[0].Top;
+
+            foreach (WordBox word in selectedWords)
+                lineTop = Math.Min(lineTop, word.Top);
+
+            while (true)
+            {
+                lineTop += 2f;
+
+                List<WordBox>
+                    line = new List<WordBox>();
+
+                foreach (WordBox word in selectedWords)
+                    if (word.Top < lineTop)
+                        line.Add(word);
+
+                foreach (WordBox word in line)
+                    selectedWords.Remove(word);
+
+                for (; ; )
+                {
+                    WordBox
+                        leftmost = line[0];
+
+                    foreach (WordBox word in line)
+                        if (leftmost.Left > word.Left)
+                            leftmost = word;
+
+                    text += leftmost.Text.Trim();
+
+                    line.Remove(leftmost);
+
+                    if (line.Count == 0)
+                        break;
+
+                    text += " ";
+                }
+
+                if (selectedWords.Count == 0)
+                    break;
+
+                text += Genel.Arayuz.nl;
+                lineTop = selectedWords[0].Top;
+
+                foreach (WordBox word in selectedWords)
+                    lineTop = Math.Min(lineTop, word.Top);
+            }
+
+            Genel.VB6.Clipboard_SetText(text);
+            RedrawView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PageScrollBar_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (e != null && e.NewValue == e.OldValue)
+                return;
+
+            int remainder;
+
+            currentPage = Math.DivRem(e == null ? pageScrollBar.Value : e.NewValue, 100, out remainder) - 1;
+
+            pageOffsetY = -remainder * PaperHeight / 100f;
+
+            float pageTop = GetPageTop(screenLayout.PageCount + 1);
+
+            if (pageTop < Height)
+                pageOffsetY -= pageTop - Height;
+
+            RedrawView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SyncScrollBarToPosition()
+        {
+            int value = (int)(100f * (currentPage + 1 - pageOffsetY / PaperHeight));
+
+            if (value < pageScrollBar.Minimum)
+                pageScrollBar.Value = pageScrollBar.Minimum;
+            else
+                if (value > pageScrollBar.Maximum)
+                pageScrollBar.Value = pageScrollBar.Maximum;
+            else
+                pageScrollBar.Value = value;
+
+            PageScrollBar_Scroll(null, null);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PageNumberBox_TextChanged(object sender, EventArgs e)
+        {
+            if (updatingPageBox || !pageNumberBox.Text.EndsWith("\n"))
+                return;
+
+            updatingPageBox = true;
+
+            string
+                digits = "";
+
+            foreach (char character in pageNumberBox.Text.Replace(" ", "").ToCharArray())
+            {
+                if (character != '0' && character != '1' && character != '2' && character != '3' && character != '4' && character != '5' && character != '6' && character != '7' && character != '8' && character != '9')
+                    break;
+
+                digits += character;
+            }
+
+            if (digits.Length == 0)
+            {
+                updatingPageBox = false;
+                return;
+            }
+
+            int
+                page = int.Parse(digits);
+
+            if (page < 1 || page > screenLayout.PageCount)
+            {
+                updatingPageBox = false;
+                return;
+            }
+
+            pageScrollBar.Value = page * 100;
+
+            PageScrollBar_Scroll(null, null);
+
+            updatingPageBox = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ScrollBar_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (DesignMode)
+                return;
+
+            SetCursorMode(4);
+
+            UpdateHover(sender, e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PrintTo(object button)
+        {
+            if (document == null || document.Count == 0)
+            {
+                Genel.DialogBox.MessageBox(DocViewText.DocView_NODOCUMENT());
+                return;
+            }
+
+            if (!isLicensed)
+            {
+                Genel.DialogBox.MessageBox(DocViewText.DocView_BAGLANTI9999());
+                return;
+            }
+
+            int
+                licenseHigh = licenseCode >> 8,
+                licenseLow = licenseCode & 255;
+
+            licenseLow ^= licenseHigh;
+
+            global::System.Drawing.Printing.PrintDocument
+                printDocument = new global::System.Drawing.Printing.PrintDocument();
+
+            if (ReferenceEquals(button, laserPrintButton))
+            {
+                if (viewSettings.LaserPrinter == "")
+                {
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_LASERPRINTERNOTSELECT());
+                    return;
+                }
+
+                YazdirmaSecenek
+                    options = new YazdirmaSecenek(PageSa, viewSettings.LaserPrinter);
+
+                options.ShowDialog(this);
+
+                printOrder = options.Result;
+
+                if (printOrder == null)
+                    return;
+
+                printDocument.PrinterSettings.PrinterName = viewSettings.LaserPrinter;
+            }
+            else
+            {
+                if (viewSettings.InkjetPrinter == "")
+                {
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_INKJETPRINTERNOTSELECT());
+                    return;
+                }
+
+                if (viewSettings.InkjetPrinter != viewSettings.ConfirmedInkjetPrinter)
+                {
+                    if (Genel.DialogBox.MessageBox(DocViewText.DocView_NOREADYCONFIRMED(viewSettings.InkjetPrinter),
+                        DocViewText.DocView_CONFIRMQUESTION(), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                        return;
+
+                    viewSettings.ConfirmedInkjetPrinter = viewSettings.InkjetPrinter;
+
+                    viewSettings.Save();
+                }
+
+                printOrder = new YazdirmaSecenek.PrintOrder(YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED);
+
+                printDocument.PrinterSettings.PrinterName = viewSettings.InkjetPrinter;
+
+                foreach (global::System.Drawing.Printing.PrinterResolution resolution in printDocument.PrinterSettings.PrinterResolutions)
+                    if (resolution.Kind == global::System.Drawing.Printing.PrinterResolutionKind.High)
+                    {
+                        printDocument.DefaultPageSettings.PrinterResolution =
+                        printDocument.PrinterSettings.DefaultPageSettings.PrinterResolution = resolution;
+
+                        break;
+                    }
+            }
+
+            if (!printDocument.PrinterSettings.IsValid)
+            {
+                Genel.DialogBox.MessageBox(DocViewText.DocView_PRINTERNOTFOUND(printDocument.PrinterSettings.PrinterName));
+                return;
+            }
+
+            printLayout.PaperSize.X = (licenseLow < 100 && isLicensed ? printDocument : null).DefaultPageSettings.PaperSize.Width;
+            printLayout.PaperSize.Y = printDocument.DefaultPageSettings.PaperSize.Height;
+
+            printLayout.Cache = null;
+            activeLayout = printLayout;
+
+            activeLayout.Blocks = null;
+
+            if (document.Page.DocumentSaveName != "")
+                printDocument.PrinterSettings.PrintFileName = document.Page.DocumentSaveName;
+
+            if (document.Page.ProjectFileName != "")
+                printDocument.DocumentName = document.Page.ProjectFileName;
+
+            printDocument.DefaultPageSettings.Landscape = false;
+            printDocument.DefaultPageSettings.PrinterSettings.Collate = true;
+            printDocument.PrintPage += new PrintPageEventHandler(PrintDocument_PrintPage);
+
+            try
+            {
+                printDocument.Print();
+            }
+            catch (Exception)
+            {
+            }
+
+            printDocument.PrintPage -= new PrintPageEventHandler(PrintDocument_PrintPage);
+
+            ShowStatus("", -1);
+
+            activeLayout = screenLayout;
+
+            RedrawView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PrintDocument_PrintPage(object sender, global::System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            if (!activeLayout.IsReady)
+                throw new Exception();
+
+            if (activeLayout.Blocks == null)
+            {
+                BuildLayout(e.Graphics);
+
+                PrepareRange(0, activeLayout.PageCount);
+
+                YazdirmaSecenek.PrintOrder.SortMode
+                    mode = printOrder.Mode;
+
+                switch (mode)
+                {
+                    case YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED:
+                        printPageIndex = 0;
+                        break;
+
+                    case YazdirmaSecenek.PrintOrder.SortMode.LEFT_LASER_PAGE:
+                        printPageIndex = 0;
+                        break;
+
+                    case YazdirmaSecenek.PrintOrder.SortMode.RIGHT_LASER_PAGES:
+                        printPageIndex = 1;
+                        break;
+
+                    case YazdirmaSecenek.PrintOrder.SortMode.SORTED:
+                        printPageIndex = printOrder.Pages[0] - 1;
+
+                        printOrder.Pages.RemoveAt(0);
+
+                        break;
+
+                    default:
+                        throw new Exception();
+                }
+            }
+
+            ShowStatus(DocViewText.TrEn("Yazdırma(", "Printing(") + (printPageIndex + 1) + "/" + activeLayout.PageCount + ")", printPageIndex);
+
+            DrawPage(this, e.Graphics, 0, 0, printPageIndex);
+
+            switch (printOrder.Mode)
+            {
+                case YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED:
+                    printPageIndex += 1;
+
+                    e.HasMorePages = printPageIndex < activeLayout.PageCount;
+                    break;
+
+                case YazdirmaSecenek.PrintOrder.SortMode.LEFT_LASER_PAGE:
+                case YazdirmaSecenek.PrintOrder.SortMode.RIGHT_LASER_PAGES:
+                    printPageIndex += 2;
+
+                    e.HasMorePages = printPageIndex < activeLayout.PageCount;
+
+                    break;
+
+                case YazdirmaSecenek.PrintOrder.SortMode.SORTED:
+                    e.HasMorePages = printOrder.Pages.Count > 0;
+
+                    if (e.HasMorePages)
+                    {
+                        printPageIndex = printOrder.Pages[0] - 1;
+
+                        printOrder.Pages.RemoveAt(0);
+                    }
+
+                    break;
+
+                default:
+                    throw new Exception();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Control_MouseDown(object sender, MouseEventArgs e)
+        {
+            pageScrollBar.Focus();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ZoomBar_ValueChanged(object sender, EventArgs e)
+        {
+            if (suspendZoomUpdate)
+                return;
+
+            float
+                zoom = zoomLevels[zoomBar.Value];
+
+            if (screenLayout.Zoom == zoom)
+                return;
+
+            screenLayout.Zoom = zoom;
+
+            RedrawView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PageList_Click(object sender, EventArgs e)
+        {
+            if (pageListView.SelectedItems.Count == 0)
+                return;
+
+            GotoPage(pageListView.SelectedItems[0].SubItems[1].Text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GotoPage(int PageNo)
+        {
+            pageNumberBox.Text = PageNo + "\n";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GotoPage(string PageNo)
+        {
+            pageNumberBox.Text = PageNo + "\n";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ToolButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            pageScrollBar.Focus();
+
+            if (ReferenceEquals(sender, resetViewButton))
+            {
+                zoomBar.Value = defaultZoom.Y;
+
+                GotoPage(CurrentPage1);
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, docTypeButton))
+            {
+                if (document == null || document.Count == 0)
+                {
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_NODOCUMENT());
+                    return;
+                }
+
+                if (!isLicensed)
+                {
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_BAGLANTI9999());
+                    return;
+                }
+
+                int
+                    licenseHigh = licenseCode >> 8,
+                    licenseLow = licenseCode & 255;
+
+                licenseLow ^= licenseHigh;
+
+                new SelectDocType(licenseLow < 100 && isLicensed ? document : null, Thread.CurrentThread.CurrentUICulture.Name == "tr-TR" ? 1 : 2).ShowDialog(this);
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, fontButton))
+            {
+                new SelectFonts(fontSettings.FontName, fontSettings.FontHeight).ShowDialog(this);
+
+                if (SelectFonts.ConfirmedFont != "")
+                {
+                    fontSettings.FontName = SelectFonts.ConfirmedFont;
+                    fontSettings.FontHeight = SelectFonts.ConfirmedYuksek;
+
+                    if (document != null)
+                        ReloadDocument();
+                }
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, searchButton))
+            {
+                StartSearch(e.Button, true);
+                return;
+            }
+
+            if (ReferenceEquals(sender, settingsButton))
+            {
+                settingsButton.BorderStyle = BorderStyle.None;
+
+                new DocViewSettings().ShowDialog(this);
+
+                viewSettings = DocViewSettings.Options.Load(false);
+
+                RedrawView();
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, inkjetPrintButton) || ReferenceEquals(sender, laserPrintButton))
+            {
+                PrintTo(sender);
+                return;
+            }
+
+            if (ReferenceEquals(sender, pageListButton))
+            {
+                if (e.Button == MouseButtons.Right)
+                {
+                    if (targetPage < 1)
+                        if (Genel.DialogBox.MessageBox(DocViewText.DocView_EMPTYTOSEARCHED(), "",
+                            MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        {
+                            layoutDocId = document.DOCID;
+
+                            BuildLayout(viewGraphics);
+                        }
+
+                    if (targetPage > 0)
+                    {
+                        GotoPage(targetPage);
+                        return;
+                    }
+                }
+
+                pageListView.Visible = true;
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, previousPageButton))
+            {
+                currentPage -= 1;
+
+                if (currentPage < 0)
+                    currentPage = 0;
+
+                GotoPage(currentPage + 1);
+
+                return;
+            }
+
+            if (ReferenceEquals(sender, nextPageButton))
+            {
+                currentPage += 1;
+
+                if (currentPage >= screenLayout.PageCount)
+                    currentPage = screenLayout.PageCount - 1;
+
+                GotoPage(currentPage + 1);
+            }
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Toolbar_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (DesignMode)
+                return;
+
+            SetCursorMode(4);
+
+            UpdateHover(sender, e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Toolbar_MouseEnter(object sender, EventArgs e)
+        {
+            if (DesignMode)
+                return;
+
+            SetCursorMode(4);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void StartSearch(MouseButtons button, bool forward)
+        {
+            if (Environment.TickCount - lastSearchTick < 100)
+                return;
+
+            if (button == MouseButtons.Right && lastSearchText != "")
+                SearchText(lastSearchText, forward);
+            else
+            {
+                string text = Genel.DialogBox.InputBox(DocViewText.DocView_NEXT_OR_PREV_SEARCH((currentPage + 1).ToString()), DocViewText.DocView_SEARCH(), lastSearchText).Trim();
+
+                if (text == "")
+                    return;
+
+                if (text.Contains(' '))
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_NOSPACE());
+                else
+                {
+                    List<TextBlock>
+                        blocks = screenLayout.Blocks;
+
+                    int
+                        count = blocks.Count;
+
+                    bool
+                        found = false;
+
+                    for (int blockIndex = 0; blockIndex < count && !found; blockIndex++)
+                    {
+                        foreach (TextBlock.TextItem item in blocks[blockIndex].Items)
+                            if (item.PageIndex >= currentPage)
+                            {
+                                searchPosition = new Point(blockIndex, 0);
+
+                                found = true;
+
+                                break;
+                            }
+                    }
+
+                    SearchText(text, forward);
+                }
+            }
+
+            lastSearchTick = Environment.TickCount;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SearchText(string text, bool forward)
+        {
+            lastSearchText = text;
+
+            char[]
+                pattern = Normalize(text);
+
+            List<TextBlock>
+                blocks = activeLayout.Blocks;
+
+            int
+                blockCount = blocks.Count,
+                patternLength = pattern.Length,
+                matchIndex,
+                startBlock = searchPosition.X,//Araysıra bilgisi
+
+                startItem = searchPosition.Y,
+
+                endBlock = forward ? blockCount : -1,
+
+                step = forward ? 1 : -1,
+
+                wraps = 0;
+
+            for (; ; )
+            {
+                int
+                    blockIndex = startBlock;//Araysıra bilgisi
+
+                do
+                {
+                    List<TextBlock.TextItem>
+                        items = blocks[blockIndex].Items;
+
+                    int itemCount = items.Count;
+
+                    for (int itemIndex = startItem; itemIndex < itemCount; itemIndex++)
+                        if (FindMatch(pattern, ref patternLength, Normalize(items[itemIndex].TEXT), out matchIndex))
+                        {
+                            currentPage = items[itemIndex].PageIndex;
+
+                            pageOffsetY = -items[itemIndex].Position.Y + PaperHeight * 0.2f;
+
+                            if (pageOffsetY > 0 && currentPage == 0)
+                                pageOffsetY = 0;
+
+                            SyncScrollBarToPosition();
+
+                            HighlightMatch(items[itemIndex], true, matchIndex, text.Length);
+
+                            Refresh();
+
+                            searchPosition = new Point(blockIndex, itemIndex + 1);
+
+                            return;
+                        }
+
+                    startItem = 0;
+
+                    blockIndex += step;
+                }
+                while (blockIndex != endBlock);
+
+                if (startBlock == 0 || wraps == 1)
+                {
+                    Genel.DialogBox.MessageBox(DocViewText.DocView_CANTFIND(text), DocViewText.DocView_SEARCH());
+                    return;
+                }
+                else
+                    if (Genel.DialogBox.MessageBox(forward == true ? DocViewText.DocView_ENDOFDOC1(text) :
+                    DocViewText.DocView_ENDOFDOC2(text), DocViewText.DocView_SEARCH(), MessageBoxButtons.YesNo) == DialogResult.No)
+                    return;
+
+                endBlock = startBlock;
+
+                if (searchPosition.Y != 0)
+                    endBlock += step;
+
+                startBlock = forward == true ? 0 : blockCount - 1;
+
+                wraps += 1;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SizeF MeasureTextSize(string text, Font font, IDeviceContext context)
+        {
+            return TextRenderer.MeasureText(context, text, font);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HighlightWord(TextBlock.TextItem item, WordBox word)
+        {
+            Highlight(item, false, 0, item.TEXT.Length, word);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HighlightMatch(TextBlock.TextItem item, bool isSearchHit, int start, int length)
+        {
+            Highlight(item, isSearchHit, start, length, null);
+        }
+
+    }
+}

@@ -1,0 +1,1116 @@
+using System;
+using System.Windows.Forms;
+
+namespace Istinat
+{
+    partial class FIsAgir
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void InitializeComponent()
+		{
+    		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIsAgir));
+    		this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+    		this.panOutCiz = new System.Windows.Forms.Panel();
+    		this.labCetvel = new System.Windows.Forms.Label();
+    		this.listOut = new System.Windows.Forms.ListView();
+    		this.H1 = new System.Windows.Forms.ColumnHeader();
+    		this.H2 = new System.Windows.Forms.ColumnHeader();
+    		this.H3 = new System.Windows.Forms.ColumnHeader();
+    		this.H4 = new System.Windows.Forms.ColumnHeader();
+    		this.H5 = new System.Windows.Forms.ColumnHeader();
+    		this.drawOut = new Genel.DrawingCtl();
+    		this.panHesap = new System.Windows.Forms.Panel();
+    		this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+    		this.groupBox4 = new System.Windows.Forms.GroupBox();
+    		this.radMalzConc = new System.Windows.Forms.RadioButton();
+    		this.radMalzRock = new System.Windows.Forms.RadioButton();
+    		this.tWallWdth = new System.Windows.Forms.TextBox();
+    		this.labDuvGen = new System.Windows.Forms.Label();
+    		this.txtGeomH = new System.Windows.Forms.TextBox();
+    		this.chkDis = new System.Windows.Forms.CheckBox();
+    		this.txtGeomK = new System.Windows.Forms.TextBox();
+    		this.txtGeomHt = new System.Windows.Forms.TextBox();
+    		this.txtGeomD = new System.Windows.Forms.TextBox();
+    		this.chkSirt = new System.Windows.Forms.CheckBox();
+    		this.comSoilASMult = new System.Windows.Forms.ComboBox();
+    		this.DataInpWin = new Genel.DrawingCtl();
+    		this.listWarn = new System.Windows.Forms.ListBox();
+    		this.OpenGLCont = new Genel.GLControl2();
+    		this.labError = new System.Windows.Forms.Label();
+    		this.tabControl2 = new System.Windows.Forms.TabControl();
+    		this.tabPage5 = new System.Windows.Forms.TabPage();
+    		this.butConv = new System.Windows.Forms.Button();
+    		this.groupBox3 = new System.Windows.Forms.GroupBox();
+    		this.radSlfQa4 = new System.Windows.Forms.RadioButton();
+    		this.butEuS = new System.Windows.Forms.Button();
+    		this.radSlfQa3 = new System.Windows.Forms.RadioButton();
+    		this.radSlfQa2 = new System.Windows.Forms.RadioButton();
+    		this.radSlfQa1 = new System.Windows.Forms.RadioButton();
+    		this.butAddLoad = new System.Windows.Forms.Button();
+    		this.textAo = new System.Windows.Forms.TextBox();
+    		this.label5 = new System.Windows.Forms.Label();
+    		this.textIi = new System.Windows.Forms.TextBox();
+    		this.label15 = new System.Windows.Forms.Label();
+    		this.textBetonyog = new System.Windows.Forms.TextBox();
+    		this.label16 = new System.Windows.Forms.Label();
+    		this.textQ = new System.Windows.Forms.TextBox();
+    		this.label10 = new System.Windows.Forms.Label();
+    		this.tabPage6 = new System.Windows.Forms.TabPage();
+    		this.label4 = new System.Windows.Forms.Label();
+    		this.txtSAng = new System.Windows.Forms.TextBox();
+    		this.label22 = new System.Windows.Forms.Label();
+    		this.label12 = new System.Windows.Forms.Label();
+    		this.label13 = new System.Windows.Forms.Label();
+    		this.textCoh = new System.Windows.Forms.TextBox();
+    		this.label6 = new System.Windows.Forms.Label();
+    		this.label14 = new System.Windows.Forms.Label();
+    		this.textDenmoist = new System.Windows.Forms.TextBox();
+    		this.label8 = new System.Windows.Forms.Label();
+    		this.textFzd = new System.Windows.Forms.TextBox();
+    		this.textPhidry = new System.Windows.Forms.TextBox();
+    		this.label11 = new System.Windows.Forms.Label();
+    		this.textMu = new System.Windows.Forms.TextBox();
+    		this.textDeltaDry = new System.Windows.Forms.TextBox();
+    		this.toolStrip2 = new System.Windows.Forms.ToolStrip();
+    		this.toolStripNew = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripSave = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripLoad = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripOptions = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripOptimize = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripUsepas = new System.Windows.Forms.ToolStripButton();
+    		this.toolStripAnaliz = new System.Windows.Forms.ToolStripButton();
+    		this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+    		this.tool3D = new System.Windows.Forms.ToolStripButton();
+    		this.toolSide = new System.Windows.Forms.ToolStripButton();
+    		this.toolTop = new System.Windows.Forms.ToolStripButton();
+    		this.toolButtom = new System.Windows.Forms.ToolStripButton();
+    		this.toolFront = new System.Windows.Forms.ToolStripButton();
+    		this.toolBack = new System.Windows.Forms.ToolStripButton();
+    		this.tabControl = new System.Windows.Forms.TabControl();
+    		this.tabPage1 = new System.Windows.Forms.TabPage();
+    		this.tabPage2 = new System.Windows.Forms.TabPage();
+    		this.panel3 = new System.Windows.Forms.Panel();
+    		this.labXY = new System.Windows.Forms.Label();
+    		this.groupBox1 = new System.Windows.Forms.GroupBox();
+    		this.butDrw = new System.Windows.Forms.Button();
+    		this.butDims = new System.Windows.Forms.Button();
+    		this.butRep = new System.Windows.Forms.Button();
+    		this.butRet = new System.Windows.Forms.Button();
+    		this.butSonuc = new System.Windows.Forms.Button();
+    		this.butOvrtrn = new System.Windows.Forms.Button();
+    		this.butLoad = new System.Windows.Forms.Button();
+    		this.tabPage3 = new System.Windows.Forms.TabPage();
+    		this.docView1 = new nDocument.DocView();
+    		this.groupBox5 = new System.Windows.Forms.GroupBox();
+    		this.butGprRep = new System.Windows.Forms.Button();
+    		this.progressBar1 = new System.Windows.Forms.ProgressBar();
+    		this.chk3DWallWhite = new System.Windows.Forms.CheckBox();
+    		this.chk3DWall = new System.Windows.Forms.CheckBox();
+    		this.txtWorkTitle = new System.Windows.Forms.TextBox();
+    		this.label2 = new System.Windows.Forms.Label();
+    		this.label1 = new System.Windows.Forms.Label();
+    		this.txtFirm = new System.Windows.Forms.TextBox();
+    		this.tabPage4 = new System.Windows.Forms.TabPage();
+    		this.labDrwnHelp = new System.Windows.Forms.Label();
+    		this.CadEdit = new Genel.DrawingCtl();
+    		this.panCiz = new System.Windows.Forms.Panel();
+    		this.label9 = new System.Windows.Forms.Label();
+    		this.chkTxtBack = new System.Windows.Forms.CheckBox();
+    		this.txtDrain = new System.Windows.Forms.TextBox();
+    		this.chkGroupSelect = new System.Windows.Forms.CheckBox();
+    		this.chkShowLnWdth = new System.Windows.Forms.CheckBox();
+    		this.groupBox2 = new System.Windows.Forms.GroupBox();
+    		this.radCadEdit = new System.Windows.Forms.RadioButton();
+    		this.radCadView = new System.Windows.Forms.RadioButton();
+    		this.butSaveDrw = new System.Windows.Forms.Button();
+    		this.butCadUndo = new System.Windows.Forms.Button();
+    		this.butCadDel = new System.Windows.Forms.Button();
+    		this.butCadMove = new System.Windows.Forms.Button();
+    		this.butZmAll = new System.Windows.Forms.Button();
+    		this.butZmWin = new System.Windows.Forms.Button();
+    		this.butGenDrw = new System.Windows.Forms.Button();
+    		((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+    		this.splitContainer1.Panel1.SuspendLayout();
+    		this.splitContainer1.Panel2.SuspendLayout();
+    		this.splitContainer1.SuspendLayout();
+    		this.groupBox4.SuspendLayout();
+    		this.tabControl2.SuspendLayout();
+    		this.tabPage5.SuspendLayout();
+    		this.groupBox3.SuspendLayout();
+    		this.tabPage6.SuspendLayout();
+    		this.toolStrip2.SuspendLayout();
+    		this.toolStrip1.SuspendLayout();
+    		this.tabControl.SuspendLayout();
+    		this.tabPage1.SuspendLayout();
+    		this.tabPage2.SuspendLayout();
+    		this.panOutCiz.SuspendLayout();
+    		this.panHesap.SuspendLayout();
+    		this.groupBox1.SuspendLayout();
+    		this.tabPage3.SuspendLayout();
+    		this.groupBox5.SuspendLayout();
+    		this.tabPage4.SuspendLayout();
+    		this.panCiz.SuspendLayout();
+    		this.groupBox2.SuspendLayout();
+    		this.panel3.SuspendLayout();
+    		this.SuspendLayout();
+    		// 
+    		// splitContainer1
+    		// 
+    		resources.ApplyResources(this.splitContainer1, "splitContainer1");
+    		this.splitContainer1.Name = "splitContainer1";
+    		// 
+    		// splitContainer1.Panel1
+    		// 
+    		this.splitContainer1.Panel1.Controls.Add(this.groupBox4);
+    		this.splitContainer1.Panel1.Controls.Add(this.tWallWdth);
+    		this.splitContainer1.Panel1.Controls.Add(this.labDuvGen);
+    		this.splitContainer1.Panel1.Controls.Add(this.txtGeomH);
+    		this.splitContainer1.Panel1.Controls.Add(this.chkDis);
+    		this.splitContainer1.Panel1.Controls.Add(this.txtGeomK);
+    		this.splitContainer1.Panel1.Controls.Add(this.txtGeomHt);
+    		this.splitContainer1.Panel1.Controls.Add(this.txtGeomD);
+    		this.splitContainer1.Panel1.Controls.Add(this.chkSirt);
+    		this.splitContainer1.Panel1.Controls.Add(this.comSoilASMult);
+    		this.splitContainer1.Panel1.Controls.Add(this.DataInpWin);
+    		this.splitContainer1.Panel1.Controls.Add(this.listWarn);
+    		// 
+    		// splitContainer1.Panel2
+    		// 
+    		this.splitContainer1.Panel2.Controls.Add(this.OpenGLCont);
+    		this.splitContainer1.Panel2.Controls.Add(this.labError);
+    		this.splitContainer1.Panel2.Controls.Add(this.tabControl2);
+    		this.splitContainer1.Panel2.Controls.Add(this.toolStrip2);
+    		this.splitContainer1.Panel2.Controls.Add(this.toolStrip1);
+    		// 
+    		// groupBox4
+    		// 
+    		this.groupBox4.Controls.Add(this.radMalzConc);
+    		this.groupBox4.Controls.Add(this.radMalzRock);
+    		resources.ApplyResources(this.groupBox4, "groupBox4");
+    		this.groupBox4.Name = "groupBox4";
+    		this.groupBox4.TabStop = false;
+    		// 
+    		// radMalzConc
+    		// 
+    		resources.ApplyResources(this.radMalzConc, "radMalzConc");
+    		this.radMalzConc.Name = "radMalzConc";
+    		this.radMalzConc.TabStop = true;
+    		this.radMalzConc.UseVisualStyleBackColor = true;
+    		this.radMalzConc.CheckedChanged += new System.EventHandler(this.radMalz_CheckedChanged);
+    		// 
+    		// radMalzRock
+    		// 
+    		resources.ApplyResources(this.radMalzRock, "radMalzRock");
+    		this.radMalzRock.Name = "radMalzRock";
+    		this.radMalzRock.TabStop = true;
+    		this.radMalzRock.UseVisualStyleBackColor = true;
+    		this.radMalzRock.CheckedChanged += new System.EventHandler(this.radMalz_CheckedChanged);
+    		// 
+    		// tWallWdth
+    		// 
+    		resources.ApplyResources(this.tWallWdth, "tWallWdth");
+    		this.tWallWdth.Name = "tWallWdth";
+    		this.tWallWdth.Tag = "duvargen";
+    		this.tWallWdth.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// labDuvGen
+    		// 
+    		resources.ApplyResources(this.labDuvGen, "labDuvGen");
+    		this.labDuvGen.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+    		this.labDuvGen.Name = "labDuvGen";
+    		// 
+    		// txtGeomH
+    		// 
+    		resources.ApplyResources(this.txtGeomH, "txtGeomH");
+    		this.txtGeomH.Name = "txtGeomH";
+    		this.txtGeomH.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// chkDis
+    		// 
+    		resources.ApplyResources(this.chkDis, "chkDis");
+    		this.chkDis.BackColor = System.Drawing.Color.SandyBrown;
+    		this.chkDis.Name = "chkDis";
+    		this.chkDis.UseVisualStyleBackColor = false;
+    		this.chkDis.CheckedChanged += new System.EventHandler(this.ChkImalat);
+    		// 
+    		// txtGeomK
+    		// 
+    		resources.ApplyResources(this.txtGeomK, "txtGeomK");
+    		this.txtGeomK.Name = "txtGeomK";
+    		this.txtGeomK.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// txtGeomHt
+    		// 
+    		resources.ApplyResources(this.txtGeomHt, "txtGeomHt");
+    		this.txtGeomHt.Name = "txtGeomHt";
+    		this.txtGeomHt.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// txtGeomD
+    		// 
+    		resources.ApplyResources(this.txtGeomD, "txtGeomD");
+    		this.txtGeomD.Name = "txtGeomD";
+    		this.txtGeomD.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// chkSirt
+    		// 
+    		resources.ApplyResources(this.chkSirt, "chkSirt");
+    		this.chkSirt.BackColor = System.Drawing.Color.SandyBrown;
+    		this.chkSirt.Name = "chkSirt";
+    		this.chkSirt.UseVisualStyleBackColor = false;
+    		this.chkSirt.CheckedChanged += new System.EventHandler(this.ChkSirt_CheckedChanged);
+    		// 
+    		// comSoilASMult
+    		// 
+    		resources.ApplyResources(this.comSoilASMult, "comSoilASMult");
+    		this.comSoilASMult.FormattingEnabled = true;
+    		this.comSoilASMult.Items.AddRange(new object[] {
+            resources.GetString("comSoilASMult.Items"),
+            resources.GetString("comSoilASMult.Items1")});
+    		this.comSoilASMult.Name = "comSoilASMult";
+    		this.comSoilASMult.SelectedIndexChanged += new System.EventHandler(this.ComSelectAsMult);
+    		this.comSoilASMult.KeyUp += new System.Windows.Forms.KeyEventHandler(this.comSoilASMult_KeyUp);
+    		// 
+    		// DataInpWin
+    		// 
+    		resources.ApplyResources(this.DataInpWin, "DataInpWin");
+    		this.DataInpWin.Name = "DataInpWin";
+    		this.DataInpWin.NeedReDraw += new System.EventHandler(this.DataInpWin_NeedReDraw);
+    		// 
+    		// listWarn
+    		// 
+    		resources.ApplyResources(this.listWarn, "listWarn");
+    		this.listWarn.FormattingEnabled = true;
+    		this.listWarn.Name = "listWarn";
+    		//
+    		// OpenGLCont
+    		//
+    		this.OpenGLCont.AnimZoom = false;
+    		this.OpenGLCont.BackColor = System.Drawing.Color.Wheat;
+    		this.OpenGLCont.ColorUcs = Genel.GLControl2.UCSTypes.Color;
+    		this.OpenGLCont.DrawCube = false;
+    		this.OpenGLCont.HandleWheel = true;
+    		resources.ApplyResources(this.OpenGLCont, "OpenGLCont");
+    		this.OpenGLCont.Name = "OpenGLCont";
+    		this.OpenGLCont.VSync = true;
+    		this.OpenGLCont.DrawModelEvent += new System.EventHandler(this.GlControl1DrawModelEvent);
+    		// 
+    		// labError
+    		// 
+    		this.labError.BackColor = System.Drawing.Color.Red;
+    		resources.ApplyResources(this.labError, "labError");
+    		this.labError.ForeColor = System.Drawing.Color.WhiteSmoke;
+    		this.labError.Name = "labError";
+    		// 
+    		// tabControl2
+    		// 
+    		this.tabControl2.Controls.Add(this.tabPage5);
+    		this.tabControl2.Controls.Add(this.tabPage6);
+    		resources.ApplyResources(this.tabControl2, "tabControl2");
+    		this.tabControl2.Name = "tabControl2";
+    		this.tabControl2.SelectedIndex = 0;
+    		// 
+    		// tabPage5
+    		// 
+    		this.tabPage5.Controls.Add(this.butConv);
+    		this.tabPage5.Controls.Add(this.groupBox3);
+    		this.tabPage5.Controls.Add(this.butAddLoad);
+    		this.tabPage5.Controls.Add(this.textAo);
+    		this.tabPage5.Controls.Add(this.label5);
+    		this.tabPage5.Controls.Add(this.textIi);
+    		this.tabPage5.Controls.Add(this.label15);
+    		this.tabPage5.Controls.Add(this.textBetonyog);
+    		this.tabPage5.Controls.Add(this.label16);
+    		this.tabPage5.Controls.Add(this.textQ);
+    		this.tabPage5.Controls.Add(this.label10);
+    		resources.ApplyResources(this.tabPage5, "tabPage5");
+    		this.tabPage5.Name = "tabPage5";
+    		this.tabPage5.UseVisualStyleBackColor = true;
+    		// 
+    		// butConv
+    		// 
+    		resources.ApplyResources(this.butConv, "butConv");
+    		this.butConv.Name = "butConv";
+    		this.butConv.UseVisualStyleBackColor = true;
+    		this.butConv.Click += new System.EventHandler(this.Butkonv);
+    		// 
+    		// groupBox3
+    		// 
+    		resources.ApplyResources(this.groupBox3, "groupBox3");
+    		this.groupBox3.Controls.Add(this.radSlfQa4);
+    		this.groupBox3.Controls.Add(this.butEuS);
+    		this.groupBox3.Controls.Add(this.radSlfQa3);
+    		this.groupBox3.Controls.Add(this.radSlfQa2);
+    		this.groupBox3.Controls.Add(this.radSlfQa1);
+    		this.groupBox3.Name = "groupBox3";
+    		this.groupBox3.TabStop = false;
+    		// 
+    		// radSlfQa4
+    		// 
+    		resources.ApplyResources(this.radSlfQa4, "radSlfQa4");
+    		this.radSlfQa4.Name = "radSlfQa4";
+    		this.radSlfQa4.TabStop = true;
+    		this.radSlfQa4.UseVisualStyleBackColor = true;
+    		this.radSlfQa4.CheckedChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// butEuS
+    		// 
+    		resources.ApplyResources(this.butEuS, "butEuS");
+    		this.butEuS.Name = "butEuS";
+    		this.butEuS.UseVisualStyleBackColor = true;
+    		this.butEuS.Click += new System.EventHandler(this.ButEuS_Click);
+    		// 
+    		// radSlfQa3
+    		// 
+    		resources.ApplyResources(this.radSlfQa3, "radSlfQa3");
+    		this.radSlfQa3.Name = "radSlfQa3";
+    		this.radSlfQa3.TabStop = true;
+    		this.radSlfQa3.UseVisualStyleBackColor = true;
+    		this.radSlfQa3.CheckedChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// radSlfQa2
+    		// 
+    		resources.ApplyResources(this.radSlfQa2, "radSlfQa2");
+    		this.radSlfQa2.Name = "radSlfQa2";
+    		this.radSlfQa2.TabStop = true;
+    		this.radSlfQa2.UseVisualStyleBackColor = true;
+    		this.radSlfQa2.CheckedChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// radSlfQa1
+    		// 
+    		resources.ApplyResources(this.radSlfQa1, "radSlfQa1");
+    		this.radSlfQa1.Name = "radSlfQa1";
+    		this.radSlfQa1.TabStop = true;
+    		this.radSlfQa1.UseVisualStyleBackColor = true;
+    		this.radSlfQa1.CheckedChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// butAddLoad
+    		// 
+    		resources.ApplyResources(this.butAddLoad, "butAddLoad");
+    		this.butAddLoad.Name = "butAddLoad";
+    		this.butAddLoad.UseVisualStyleBackColor = true;
+    		this.butAddLoad.Click += new System.EventHandler(this.Butonadddataclick);
+    		// 
+    		// textAo
+    		// 
+    		resources.ApplyResources(this.textAo, "textAo");
+    		this.textAo.Name = "textAo";
+    		this.textAo.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label5
+    		// 
+    		resources.ApplyResources(this.label5, "label5");
+    		this.label5.Name = "label5";
+    		// 
+    		// textIi
+    		// 
+    		resources.ApplyResources(this.textIi, "textIi");
+    		this.textIi.Name = "textIi";
+    		this.textIi.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label15
+    		// 
+    		resources.ApplyResources(this.label15, "label15");
+    		this.label15.Name = "label15";
+    		// 
+    		// textBetonyog
+    		// 
+    		resources.ApplyResources(this.textBetonyog, "textBetonyog");
+    		this.textBetonyog.Name = "textBetonyog";
+    		this.textBetonyog.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label16
+    		// 
+    		resources.ApplyResources(this.label16, "label16");
+    		this.label16.Name = "label16";
+    		// 
+    		// textQ
+    		// 
+    		resources.ApplyResources(this.textQ, "textQ");
+    		this.textQ.Name = "textQ";
+    		this.textQ.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label10
+    		// 
+    		resources.ApplyResources(this.label10, "label10");
+    		this.label10.Name = "label10";
+    		// 
+    		// tabPage6
+    		// 
+    		this.tabPage6.Controls.Add(this.label4);
+    		this.tabPage6.Controls.Add(this.txtSAng);
+    		this.tabPage6.Controls.Add(this.label22);
+    		this.tabPage6.Controls.Add(this.label12);
+    		this.tabPage6.Controls.Add(this.label13);
+    		this.tabPage6.Controls.Add(this.textCoh);
+    		this.tabPage6.Controls.Add(this.label6);
+    		this.tabPage6.Controls.Add(this.label14);
+    		this.tabPage6.Controls.Add(this.textDenmoist);
+    		this.tabPage6.Controls.Add(this.label8);
+    		this.tabPage6.Controls.Add(this.textFzd);
+    		this.tabPage6.Controls.Add(this.textPhidry);
+    		this.tabPage6.Controls.Add(this.label11);
+    		this.tabPage6.Controls.Add(this.textMu);
+    		this.tabPage6.Controls.Add(this.textDeltaDry);
+    		resources.ApplyResources(this.tabPage6, "tabPage6");
+    		this.tabPage6.Name = "tabPage6";
+    		this.tabPage6.UseVisualStyleBackColor = true;
+    		// 
+    		// label4
+    		// 
+    		resources.ApplyResources(this.label4, "label4");
+    		this.label4.Name = "label4";
+    		// 
+    		// txtSAng
+    		// 
+    		resources.ApplyResources(this.txtSAng, "txtSAng");
+    		this.txtSAng.Name = "txtSAng";
+    		this.txtSAng.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label22
+    		// 
+    		resources.ApplyResources(this.label22, "label22");
+    		this.label22.Name = "label22";
+    		// 
+    		// label12
+    		// 
+    		resources.ApplyResources(this.label12, "label12");
+    		this.label12.Name = "label12";
+    		// 
+    		// label13
+    		// 
+    		resources.ApplyResources(this.label13, "label13");
+    		this.label13.Name = "label13";
+    		// 
+    		// textCoh
+    		// 
+    		resources.ApplyResources(this.textCoh, "textCoh");
+    		this.textCoh.Name = "textCoh";
+    		this.textCoh.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label6
+    		// 
+    		resources.ApplyResources(this.label6, "label6");
+    		this.label6.Name = "label6";
+    		// 
+    		// label14
+    		// 
+    		resources.ApplyResources(this.label14, "label14");
+    		this.label14.Name = "label14";
+    		// 
+    		// textDenmoist
+    		// 
+    		resources.ApplyResources(this.textDenmoist, "textDenmoist");
+    		this.textDenmoist.Name = "textDenmoist";
+    		this.textDenmoist.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// label8
+    		// 
+    		resources.ApplyResources(this.label8, "label8");
+    		this.label8.Name = "label8";
+    		// 
+    		// textFzd
+    		// 
+    		resources.ApplyResources(this.textFzd, "textFzd");
+    		this.textFzd.Name = "textFzd";
+    		this.textFzd.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// textPhidry
+    		// 
+    		resources.ApplyResources(this.textPhidry, "textPhidry");
+    		this.textPhidry.Name = "textPhidry";
+    		this.textPhidry.TextChanged += new System.EventHandler(this.Analiz);
+    		this.textPhidry.Enter += new System.EventHandler(this.Texphidry_Enter);
+    		this.textPhidry.Leave += new System.EventHandler(this.Texphidry_Leave);
+    		// 
+    		// label11
+    		// 
+    		resources.ApplyResources(this.label11, "label11");
+    		this.label11.Name = "label11";
+    		// 
+    		// textMu
+    		// 
+    		resources.ApplyResources(this.textMu, "textMu");
+    		this.textMu.Name = "textMu";
+    		this.textMu.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// textDeltaDry
+    		// 
+    		resources.ApplyResources(this.textDeltaDry, "textDeltaDry");
+    		this.textDeltaDry.Name = "textDeltaDry";
+    		this.textDeltaDry.TextChanged += new System.EventHandler(this.Analiz);
+    		// 
+    		// toolStrip2
+    		// 
+    		resources.ApplyResources(this.toolStrip2, "toolStrip2");
+    		this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+    		this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripNew,
+            this.toolStripSave,
+            this.toolStripLoad,
+            this.toolStripOptions,
+            this.toolStripOptimize,
+            this.toolStripUsepas,
+            this.toolStripAnaliz});
+    		this.toolStrip2.Name = "toolStrip2";
+    		this.toolStrip2.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripNew
+    		// 
+    		resources.ApplyResources(this.toolStripNew, "toolStripNew");
+    		this.toolStripNew.Name = "toolStripNew";
+    		this.toolStripNew.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripSave
+    		// 
+    		resources.ApplyResources(this.toolStripSave, "toolStripSave");
+    		this.toolStripSave.Name = "toolStripSave";
+    		this.toolStripSave.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripLoad
+    		// 
+    		resources.ApplyResources(this.toolStripLoad, "toolStripLoad");
+    		this.toolStripLoad.Name = "toolStripLoad";
+    		this.toolStripLoad.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripOptions
+    		// 
+    		resources.ApplyResources(this.toolStripOptions, "toolStripOptions");
+    		this.toolStripOptions.Name = "toolStripOptions";
+    		this.toolStripOptions.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripOptimize
+    		// 
+    		resources.ApplyResources(this.toolStripOptimize, "toolStripOptimize");
+    		this.toolStripOptimize.Name = "toolStripOptimize";
+    		this.toolStripOptimize.Click += new System.EventHandler(this.ToolParameters);
+    		// 
+    		// toolStripUsepas
+    		// 
+    		this.toolStripUsepas.Checked = true;
+    		this.toolStripUsepas.CheckState = System.Windows.Forms.CheckState.Checked;
+    		this.toolStripUsepas.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolStripUsepas, "toolStripUsepas");
+    		this.toolStripUsepas.Name = "toolStripUsepas";
+    		// 
+    		// toolStripAnaliz
+    		// 
+    		resources.ApplyResources(this.toolStripAnaliz, "toolStripAnaliz");
+    		this.toolStripAnaliz.Name = "toolStripAnaliz";
+    		this.toolStripAnaliz.Click += new System.EventHandler(this.ToolStripAnaliz_Click);
+    		// 
+    		// toolStrip1
+    		// 
+    		resources.ApplyResources(this.toolStrip1, "toolStrip1");
+    		this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tool3D,
+            this.toolSide,
+            this.toolTop,
+            this.toolButtom,
+            this.toolFront,
+            this.toolBack});
+    		this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
+    		this.toolStrip1.Name = "toolStrip1";
+    		this.toolStrip1.TextDirection = System.Windows.Forms.ToolStripTextDirection.Vertical270;
+    		// 
+    		// tool3D
+    		// 
+    		this.tool3D.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.tool3D, "tool3D");
+    		this.tool3D.Name = "tool3D";
+    		this.tool3D.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// toolSide
+    		// 
+    		this.toolSide.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolSide, "toolSide");
+    		this.toolSide.Name = "toolSide";
+    		this.toolSide.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// toolTop
+    		// 
+    		this.toolTop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolTop, "toolTop");
+    		this.toolTop.Name = "toolTop";
+    		this.toolTop.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// toolButtom
+    		// 
+    		this.toolButtom.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolButtom, "toolButtom");
+    		this.toolButtom.Name = "toolButtom";
+    		this.toolButtom.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// toolFront
+    		// 
+    		this.toolFront.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolFront, "toolFront");
+    		this.toolFront.Name = "toolFront";
+    		this.toolFront.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// toolBack
+    		// 
+    		this.toolBack.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+    		resources.ApplyResources(this.toolBack, "toolBack");
+    		this.toolBack.Name = "toolBack";
+    		this.toolBack.Click += new System.EventHandler(this.DrawThreeBasic);
+    		// 
+    		// tabControl
+    		// 
+    		this.tabControl.Controls.Add(this.tabPage1);
+    		this.tabControl.Controls.Add(this.tabPage2);
+    		this.tabControl.Controls.Add(this.tabPage3);
+    		this.tabControl.Controls.Add(this.tabPage4);
+    		resources.ApplyResources(this.tabControl, "tabControl");
+    		this.tabControl.Name = "tabControl";
+    		this.tabControl.SelectedIndex = 0;
+    		this.tabControl.SelectedIndexChanged += new System.EventHandler(this.TabControl_SelectedIndexChanged);
+    		// 
+    		// tabPage1
+    		// 
+    		this.tabPage1.Controls.Add(this.splitContainer1);
+    		resources.ApplyResources(this.tabPage1, "tabPage1");
+    		this.tabPage1.Name = "tabPage1";
+    		this.tabPage1.UseVisualStyleBackColor = true;
+    		// 
+    		// tabPage2
+    		// 
+    		this.tabPage2.Controls.Add(this.panOutCiz);
+    		this.tabPage2.Controls.Add(this.panHesap);
+    		this.tabPage2.Controls.Add(this.groupBox1);
+    		resources.ApplyResources(this.tabPage2, "tabPage2");
+    		this.tabPage2.Name = "tabPage2";
+    		this.tabPage2.UseVisualStyleBackColor = true;
+    		// 
+    		// panOutCiz
+    		// 
+    		this.panOutCiz.Controls.Add(this.labCetvel);
+    		this.panOutCiz.Controls.Add(this.listOut);
+    		this.panOutCiz.Controls.Add(this.drawOut);
+    		resources.ApplyResources(this.panOutCiz, "panOutCiz");
+    		this.panOutCiz.Name = "panOutCiz";
+    		// 
+    		// labCetvel
+    		// 
+    		resources.ApplyResources(this.labCetvel, "labCetvel");
+    		this.labCetvel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+    		this.labCetvel.Name = "labCetvel";
+    		this.labCetvel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabCetvelMouseDown);
+    		this.labCetvel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.LabCetvelMouseMove);
+    		this.labCetvel.Resize += new System.EventHandler(this.LabCetvelResize);
+    		// 
+    		// listOut
+    		// 
+    		this.listOut.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.H1,
+            this.H2,
+            this.H3,
+            this.H4,
+            this.H5});
+    		resources.ApplyResources(this.listOut, "listOut");
+    		this.listOut.Name = "listOut";
+    		this.listOut.UseCompatibleStateImageBehavior = false;
+    		this.listOut.View = System.Windows.Forms.View.Details;
+    		// 
+    		// H1
+    		// 
+    		resources.ApplyResources(this.H1, "H1");
+    		// 
+    		// H2
+    		// 
+    		resources.ApplyResources(this.H2, "H2");
+    		// 
+    		// H3
+    		// 
+    		resources.ApplyResources(this.H3, "H3");
+    		// 
+    		// H4
+    		// 
+    		resources.ApplyResources(this.H4, "H4");
+    		// 
+    		// H5
+    		// 
+    		resources.ApplyResources(this.H5, "H5");
+    		// 
+    		// drawOut
+    		// 
+    		resources.ApplyResources(this.drawOut, "drawOut");
+    		this.drawOut.Name = "drawOut";
+    		this.drawOut.NeedReDraw += new System.EventHandler(this.DrawOut_NeedReDraw);
+    		this.drawOut.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DrawOut_MouseDown);
+    		this.drawOut.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DrawOut_MouseMove);
+    		// 
+    		// panHesap
+    		// 
+    		this.panHesap.Controls.Add(this.richTextBox1);
+    		resources.ApplyResources(this.panHesap, "panHesap");
+    		this.panHesap.Name = "panHesap";
+    		// 
+    		// richTextBox1
+    		// 
+    		resources.ApplyResources(this.richTextBox1, "richTextBox1");
+    		this.richTextBox1.Name = "richTextBox1";
+    		this.richTextBox1.ReadOnly = true;
+    		// 
+    		// groupBox1
+    		// 
+    		this.groupBox1.Controls.Add(this.butDrw);
+    		this.groupBox1.Controls.Add(this.butDims);
+    		this.groupBox1.Controls.Add(this.butRep);
+    		this.groupBox1.Controls.Add(this.butRet);
+    		this.groupBox1.Controls.Add(this.butSonuc);
+    		this.groupBox1.Controls.Add(this.butOvrtrn);
+    		this.groupBox1.Controls.Add(this.butLoad);
+    		resources.ApplyResources(this.groupBox1, "groupBox1");
+    		this.groupBox1.Name = "groupBox1";
+    		this.groupBox1.TabStop = false;
+    		// 
+    		// butDrw
+    		// 
+    		resources.ApplyResources(this.butDrw, "butDrw");
+    		this.butDrw.Name = "butDrw";
+    		this.butDrw.UseVisualStyleBackColor = true;
+    		this.butDrw.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butDims
+    		// 
+    		resources.ApplyResources(this.butDims, "butDims");
+    		this.butDims.Name = "butDims";
+    		this.butDims.UseVisualStyleBackColor = true;
+    		this.butDims.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butRep
+    		// 
+    		resources.ApplyResources(this.butRep, "butRep");
+    		this.butRep.Name = "butRep";
+    		this.butRep.UseVisualStyleBackColor = true;
+    		this.butRep.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butRet
+    		// 
+    		resources.ApplyResources(this.butRet, "butRet");
+    		this.butRet.Name = "butRet";
+    		this.butRet.UseVisualStyleBackColor = true;
+    		this.butRet.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butSonuc
+    		// 
+    		resources.ApplyResources(this.butSonuc, "butSonuc");
+    		this.butSonuc.Name = "butSonuc";
+    		this.butSonuc.UseVisualStyleBackColor = true;
+    		this.butSonuc.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butOvrtrn
+    		// 
+    		resources.ApplyResources(this.butOvrtrn, "butOvrtrn");
+    		this.butOvrtrn.Name = "butOvrtrn";
+    		this.butOvrtrn.UseVisualStyleBackColor = true;
+    		this.butOvrtrn.Click += new System.EventHandler(this.BtnClick);
+    		//
+    		// butLoad
+    		//
+    		resources.ApplyResources(this.butLoad, "butLoad");
+    		this.butLoad.Name = "butLoad";
+    		this.butLoad.UseVisualStyleBackColor = true;
+    		this.butLoad.Click += new System.EventHandler(this.BtnClick);
+    		//
+    		// tabPage3
+    		//
+    		this.tabPage3.Controls.Add(this.docView1);
+    		this.tabPage3.Controls.Add(this.groupBox5);
+    		resources.ApplyResources(this.tabPage3, "tabPage3");
+    		this.tabPage3.Name = "tabPage3";
+    		this.tabPage3.UseVisualStyleBackColor = true;
+    		// 
+    		// docView1
+    		// 
+    		this.docView1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+    		this.docView1.CurrentPage1 = 0;
+    		this.docView1.DemoMode = false;
+    		resources.ApplyResources(this.docView1, "docView1");
+    		this.docView1.EnableOutput = true;
+    		this.docView1.MarginBottom = 20F;
+    		this.docView1.MarginLeft = 20F;
+    		this.docView1.MarginRight = 20F;
+    		this.docView1.MarginTop = 30F;
+    		this.docView1.Name = "docView1";
+    		// 
+    		// groupBox5
+    		// 
+    		this.groupBox5.Controls.Add(this.butGprRep);
+    		this.groupBox5.Controls.Add(this.progressBar1);
+    		this.groupBox5.Controls.Add(this.chk3DWallWhite);
+    		this.groupBox5.Controls.Add(this.chk3DWall);
+    		this.groupBox5.Controls.Add(this.txtWorkTitle);
+    		this.groupBox5.Controls.Add(this.label2);
+    		this.groupBox5.Controls.Add(this.label1);
+    		this.groupBox5.Controls.Add(this.txtFirm);
+    		resources.ApplyResources(this.groupBox5, "groupBox5");
+    		this.groupBox5.Name = "groupBox5";
+    		this.groupBox5.TabStop = false;
+    		// 
+    		// butGprRep
+    		// 
+    		this.butGprRep.Image = Istinat.Properties.Resources.printer;
+    		resources.ApplyResources(this.butGprRep, "butGprRep");
+    		this.butGprRep.Name = "butGprRep";
+    		this.butGprRep.UseVisualStyleBackColor = true;
+    		this.butGprRep.Click += new System.EventHandler(this.ButGprRep_Click);
+    		// 
+    		// progressBar1
+    		// 
+    		resources.ApplyResources(this.progressBar1, "progressBar1");
+    		this.progressBar1.Name = "progressBar1";
+    		this.progressBar1.Step = 1;
+    		this.progressBar1.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+    		// 
+    		// chk3DWallWhite
+    		// 
+    		resources.ApplyResources(this.chk3DWallWhite, "chk3DWallWhite");
+    		this.chk3DWallWhite.Checked = true;
+    		this.chk3DWallWhite.CheckState = System.Windows.Forms.CheckState.Checked;
+    		this.chk3DWallWhite.Name = "chk3DWallWhite";
+    		this.chk3DWallWhite.UseVisualStyleBackColor = true;
+    		// 
+    		// chk3DWall
+    		// 
+    		resources.ApplyResources(this.chk3DWall, "chk3DWall");
+    		this.chk3DWall.Checked = true;
+    		this.chk3DWall.CheckState = System.Windows.Forms.CheckState.Checked;
+    		this.chk3DWall.Name = "chk3DWall";
+    		this.chk3DWall.UseVisualStyleBackColor = true;
+    		// 
+    		// txtWorkTitle
+    		// 
+    		resources.ApplyResources(this.txtWorkTitle, "txtWorkTitle");
+    		this.txtWorkTitle.Name = "txtWorkTitle";
+    		// 
+    		// label2
+    		// 
+    		resources.ApplyResources(this.label2, "label2");
+    		this.label2.Name = "label2";
+    		// 
+    		// label1
+    		// 
+    		resources.ApplyResources(this.label1, "label1");
+    		this.label1.Name = "label1";
+    		// 
+    		// txtFirm
+    		// 
+    		resources.ApplyResources(this.txtFirm, "txtFirm");
+    		this.txtFirm.Name = "txtFirm";
+    		// 
+    		// tabPage4
+    		// 
+    		this.tabPage4.Controls.Add(this.labDrwnHelp);
+    		this.tabPage4.Controls.Add(this.CadEdit);
+    		this.tabPage4.Controls.Add(this.panCiz);
+    		resources.ApplyResources(this.tabPage4, "tabPage4");
+    		this.tabPage4.Name = "tabPage4";
+    		this.tabPage4.UseVisualStyleBackColor = true;
+    		// 
+    		// labDrwnHelp
+    		// 
+    		resources.ApplyResources(this.labDrwnHelp, "labDrwnHelp");
+    		this.labDrwnHelp.Name = "labDrwnHelp";
+    		// 
+    		// CadEdit
+    		// 
+    		this.CadEdit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+    		this.CadEdit.Cursor = System.Windows.Forms.Cursors.Default;
+    		resources.ApplyResources(this.CadEdit, "CadEdit");
+    		this.CadEdit.Name = "CadEdit";
+    		this.CadEdit.NeedReDraw += new System.EventHandler(this.CadEdit_NeedReDraw);
+    		this.CadEdit.Paint += new System.Windows.Forms.PaintEventHandler(this.CadEdit_Paint);
+    		this.CadEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CadEdit_KeyDown);
+    		this.CadEdit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CadEdit_MouseDown);
+    		this.CadEdit.MouseEnter += new System.EventHandler(this.CadEdit_MouseEnter);
+    		this.CadEdit.MouseLeave += new System.EventHandler(this.CadEdit_MouseLeave);
+    		this.CadEdit.MouseMove += new System.Windows.Forms.MouseEventHandler(this.CadEdit_MouseMove);
+    		// 
+    		// panCiz
+    		// 
+    		this.panCiz.Controls.Add(this.label9);
+    		this.panCiz.Controls.Add(this.chkTxtBack);
+    		this.panCiz.Controls.Add(this.txtDrain);
+    		this.panCiz.Controls.Add(this.chkGroupSelect);
+    		this.panCiz.Controls.Add(this.chkShowLnWdth);
+    		this.panCiz.Controls.Add(this.butSaveDrw);
+    		this.panCiz.Controls.Add(this.butCadUndo);
+    		this.panCiz.Controls.Add(this.butCadDel);
+    		this.panCiz.Controls.Add(this.butCadMove);
+    		this.panCiz.Controls.Add(this.groupBox2);
+    		this.panCiz.Controls.Add(this.butZmAll);
+    		this.panCiz.Controls.Add(this.butZmWin);
+    		this.panCiz.Controls.Add(this.butGenDrw);
+    		resources.ApplyResources(this.panCiz, "panCiz");
+    		this.panCiz.Name = "panCiz";
+    		// 
+    		// label9
+    		// 
+    		resources.ApplyResources(this.label9, "label9");
+    		this.label9.Name = "label9";
+    		// 
+    		// chkTxtBack
+    		// 
+    		resources.ApplyResources(this.chkTxtBack, "chkTxtBack");
+    		this.chkTxtBack.Name = "chkTxtBack";
+    		this.chkTxtBack.UseVisualStyleBackColor = true;
+    		this.chkTxtBack.CheckedChanged += new System.EventHandler(this.ChkShowLnWdth_CheckedChanged);
+    		// 
+    		// txtDrain
+    		// 
+    		resources.ApplyResources(this.txtDrain, "txtDrain");
+    		this.txtDrain.Name = "txtDrain";
+    		// 
+    		// chkGroupSelect
+    		// 
+    		resources.ApplyResources(this.chkGroupSelect, "chkGroupSelect");
+    		this.chkGroupSelect.Checked = true;
+    		this.chkGroupSelect.CheckState = System.Windows.Forms.CheckState.Checked;
+    		this.chkGroupSelect.Name = "chkGroupSelect";
+    		this.chkGroupSelect.UseVisualStyleBackColor = true;
+    		this.chkGroupSelect.CheckedChanged += new System.EventHandler(this.ChkShowLnWdth_CheckedChanged);
+    		// 
+    		// chkShowLnWdth
+    		// 
+    		resources.ApplyResources(this.chkShowLnWdth, "chkShowLnWdth");
+    		this.chkShowLnWdth.Name = "chkShowLnWdth";
+    		this.chkShowLnWdth.UseVisualStyleBackColor = true;
+    		this.chkShowLnWdth.CheckedChanged += new System.EventHandler(this.ChkShowLnWdth_CheckedChanged);
+    		// 
+    		// groupBox2
+    		// 
+    		resources.ApplyResources(this.groupBox2, "groupBox2");
+    		this.groupBox2.Controls.Add(this.radCadEdit);
+    		this.groupBox2.Controls.Add(this.radCadView);
+    		this.groupBox2.Name = "groupBox2";
+    		this.groupBox2.TabStop = false;
+    		// 
+    		// radCadEdit
+    		// 
+    		resources.ApplyResources(this.radCadEdit, "radCadEdit");
+    		this.radCadEdit.Name = "radCadEdit";
+    		this.radCadEdit.TabStop = true;
+    		this.radCadEdit.UseVisualStyleBackColor = true;
+    		this.radCadEdit.CheckedChanged += new System.EventHandler(this.RadCadEdit_CheckedChanged);
+    		// 
+    		// radCadView
+    		// 
+    		resources.ApplyResources(this.radCadView, "radCadView");
+    		this.radCadView.Checked = true;
+    		this.radCadView.Name = "radCadView";
+    		this.radCadView.TabStop = true;
+    		this.radCadView.UseVisualStyleBackColor = true;
+    		this.radCadView.CheckedChanged += new System.EventHandler(this.RadCadEdit_CheckedChanged);
+    		// 
+    		// butSaveDrw
+    		// 
+    		resources.ApplyResources(this.butSaveDrw, "butSaveDrw");
+    		this.butSaveDrw.Name = "butSaveDrw";
+    		this.butSaveDrw.UseVisualStyleBackColor = true;
+    		this.butSaveDrw.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// butCadUndo
+    		// 
+    		resources.ApplyResources(this.butCadUndo, "butCadUndo");
+    		this.butCadUndo.Name = "butCadUndo";
+    		this.butCadUndo.UseVisualStyleBackColor = true;
+    		this.butCadUndo.Click += new System.EventHandler(this.ButtonCad_Click);
+    		// 
+    		// butCadDel
+    		// 
+    		resources.ApplyResources(this.butCadDel, "butCadDel");
+    		this.butCadDel.Name = "butCadDel";
+    		this.butCadDel.UseVisualStyleBackColor = true;
+    		this.butCadDel.Click += new System.EventHandler(this.ButtonCad_Click);
+    		// 
+    		// butCadMove
+    		// 
+    		resources.ApplyResources(this.butCadMove, "butCadMove");
+    		this.butCadMove.Name = "butCadMove";
+    		this.butCadMove.UseVisualStyleBackColor = true;
+    		this.butCadMove.Click += new System.EventHandler(this.ButtonCad_Click);
+    		// 
+    		// butZmAll
+    		// 
+    		resources.ApplyResources(this.butZmAll, "butZmAll");
+    		this.butZmAll.Name = "butZmAll";
+    		this.butZmAll.Tag = "Shortcut: A";
+    		this.butZmAll.UseVisualStyleBackColor = true;
+    		this.butZmAll.Click += new System.EventHandler(this.ButtonCad_Click);
+    		// 
+    		// butZmWin
+    		// 
+    		resources.ApplyResources(this.butZmWin, "butZmWin");
+    		this.butZmWin.Name = "butZmWin";
+    		this.butZmWin.UseVisualStyleBackColor = true;
+    		this.butZmWin.Click += new System.EventHandler(this.ButtonCad_Click);
+    		// 
+    		// butGenDrw
+    		// 
+    		resources.ApplyResources(this.butGenDrw, "butGenDrw");
+    		this.butGenDrw.Name = "butGenDrw";
+    		this.butGenDrw.UseVisualStyleBackColor = true;
+    		this.butGenDrw.Click += new System.EventHandler(this.BtnClick);
+    		// 
+    		// panel3
+    		// 
+    		resources.ApplyResources(this.panel3, "panel3");
+    		this.panel3.Controls.Add(this.labXY);
+    		this.panel3.Name = "panel3";
+    		// 
+    		// labXY
+    		// 
+    		resources.ApplyResources(this.labXY, "labXY");
+    		this.labXY.Name = "labXY";
+    		// 
+    		// FIsAgir
+    		// 
+    		resources.ApplyResources(this, "$this");
+    		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+    		this.Controls.Add(this.panel3);
+    		this.Controls.Add(this.tabControl);
+    		this.Name = "FIsAgir";
+    		this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+    		this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FIsAgirFormClosed);
+    		this.Load += new System.EventHandler(this.FIsAgir_Load);
+    		this.splitContainer1.Panel1.ResumeLayout(false);
+    		this.splitContainer1.Panel1.PerformLayout();
+    		this.splitContainer1.Panel2.ResumeLayout(false);
+    		this.splitContainer1.Panel2.PerformLayout();
+    		((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+    		this.splitContainer1.ResumeLayout(false);
+    		this.groupBox4.ResumeLayout(false);
+    		this.groupBox4.PerformLayout();
+    		this.tabControl2.ResumeLayout(false);
+    		this.tabPage5.ResumeLayout(false);
+    		this.tabPage5.PerformLayout();
+    		this.groupBox3.ResumeLayout(false);
+    		this.groupBox3.PerformLayout();
+    		this.tabPage6.ResumeLayout(false);
+    		this.tabPage6.PerformLayout();
+    		this.toolStrip2.ResumeLayout(false);
+    		this.toolStrip2.PerformLayout();
+    		this.toolStrip1.ResumeLayout(false);
+    		this.toolStrip1.PerformLayout();
+    		this.tabControl.ResumeLayout(false);
+    		this.tabPage1.ResumeLayout(false);
+    		this.tabPage2.ResumeLayout(false);
+    		this.panOutCiz.ResumeLayout(false);
+    		this.panHesap.ResumeLayout(false);
+    		this.groupBox1.ResumeLayout(false);
+    		this.tabPage3.ResumeLayout(false);
+    		this.groupBox5.ResumeLayout(false);
+    		this.groupBox5.PerformLayout();
+    		this.tabPage4.ResumeLayout(false);
+    		this.tabPage4.PerformLayout();
+    		this.panCiz.ResumeLayout(false);
+    		this.panCiz.PerformLayout();
+    		this.groupBox2.ResumeLayout(false);
+    		this.groupBox2.PerformLayout();
+    		this.panel3.ResumeLayout(false);
+    		this.panel3.PerformLayout();
+    		this.ResumeLayout(false);
+		}
+	}
+}

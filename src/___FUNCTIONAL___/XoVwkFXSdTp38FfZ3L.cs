@@ -1,0 +1,111 @@
+using Genel;
+using RandomExceptions;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Runtime.CompilerServices;
+using Istinat;
+
+namespace j9V55fe6gG2TPykq7l
+{
+    //---------------------------------Class name :  "Ykılmış Üst Tarafı Geniş Duvar"
+    internal partial class BrokenTopWideWall : WallGen
+    {
+
+
+        #region CallToptanGocme
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public override double CallToptanGocme(PointF[] points,
+        PointF point, ref double isSecAngle, double extW, double labelSPad,
+        ref List<double> vleftX, ref List<double> vrightX, ref List<double> nAreasize,
+        ref List<bool> swallDef)
+        {
+            isSecAngle = CalculateAngle(point, points);
+
+            #region Vec2Kırpma Genişliği
+            Vec2 cutw = new Vec2(points[1 + 1].X - points[1].X, points[1 + 1].Y - points[1].Y);
+            cutw.Normalise();
+            extW *= cutw.X;
+            labelSPad *= cutw.X;
+            #endregion
+
+            double isArea = 0, subArea = 0;
+
+            if (TryCalculateCollapseAreas(
+            point, points[12 + 1], new PointF(points[5 + 2 + 2].X, points[1 + 1].Y),
+                   new PointF(points[3 + 0].X, points[1 + 1].Y), points[11],
+                 isSecAngle, sAng, -10 * isSecAngle, extW, labelSPad , ref isArea,
+                 ref subArea, ref vleftX, ref vrightX, ref nAreasize, ref swallDef))
+            {
+                return Math.Abs(isArea / subArea);
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        #endregion CallToptanGocme
+
+        #region DrawWall
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings)
+        {
+            object state = null;
+            return DrawWall( g, settings, ref state);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, ref object state)
+        {
+            return DrawWall(g, settings, ref state, 0);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, int mode)
+        {
+            object state = null;
+            return DrawWall(g, settings, ref state, mode);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, ref object state, int mode)
+        {
+            base.DrawWall(g, settings, ref state, mode);
+
+            #region Solve be ole
+            if (!Solver.IsSolvable)
+            {
+                g.DrawString(Dil.Thesystemisunsolvable, new Font("Arial", 12), Brushes.Red, 10, 10);
+
+                return new Vec2[1];
+            }
+            #endregion
+
+            if (Arayuz.Debugging)
+            {
+                return DrawWallCore(g, settings, ref state, mode);
+            }
+            else
+            {
+                try
+                {
+                    return DrawWallCore(g, settings, ref state, mode);
+                }
+                catch
+                {
+                    base.DrawWall(g, settings, mode);
+
+                    g.DrawString(Dil.Anerroroccuredpleasecheckwalldimensions,
+                        new Font("Arial", 12), Brushes.Red, 10, 10);
+                    return new Vec2[1];
+                }
+            }
+        }
+        #endregion DrawWall
+    }
+}
