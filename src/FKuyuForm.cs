@@ -258,7 +258,7 @@ namespace Istinat {
                 if (c != null) {
                     duvar = c;
                     //işlem başlamadan hesaplama yapılıyor
-                    VeriyiGuncelle(true, !duvar.BbOoYXU6T.rAhrILLHif);
+                    VeriyiGuncelle(true, !duvar.Sonuclar.solved);
                     this.Text = FBaslangic.OpenPath + " - " + uygulamaAdi;
                 }
                 FBaslangic.OpenPath = "";
@@ -366,21 +366,21 @@ namespace Istinat {
                 cmbZeminSinifi.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
             }
 
-            HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.C2vlP6okO9 = "";
+            global::Istinat.Optim.Services.Units.Space = "";
             lblAo.Text = "Ao";
-            lblKohezyon.Text = Dil.Cohesion + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.RwJlJPoDkT() + ")";
-            lblKuruOzkutle.Text = Dil.KuruZÖzk + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
-            lblHareketliYuk.Text = Dil.HareketliYük + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.aRjlFgCcJj() + ")";
+            lblKohezyon.Text = Dil.Cohesion + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            lblKuruOzkutle.Text = Dil.KuruZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            lblHareketliYuk.Text = Dil.HareketliYük + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
             lblZeminDuvarSurtCarpani.Text = Dil.ZmnDvrsürtçarp;
-            lblZeminDuvarSurtAcisi.Text = Dil.ZmnDvrsürtaçı + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.Kcwl08indU() + ")";
-            lblZeminSurtAcisi.Text = Dil.ZeminSürtAçısı + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.Kcwl08indU() + ")";
-            lblZeminEmniyet.Text = Dil.ZeminEmnGer + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.RwJlJPoDkT() + ")";
-            lblBetonOzkutle.Text = Dil.BetonÖzkütlesi + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
+            lblZeminDuvarSurtAcisi.Text = Dil.ZmnDvrsürtaçı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            lblZeminSurtAcisi.Text = Dil.ZeminSürtAçısı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            lblZeminEmniyet.Text = Dil.ZeminEmnGer + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            lblBetonOzkutle.Text = Dil.BetonÖzkütlesi + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
             lblYapiOnemKatsayisi.Text = Dil.YapiOnemKats;
             lblBetonDayanimi.Text = Dil.BetonDayanımı + " (MPa)";
             lblCelikDayanimi.Text = Dil.ÇelikDayanımı + " (MPa)";
             lblSurtunme.Text = lblSurtunme.Text + " (" + Dil.ZeminSürtAçısı + ")";
-            HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.C2vlP6okO9 = " ";
+            global::Istinat.Optim.Services.Units.Space = " ";
 
 
         }
@@ -449,19 +449,19 @@ namespace Istinat {
         /// Sonuçlar sekmesindeki listeyi dolduruyor
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SonucListesiniDoldur() {
-            if (duvar.BbOoYXU6T.WVIrVyQ9jZ()) {
+            if (duvar.Sonuclar.WVIrVyQ9jZ()) {
                 hataListesi.Items.Clear();
                 hataListesi.BackColor = Color.White;
             } else {
                 hataListesi.Items.Clear();
-                List<string> errs = duvar.BbOoYXU6T.Ucgr978OQY();
+                List<string> errs = duvar.Sonuclar.Ucgr978OQY();
                 foreach (string st in errs) {
                     if (st != "") hataListesi.Items.Add(st);
                 }
                 hataListesi.BackColor = Color.Coral;
             }
             {
-                double prBBK = duvar.Bx8HWkDLf.TopDemAgir() * Metraj.FiyatDemirKg + duvar.Bx8HWkDLf.Beton * Metraj.FiyatBetonM3 + duvar.Bx8HWkDLf.Kalip * Metraj.FiyatKalipM2;
+                double prBBK = duvar.IsMiktari.TopDemAgir() * Metraj.FiyatDemirKg + duvar.IsMiktari.Beton * Metraj.FiyatBetonM3 + duvar.IsMiktari.Kalip * Metraj.FiyatKalipM2;
                 prBBK = Math.Round(prBBK);
             }
         }

@@ -26,38 +26,38 @@ namespace j4PO4MoQFIvUkL6M1Y
                 double num3 = base.SolvingOpt.LoadFacInc[i].Yuk[0];
                 double num4 = base.SolvingOpt.LoadFacInc[i].Yuk[1];
                 double num5 = base.SolvingOpt.LoadFacInc[i].Yuk[2] / num2;
-                if (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC() && (num3 != 0.0))
+                if (Sonuclar.data.PasMoiYuk1.IsActive() && (num3 != 0.0))
                 {
-                    Istinat.WallResults.sAS57DRYCxZFalYvXv xvInfo = new Istinat.WallResults.sAS57DRYCxZFalYvXv(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI, q, zi);
-                    numArray[i, 0] -= xvInfo.XFPrUgC2S5(zi) * num3;
-                    numArray[i, 1] -= xvInfo.QOUrnytb9A() * num3;
+                    Istinat.WallResults.WallLoad xvInfo = new Istinat.WallResults.WallLoad(Sonuclar.data.PasMoiYuk1, q, zi);
+                    numArray[i, 0] -= xvInfo.MomentAt(zi) * num3;
+                    numArray[i, 1] -= xvInfo.TotalForce() * num3;
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC() && (num4 != 0.0))
+                if (Sonuclar.data.QasMoiYuk.IsActive() && (num4 != 0.0))
                 {
-                    Istinat.WallResults.sAS57DRYCxZFalYvXv xvInfo2 = new Istinat.WallResults.sAS57DRYCxZFalYvXv(BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW, q, zi);
-                    numArray[i, 0] -= xvInfo2.XFPrUgC2S5(zi) * num4;
-                    numArray[i, 1] -= xvInfo2.QOUrnytb9A() * num4;
+                    Istinat.WallResults.WallLoad xvInfo2 = new Istinat.WallResults.WallLoad(Sonuclar.data.QasMoiYuk, q, zi);
+                    numArray[i, 0] -= xvInfo2.MomentAt(zi) * num4;
+                    numArray[i, 1] -= xvInfo2.TotalForce() * num4;
                 }
-                if ((BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC() && (zi < BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.Ph6rED96ht)) && (num5 != 0.0))
+                if ((Sonuclar.data.PadMoiYuk.IsActive() && (zi < Sonuclar.data.PadMoiYuk.X1)) && (num5 != 0.0))
                 {
-                    Istinat.WallResults.sAS57DRYCxZFalYvXv xvInfo3 = BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42;
-                    if (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.WRHrBSDYeN < zi)
+                    Istinat.WallResults.WallLoad xvInfo3 = Sonuclar.data.PadMoiYuk;
+                    if (Sonuclar.data.PadMoiYuk.X2 < zi)
                     {
-                        xvInfo3.WRHrBSDYeN = zi;
+                        xvInfo3.X2 = zi;
                     }
-                    numArray[i, 0] -= xvInfo3.XFPrUgC2S5(zi) * num5;
-                    numArray[i, 1] -= xvInfo3.QOUrnytb9A() * num5;
+                    numArray[i, 0] -= xvInfo3.MomentAt(zi) * num5;
+                    numArray[i, 1] -= xvInfo3.TotalForce() * num5;
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC() && (num5 != 0.0))
+                if (Sonuclar.data.QadMoiYuk.IsActive() && (num5 != 0.0))
                 {
-                    Istinat.WallResults.sAS57DRYCxZFalYvXv xvInfo4 = new Istinat.WallResults.sAS57DRYCxZFalYvXv(BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t, q, zi);
-                    numArray[i, 0] -= xvInfo4.XFPrUgC2S5(zi) * num5;
-                    numArray[i, 1] -= xvInfo4.QOUrnytb9A() * num5;
+                    Istinat.WallResults.WallLoad xvInfo4 = new Istinat.WallResults.WallLoad(Sonuclar.data.QadMoiYuk, q, zi);
+                    numArray[i, 0] -= xvInfo4.MomentAt(zi) * num5;
+                    numArray[i, 1] -= xvInfo4.TotalForce() * num5;
                 }
-                if ((zi < BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.Ph6rED96ht) && (num5 != 0.0))
+                if ((zi < Sonuclar.data.P1Y.X1) && (num5 != 0.0))
                 {
-                    numArray[i, 0] -= BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.XFPrUgC2S5(zi) * num5;
-                    numArray[i, 1] -= BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.QOUrnytb9A() * num5;
+                    numArray[i, 0] -= Sonuclar.data.P1Y.MomentAt(zi) * num5;
+                    numArray[i, 1] -= Sonuclar.data.P1Y.TotalForce() * num5;
                 }
             }
             return numArray;
@@ -66,7 +66,7 @@ namespace j4PO4MoQFIvUkL6M1Y
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override double CallToptanGocme(PointF[] mGeom, PointF vPt, ref double maxM, double zi, double z2, ref List<double> polarAngsc, ref List<double> dMzds, ref List<double> polarZs, ref List<bool> elsP)
         {
-            maxM = this.cLjRw0cxY(vPt, mGeom);
+            maxM = this.TopGocYaricap(vPt, mGeom);
             double num = 0.0;
             double num2 = 0.0;
             float num3 = mGeom[2].X - mGeom[1].X;
@@ -75,7 +75,7 @@ namespace j4PO4MoQFIvUkL6M1Y
             PointF bMat = new PointF(-mGeom[1].X + num3, mGeom[1].Y);
             PointF pcKazik = new PointF(-mGeom[10].X + num3, mGeom[10].Y);
             PointF pPile = new PointF(-vPt.X + num3, vPt.Y);
-            if (this.MnXiKwMul(pPile, kMat, sMat, bMat, pcKazik, maxM, this.sAng, -10.0 * maxM, z2, zi, ref num, ref num2, ref polarAngsc, ref dMzds, ref polarZs, ref elsP))
+            if (this.DilimleriHesapla(pPile, kMat, sMat, bMat, pcKazik, maxM, this.sAng, -10.0 * maxM, z2, zi, ref num, ref num2, ref polarAngsc, ref dMzds, ref polarZs, ref elsP))
             {
                 int num4 = polarAngsc.Count;
                 double[] numArray = new double[num4];

@@ -37,7 +37,7 @@ namespace Istinat
         //-------------------------------------------------------------------------------------------------------------------------
         void Trend2()
         {
-            if (M.BbOoYXU6T.WVIrVyQ9jZ())
+            if (M.Sonuclar.WVIrVyQ9jZ())
             {
                 listBoxTrend.Items.Clear();
                 listBoxTrend.BackColor = Color.White;
@@ -45,7 +45,7 @@ namespace Istinat
             else
             {
                 listBoxTrend.Items.Clear();
-                var list = M.BbOoYXU6T.Ucgr978OQY();
+                var list = M.Sonuclar.Ucgr978OQY();
                 foreach (var item in list)
                     if (item != "")
                         listBoxTrend.Items.Add(item);
@@ -53,10 +53,10 @@ namespace Istinat
             }
 
             {
-                var Maliyet = M.Bx8HWkDLf.TopDemAgir() * Metraj.FiyatDemirKg + M.Bx8HWkDLf.Beton * Metraj.FiyatBetonM3 + M.Bx8HWkDLf.Kalip * Metraj.FiyatKalipM2;
+                var Maliyet = M.IsMiktari.TopDemAgir() * Metraj.FiyatDemirKg + M.IsMiktari.Beton * Metraj.FiyatBetonM3 + M.IsMiktari.Kalip * Metraj.FiyatKalipM2;
                 Maliyet = Math.Round(Maliyet);
-                labelM.Text = Dil.Reinf + ": " + M.Bx8HWkDLf.TopDemAgirStr() + "kg  " + Dil.Conc + ": " + M.Bx8HWkDLf.Beton +
-                    "m³  " + Dil.Formw + ": " + M.Bx8HWkDLf.Kalip + "m²  " + Dil.Cost + ": " + Maliyet + " " +Metraj.Doviz;
+                labelM.Text = Dil.Reinf + ": " + M.IsMiktari.TopDemAgirStr() + "kg  " + Dil.Conc + ": " + M.IsMiktari.Beton +
+                    "m³  " + Dil.Formw + ": " + M.IsMiktari.Kalip + "m²  " + Dil.Cost + ": " + Maliyet + " " +Metraj.Doviz;
             }
         }
         //-------------------------------------------------------------------------------------------------------------------------

@@ -11,8 +11,8 @@ namespace j4PO4MoQFIvUkL6M1Y {
         override public void FindBarLocations(PointF[] corners, PointF[] extraCorners) {
             int barNo = 0;
             int idx;
-            for (idx = 0; idx < BbOoYXU6T.NstrvswQma.Length; idx++) {
-                BbOoYXU6T.NstrvswQma[idx].P6YOe49Nl6 = null;
+            for (idx = 0; idx < Sonuclar.bars.Length; idx++) {
+                Sonuclar.bars[idx].Section = null;
             }
             float cover = (float)SolvingOpt.DonKis.PasPayi;
             bool hasHook;
@@ -37,8 +37,8 @@ namespace j4PO4MoQFIvUkL6M1Y {
                 dirs[j].Normalise();
             Vec2 startPt, lapPt, endPt, tailPt;
             Vec2 midPt, thirdPt1, thirdPt2;
-            BbOoYXU6T.NstrvswQma[1].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[1];
-            SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[1].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
+            Sonuclar.bars[1].Section = Sonuclar.sections[1];
+            SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[1].Section.Diameter, out lapLen, out hookLen);
             startPt = verts[1] + dirs[0] * cover + dirs[2] * cover;
             lapPt = startPt + dirs[0] * lapLen;
             endPt = verts[10] + dirs[0] * cover + dirs[6] * cover;
@@ -46,24 +46,24 @@ namespace j4PO4MoQFIvUkL6M1Y {
             switch (O3gp32N3P9) {
                 case 1:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[1].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(lapPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(startPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(endPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(tailPt.ToPointF);
+                    Sonuclar.bars[1].Code = barNo;
+                    Sonuclar.bars[1].Points = new List2<PointF>();
+                    Sonuclar.bars[1].Points.Add(lapPt.ToPointF);
+                    Sonuclar.bars[1].Points.Add(startPt.ToPointF);
+                    Sonuclar.bars[1].Points.Add(endPt.ToPointF);
+                    Sonuclar.bars[1].Points.Add(tailPt.ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[1].jvhOUoQamY(dirs[3], dirs[5], hookLen, true);
+                        Sonuclar.bars[1].AddHooks(dirs[3], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[1].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[1].SHAOWNdRYm = (startPt * .7 + endPt * .3).ToPointF;
+                    Sonuclar.bars[1].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[1].TextPos = (startPt * .7 + endPt * .3).ToPointF;
                     break;
                 case 2:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[1].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(lapPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(startPt.ToPointF);
+                    Sonuclar.bars[1].Code = barNo;
+                    Sonuclar.bars[1].Points = new List2<PointF>();
+                    Sonuclar.bars[1].Points.Add(lapPt.ToPointF);
+                    Sonuclar.bars[1].Points.Add(startPt.ToPointF);
                     switch (K33pOw8KTm) {
                         case 0:
                             midPt = (startPt + endPt) / 2;
@@ -77,33 +77,33 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         default:
                             throw new NotImplementedException();
                     }
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add((midPt + dirs[2] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[1].Points.Add((midPt + dirs[2] * lapLen * .5).ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[1].jvhOUoQamY(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[1].AddHooks(dirs[3], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[1].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[1].SHAOWNdRYm = (startPt * .7 + midPt * .3).ToPointF;
+                    Sonuclar.bars[1].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[1].TextPos = (startPt * .7 + midPt * .3).ToPointF;
 
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[11].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[11].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[11];
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j = new List2<PointF>();
-                    SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[11].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j.Add((midPt + dirs[6] * lapLen * .5).ToPointF);
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j.Add(endPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j.Add(tailPt.ToPointF);
+                    Sonuclar.bars[11].Code = barNo;
+                    Sonuclar.bars[11].Section = Sonuclar.sections[11];
+                    Sonuclar.bars[11].Points = new List2<PointF>();
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[11].Section.Diameter, out lapLen, out hookLen);
+                    Sonuclar.bars[11].Points.Add((midPt + dirs[6] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[11].Points.Add(endPt.ToPointF);
+                    Sonuclar.bars[11].Points.Add(tailPt.ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[11].jvhOUoQamY(dirs[1], dirs[5], hookLen, true);
+                        Sonuclar.bars[11].AddHooks(dirs[1], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[11].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
-                    BbOoYXU6T.NstrvswQma[11].SHAOWNdRYm = (midPt * .7 + endPt * .3).ToPointF;
+                    Sonuclar.bars[11].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
+                    Sonuclar.bars[11].TextPos = (midPt * .7 + endPt * .3).ToPointF;
                     break;
                 case 3:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[1].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(lapPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add(startPt.ToPointF);
+                    Sonuclar.bars[1].Code = barNo;
+                    Sonuclar.bars[1].Points = new List2<PointF>();
+                    Sonuclar.bars[1].Points.Add(lapPt.ToPointF);
+                    Sonuclar.bars[1].Points.Add(startPt.ToPointF);
                     switch (K33pOw8KTm) {
                         case 0:
                             thirdPt1 = (startPt * 2 + endPt) / 3;
@@ -117,46 +117,46 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         default:
                             throw new NotImplementedException();
                     }
-                    BbOoYXU6T.NstrvswQma[1].hOBODNjR7j.Add((thirdPt1 + dirs[2] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[1].Points.Add((thirdPt1 + dirs[2] * lapLen * .5).ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[1].jvhOUoQamY(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[1].AddHooks(dirs[3], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[1].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[1].SHAOWNdRYm = (startPt * .7 + thirdPt1 * .3).ToPointF;
+                    Sonuclar.bars[1].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[1].TextPos = (startPt * .7 + thirdPt1 * .3).ToPointF;
 
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[11].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[11].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[11];
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j = new List2<PointF>();
-                    SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[11].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j.Add((thirdPt1 + dirs[6] * lapLen * .5).ToPointF);
-                    BbOoYXU6T.NstrvswQma[11].hOBODNjR7j.Add((thirdPt2 + dirs[2] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[11].Code = barNo;
+                    Sonuclar.bars[11].Section = Sonuclar.sections[11];
+                    Sonuclar.bars[11].Points = new List2<PointF>();
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[11].Section.Diameter, out lapLen, out hookLen);
+                    Sonuclar.bars[11].Points.Add((thirdPt1 + dirs[6] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[11].Points.Add((thirdPt2 + dirs[2] * lapLen * .5).ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[11].jvhOUoQamY(dirs[1], dirs[7], hookLen, true);
+                        Sonuclar.bars[11].AddHooks(dirs[1], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[11].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
-                    BbOoYXU6T.NstrvswQma[11].SHAOWNdRYm = (thirdPt1 * .7 + thirdPt2 * .3).ToPointF;
+                    Sonuclar.bars[11].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
+                    Sonuclar.bars[11].TextPos = (thirdPt1 * .7 + thirdPt2 * .3).ToPointF;
 
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[12].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[12].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[12];
-                    BbOoYXU6T.NstrvswQma[12].hOBODNjR7j = new List2<PointF>();
-                    SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[12].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
-                    BbOoYXU6T.NstrvswQma[12].hOBODNjR7j.Add((thirdPt2 + dirs[6] * lapLen * .5).ToPointF);
-                    BbOoYXU6T.NstrvswQma[12].hOBODNjR7j.Add(endPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[12].hOBODNjR7j.Add(tailPt.ToPointF);
+                    Sonuclar.bars[12].Code = barNo;
+                    Sonuclar.bars[12].Section = Sonuclar.sections[12];
+                    Sonuclar.bars[12].Points = new List2<PointF>();
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[12].Section.Diameter, out lapLen, out hookLen);
+                    Sonuclar.bars[12].Points.Add((thirdPt2 + dirs[6] * lapLen * .5).ToPointF);
+                    Sonuclar.bars[12].Points.Add(endPt.ToPointF);
+                    Sonuclar.bars[12].Points.Add(tailPt.ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[12].jvhOUoQamY(dirs[1], dirs[5], hookLen, true);
+                        Sonuclar.bars[12].AddHooks(dirs[1], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[12].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
-                    BbOoYXU6T.NstrvswQma[12].SHAOWNdRYm = (thirdPt2 * .7 + endPt * .3).ToPointF;
+                    Sonuclar.bars[12].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -5);
+                    Sonuclar.bars[12].TextPos = (thirdPt2 * .7 + endPt * .3).ToPointF;
                     break;
                 default:
                     throw new ArgumentException();
             }
             //---- U-bars
-            BbOoYXU6T.NstrvswQma[4].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[5];
-            SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[4].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
+            Sonuclar.bars[4].Section = Sonuclar.sections[5];
+            SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
             Vec2 uTop, uBottom;
             Vec2 corner, ptA, ptB, ptC, ptD, ptE;
             uTop = new Vec2(corners[4].X - cover, corners[1].Y + cover);
@@ -164,78 +164,78 @@ namespace j4PO4MoQFIvUkL6M1Y {
             switch (MTFpTTC12C) {
                 case 1:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[4].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j = new List2<PointF>();
+                    Sonuclar.bars[4].Code = barNo;
+                    Sonuclar.bars[4].Points = new List2<PointF>();
                     corner = new Vec2(uBottom.X, uTop.Y);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(startPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(corner.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(uBottom.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(endPt.ToPointF);
+                    Sonuclar.bars[4].Points.Add(startPt.ToPointF);
+                    Sonuclar.bars[4].Points.Add(corner.ToPointF);
+                    Sonuclar.bars[4].Points.Add(uBottom.ToPointF);
+                    Sonuclar.bars[4].Points.Add(endPt.ToPointF);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[4].jvhOUoQamY(dirs[1], dirs[7], hookLen, true);
+                        Sonuclar.bars[4].AddHooks(dirs[1], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[4].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[4].SHAOWNdRYm = (uTop * .7 + uBottom * .3).ToPointF;
+                    Sonuclar.bars[4].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[4].TextPos = (uTop * .7 + uBottom * .3).ToPointF;
                     break;
                 case 2:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[4].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j = new List2<PointF>();
+                    Sonuclar.bars[4].Code = barNo;
+                    Sonuclar.bars[4].Points = new List2<PointF>();
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[13].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[13].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[13].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[6];
-                    SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[4].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
+                    Sonuclar.bars[13].Code = barNo;
+                    Sonuclar.bars[13].Points = new List2<PointF>();
+                    Sonuclar.bars[13].Section = Sonuclar.sections[6];
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
 
                     ptA = new Vec2(corners[7].X - cover, uTop.Y);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(startPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(ptA.ToPointF);
+                    Sonuclar.bars[4].Points.Add(startPt.ToPointF);
+                    Sonuclar.bars[4].Points.Add(ptA.ToPointF);
                     if (K33pOw8KTm == 0) {
                         ptB = (uTop + uBottom) / 2;
                         ptC = ptB + dirs[2] * lapLen / 2;
                         ptD = ptB + dirs[6] * lapLen / 2;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(ptC.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(ptD.ToPointF);
+                        Sonuclar.bars[4].Points.Add(ptC.ToPointF);
+                        Sonuclar.bars[13].Points.Add(ptD.ToPointF);
                     } else {
                         ptE = new Vec2(corners[7]);
                         ptE.X -= cover;
                         ptE.Y -= cover;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(ptE.ToPointF);
+                        Sonuclar.bars[4].Points.Add(ptE.ToPointF);
                         ptE.X = corners[1].X + cover;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(ptE.ToPointF);
+                        Sonuclar.bars[4].Points.Add(ptE.ToPointF);
                         corner = new Vec2(corners[8]);
                         corner.X -= cover;
                         corner.Y -= lapLen;
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(corner.ToPointF);
+                        Sonuclar.bars[13].Points.Add(corner.ToPointF);
                     }
-                    BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(uBottom.ToPointF);
-                    BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(endPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[4].hOBODNjR7j[1], BbOoYXU6T.NstrvswQma[4].hOBODNjR7j[2], .3f);
+                    Sonuclar.bars[13].Points.Add(uBottom.ToPointF);
+                    Sonuclar.bars[13].Points.Add(endPt.ToPointF);
+                    Sonuclar.bars[4].TextPos = MyM.OrtaNokta(Sonuclar.bars[4].Points[1], Sonuclar.bars[4].Points[2], .3f);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[4].jvhOUoQamY(dirs[1], dirs[5], hookLen, true);
+                        Sonuclar.bars[4].AddHooks(dirs[1], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[4].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[13].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[13].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[13].hOBODNjR7j[1], .3f);
+                    Sonuclar.bars[4].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[13].TextPos = MyM.OrtaNokta(Sonuclar.bars[13].Points[0], Sonuclar.bars[13].Points[1], .3f);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[13].jvhOUoQamY(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[13].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[13].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     break;
                 case 3:
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[4].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j = new List2<PointF>();
+                    Sonuclar.bars[4].Code = barNo;
+                    Sonuclar.bars[4].Points = new List2<PointF>();
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[13].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[13].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[13].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[6];
+                    Sonuclar.bars[13].Code = barNo;
+                    Sonuclar.bars[13].Points = new List2<PointF>();
+                    Sonuclar.bars[13].Section = Sonuclar.sections[6];
                     barNo++;
-                    BbOoYXU6T.NstrvswQma[15].BhCOj7B6ZA = barNo;
-                    BbOoYXU6T.NstrvswQma[15].hOBODNjR7j = new List2<PointF>();
-                    BbOoYXU6T.NstrvswQma[15].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[7];
-                    SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[4].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(startPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(uTop.ToPointF);
+                    Sonuclar.bars[15].Code = barNo;
+                    Sonuclar.bars[15].Points = new List2<PointF>();
+                    Sonuclar.bars[15].Section = Sonuclar.sections[7];
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
+                    Sonuclar.bars[4].Points.Add(startPt.ToPointF);
+                    Sonuclar.bars[4].Points.Add(uTop.ToPointF);
                     if (K33pOw8KTm == 0) {
                         ptA = (uTop * 2 + uBottom) / 3;
                         ptB = (uTop + uBottom * 2) / 3;
@@ -243,10 +243,10 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         ptD = ptA + dirs[6] * lapLen / 2;
                         ptE = ptB + dirs[2] * lapLen / 2;
                         Vec2 ptF = ptB + dirs[6] * lapLen / 2;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(ptC.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(ptD.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(ptE.ToPointF);
-                        BbOoYXU6T.NstrvswQma[15].hOBODNjR7j.Add(ptF.ToPointF);
+                        Sonuclar.bars[4].Points.Add(ptC.ToPointF);
+                        Sonuclar.bars[13].Points.Add(ptD.ToPointF);
+                        Sonuclar.bars[13].Points.Add(ptE.ToPointF);
+                        Sonuclar.bars[15].Points.Add(ptF.ToPointF);
                     } else if (K33pOw8KTm == 1) {
                         Vec2 tieTop = new Vec2(corners[7]);
                         tieTop.X -= cover;
@@ -257,12 +257,12 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         Vec2 tieMidUp = tieMid + dirs[2] * lapLen / 2;
                         Vec2 tieMidDown = tieMid + dirs[6] * lapLen / 2;
                         Vec2 lapStart = tieBottom + dirs[6] * lapLen;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(tieMidUp.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(tieMidDown.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(tieTop.ToPointF);
+                        Sonuclar.bars[4].Points.Add(tieMidUp.ToPointF);
+                        Sonuclar.bars[13].Points.Add(tieMidDown.ToPointF);
+                        Sonuclar.bars[13].Points.Add(tieTop.ToPointF);
                         tieTop.X = corners[1].X + cover;
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(tieTop.ToPointF);
-                        BbOoYXU6T.NstrvswQma[15].hOBODNjR7j.Add(lapStart.ToPointF);
+                        Sonuclar.bars[13].Points.Add(tieTop.ToPointF);
+                        Sonuclar.bars[15].Points.Add(lapStart.ToPointF);
                     } else if (K33pOw8KTm == 2) {
                         Vec2 pt5 = new Vec2(corners[5]);
                         pt5.X -= cover;
@@ -276,106 +276,106 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         pt8.X -= cover;
                         Vec2 lap6 = pt6 + dirs[6] * lapLen;
                         Vec2 lap8 = pt8 + dirs[6] * lapLen;
-                        BbOoYXU6T.NstrvswQma[4].hOBODNjR7j.Add(pt5.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(lap6.ToPointF);
-                        BbOoYXU6T.NstrvswQma[13].hOBODNjR7j.Add(pt7.ToPointF);
-                        BbOoYXU6T.NstrvswQma[15].hOBODNjR7j.Add(lap8.ToPointF);
+                        Sonuclar.bars[4].Points.Add(pt5.ToPointF);
+                        Sonuclar.bars[13].Points.Add(lap6.ToPointF);
+                        Sonuclar.bars[13].Points.Add(pt7.ToPointF);
+                        Sonuclar.bars[15].Points.Add(lap8.ToPointF);
                     } else {
                         throw new NotImplementedException();
                     }
-                    BbOoYXU6T.NstrvswQma[15].hOBODNjR7j.Add(uBottom.ToPointF);
-                    BbOoYXU6T.NstrvswQma[15].hOBODNjR7j.Add(endPt.ToPointF);
-                    BbOoYXU6T.NstrvswQma[4].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[4].hOBODNjR7j[1], BbOoYXU6T.NstrvswQma[4].hOBODNjR7j[2], .3f);
+                    Sonuclar.bars[15].Points.Add(uBottom.ToPointF);
+                    Sonuclar.bars[15].Points.Add(endPt.ToPointF);
+                    Sonuclar.bars[4].TextPos = MyM.OrtaNokta(Sonuclar.bars[4].Points[1], Sonuclar.bars[4].Points[2], .3f);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[4].jvhOUoQamY(dirs[1], dirs[5], hookLen, true);
+                        Sonuclar.bars[4].AddHooks(dirs[1], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[4].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[13].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[13].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[13].hOBODNjR7j[1], .3f);
+                    Sonuclar.bars[4].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[13].TextPos = MyM.OrtaNokta(Sonuclar.bars[13].Points[0], Sonuclar.bars[13].Points[1], .3f);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[13].jvhOUoQamY(dirs[3], dirs[5], hookLen, true);
+                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[5], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[13].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
-                    BbOoYXU6T.NstrvswQma[15].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[15].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[15].hOBODNjR7j[1], .3f);
+                    Sonuclar.bars[13].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[15].TextPos = MyM.OrtaNokta(Sonuclar.bars[15].Points[0], Sonuclar.bars[15].Points[1], .3f);
                     if (hasHook) {
-                        BbOoYXU6T.NstrvswQma[15].jvhOUoQamY(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[15].AddHooks(dirs[3], dirs[7], hookLen, true);
                     }
-                    BbOoYXU6T.NstrvswQma[15].HU7O0ySGZQ(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
+                    Sonuclar.bars[15].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     break;
                 default:
                     throw new NotImplementedException();
             }
             //---- Closed Ties
-            BbOoYXU6T.NstrvswQma[8].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[8];
+            Sonuclar.bars[8].Section = Sonuclar.sections[8];
             barNo++;
-            BbOoYXU6T.NstrvswQma[8].BhCOj7B6ZA = barNo;
-            BbOoYXU6T.NstrvswQma[8].hOBODNjR7j = new List2<PointF>();
-            float tieOffset = (float)(cover + BbOoYXU6T.eI5rQ50MKt[1].e3b3MD8IyV());
-            BbOoYXU6T.NstrvswQma[8].AxVOPI4arO = corners[4].X - corners[1].X - 2 * tieOffset;
+            Sonuclar.bars[8].Code = barNo;
+            Sonuclar.bars[8].Points = new List2<PointF>();
+            float tieOffset = (float)(cover + Sonuclar.sections[1].DiameterMeters());
+            Sonuclar.bars[8].StirrupLength = corners[4].X - corners[1].X - 2 * tieOffset;
             switch (K33pOw8KTm) {
                 case 0:
-                    BbOoYXU6T.NstrvswQma[8].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
+                    Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
                     break;
                 case 1:
-                    BbOoYXU6T.NstrvswQma[8].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[7].Y - tieOffset));
+                    Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[7].Y - tieOffset));
                     break;
                 case 2:
-                    BbOoYXU6T.NstrvswQma[8].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[5].Y - tieOffset));
+                    Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[5].Y - tieOffset));
                     break;
                 default:
                     throw new ArgumentException();
             }
-            BbOoYXU6T.NstrvswQma[8].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[4].Y));
-            BbOoYXU6T.NstrvswQma[8].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[8].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[8].hOBODNjR7j[1], .3f);
+            Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[4].Y));
+            Sonuclar.bars[8].TextPos = MyM.OrtaNokta(Sonuclar.bars[8].Points[0], Sonuclar.bars[8].Points[1], .3f);
             if (K33pOw8KTm > 0) {
-                BbOoYXU6T.NstrvswQma[9].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[9];
+                Sonuclar.bars[9].Section = Sonuclar.sections[9];
                 barNo++;
-                BbOoYXU6T.NstrvswQma[9].BhCOj7B6ZA = barNo;
-                BbOoYXU6T.NstrvswQma[9].hOBODNjR7j = new List2<PointF>();
+                Sonuclar.bars[9].Code = barNo;
+                Sonuclar.bars[9].Points = new List2<PointF>();
                 if (K33pOw8KTm > 1) {
-                    BbOoYXU6T.NstrvswQma[9].AxVOPI4arO = corners[6].X - corners[1].X - 2f * tieOffset;
-                    BbOoYXU6T.NstrvswQma[9].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[7].Y - tieOffset));
-                    BbOoYXU6T.NstrvswQma[9].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[6].Y));
+                    Sonuclar.bars[9].StirrupLength = corners[6].X - corners[1].X - 2f * tieOffset;
+                    Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[7].Y - tieOffset));
+                    Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[6].Y));
                 } else {
-                    BbOoYXU6T.NstrvswQma[9].AxVOPI4arO = corners[8].X - corners[1].X - 2 * tieOffset;
-                    BbOoYXU6T.NstrvswQma[9].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
-                    BbOoYXU6T.NstrvswQma[9].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[8].Y));
+                    Sonuclar.bars[9].StirrupLength = corners[8].X - corners[1].X - 2 * tieOffset;
+                    Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
+                    Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[8].Y));
                 }
-                BbOoYXU6T.NstrvswQma[9].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[9].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[9].hOBODNjR7j[1], .3f);
+                Sonuclar.bars[9].TextPos = MyM.OrtaNokta(Sonuclar.bars[9].Points[0], Sonuclar.bars[9].Points[1], .3f);
             }
             if (K33pOw8KTm > 1) {
-                BbOoYXU6T.NstrvswQma[10].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[10];
+                Sonuclar.bars[10].Section = Sonuclar.sections[10];
                 barNo++;
-                BbOoYXU6T.NstrvswQma[10].BhCOj7B6ZA = barNo;
-                BbOoYXU6T.NstrvswQma[10].hOBODNjR7j = new List2<PointF>();
-                BbOoYXU6T.NstrvswQma[10].AxVOPI4arO = corners[8].X - corners[1].X - 2f * tieOffset;
-                BbOoYXU6T.NstrvswQma[10].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
-                BbOoYXU6T.NstrvswQma[10].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[8].Y));
-                BbOoYXU6T.NstrvswQma[10].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[10].hOBODNjR7j[0], BbOoYXU6T.NstrvswQma[10].hOBODNjR7j[1], .3f);
+                Sonuclar.bars[10].Code = barNo;
+                Sonuclar.bars[10].Points = new List2<PointF>();
+                Sonuclar.bars[10].StirrupLength = corners[8].X - corners[1].X - 2f * tieOffset;
+                Sonuclar.bars[10].Points.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
+                Sonuclar.bars[10].Points.Add(new PointF(corners[1].X + tieOffset, corners[8].Y));
+                Sonuclar.bars[10].TextPos = MyM.OrtaNokta(Sonuclar.bars[10].Points[0], Sonuclar.bars[10].Points[1], .3f);
             }
             //---- Open Ties
-            BbOoYXU6T.NstrvswQma[2].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[2];
+            Sonuclar.bars[2].Section = Sonuclar.sections[2];
             barNo++;
-            BbOoYXU6T.NstrvswQma[2].BhCOj7B6ZA = barNo;
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j = new List2<PointF>();
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[3].Y - tieOffset));
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j.Add(new PointF(corners[1].X + tieOffset, corners[1].Y + tieOffset));
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j.Add(new PointF(corners[2].X - tieOffset, corners[1].Y + tieOffset));
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j.Add(new PointF(corners[2].X - tieOffset, corners[3].Y - tieOffset));
-            BbOoYXU6T.NstrvswQma[2].hOBODNjR7j.Add(new PointF(corners[4].X, corners[3].Y - tieOffset));
-            BbOoYXU6T.NstrvswQma[2].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[2].hOBODNjR7j[1], BbOoYXU6T.NstrvswQma[2].hOBODNjR7j[2], .3f);
+            Sonuclar.bars[2].Code = barNo;
+            Sonuclar.bars[2].Points = new List2<PointF>();
+            Sonuclar.bars[2].Points.Add(new PointF(corners[1].X + tieOffset, corners[3].Y - tieOffset));
+            Sonuclar.bars[2].Points.Add(new PointF(corners[1].X + tieOffset, corners[1].Y + tieOffset));
+            Sonuclar.bars[2].Points.Add(new PointF(corners[2].X - tieOffset, corners[1].Y + tieOffset));
+            Sonuclar.bars[2].Points.Add(new PointF(corners[2].X - tieOffset, corners[3].Y - tieOffset));
+            Sonuclar.bars[2].Points.Add(new PointF(corners[4].X, corners[3].Y - tieOffset));
+            Sonuclar.bars[2].TextPos = MyM.OrtaNokta(Sonuclar.bars[2].Points[1], Sonuclar.bars[2].Points[2], .3f);
 
-            BbOoYXU6T.NstrvswQma[3].P6YOe49Nl6 = BbOoYXU6T.eI5rQ50MKt[3];
+            Sonuclar.bars[3].Section = Sonuclar.sections[3];
             barNo++;
-            BbOoYXU6T.NstrvswQma[3].BhCOj7B6ZA = barNo;
-            SolvingOpt.DonKis.KenetKancaBoy(BbOoYXU6T.NstrvswQma[3].P6YOe49Nl6.qGV3O7E4cD, out lapLen, out hookLen);
-            BbOoYXU6T.NstrvswQma[3].hOBODNjR7j = new List2<PointF>();
-            BbOoYXU6T.NstrvswQma[3].hOBODNjR7j.Add(new PointF(corners[2].X - cover - .2f, corners[1].Y + cover));
-            BbOoYXU6T.NstrvswQma[3].hOBODNjR7j.Add(new PointF(corners[2].X - cover, corners[1].Y + cover));
-            BbOoYXU6T.NstrvswQma[3].hOBODNjR7j.Add(new PointF(corners[2].X - cover, corners[3].Y - cover));
-            BbOoYXU6T.NstrvswQma[3].hOBODNjR7j.Add(new PointF((corners[1].X + corners[4].X) / 2, corners[3].Y - cover));
-            BbOoYXU6T.NstrvswQma[3].SHAOWNdRYm = MyM.OrtaNokta(BbOoYXU6T.NstrvswQma[3].hOBODNjR7j[2], BbOoYXU6T.NstrvswQma[3].hOBODNjR7j[3], .3f);
+            Sonuclar.bars[3].Code = barNo;
+            SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[3].Section.Diameter, out lapLen, out hookLen);
+            Sonuclar.bars[3].Points = new List2<PointF>();
+            Sonuclar.bars[3].Points.Add(new PointF(corners[2].X - cover - .2f, corners[1].Y + cover));
+            Sonuclar.bars[3].Points.Add(new PointF(corners[2].X - cover, corners[1].Y + cover));
+            Sonuclar.bars[3].Points.Add(new PointF(corners[2].X - cover, corners[3].Y - cover));
+            Sonuclar.bars[3].Points.Add(new PointF((corners[1].X + corners[4].X) / 2, corners[3].Y - cover));
+            Sonuclar.bars[3].TextPos = MyM.OrtaNokta(Sonuclar.bars[3].Points[2], Sonuclar.bars[3].Points[3], .3f);
             if (hasHook) {
-                BbOoYXU6T.NstrvswQma[3].jvhOUoQamY(dirs[1], dirs[7], hookLen, true);
+                Sonuclar.bars[3].AddHooks(dirs[1], dirs[7], hookLen, true);
             }
             CheckBarLengths();
         }

@@ -294,7 +294,7 @@ namespace j4PO4MoQFIvUkL6M1Y
         }
         public override PointF[] CalculateGeomPoints()
         {
-            FA4A9VqFW = 10;
+            GeomNoktaSayisi = 10;
 
             Genel.Arayuz.List2<Genel.Vec2> tmppnts = new Genel.Arayuz.List2<Genel.Vec2>();
             tmppnts.Add(new Genel.Vec2(0, 0));
@@ -334,7 +334,7 @@ namespace j4PO4MoQFIvUkL6M1Y
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[8].Y));
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[6].Y));
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[4].Y));
-            tmppnts[0] = tmppnts[FA4A9VqFW];
+            tmppnts[0] = tmppnts[GeomNoktaSayisi];
 
             return Genel.Vec2.ToPointFArr(tmppnts);
         }
@@ -365,33 +365,33 @@ namespace j4PO4MoQFIvUkL6M1Y
             return true;
         }
 
-        internal Istinat.WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG UOnYILRvJw(int donusum)
+        internal Istinat.WallResults.SectionDesign.DesignError UOnYILRvJw(int donusum)
         {
-            return this.BbOoYXU6T.NstrvswQma[donusum].P6YOe49Nl6.OUC36iTcjX(SolvingOpt, 0f); 
+            return this.Sonuclar.bars[donusum].Section.Check(SolvingOpt, 0f); 
         }
 #endregion
 
 		#region Draw
 
-        internal override Genel.Vec2[] AoT4EB4n9n(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi)
         {
             object cizimVerisi = null;
-            return AoT4EB4n9n(g, Fi, ref cizimVerisi);
+            return SekilCiz(g, Fi, ref cizimVerisi);
         }
-        internal override Genel.Vec2[] AoT4EB4n9n(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi)
         {
-            return AoT4EB4n9n(g, Fi, ref cizimVerisi, 0);
+            return SekilCiz(g, Fi, ref cizimVerisi, 0);
         }
-        internal override Genel.Vec2[] AoT4EB4n9n(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, int donusum)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, int donusum)
         {
             object cizimVerisi = null;
-            return AoT4EB4n9n(g, Fi, ref cizimVerisi, donusum);
+            return SekilCiz(g, Fi, ref cizimVerisi, donusum);
         }
-        internal override Genel.Vec2[] AoT4EB4n9n(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi, int donusum)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi, int donusum)
         {
-            base.AoT4EB4n9n(g, Fi, ref cizimVerisi, donusum);
+            base.SekilCiz(g, Fi, ref cizimVerisi, donusum);
 
-            if (!BbOoYXU6T.rAhrILLHif)
+            if (!Sonuclar.solved)
             {
                 g.DrawString(Istinat.Dil.Thesystemisunsolvable, new Font("Arial", 12), Brushes.Red, 10, 10);
                 return new Genel.Vec2[1];
@@ -408,7 +408,7 @@ namespace j4PO4MoQFIvUkL6M1Y
             }
             catch
             {
-                base.AoT4EB4n9n(g, Fi, donusum);
+                base.SekilCiz(g, Fi, donusum);
                 g.DrawString(Istinat.Dil.Anerroroccuredpleasecheckwalldimensions, new Font("Arial", 12), Brushes.Red, 10, 10);
                 return new Genel.Vec2[1];
             }

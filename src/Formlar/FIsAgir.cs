@@ -25,38 +25,38 @@ namespace Istinat
 			double leftStress;
 			double[] positions;
 			bool result;
-			if (wall.BbOoYXU6T.FCnrSR7pNJ.SigMaxD >= 1.001 * wall.BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P || wall.BbOoYXU6T.FCnrSR7pNJ.SigMinD <= -0.01)
+			if (wall.Sonuclar.adequacy.SigMaxD >= 1.001 * wall.Sonuclar.adequacy.AllowableStressSeismic || wall.Sonuclar.adequacy.SigMinD <= -0.01)
 			{
-				rightStress = wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigSag;
-				leftStress = wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigSol;
+				rightStress = wall.Sonuclar.adequacy.SeismicStress.SigSag;
+				leftStress = wall.Sonuclar.adequacy.SeismicStress.SigSol;
 				double[] limits = new double[2]
 				{
-					wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.YerSol,
-					wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.YerSag
+					wall.Sonuclar.adequacy.SeismicStress.YerSol,
+					wall.Sonuclar.adequacy.SeismicStress.YerSag
 				};
 				positions = limits;
 				result = false;
 			}
-			else if (wall.BbOoYXU6T.FCnrSR7pNJ.SigMaxS >= 1.001 * wall.BbOoYXU6T.FCnrSR7pNJ.h253JPiq0h || wall.BbOoYXU6T.FCnrSR7pNJ.SigMinS <= -0.01)
+			else if (wall.Sonuclar.adequacy.SigMaxS >= 1.001 * wall.Sonuclar.adequacy.AllowableStress || wall.Sonuclar.adequacy.SigMinS <= -0.01)
 			{
-				rightStress = wall.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag;
-				leftStress = wall.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol;
+				rightStress = wall.Sonuclar.adequacy.StaticStress.SigSag;
+				leftStress = wall.Sonuclar.adequacy.StaticStress.SigSol;
 				double[] limits = new double[2]
 				{
-					wall.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSol,
-					wall.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSag
+					wall.Sonuclar.adequacy.StaticStress.YerSol,
+					wall.Sonuclar.adequacy.StaticStress.YerSag
 				};
 				positions = limits;
 				result = false;
 			}
 			else
 			{
-				rightStress = wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigSag;
-				leftStress = wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigSol;
+				rightStress = wall.Sonuclar.adequacy.SeismicStress.SigSag;
+				leftStress = wall.Sonuclar.adequacy.SeismicStress.SigSol;
 				double[] limits = new double[2]
 				{
-					wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.YerSol,
-					wall.BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.YerSag
+					wall.Sonuclar.adequacy.SeismicStress.YerSol,
+					wall.Sonuclar.adequacy.SeismicStress.YerSag
 				};
 				positions = limits;
 				result = true;
@@ -104,16 +104,16 @@ namespace Istinat
 				}
 			}
 			arcQuads = new List<GLBuff4>();
-			if (wall.BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5 < wall.BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw)
+			if (wall.Sonuclar.adequacy.GlobalFactor < wall.Sonuclar.adequacy.GlobalSafety)
 			{
-				Vec2 center = new Vec2(wall.BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO);
-				List<double> angles = wall.BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd;
-				Vec2 radius = new Vec2(wall.BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v, 0.0);
+				Vec2 center = new Vec2(wall.Sonuclar.data.TopGocMer);
+				List<double> angles = wall.Sonuclar.data.KritikAcilar;
+				Vec2 radius = new Vec2(wall.Sonuclar.data.ROverturn, 0.0);
 				radius.Rotate(angles[0]);
 				Vec2 previous = center + radius;
 				for (int k = 1; k < angles.Count; k++)
 				{
-					radius = new Vec2(wall.BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v, 0.0);
+					radius = new Vec2(wall.Sonuclar.data.ROverturn, 0.0);
 					radius.Rotate(angles[k]);
 					Vec2 current = center + radius;
 					arcQuads.Add(new GLBuff4(previous.X, height, previous.Y, current.X, height, current.Y, current.X, 0.0 - height, current.Y, previous.X, 0.0 - height, previous.Y));
@@ -401,7 +401,7 @@ namespace Istinat
 					if (wallGen != null)
 					{
 						H0lK5pb2yn = (XoVwkFXSdTp38FfZ3L)wallGen;
-						BindWall(true, !H0lK5pb2yn.BbOoYXU6T.rAhrILLHif);
+						BindWall(true, !H0lK5pb2yn.Sonuclar.solved);
 						Text = openFileName + " - " + FnPKxe70Ye;
 					}
 					Xl9MpvCMi2 = Environment.TickCount;
@@ -424,7 +424,7 @@ namespace Istinat
 			}
 			int attempts = 0;
 			double originalK = H0lK5pb2yn.K;
-			if (H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ())
+			if (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
 			{
 				do
 				{
@@ -437,8 +437,8 @@ namespace Istinat
 						return;
 					}
 				}
-				while (H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ());
-				while (!H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ())
+				while (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ());
+				while (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
 				{
 					H0lK5pb2yn.K += 0.01;
 					attempts++;
@@ -452,7 +452,7 @@ namespace Istinat
 			}
 			else
 			{
-				while (!H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ())
+				while (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
 				{
 					H0lK5pb2yn.K += 0.1;
 					attempts++;
@@ -479,10 +479,10 @@ namespace Istinat
 						return;
 					}
 				}
-				while (H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ());
+				while (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ());
 				H0lK5pb2yn.K += 0.01;
 			}
-			if (!H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ())
+			if (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
 			{
 				H0lK5pb2yn.K = originalK;
 			}
@@ -491,14 +491,14 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateWarningList()
 		{
-			if (H0lK5pb2yn.BbOoYXU6T.WVIrVyQ9jZ())
+			if (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
 			{
 				j84M2OBvKG.Items.Clear();
 				j84M2OBvKG.BackColor = Color.White;
 				return;
 			}
 			j84M2OBvKG.Items.Clear();
-			List<string> messages = H0lK5pb2yn.BbOoYXU6T.Ucgr978OQY();
+			List<string> messages = H0lK5pb2yn.Sonuclar.Ucgr978OQY();
 			foreach (string message in messages)
 			{
 				if (message != "")
@@ -628,9 +628,9 @@ namespace Istinat
 				jVLAA4oomY.Checked = H0lK5pb2yn.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
 			}
 			kxnAiQq08C.Enabled = DmTARJYWRe.Checked;
-			if (XgQ7OqtnZf.Checked != H0lK5pb2yn.Bwfscnw5v())
+			if (XgQ7OqtnZf.Checked != H0lK5pb2yn.GetSirtVar())
 			{
-				XgQ7OqtnZf.Checked = H0lK5pb2yn.Bwfscnw5v();
+				XgQ7OqtnZf.Checked = H0lK5pb2yn.GetSirtVar();
 			}
 			if (RFO7NJvCqd.Checked != H0lK5pb2yn.D > 0.0)
 			{

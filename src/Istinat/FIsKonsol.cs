@@ -14,13 +14,13 @@ namespace Istinat
             switch (FOVNTGqhRZ)
             {
                 case WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik:
-                    FbUNS2T9Um = oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik);
+                    FbUNS2T9Um = oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik);
                     break;
 
                 case WallGen.umqbSE0geatZqEWZ7j.Nemalanma:
-                    oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
+                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
 
-                    if (oUCNH9aefb.BbOoYXU6T.rAhrILLHif)
+                    if (oUCNH9aefb.Sonuclar.solved)
                     {
                         oE6NZe9NNc.Clear();
 
@@ -41,25 +41,25 @@ namespace Istinat
                         double totalResisting = 0;
                         double totalDriving = 0;
 
-                        for (int i = 0; i < oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count; i++)
+                        for (int i = 0; i < oUCNH9aefb.Sonuclar.data.SliceWeights.Count; i++)
                         {
                             System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem((i + 1).ToString());
-                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd[i]).ToString());
+                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.KritikAcilar[i]).ToString());
 
-                            if (oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i] > Math.PI)
+                            if (oUCNH9aefb.Sonuclar.data.SliceAngles[i] > Math.PI)
                             {
-                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i] - 2 * Math.PI).ToString());
+                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceAngles[i] - 2 * Math.PI).ToString());
                             }
                             else
                             {
-                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i]).ToString());
+                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceAngles[i]).ToString());
                             }
 
-                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i]).ToString());
-                            resisting = oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i] * Math.Cos(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i]);
-                            driving = oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i] * Math.Sin(oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i]);
+                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceWeights[i]).ToString());
+                            resisting = oUCNH9aefb.Sonuclar.data.SliceWeights[i] * Math.Cos(oUCNH9aefb.Sonuclar.data.SliceAngles[i]);
+                            driving = oUCNH9aefb.Sonuclar.data.SliceWeights[i] * Math.Sin(oUCNH9aefb.Sonuclar.data.SliceAngles[i]);
 
-                            if (oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi[i] == true)
+                            if (oUCNH9aefb.Sonuclar.data.UnderWL[i] == true)
                             {
                                 item.SubItems.Add(Genel.Bir.Round4(tanPhiWet).ToString());
                                 resisting *= tanPhiWet;
@@ -105,7 +105,7 @@ namespace Istinat
                 case WallGen.umqbSE0geatZqEWZ7j.Demir:
 
                     object labels = xQjNAibDLp;
-                    oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Demir, ref labels);
+                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Demir, ref labels);
 
                     for (int i = 0; i < xQjNAibDLp.Length; i++)
                     {
@@ -114,9 +114,9 @@ namespace Istinat
 
                     int[] hiddenIndices = new int[] { 6, 7, 8, 9, 10, 14, 15 };
 
-                    for (int i = 0; i < oUCNH9aefb.BbOoYXU6T.NstrvswQma.Length; i++)
+                    for (int i = 0; i < oUCNH9aefb.Sonuclar.bars.Length; i++)
                     {
-                        if (oUCNH9aefb.BbOoYXU6T.NstrvswQma[i].P6YOe49Nl6 != null)
+                        if (oUCNH9aefb.Sonuclar.bars[i].Section != null)
                         {
                             int n = 0;
 
@@ -164,7 +164,7 @@ namespace Istinat
                     break;
 
                 case WallGen.umqbSE0geatZqEWZ7j.Nothing:
-                    oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nothing);
+                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nothing);
 
                     break;
 
@@ -178,7 +178,7 @@ namespace Istinat
         private void MMSciPGn4r()
         {
             byte[] flags = new byte[10];
-            if (oUCNH9aefb.BbOoYXU6T.rAhrILLHif == true)
+            if (oUCNH9aefb.Sonuclar.solved == true)
             {
                 switch (FOVNTGqhRZ)
                 {
@@ -208,9 +208,9 @@ namespace Istinat
                 };
             };
 
-            for (int i = 1; i < oUCNH9aefb.BbOoYXU6T.NstrvswQma.Length; i++)
+            for (int i = 1; i < oUCNH9aefb.Sonuclar.bars.Length; i++)
             {
-                if (oUCNH9aefb.BbOoYXU6T.NstrvswQma[i].P6YOe49Nl6 == null)
+                if (oUCNH9aefb.Sonuclar.bars[i].Section == null)
                 {
                     xQjNAibDLp[i].Visible = false;
                 }
@@ -242,13 +242,13 @@ namespace Istinat
         }
         private void HfTcKWy76V(int index)
         {
-            string labelText = "ø" + oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.qGV3O7E4cD
-                + " / " + (oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.lxh3AjQEIQ() * 100).ToString();
+            string labelText = "ø" + oUCNH9aefb.Sonuclar.bars[index].Section.Diameter
+                + " / " + (oUCNH9aefb.Sonuclar.bars[index].Section.Spacing() * 100).ToString();
 
             var result = oUCNH9aefb.d07rlYnus3(index);
 
             xQjNAibDLp[index].Text = labelText;
-            if (result == WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG.Efdrs999gerxcd)
+            if (result == WallResults.SectionDesign.DesignError.Efdrs999gerxcd)
             {
                 xQjNAibDLp[index].BackColor = System.Drawing.Color.GreenYellow;
             }
@@ -257,7 +257,7 @@ namespace Istinat
                 xQjNAibDLp[index].BackColor = System.Drawing.Color.Coral;
             }
 
-            xQjNAibDLp[index].Text = Dil.Mark + ":" + oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].BhCOj7B6ZA
+            xQjNAibDLp[index].Text = Dil.Mark + ":" + oUCNH9aefb.Sonuclar.bars[index].Code
                 + " --> " + xQjNAibDLp[index].Text;
         }
 
@@ -275,34 +275,34 @@ namespace Istinat
                     var clickedPoint = new System.Drawing.PointF[1] { new System.Drawing.PointF(x, y) };
                     QC7qKK6l4K.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
                         System.Drawing.Drawing2D.CoordinateSpace.Page, clickedPoint);
-                    oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.PedOHxSDng = clickedPoint[0];
+                    oUCNH9aefb.Sonuclar.data.TopGocMerUsr = clickedPoint[0];
 
-                    double stressLeft = oUCNH9aefb.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2;
-                    double stressRight = oUCNH9aefb.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2;
+                    double stressLeft = oUCNH9aefb.Sonuclar.adequacy.StaticStress.SigSol2;
+                    double stressRight = oUCNH9aefb.Sonuclar.adequacy.StaticStress.SigSag2;
 
                     double safetyFactor = oUCNH9aefb.CallToptanGocme(oUCNH9aefb.GeomPnts, clickedPoint[0],
-                        ref oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.tHtrzTHAr3, stressLeft, stressRight,
-                        ref oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.fIdOdZSFW9, ref oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.rroOteFnhh,
-                        ref oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.rU5Orhr5sV, ref oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.CX9O3LEh9U);
+                        ref oUCNH9aefb.Sonuclar.data.ROverturnUsr, stressLeft, stressRight,
+                        ref oUCNH9aefb.Sonuclar.data.KritikAcilarUsr, ref oUCNH9aefb.Sonuclar.data.SliceAnglesUsr,
+                        ref oUCNH9aefb.Sonuclar.data.SliceWeightsUsr, ref oUCNH9aefb.Sonuclar.data.CX9O3LEh9U);
 
                     if (oE6NZe9NNc.Visible == true)
                     {
                         oE6NZe9NNc.Visible = false;
                     }
 
-                    oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.DpTt6lNsBW = safetyFactor;
-                    oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = true;
-                    oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
+                    oUCNH9aefb.Sonuclar.data.TopGocFSafetyUsr = safetyFactor;
+                    oUCNH9aefb.Sonuclar.data.ToptanGocMerUsrVar = true;
+                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
                     QC7qKK6l4K.Refresh();
                 }
                 else
                 {
-                    oUCNH9aefb.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = false;
+                    oUCNH9aefb.Sonuclar.data.ToptanGocMerUsrVar = false;
                     if (oE6NZe9NNc.Visible == false)
                     {
                         oE6NZe9NNc.Visible = true;
                     }
-                    oUCNH9aefb.AoT4EB4n9n(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
+                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
                     QC7qKK6l4K.Refresh();
                 }
             }
@@ -379,15 +379,15 @@ namespace Istinat
         {
             var result = oUCNH9aefb.d07rlYnus3(index);
 
-            if ((result == WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG.Efdrs999gerxcd)
-                && (oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.YDP39LK1lm ==
+            if ((result == WallResults.SectionDesign.DesignError.Efdrs999gerxcd)
+                && (oUCNH9aefb.Sonuclar.bars[index].Section.Notes ==
                     WallReinforcement.INFRkDNPHF.POj28vCJMaNV))
             {
                 return;
             };
 
 
-            var warnings = oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.L22OZemYvm(result, oUCNH9aefb.SolvingOpt);
+            var warnings = oUCNH9aefb.Sonuclar.bars[index].Section.L22OZemYvm(result, oUCNH9aefb.SolvingOpt);
 
             oE6NZe9NNc.Clear();
 
@@ -450,7 +450,7 @@ namespace Istinat
             var diameter = (byte)lAAqRHcQZf.SelectedCells[0].OwningColumn.Tag;
             float spacing = (float)Genel.MyM.SayiYap(lAAqRHcQZf.SelectedCells[0].OwningRow.Tag.ToString());
             spacing = spacing / 100f;
-            oUCNH9aefb.BbOoYXU6T.NstrvswQma[barIndex].P6YOe49Nl6.f5bO4Q1CtA(diameter, spacing, oUCNH9aefb.gsDra1Y3GK(barIndex));
+            oUCNH9aefb.Sonuclar.bars[barIndex].Section.f5bO4Q1CtA(diameter, spacing, oUCNH9aefb.gsDra1Y3GK(barIndex));
 
             HfTcKWy76V(barIndex);
             uXWc32UkgJ(barIndex);
@@ -474,7 +474,7 @@ namespace Istinat
 
             lAAqRHcQZf.Tag = index;
 
-            var currentSpacingValue = oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.lxh3AjQEIQ() * 100;
+            var currentSpacingValue = oUCNH9aefb.Sonuclar.bars[index].Section.Spacing() * 100;
             var currentSpacing = (int)currentSpacingValue;
 
             var firstSpacing = currentSpacing - 5;
@@ -502,14 +502,14 @@ namespace Istinat
                     var areaPerMetre = barArea * 10000 * (100d / spacing);
 
                     if ((oUCNH9aefb.SolvingOpt.IstDon.Boyuna[barTypeIndex].CAP ==
-                        oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.qGV3O7E4cD) && (spacing == currentSpacing))
+                        oUCNH9aefb.Sonuclar.bars[index].Section.Diameter) && (spacing == currentSpacing))
                     {
                         lAAqRHcQZf.Rows[i].Cells[j].Selected = true;
                     };
 
                     lAAqRHcQZf.Rows[i].Cells[j].Value = Math.Round(areaPerMetre, 1);
 
-                    if (areaPerMetre < oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.Paw3tRjiV7 * 10000)
+                    if (areaPerMetre < oUCNH9aefb.Sonuclar.bars[index].Section.RequiredArea * 10000)
                     {
                         lAAqRHcQZf.Rows[i].Cells[j].Style.BackColor = System.Drawing.Color.LightSalmon;
                     }
@@ -544,7 +544,7 @@ namespace Istinat
             }
 
             pJDqiiACie.Text = Dil.Areaneeded +
-                Math.Round(oUCNH9aefb.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.Paw3tRjiV7 * 10000, 1);
+                Math.Round(oUCNH9aefb.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
             pJDqiiACie.Top = lAAqRHcQZf.Top + lAAqRHcQZf.Height;
             pJDqiiACie.Left = lAAqRHcQZf.Left + (lAAqRHcQZf.Width - pJDqiiACie.Width) / 2;
 
@@ -645,7 +645,7 @@ namespace Istinat
 
         private void sXScQg0Mk5()
         {
-            oUCNH9aefb.ilj4LD8YT8(PUbNosfq0k, Genel.MyM.SayiYap(T42qEa4fmF));
+            oUCNH9aefb.DrenajCiz(PUbNosfq0k, Genel.MyM.SayiYap(T42qEa4fmF));
             abvcktKl6i();
         }
 

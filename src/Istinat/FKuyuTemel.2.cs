@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Genel;
-using HZ2BNMQbCKNQpkAY58;
+using Istinat.Optim.Services;
 using System.Drawing;
 
 namespace Istinat
@@ -22,8 +22,8 @@ namespace Istinat
             switch (Pmro48G7mg)
             {
                 case WallGen.umqbSE0geatZqEWZ7j.U:
-                    nPNogep832.AoT4EB4n9n(zDC1rvgylj.g, WallGen.umqbSE0geatZqEWZ7j.U);
-                    if (nPNogep832.BbOoYXU6T.rAhrILLHif)
+                    nPNogep832.SekilCiz(zDC1rvgylj.g, WallGen.umqbSE0geatZqEWZ7j.U);
+                    if (nPNogep832.Sonuclar.solved)
                     {
                         NHe1REAVmH.Clear();
                         NHe1REAVmH.Width = ((6 * 50) + 26);
@@ -37,18 +37,18 @@ namespace Istinat
                         NHe1REAVmH.Columns[NHe1REAVmH.Columns.Count - 1].Width *= 2;
                         double tanDry = Math.Tan(nPNogep832.PhiDry), tanWet = Math.Tan(nPNogep832.PhiWet);
                         double resisting = 0, driving = 0, sumResisting = 0, sumDriving=0;
-                        for (int index = 0; index < nPNogep832.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count; index++)
+                        for (int index = 0; index < nPNogep832.Sonuclar.data.SliceWeights.Count; index++)
                         {
                             ListViewItem item = new ListViewItem((index + 1).ToString());
-                            item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(nPNogep832.BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd[index], sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Angle)).ToString());
-                            if (nPNogep832.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[index] > Math.PI)
-                                item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(nPNogep832.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[index] - 2 * Math.PI, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Angle)).ToString());
+                            item.SubItems.Add(Bir.Round4(Units.FromSI(nPNogep832.Sonuclar.data.KritikAcilar[index], Units.DimensionEnum.Angle)).ToString());
+                            if (nPNogep832.Sonuclar.data.SliceAngles[index] > Math.PI)
+                                item.SubItems.Add(Bir.Round4(Units.FromSI(nPNogep832.Sonuclar.data.SliceAngles[index] - 2 * Math.PI, Units.DimensionEnum.Angle)).ToString());
                             else
-                                item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(nPNogep832.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[index], sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Angle)).ToString());
-                            item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(nPNogep832.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[index], sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)).ToString());
-                            resisting = nPNogep832.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[index] * Math.Cos(nPNogep832.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[index]);
-                            driving = nPNogep832.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[index] * Math.Sin(nPNogep832.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[index]);
-                            if (nPNogep832.BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi[index])
+                                item.SubItems.Add(Bir.Round4(Units.FromSI(nPNogep832.Sonuclar.data.SliceAngles[index], Units.DimensionEnum.Angle)).ToString());
+                            item.SubItems.Add(Bir.Round4(Units.FromSI(nPNogep832.Sonuclar.data.SliceWeights[index], Units.DimensionEnum.Force)).ToString());
+                            resisting = nPNogep832.Sonuclar.data.SliceWeights[index] * Math.Cos(nPNogep832.Sonuclar.data.SliceAngles[index]);
+                            driving = nPNogep832.Sonuclar.data.SliceWeights[index] * Math.Sin(nPNogep832.Sonuclar.data.SliceAngles[index]);
+                            if (nPNogep832.Sonuclar.data.UnderWL[index])
                             {
                                 item.SubItems.Add(Bir.Round4(tanWet).ToString());
                                 resisting *= tanWet;
@@ -60,8 +60,8 @@ namespace Istinat
                             }
                             sumResisting += resisting;
                             sumDriving+=driving;
-                            item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(driving, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)).ToString());
-                            item.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(resisting, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)).ToString());
+                            item.SubItems.Add(Bir.Round4(Units.FromSI(driving, Units.DimensionEnum.Force)).ToString());
+                            item.SubItems.Add(Bir.Round4(Units.FromSI(resisting, Units.DimensionEnum.Force)).ToString());
                             NHe1REAVmH.Items.Add(item);                            
                         }
                         ListViewItem totalItem = new ListViewItem("");
@@ -69,8 +69,8 @@ namespace Istinat
                         totalItem.SubItems.Add("");
                         totalItem.SubItems.Add("");
                         totalItem.SubItems.Add(Dil.Toplam);
-                        totalItem.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(sumDriving, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)).ToString());
-                        totalItem.SubItems.Add(Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(sumResisting, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)).ToString());
+                        totalItem.SubItems.Add(Bir.Round4(Units.FromSI(sumDriving, Units.DimensionEnum.Force)).ToString());
+                        totalItem.SubItems.Add(Bir.Round4(Units.FromSI(sumResisting, Units.DimensionEnum.Force)).ToString());
                         NHe1REAVmH.Items.Add(totalItem);
                         if (!NHe1REAVmH.Visible)
                             NHe1REAVmH.Visible = true;
@@ -79,7 +79,7 @@ namespace Istinat
                         NHe1REAVmH.Visible = false;
                     break;
                 case WallGen.umqbSE0geatZqEWZ7j.Q: case WallGen.umqbSE0geatZqEWZ7j.T: case WallGen.umqbSE0geatZqEWZ7j.W: case WallGen.umqbSE0geatZqEWZ7j.S:
-                    this.UBjoZEmI32 = nPNogep832.AoT4EB4n9n(zDC1rvgylj.g, Pmro48G7mg); 
+                    this.UBjoZEmI32 = nPNogep832.SekilCiz(zDC1rvgylj.g, Pmro48G7mg); 
                     break;
                 case WallGen.umqbSE0geatZqEWZ7j.a:
                     break;
@@ -106,7 +106,7 @@ namespace Istinat
         void HBJo60ny4C()
         {         
             byte[] flags = new byte[10];
-            if (nPNogep832.BbOoYXU6T.rAhrILLHif)
+            if (nPNogep832.Sonuclar.solved)
             {
                 switch (Pmro48G7mg)
                 {
@@ -120,8 +120,8 @@ namespace Istinat
                         throw new ArgumentException();
                 }
             }
-            for (int index = 1; index < nPNogep832.BbOoYXU6T.NstrvswQma.Length; index++)
-                if (nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6 == null)
+            for (int index = 1; index < nPNogep832.Sonuclar.bars.Length; index++)
+                if (nPNogep832.Sonuclar.bars[index].Section == null)
                     E6BoneYUhp[index].Visible = false;
                 else
                 {
@@ -158,16 +158,16 @@ namespace Istinat
     )]
         void XBgoayy4XH(int index)
         {
-            String text = "ø" + nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.qGV3O7E4cD + " / " +
-                  nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.lxh3AjQEIQ() * 100f;
-            WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG result = nPNogep832.UOnYILRvJw(index);
+            String text = "ø" + nPNogep832.Sonuclar.bars[index].Section.Diameter + " / " +
+                  nPNogep832.Sonuclar.bars[index].Section.Spacing() * 100f;
+            WallResults.SectionDesign.DesignError result = nPNogep832.UOnYILRvJw(index);
             E6BoneYUhp[index].Text = text;
-            if (result == default(WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG))
+            if (result == default(WallResults.SectionDesign.DesignError))
                 this.E6BoneYUhp[index].BackColor = Color.GreenYellow;
             else
                 this.E6BoneYUhp[index].BackColor = Color.Coral;
             this.E6BoneYUhp[index].Text = Dil.Mark + ":" +
-                nPNogep832.BbOoYXU6T.NstrvswQma[index].BhCOj7B6ZA + " --> " + this.E6BoneYUhp[index].Text;
+                nPNogep832.Sonuclar.bars[index].Code + " --> " + this.E6BoneYUhp[index].Text;
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -200,7 +200,7 @@ namespace Istinat
             BMVosHuKKH = new Vec2(e.X, e.Y);
             PointF[] points = new PointF[] { new PointF((float)BMVosHuKKH.X, (float)BMVosHuKKH.Y)};
             zDC1rvgylj.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, points);
-            this.PBS1cppkV3.Text = "X: " + Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(points[0].X, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Length)) + "   Y: " + Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(points[0].Y, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Length));
+            this.PBS1cppkV3.Text = "X: " + Bir.Round4(Units.FromSI(points[0].X, Units.DimensionEnum.Length)) + "   Y: " + Bir.Round4(Units.FromSI(points[0].Y, Units.DimensionEnum.Length));
             this.PBS1cppkV3.Refresh();
         }
         [System.Runtime.CompilerServices.MethodImpl(
@@ -290,8 +290,8 @@ namespace Istinat
             if(UBjoZEmI32[0].Y <= 0)
                 return;
             Double scale = (IwN1FjCiUM.Width - 1) / UBjoZEmI32[0].X;
-            String lengthText = Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(scale, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Length)) + sdOFXUsQ74otYKQmw7.s6mlOWh1iY();
-            String ratioText = Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(scale / UBjoZEmI32[0].Y, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Force)) + sdOFXUsQ74otYKQmw7.qhll9Kp007();
+            String lengthText = Bir.Round4(Units.FromSI(scale, Units.DimensionEnum.Length)) + Units.ElementInTxt;
+            String ratioText = Bir.Round4(Units.FromSI(scale / UBjoZEmI32[0].Y, Units.DimensionEnum.Force)) + Units.Forcein;
             this.PBS1cppkV3.Text = ratioText + " / " + lengthText;
             this.IwN1FjCiUM.Text = ratioText;
             if (IwN1FjCiUM.Width > 70)
@@ -371,7 +371,7 @@ namespace Istinat
             Byte column = (Byte)il31oZIWTC.SelectedCells[0].OwningColumn.Tag;
             Single ratio = (Single)MyM.SayiYap(il31oZIWTC.SelectedCells[0].OwningRow.Tag.ToString());
             ratio /= 100;
-            nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.f5bO4Q1CtA(column, ratio, 0f);
+            nPNogep832.Sonuclar.bars[index].Section.f5bO4Q1CtA(column, ratio, 0f);
             XBgoayy4XH(index);
             MPyA8YL5a8(index);
             this.DXCAf3vKsp();

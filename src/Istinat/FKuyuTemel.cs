@@ -119,7 +119,7 @@ namespace Istinat
                         if (okunan != null)
                         {
                             nPNogep832 = (j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)(object)okunan;
-                            KiaAF1acF1(true, !nPNogep832.BbOoYXU6T.rAhrILLHif);
+                            KiaAF1acF1(true, !nPNogep832.Sonuclar.solved);
                             this.Text = path + " - " + PQjo5W1sNa;
                         }
                     }
@@ -413,7 +413,7 @@ namespace Istinat
 
         void nycAbtNjUY()
         {
-            nPNogep832.ilj4LD8YT8(V4Lom5JvKC, MyM.SayiYap(Dep1CbaLsN));
+            nPNogep832.DrenajCiz(V4Lom5JvKC, MyM.SayiYap(Dep1CbaLsN));
             H7hAhbc8kn();
         }
 
@@ -485,10 +485,10 @@ namespace Istinat
                 return;
             }
             il31oZIWTC.Tag = index;
-            float mevcutDeger = nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.lxh3AjQEIQ() * 100;
+            float mevcutDeger = nPNogep832.Sonuclar.bars[index].Section.Spacing() * 100;
             int ftrFatMerBaslangic = (int)mevcutDeger;
 
-            if (nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.lxh3AjQEIQ() >= 1)
+            if (nPNogep832.Sonuclar.bars[index].Section.Spacing() >= 1)
             {
                 ftrFatMerBaslangic = 15;
             }
@@ -520,13 +520,13 @@ namespace Istinat
                     DemirSnif.Demir tmpDemir = nPNogep832.SolvingOpt.IstDon.Boyuna[nm10];
 
 
-                    if (tmpDemir.CAP == nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.qGV3O7E4cD &&
+                    if (tmpDemir.CAP == nPNogep832.Sonuclar.bars[index].Section.Diameter &&
                         ftrFatMer == ftrFatMerBaslangic)
                     {
                         il31oZIWTC.Rows[nm].Cells[nm11].Selected = true;
                     }
                     il31oZIWTC.Rows[nm].Cells[nm11].Value = Math.Round(alanCm2, 1);
-                    if (alanCm2 < nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.Paw3tRjiV7 * 10000)
+                    if (alanCm2 < nPNogep832.Sonuclar.bars[index].Section.RequiredArea * 10000)
                     {
                         il31oZIWTC.Rows[nm].Cells[nm11].Style.BackColor = Color.LightSalmon;
                     }
@@ -559,15 +559,15 @@ namespace Istinat
                 il31oZIWTC.Top = 0;
             }
             int kesitNo;
-            for (kesitNo = 0; kesitNo < nPNogep832.BbOoYXU6T.eI5rQ50MKt.Length; kesitNo++)
+            for (kesitNo = 0; kesitNo < nPNogep832.Sonuclar.sections.Length; kesitNo++)
             {
-                if (nPNogep832.BbOoYXU6T.eI5rQ50MKt[kesitNo] != null &&
-                    nPNogep832.BbOoYXU6T.eI5rQ50MKt[kesitNo].Equals(nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6))
+                if (nPNogep832.Sonuclar.sections[kesitNo] != null &&
+                    nPNogep832.Sonuclar.sections[kesitNo].Equals(nPNogep832.Sonuclar.bars[index].Section))
                 {
                     break;
                 }
             }
-            h4s1dcQm7C.Text = nPNogep832.zqnYvq5tUc(kesitNo) + ", " + Dil.Areaneeded + Math.Round(nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.Paw3tRjiV7 * 10000, 1);
+            h4s1dcQm7C.Text = nPNogep832.KesitAdi(kesitNo) + ", " + Dil.Areaneeded + Math.Round(nPNogep832.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
             h4s1dcQm7C.Top = il31oZIWTC.Top + il31oZIWTC.Height;
             h4s1dcQm7C.Left = il31oZIWTC.Left + (il31oZIWTC.Width - h4s1dcQm7C.Width) / 2;
             hmnAZR8pvQ(index);
@@ -575,13 +575,13 @@ namespace Istinat
 
         void hmnAZR8pvQ(int index)
         {
-            WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG kritikKesitKontrol = nPNogep832.UOnYILRvJw(index);
-            if (kritikKesitKontrol == WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG.Ok &&
-                nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.YDP39LK1lm == 0)
+            WallResults.SectionDesign.DesignError kritikKesitKontrol = nPNogep832.UOnYILRvJw(index);
+            if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.Ok &&
+                nPNogep832.Sonuclar.bars[index].Section.Notes == 0)
             {
                 return;
             }
-            List<string> uyarilar = nPNogep832.BbOoYXU6T.NstrvswQma[index].P6YOe49Nl6.L22OZemYvm(kritikKesitKontrol, nPNogep832.SolvingOpt);
+            List<string> uyarilar = nPNogep832.Sonuclar.bars[index].Section.L22OZemYvm(kritikKesitKontrol, nPNogep832.SolvingOpt);
             NHe1REAVmH.Clear();
             NHe1REAVmH.Columns.Add(Dil.Demir);
             NHe1REAVmH.Columns[0].Width = 20;

@@ -23,8 +23,8 @@ namespace Istinat {
             internal Design(WallCons wall) {
                global::nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
                 this.Cost = global::Istinat.FOptimize.Design.CalculateCost(wall);
-                this.IsSufficient = wall.BbOoYXU6T.FCnrSR7pNJ.i8J3FYoohY();
-                this.IsSolved = wall.BbOoYXU6T.rAhrILLHif;
+                this.IsSufficient = wall.Sonuclar.adequacy.i8J3FYoohY();
+                this.IsSolved = wall.Sonuclar.solved;
                 this.A4 = wall.a4;
                 this.Hd = wall.Hd;
                 this.A3 = wall.a3;
@@ -76,7 +76,7 @@ namespace Istinat {
             }
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private static double CalculateCost(WallGen wall) {
-                return global::System.Math.Round((double)((wall.Bx8HWkDLf.TopDemAgir() * global::Istinat.Metraj.FiyatDemirKg + wall.Bx8HWkDLf.Beton * global::Istinat.Metraj.FiyatBetonM3) + wall.Bx8HWkDLf.Kalip * global::Istinat.Metraj.FiyatKalipM2));
+                return global::System.Math.Round((double)((wall.IsMiktari.TopDemAgir() * global::Istinat.Metraj.FiyatDemirKg + wall.IsMiktari.Beton * global::Istinat.Metraj.FiyatBetonM3) + wall.IsMiktari.Kalip * global::Istinat.Metraj.FiyatKalipM2));
             }
         }
         private WallCons myWall;
@@ -451,7 +451,7 @@ namespace Istinat {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BuildModel() {
 	        System.Drawing.PointF[] points = this.workWall.CalculateGeomPoints();
-	        int lastIndex = this.workWall.FA4A9VqFW;
+	        int lastIndex = this.workWall.GeomNoktaSayisi;
 	        int count = lastIndex + 1;
             Genel.Vec2[] outline = new Genel.Vec2[count];
 	        for (int i = 0; i < count; i++) {
@@ -477,7 +477,7 @@ namespace Istinat {
                     this.edgeQuads.Add(new Genel.Tools3D.GLBuff4(new Genel.Vec3((double)points[i].X, -halfWidth, (double)points[i].Y), new Genel.Vec3((double)points[i + 1].X, -halfWidth, (double)points[i + 1].Y), new Genel.Vec3((double)points[i + 1].X, halfWidth, (double)points[i + 1].Y), new Genel.Vec3((double)points[i].X, halfWidth, (double)points[i].Y)));
 		        }
                 this.edgeQuads.Add(new Genel.Tools3D.GLBuff4(new Genel.Vec3((double)points[lastIndex].X, -halfWidth, (double)points[lastIndex].Y), new Genel.Vec3((double)points[0].X, -halfWidth, (double)points[0].Y), new Genel.Vec3((double)points[0].X, halfWidth, (double)points[0].Y), new Genel.Vec3((double)points[lastIndex].X, halfWidth, (double)points[lastIndex].Y)));
-	            if (this.workWall.BbOoYXU6T.rAhrILLHif) {
+	            if (this.workWall.Sonuclar.solved) {
                     this.heavyCheckOk = global::Istinat.FIsAgir.STIixOqCNn(this.workWall, new Genel.Vec2(points[1]), new Genel.Vec2(points[6]), points[3].Y - points[2].Y, halfWidth, out this.heavyTriangles, out this.heavyQuads);
 		        }
 		        Genel.Tools3D.WorkVolume volume = new Genel.Tools3D.WorkVolume();

@@ -5,13 +5,14 @@ using System.IO;
 using Genel;
 
 
-namespace Istinat
+namespace j9V55fe6gG2TPykq7l
 {
+    using Istinat;
     [Serializable]
-    partial class PerdeTipik : Istinat.WallGen
+    partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public PerdeTipik()
+        public XoVwkFXSdTp38FfZ3L()
         {
             nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
 
@@ -20,7 +21,7 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public PerdeTipik(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu sonuc)
+        public XoVwkFXSdTp38FfZ3L(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu sonuc)
         {
             nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
 
@@ -295,7 +296,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override PointF[] CalculateGeomPoints()
         {
-            FA4A9VqFW = 9;
+            GeomNoktaSayisi = 9;
             List<Genel.Vec2> Pnts = new List<Genel.Vec2>();
             double h1 = H1;
             double h2 = H2;
@@ -413,8 +414,8 @@ namespace Istinat
             catch
             {
                 r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Normal, Istinat.Dil.Anerroroccuredpleasecheckwalldata));
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
         }
     }

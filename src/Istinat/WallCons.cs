@@ -13,12 +13,12 @@ namespace Istinat
         public override double CallToptanGocme(PointF[] pIst, PointF O, ref double R, double q1, double q2,
             ref List<double> KritikAcilar, ref List<double> SliceAngles, ref List<double> SliceWeights, ref List<bool> UnderWL)
         {
-            R = cLjRw0cxY(O, pIst);
+            R = TopGocYaricap(O, pIst);
             double yki = 0;
             double yez = 0;
             if (wl > 0)
             {
-                if (MnXiKwMul(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
+                if (DilimleriHesapla(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
                     pIst[25], R, sAng, pIst[20].Y, q1, q2, ref yki, ref yez, ref KritikAcilar, ref SliceAngles, ref SliceWeights, ref UnderWL))
                 {
                     return Math.Abs(yki / yez);
@@ -30,7 +30,7 @@ namespace Istinat
             }
             else
             {
-                if (MnXiKwMul(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
+                if (DilimleriHesapla(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
                     pIst[25], R, sAng, pIst[4].Y - 10 * R, q1, q2, ref yki, ref yez, ref KritikAcilar, ref SliceAngles, ref SliceWeights, ref UnderWL))
                 {
                     return Math.Abs(yki / yez);
@@ -106,7 +106,7 @@ namespace Istinat
         {
             Moment = 0;
             Kesme = 0;
-            if (!BbOoYXU6T.rAhrILLHif)
+            if (!Sonuclar.solved)
             { return false; }
 
             if (kol < -1e-10)
@@ -126,122 +126,122 @@ namespace Istinat
             {
                 case 1:
                 case 4:
-                    if (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PasMoiYuk1.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PasMoiYuk1.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.IV3ticAMFW.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PasMoiYuk2.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.IV3ticAMFW.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PasMoiYuk2.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.leKtK7PNTk.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PasBouYuk.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.leKtK7PNTk.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PasBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.JkPtMV8O49.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PasWatYuk.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.JkPtMV8O49.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PasWatYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC() && Ototur != 0)
+                    if (Sonuclar.data.QasMoiYuk.IsActive() && Ototur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.QasMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Ototur;
                         Kesme = Kesme + hiz * Ototur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.RyatAjHpi6.QkoreudKRC() && Ototur != 0)
+                    if (Sonuclar.data.QasBouYuk.IsActive() && Ototur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.RyatAjHpi6.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.QasBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Ototur;
                         Kesme = Kesme + hiz * Ototur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.PadMoiYuk.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PadMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.EGZtFcHMNv.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.PadBouYuk.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.EGZtFcHMNv.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PadBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.QadMoiYuk.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.QadMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.l37tGt2Pkb.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.QadBouYuk.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.l37tGt2Pkb.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.QadBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.LKXtvkpXUT.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.ChYuk.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.LKXtvkpXUT.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.ChYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.P1Y.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P1Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.P2Y.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan); Moment = Moment + alan * Cotur;
+                        Sonuclar.data.P2Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan); Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.P3Y.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P3Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.P4Y.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P4Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.gZROipqCWl.QkoreudKRC() && Cotur != 0)
+                    if (Sonuclar.data.P5Y.IsActive() && Cotur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.gZROipqCWl.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P5Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Cotur;
                         Kesme = Kesme + hiz * Cotur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PpsMoiYuk1.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PpsMoiYuk1.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.dAFtyvhO1U.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PpsMoiYuk2.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.dAFtyvhO1U.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PpsMoiYuk2.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.VTNtCsOuaT.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PpsBouYuk.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.VTNtCsOuaT.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PpsBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.qwZt29aGGC.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PpsWatYuk.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.qwZt29aGGC.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PpsWatYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
@@ -257,107 +257,107 @@ namespace Istinat
 
                     break;
                 case 2:
-                    if (kol - xvqMth0Np > pSta[10].X - pSta[7].X)
+                    if (kol - Tolerans > pSta[10].X - pSta[7].X)
                     { throw new ArgumentException(); }
-                    double hB = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].YerSag - BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].YerSol;
+                    double hB = Sonuclar.adequacy.CombinationStresses[kNo].YerSag - Sonuclar.adequacy.CombinationStresses[kNo].YerSol;
                     double piAlan;
                     double piKol;
                     if (hB > kol)
                     {
-                        double r = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol + (BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSag - BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol) * kol / hB;
-                        Intg.YamAlAgMer(BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol, r, kol, out piAlan, out piKol);
+                        double r = Sonuclar.adequacy.CombinationStresses[kNo].SigSol + (Sonuclar.adequacy.CombinationStresses[kNo].SigSag - Sonuclar.adequacy.CombinationStresses[kNo].SigSol) * kol / hB;
+                        Intg.YamAlAgMer(Sonuclar.adequacy.CombinationStresses[kNo].SigSol, r, kol, out piAlan, out piKol);
                     }
                     else
                     {
                         piKol = hB / 3;
-                        piAlan = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol *
+                        piAlan = Sonuclar.adequacy.CombinationStresses[kNo].SigSol *
                             hB / 2;
                     }
                     piKol = kol - piKol;
                     Moment = Moment + piAlan * piKol;
                     Kesme = Kesme + piAlan;
 
-                    if (BbOoYXU6T.kV4rkpLZX8.pQjteewjpC.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z1Moi.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.pQjteewjpC.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z1Moi.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.eSZtjFjLXV.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z1BouA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.eSZtjFjLXV.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z1BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.tiAtEVTgLX.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z1BouB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.tiAtEVTgLX.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z1BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.wQvtBYpl48.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z2MoiA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.wQvtBYpl48.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z2MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.ruPtuDReca.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z2MoiB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.ruPtuDReca.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z2MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.T1ktbKgCIU.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z2BouA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.T1ktbKgCIU.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z2BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.xlMthjXt6j.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z2BouB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.xlMthjXt6j.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z2BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.hTstx9WEZa.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PWatLift.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.hTstx9WEZa.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PWatLift.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P1D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P1D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P2D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P2D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P3D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P3D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P4D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P4D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P5D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P5D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P6D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P6D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment - alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
@@ -370,131 +370,131 @@ namespace Istinat
                     Kesme = Kesme * -1;
                     break;
                 case 3:
-                    if (pSta[8].X - pSta[11].X + xvqMth0Np < kol)
+                    if (pSta[8].X - pSta[11].X + Tolerans < kol)
                     { throw new ArgumentException(); }
                     piAlan = 0;
                     piKol = 0;
-                    double hS = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].YerSag - BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].YerSol;
+                    double hS = Sonuclar.adequacy.CombinationStresses[kNo].YerSag - Sonuclar.adequacy.CombinationStresses[kNo].YerSol;
                     if (hS > kol)
                     {
-                        double r = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol + (BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSag - BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSol) * (hS - kol) / hS;
-                        Intg.YamAlAgMer(r, BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSag, kol, out piAlan, out piKol);
+                        double r = Sonuclar.adequacy.CombinationStresses[kNo].SigSol + (Sonuclar.adequacy.CombinationStresses[kNo].SigSag - Sonuclar.adequacy.CombinationStresses[kNo].SigSol) * (hS - kol) / hS;
+                        Intg.YamAlAgMer(r, Sonuclar.adequacy.CombinationStresses[kNo].SigSag, kol, out piAlan, out piKol);
                     }
                     else
                     {
                         piKol = Lt - hS / 3 - kol;
-                        piAlan = BbOoYXU6T.FCnrSR7pNJ.MHJ3PnTKE6[kNo].SigSag *
+                        piAlan = Sonuclar.adequacy.CombinationStresses[kNo].SigSag *
                             hS / 2;
                     }
                     Moment = Moment + piAlan * piKol;
                     Kesme = Kesme + piAlan;
 
-                    if (BbOoYXU6T.kV4rkpLZX8.oAWt0vW4aQ.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z3MoiA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.oAWt0vW4aQ.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z3MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.UbbtX6mUtA.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z3MoiB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.UbbtX6mUtA.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z3MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.kSBtUcB6oF.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z3Bou.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.kSBtUcB6oF.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z3Bou.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.BfhtgL4Rcb.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z4MoiA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.BfhtgL4Rcb.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z4MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.x87tmmcsCj.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z4MoiB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.x87tmmcsCj.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z4MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.cumtnIkJel.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z4BouA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.cumtnIkJel.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z4BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.mcWtLn29fr.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z4BouB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mcWtLn29fr.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z4BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.TBPtDKKMeE.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z5MoiA.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.TBPtDKKMeE.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z5MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.n64tPId9FW.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z5MoiB.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.n64tPId9FW.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z5MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.neetWMF2vZ.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.Z5Bou.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.neetWMF2vZ.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.Z5Bou.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.hTstx9WEZa.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.PWatLift.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.hTstx9WEZa.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PWatLift.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P1D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P1D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P2D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P2D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P3D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P3D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P4D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P4D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P5D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P5D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq.QkoreudKRC() && YkiyiOtur != 0)
+                    if (Sonuclar.data.P6D.IsActive() && YkiyiOtur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.P6D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * YkiyiOtur;
                         Kesme = Kesme + hiz * YkiyiOtur;
                     }
 
-                    if (BbOoYXU6T.kV4rkpLZX8.mFIt5el5Ui.QkoreudKRC() && Ototur != 0)
+                    if (Sonuclar.data.PSurc.IsActive() && Ototur != 0)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.mFIt5el5Ui.RmRrX33Voh(Dvl, kol, pSta, out hiz, out alan);
+                        Sonuclar.data.PSurc.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
                         Moment = Moment + alan * Ototur;
                         Kesme = Kesme + hiz * Ototur;
                     }

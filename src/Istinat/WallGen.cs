@@ -10,10 +10,10 @@ using nDrawing;
 
 namespace Istinat
 {
-    using Birim = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7;
-    using BirimTip = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b;
-    using KuvvetBirim = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.tbsuKJEOdOtFATNiWs;
-    using UzunlukBirim = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.qmgKr7t4AaAMl24Fyd;
+    using Birim = global::Istinat.Optim.Services.Units;
+    using BirimTip = global::Istinat.Optim.Services.Units.DimensionEnum;
+    using KuvvetBirim = global::Istinat.Optim.Services.Units.ForceEnum;
+    using UzunlukBirim = global::Istinat.Optim.Services.Units.LengthEnum;
 
     /// <summary>
     /// Temel duvar sınıflarının üzerinde türetildiği sınıf.
@@ -162,7 +162,7 @@ namespace Istinat
             try
             {
                 Sonuclar = new WallResults(this, Satir);
-                if (!Sonuclar.rAhrILLHif)
+                if (!Sonuclar.solved)
                 {
                     RaporluAnalizYapildi = false;
                 }
@@ -238,7 +238,7 @@ namespace Istinat
                 Genel.Arayuz.DegisYaz(sw, "usepassive", usepassive);
                 Genel.Arayuz.DegisYaz(sw, "DolgMalz", DolguMalz.KayitYazisi());
 
-                string StHata = SolvingOpt.H7KrYQduuu(sw);
+                string StHata = SolvingOpt.DosyaYaz(sw);
                 if (StHata != "") { a.AddError(StHata); return a; }
 
                 bool car = RaporluAnalizYapildi;
@@ -246,9 +246,9 @@ namespace Istinat
                 {
                     if (car)
                     {
-                        Sonuclar.LGirNJAgtY(sw);
+                        Sonuclar.Save(sw);
 
-                        DuvRaporBilgi.FZbTchuaDi(sw);
+                        DuvRaporBilgi.SaveReport(sw);
                     }
                 }
                 catch
@@ -290,8 +290,8 @@ namespace Istinat
         [Description("Density of Concrete")]
         [DisplayName("Density of Concrete")]
         [Category("Wall BarCheck")]
-        public double BETONYOG { get { return Birim.iGKaeKD8Pf(betonYog, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); } 
-            set { if (value >= 0) { betonYog = Birim.kj6aUa36Zq(value, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); SendEvent(this); } } }
+        public double BETONYOG { get { return Birim.FromSI(betonYog, BirimTip.Mass, 1, BirimTip.Length, -3); } 
+            set { if (value >= 0) { betonYog = Birim.ToSI(value, BirimTip.Mass, 1, BirimTip.Length, -3); SendEvent(this); } } }
 
         [Description("Soil angle in degrees")]
         [Category("Soil BarCheck")]
@@ -306,19 +306,19 @@ namespace Istinat
         [Category("Soil BarCheck")]
         public double COHESION
         {
-            get { return Birim.iGKaeKD8Pf(cohesion, BirimTip.Kuvvet, 1, BirimTip.Uzunluk, -2); }
-            set { if (value >= 0) { cohesion = Birim.kj6aUa36Zq(value, BirimTip.Kuvvet, 1, BirimTip.Uzunluk, -2); SendEvent(this); } }
+            get { return Birim.FromSI(cohesion, BirimTip.Force, 1, BirimTip.Length, -2); }
+            set { if (value >= 0) { cohesion = Birim.ToSI(value, BirimTip.Force, 1, BirimTip.Length, -2); SendEvent(this); } }
         }
 
         [DisplayName("Density of Moist Soil")]
         [Description("Density of Moist Soil")]
         [Category("Soil BarCheck")]
-        public double DENMOIST { get { return Birim.iGKaeKD8Pf(DenMoist, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); }
+        public double DENMOIST { get { return Birim.FromSI(DenMoist, BirimTip.Mass, 1, BirimTip.Length, -3); }
             set
             {
                 if (value >= 0)
                 {
-                    DenMoist = Birim.kj6aUa36Zq(value, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3);
+                    DenMoist = Birim.ToSI(value, BirimTip.Mass, 1, BirimTip.Length, -3);
                     SendEvent(this);
                 }
             }
@@ -327,22 +327,22 @@ namespace Istinat
         [Category("Soil BarCheck")]
         [DisplayName("Density of Wet Soil")]
         [Description("Density of Wet Soil")]
-        public double DENWET { get { return Birim.iGKaeKD8Pf(DenWet, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); }
-            set { if (value >= 0) { DenWet = Birim.kj6aUa36Zq(value, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); SendEvent(this); } } }
+        public double DENWET { get { return Birim.FromSI(DenWet, BirimTip.Mass, 1, BirimTip.Length, -3); }
+            set { if (value >= 0) { DenWet = Birim.ToSI(value, BirimTip.Mass, 1, BirimTip.Length, -3); SendEvent(this); } } }
 
         [Category("Soil BarCheck")]
         [DisplayName("Density of Fluid")]
         [Description("Density of Fluid")]
-        public double DENFLU { get { return Birim.iGKaeKD8Pf(DenWater, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); } 
-            set { if (value >= 0) { DenWater = Birim.kj6aUa36Zq(value, BirimTip.Kutle, 1, BirimTip.Uzunluk, -3); SendEvent(this); } } }
+        public double DENFLU { get { return Birim.FromSI(DenWater, BirimTip.Mass, 1, BirimTip.Length, -3); } 
+            set { if (value >= 0) { DenWater = Birim.ToSI(value, BirimTip.Mass, 1, BirimTip.Length, -3); SendEvent(this); } } }
 
         [DisplayName("Sigma Soil Alw.")]
         [Category("Soil BarCheck")]
         [Description("Allowable stress of Soil")]
         public double FZD
         {
-            get { return Birim.iGKaeKD8Pf(Fzd, BirimTip.Kuvvet, 1, BirimTip.Uzunluk, -2); }
-            set { if (value >= 0) { Fzd = Birim.kj6aUa36Zq(value, BirimTip.Kuvvet, 1, BirimTip.Uzunluk, -2); SendEvent(this); } }
+            get { return Birim.FromSI(Fzd, BirimTip.Force, 1, BirimTip.Length, -2); }
+            set { if (value >= 0) { Fzd = Birim.ToSI(value, BirimTip.Force, 1, BirimTip.Length, -2); SendEvent(this); } }
         }
 
         [DisplayName("Sigma Conc Alw. Desg.")]
@@ -350,8 +350,8 @@ namespace Istinat
         [Description("Allowable design stress of Concrete in MPa")]
         public double FCK_Mpa
         {
-            get { return Birim.to1aLOKVHW(Fck, default(KuvvetBirim), default(UzunlukBirim), -2); }
-            set { if (value >= 0) { Fck = Birim.wUUa0rknv2(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
+            get { return Birim.ForcePerAreaFromSI(Fck, default(KuvvetBirim), default(UzunlukBirim), -2); }
+            set { if (value >= 0) { Fck = Birim.ForcePerAreaToSI(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
         }
 
         public double FCD
@@ -361,15 +361,15 @@ namespace Istinat
 
         public double FCTK_Mpa
         {
-            get { return 0.35e0 * Math.Sqrt(Birim.to1aLOKVHW(Fck, default(KuvvetBirim), default(UzunlukBirim), -2)); }
+            get { return 0.35e0 * Math.Sqrt(Birim.ForcePerAreaFromSI(Fck, default(KuvvetBirim), default(UzunlukBirim), -2)); }
         }
 
         public double FCTD
         {
             get
             {
-                var a = 0.35e0 * Math.Sqrt(Birim.to1aLOKVHW(Fck, default(KuvvetBirim), default(UzunlukBirim), -2)) / SolvingOpt.BetonGuvCarp;
-                return Birim.wUUa0rknv2(a, default(KuvvetBirim), default(UzunlukBirim), -2);
+                var a = 0.35e0 * Math.Sqrt(Birim.ForcePerAreaFromSI(Fck, default(KuvvetBirim), default(UzunlukBirim), -2)) / SolvingOpt.BetonGuvCarp;
+                return Birim.ForcePerAreaToSI(a, default(KuvvetBirim), default(UzunlukBirim), -2);
             }
         }
 
@@ -378,14 +378,14 @@ namespace Istinat
         [DisplayName("Sigma Steel Alw. Desg.")]
         public double FYK_Mpa
         {
-            get { return Birim.to1aLOKVHW(Fyk, default(KuvvetBirim), default(UzunlukBirim), -2); }
-            set { if (value >= 0) { Fyk = Birim.wUUa0rknv2(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
+            get { return Birim.ForcePerAreaFromSI(Fyk, default(KuvvetBirim), default(UzunlukBirim), -2); }
+            set { if (value >= 0) { Fyk = Birim.ForcePerAreaToSI(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
         }
 
         public double EBeton_Gpa
         {
-            get { return Birim.to1aLOKVHW(EBeton, default(KuvvetBirim), default(UzunlukBirim), -2) / 1000d; }
-            set { if (value >= 0) { EBeton = Birim.wUUa0rknv2(value, default(KuvvetBirim), default(UzunlukBirim), -2) * 1000d; SendEvent(this); } }
+            get { return Birim.ForcePerAreaFromSI(EBeton, default(KuvvetBirim), default(UzunlukBirim), -2) / 1000d; }
+            set { if (value >= 0) { EBeton = Birim.ForcePerAreaToSI(value, default(KuvvetBirim), default(UzunlukBirim), -2) * 1000d; SendEvent(this); } }
         }
 
         public double FYD
@@ -417,8 +417,8 @@ namespace Istinat
 
         public double KO_MPa
         {
-            get { return Birim.to1aLOKVHW(Ko, default(KuvvetBirim), default(UzunlukBirim), -2); }
-            set { if (value >= 0) { Ko = Birim.wUUa0rknv2(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
+            get { return Birim.ForcePerAreaFromSI(Ko, default(KuvvetBirim), default(UzunlukBirim), -2); }
+            set { if (value >= 0) { Ko = Birim.ForcePerAreaToSI(value, default(KuvvetBirim), default(UzunlukBirim), -2); SendEvent(this); } }
         }
 
         [Description("Structure importance factor")]
@@ -431,14 +431,14 @@ namespace Istinat
         [Category("Soil BarCheck")]
         public double WL
         {
-            get { return Birim.TWjaW6iw9d(wl, BirimTip.Uzunluk, 1); }
-            set { if (value >= 0) { wl = Birim.GOAaXvCGVH(value, BirimTip.Uzunluk, 1); SendEvent(this); } }
+            get { return Birim.FromSI(wl, BirimTip.Length, 1); }
+            set { if (value >= 0) { wl = Birim.ToSI(value, BirimTip.Length, 1); SendEvent(this); } }
         }
 
         [Description("Live load")]
         [DisplayName("Live load")]
         [Category("Soil BarCheck")]
-        public double Q { get { return Birim.KVMansEiLx(q, BirimTip.Kuvvet, BirimTip.Uzunluk, -2); } set { if (value >= 0) { q = Birim.IFZa2uQ17b(value, BirimTip.Kuvvet, BirimTip.Uzunluk, -2); SendEvent(this); } } }
+        public double Q { get { return Birim.FromSI(q, BirimTip.Force, BirimTip.Length, -2); } set { if (value >= 0) { q = Birim.ToSI(value, BirimTip.Force, BirimTip.Length, -2); SendEvent(this); } } }
 
         [Category("Soil BarCheck")]
         [Description("Use passive forces in calculations")]
@@ -522,13 +522,13 @@ namespace Istinat
         /// <returns></returns>
         protected void CheckBarLengths()
         {
-            foreach (WallResults.XcaKYRaWLEug90FBAd a in Sonuclar.NstrvswQma)
+            foreach (WallResults.Rebar a in Sonuclar.bars)
             {
-                if (a.AWFOnoEvRi())
+                if (a.HasSection())
                 {
-                    if (a.uADOCSLLJp() / WallResults.XcaKYRaWLEug90FBAd.NiKOueMhtk > SolvingOpt.DonKis.MaxDemBoy)
+                    if (a.TotalLength() / WallResults.Rebar.Scale > SolvingOpt.DonKis.MaxDemBoy)
                     {
-                        a.P6YOe49Nl6.Y633TPMVXT |= WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG.DemirBoyuFazla;
+                        a.Section.Errors |= WallResults.SectionDesign.DesignError.BarLengthExceeded;
                     }
                 }
             }
@@ -569,37 +569,37 @@ namespace Istinat
             double YaziYuk = txtstBar.Height * 1.8;
 
             int MaxDegisken = 0;
-            foreach (WallResults.XcaKYRaWLEug90FBAd a in Sonuclar.NstrvswQma)
+            foreach (WallResults.Rebar a in Sonuclar.bars)
             {
-                if (a.AWFOnoEvRi())
+                if (a.HasSection())
                 {
-                    if (MaxDegisken < a.dkjOEUBNrw)
+                    if (MaxDegisken < a.PozNo)
                     {
-                        MaxDegisken = a.dkjOEUBNrw;
+                        MaxDegisken = a.PozNo;
                     }
                 }
             }
-            foreach (WallResults.XcaKYRaWLEug90FBAd a in Sonuclar.kuxrJiXqJS)
+            foreach (WallResults.Rebar a in Sonuclar.ties)
             {
-                if (a.P6YOe49Nl6 != null)
+                if (a.Section != null)
                 {
-                    if (MaxDegisken < a.dkjOEUBNrw)
+                    if (MaxDegisken < a.PozNo)
                     {
-                        MaxDegisken = a.dkjOEUBNrw;
+                        MaxDegisken = a.PozNo;
                     }
                 }
             }
             Metraj.BirimMetraj[] bBirMetHepsDemKonsGov = new Metraj.BirimMetraj[MaxDegisken];
             int No = 0;
-            for (int i = 0; i < Sonuclar.NstrvswQma.Length; i++)
+            for (int i = 0; i < Sonuclar.bars.Length; i++)
             {
-                if (Sonuclar.NstrvswQma[i].AWFOnoEvRi())
+                if (Sonuclar.bars[i].HasSection())
                 {
-                    int jj = Sonuclar.NstrvswQma[i].dkjOEUBNrw - 1;
-                    int j = Sonuclar.NstrvswQma[i].BhCOj7B6ZA - 1;
+                    int jj = Sonuclar.bars[i].PozNo - 1;
+                    int j = Sonuclar.bars[i].Code - 1;
                     if (bBirMetHepsDemKonsGov[jj].Adet == 0)
                     {
-                        bBirMetHepsDemKonsGov[jj].Poz = Sonuclar.NstrvswQma[i].dkjOEUBNrw.ToString();
+                        bBirMetHepsDemKonsGov[jj].Poz = Sonuclar.bars[i].PozNo.ToString();
                         bBirMetHepsDemKonsGov[jj].Adet = IsMiktari.DemirAyrinti[j].Adet;
                         bBirMetHepsDemKonsGov[jj].Boy = IsMiktari.DemirAyrinti[j].Boy;
                         bBirMetHepsDemKonsGov[jj].Cap = IsMiktari.DemirAyrinti[j].Cap;
@@ -611,15 +611,15 @@ namespace Istinat
                     No++;
                 }
             }
-            for (int i = 0; i < Sonuclar.kuxrJiXqJS.Length; i++)
+            for (int i = 0; i < Sonuclar.ties.Length; i++)
             {
-                WallResults.XcaKYRaWLEug90FBAd a = Sonuclar.kuxrJiXqJS[i];
-                if (a.P6YOe49Nl6 != null)
+                WallResults.Rebar a = Sonuclar.ties[i];
+                if (a.Section != null)
                 {
-                    int jj = Sonuclar.kuxrJiXqJS[i].dkjOEUBNrw - 1;
+                    int jj = Sonuclar.ties[i].PozNo - 1;
                     if (bBirMetHepsDemKonsGov[jj].Adet == 0)
                     {
-                        bBirMetHepsDemKonsGov[jj].Poz = Sonuclar.kuxrJiXqJS[i].dkjOEUBNrw.ToString();
+                        bBirMetHepsDemKonsGov[jj].Poz = Sonuclar.ties[i].PozNo.ToString();
                         bBirMetHepsDemKonsGov[jj].Adet = IsMiktari.DemirAyrinti[No].Adet;
                         bBirMetHepsDemKonsGov[jj].Boy = IsMiktari.DemirAyrinti[No].Boy;
                         bBirMetHepsDemKonsGov[jj].Cap = IsMiktari.DemirAyrinti[No].Cap;
@@ -642,8 +642,8 @@ namespace Istinat
             Yer.Y -= YaziYuk;
             string StrM = Dil.Material + ": ";
             target.Texts.Add(Yer, StrM);
-            string StL = "C" + Birim.to1aLOKVHW(Fck, default(KuvvetBirim), default(UzunlukBirim), -2) +
-                "/S" + Birim.to1aLOKVHW(Fyk, default(KuvvetBirim), default(UzunlukBirim), -2);
+            string StL = "C" + Birim.ForcePerAreaFromSI(Fck, default(KuvvetBirim), default(UzunlukBirim), -2) +
+                "/S" + Birim.ForcePerAreaFromSI(Fyk, default(KuvvetBirim), default(UzunlukBirim), -2);
             target.Texts.Add(Yer.X + 1, Yer.Y, StL);
 
             Yer.Y -= YaziYuk;
@@ -677,13 +677,13 @@ namespace Istinat
             }
 
             double TabloUst = Yer.Y;
-            Birim.C2vlP6okO9 = "(";
+            Birim.Space = "(";
             target.Texts.Add(Yer, Dil.Mark);
             target.Texts.Add(target.Texts.Last.InsPnt.X + 0.5, Yer.Y, Dil.Numb_);
             target.Texts.Add(target.Texts.Last.InsPnt.X + 0.5, Yer.Y, Dil.Diam_);
-            target.Texts.Add(target.Texts.Last.InsPnt.X + 0.5, Yer.Y, Dil.Len_ + Birim.s6mlOWh1iY() + ")");
-            target.Texts.Add(target.Texts.Last.InsPnt.X + 0.75, Yer.Y, Dil.Weig_ + Birim.yfslIBGcRp() + ")");
-            Birim.C2vlP6okO9 = " ";
+            target.Texts.Add(target.Texts.Last.InsPnt.X + 0.5, Yer.Y, Dil.Len_ + Birim.ElementInTxt + ")");
+            target.Texts.Add(target.Texts.Last.InsPnt.X + 0.75, Yer.Y, Dil.Weig_ + Birim.Massin + ")");
+            Birim.Space = " ";
 
             double dx = -0.1 * YaziYuk;
             double dy = 0.2 * YaziYuk;
@@ -700,7 +700,7 @@ namespace Istinat
             }
             Yer.Y -= YaziYuk;
             target.Lines.Add(Yer.X + dx, Yer.Y + dy, Yer.X + 3 + dx, Yer.Y + dy);
-            target.Texts.Add(target.Texts.Last.InsPnt.X, Yer.Y, IsMiktari.TopDemAgirStr() + Birim.yfslIBGcRp());
+            target.Texts.Add(target.Texts.Last.InsPnt.X, Yer.Y, IsMiktari.TopDemAgirStr() + Birim.Massin);
 
             target.PoliLines.Add();
             target.PoliLines.Last.Closed = true;
@@ -759,18 +759,18 @@ namespace Istinat
         {
             Vec2 GosSonKon = new Vec2();
 
-            WallResults.XcaKYRaWLEug90FBAd b = Sonuclar.NstrvswQma[No];
-            if (!(b.AWFOnoEvRi())) { return GosSonKon; }
+            WallResults.Rebar b = Sonuclar.bars[No];
+            if (!(b.HasSection())) { return GosSonKon; }
 
             double DPay = SolvingOpt.DonKis.DagCap.CapM / 2;
 
-            int[] adet = new int[b.hOBODNjR7j.Count];
-            double[] uzun = new double[b.hOBODNjR7j.Count];
+            int[] adet = new int[b.Points.Count];
+            double[] uzun = new double[b.Points.Count];
             double TopKon = 0;
-            for (int i = 1; i < b.hOBODNjR7j.Count; i++)
+            for (int i = 1; i < b.Points.Count; i++)
             {
-                uzun[i] = MyM.Uzunluk(b.hOBODNjR7j[i - 1], b.hOBODNjR7j[i]);
-                adet[i] = DemirSnif.Aralik2Sayi(uzun[i], b.P6YOe49Nl6.lxh3AjQEIQ(), i == 1);
+                uzun[i] = MyM.Uzunluk(b.Points[i - 1], b.Points[i]);
+                adet[i] = DemirSnif.Aralik2Sayi(uzun[i], b.Section.Spacing(), i == 1);
                 TopKon += uzun[i];
             }
             double ToplamMesafe = TopKon * Oran;
@@ -780,7 +780,7 @@ namespace Istinat
             Vec2 BasKon = new Vec2(double.NaN, 100);
             Vec2 SonKon = new Vec2(0, 0);
             Vec2 IlkKon, Del;
-            for (int j = 1; j < b.hOBODNjR7j.Count; j++)
+            for (int j = 1; j < b.Points.Count; j++)
             {
                 double Fark;
                 if (j == 1)
@@ -789,12 +789,12 @@ namespace Istinat
                 }
                 else
                 { Fark = uzun[j] / adet[j]; }
-                IlkKon = new Vec2(b.hOBODNjR7j[j - 1]);
+                IlkKon = new Vec2(b.Points[j - 1]);
                 if (double.IsNaN(BasKon.X))
                 {
                     BasKon = IlkKon;
                 }
-                Del = new Vec2(b.hOBODNjR7j[j]) - IlkKon;
+                Del = new Vec2(b.Points[j]) - IlkKon;
                 Del.Normalise();
                 Del *= Fark;
                 int IlkSay, SonSay;
@@ -829,9 +829,9 @@ namespace Istinat
                 }
             }
 
-            Metraj.BirimMetraj bBir = IsMiktari.DemirAyrinti[b.BhCOj7B6ZA - 1];
-            string StrM = b.dkjOEUBNrw.ToString() + "  " + bBir.Adet + "ø" +
-                bBir.Cap + "/" + b.P6YOe49Nl6.lxh3AjQEIQ() * 100f;
+            Metraj.BirimMetraj bBir = IsMiktari.DemirAyrinti[b.Code - 1];
+            string StrM = b.PozNo.ToString() + "  " + bBir.Adet + "ø" +
+                bBir.Cap + "/" + b.Section.Spacing() * 100f;
             switch (OkKullan)
             {
                 case 0:
@@ -858,7 +858,7 @@ namespace Istinat
                         target.Texts.Last.InsPnt = YazMer;
                     }
 
-                    if (b.BhCOj7B6ZA < 10)
+                    if (b.Code < 10)
                     {
                         YazMer.X += target.Texts.Last.DrawingHeight * 0.3;
                     }
@@ -904,7 +904,7 @@ namespace Istinat
             Layer BarLay, Layer BarTxtLay, TextStyle txtstBar, TextStyle txtstBarKir,
             bool TersYaziYon, bool ToplamYaz)
         {
-            WallResults.XcaKYRaWLEug90FBAd b = Sonuclar.NstrvswQma[No];
+            WallResults.Rebar b = Sonuclar.bars[No];
             target.ActiveLayer = BarLay;
             target.ActiveTextStyle = txtstBar;
             Sonuclar.DrawDonati(target, -1, No);
@@ -920,27 +920,27 @@ namespace Istinat
 
             if (ToplamYaz)
             {
-                int Ort = b.k2AOXKy4vE();
-                Merkez = MyM.OrtaNoktaVec2(b.hOBODNjR7j[Ort], b.hOBODNjR7j[Ort + 1], 0.8f);
+                int Ort = b.LongestSegment();
+                Merkez = MyM.OrtaNoktaVec2(b.Points[Ort], b.Points[Ort + 1], 0.8f);
                 if (TersYaziYon)
                 {
-                    vec = new Vec2(b.hOBODNjR7j[Ort]) - new Vec2(b.hOBODNjR7j[Ort + 1]);
+                    vec = new Vec2(b.Points[Ort]) - new Vec2(b.Points[Ort + 1]);
                     normvec = vec.NormalisedVal();
                     TerVec = normvec.RotatedPIb2Val();
                     Merkez += 1.8 * txtstBar.Height * TerVec;
                 }
                 else
                 {
-                    vec = new Vec2(b.hOBODNjR7j[Ort + 1]) - new Vec2(b.hOBODNjR7j[Ort]);
+                    vec = new Vec2(b.Points[Ort + 1]) - new Vec2(b.Points[Ort]);
                     normvec = vec.NormalisedVal();
                     TerVec = normvec.RotatedPIb2Val();
                     Merkez += 1.5 * txtstBar.Height * TerVec;
                 }
                 Merkez += Delta;
-                int Adt = IsMiktari.DemirAyrinti[b.BhCOj7B6ZA - 1].Adet;
-                string KesimDnti = b.dkjOEUBNrw + "  " + Adt + "ø" +
-                    b.P6YOe49Nl6.qGV3O7E4cD + "/" + b.P6YOe49Nl6.lxh3AjQEIQ() * 100f;
-                KesimDnti += "  l=" + b.uADOCSLLJp();
+                int Adt = IsMiktari.DemirAyrinti[b.Code - 1].Adet;
+                string KesimDnti = b.PozNo + "  " + Adt + "ø" +
+                    b.Section.Diameter + "/" + b.Section.Spacing() * 100f;
+                KesimDnti += "  l=" + b.TotalLength();
                 target.Texts.Add(Merkez, KesimDnti);
                 if (TersYaziYon)
                 {
@@ -974,24 +974,24 @@ namespace Istinat
                 target.Entities.Last.Group = (byte)No;
             }
             target.ActiveTextStyle = txtstBarKir;
-            for (int i = 0; i < b.hOBODNjR7j.Count - 1; i++)
+            for (int i = 0; i < b.Points.Count - 1; i++)
             {
-                Merkez = MyM.OrtaNoktaVec2(b.hOBODNjR7j[i], b.hOBODNjR7j[i + 1]);
+                Merkez = MyM.OrtaNoktaVec2(b.Points[i], b.Points[i + 1]);
                 if (TersYaziYon)
                 {
-                    vec = new Vec2(b.hOBODNjR7j[i + 1]) - new Vec2(b.hOBODNjR7j[i]);
+                    vec = new Vec2(b.Points[i + 1]) - new Vec2(b.Points[i]);
                     normvec = vec.NormalisedVal();
                     TerVec = normvec.RotatedPIb2Val();
                 }
                 else
                 {
-                    vec = new Vec2(b.hOBODNjR7j[i]) - new Vec2(b.hOBODNjR7j[i + 1]);
+                    vec = new Vec2(b.Points[i]) - new Vec2(b.Points[i + 1]);
                     normvec = vec.NormalisedVal();
                     TerVec = normvec.RotatedPIb2Val();
                 }
                 Merkez += 1.3 * txtstBarKir.Height * TerVec;
                 Merkez += Delta;
-                double Her = b.rv8OyqFxOT(i + 1);
+                double Her = b.SegmentLength(i + 1);
                 string KesimDnti = Her.ToString();
                 target.Texts.Add(Merkez, KesimDnti);
                 target.Texts.Last.WidthHeight(out w, out h);
@@ -1070,70 +1070,70 @@ namespace Istinat
 
             float DegYaz = 25f;
             if (ContFlag == 1) { DegYaz += 80; }
-            if (Sonuclar.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC() || Sonuclar.kV4rkpLZX8.IV3ticAMFW.QkoreudKRC())
+            if (Sonuclar.data.PasMoiYuk1.IsActive() || Sonuclar.data.PasMoiYuk2.IsActive())
             {
                 g.FillRectangle(BrPasMoi, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("PsMoi", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.leKtK7PNTk.QkoreudKRC())
+            if (Sonuclar.data.PasBouYuk.IsActive())
             {
                 g.FillRectangle(BrPasBou, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("PsBou", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.JkPtMV8O49.QkoreudKRC())
+            if (Sonuclar.data.PasWatYuk.IsActive())
             {
                 g.FillRectangle(BrPasWat, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("PsWater", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC())
+            if (Sonuclar.data.QasMoiYuk.IsActive())
             {
                 g.FillRectangle(BrQasMoi, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("QasMoi", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.RyatAjHpi6.QkoreudKRC())
+            if (Sonuclar.data.QasBouYuk.IsActive())
             {
                 g.FillRectangle(BrQasBou, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("QasBou", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC())
+            if (Sonuclar.data.PadMoiYuk.IsActive())
             {
                 g.FillRectangle(BrPadMoi, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("PadMoi", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.EGZtFcHMNv.QkoreudKRC())
+            if (Sonuclar.data.PadBouYuk.IsActive())
             {
                 g.FillRectangle(BrPadBou, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("PadBou", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC())
+            if (Sonuclar.data.QadMoiYuk.IsActive())
             {
                 g.FillRectangle(BrQadMoi, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("QadMoi", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.l37tGt2Pkb.QkoreudKRC())
+            if (Sonuclar.data.QadBouYuk.IsActive())
             {
                 g.FillRectangle(BrQadBou, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
                 g.DrawString("QadBou", MyFont, Brushes.Black, DegYaz, a1);
                 a1 += 20f;
             }
-            if (Sonuclar.kV4rkpLZX8.LKXtvkpXUT.QkoreudKRC())
+            if (Sonuclar.data.ChYuk.IsActive())
             {
                 g.FillRectangle(BrPdw1, 25f, a1, 80, 20);
                 g.DrawLine(Pens.Black, 25f, a1, 105f, a1);
@@ -1147,7 +1147,7 @@ namespace Istinat
             g.DrawLine(Pens.Black, 25.0f, a1 + 20f, 25f + uzun, a1 + 20f);
             g.DrawLine(Pens.Black, 25.0f, a1 + 15f, 25f, a1 + 25f);
             g.DrawLine(Pens.Black, 105.0f, a1 + 15f, 105f, a1 + 25f);
-            g.DrawString(Bir.Round4(Birim.tCbaPEkaGL(uzun / Duv2Ekr / Yuk2Ekr, BirimTip.Kuvvet)) + Birim.qhll9Kp007(), MyFont,
+            g.DrawString(Bir.Round4(Birim.FromSI(uzun / Duv2Ekr / Yuk2Ekr, BirimTip.Force)) + Birim.Forcein, MyFont,
                 Brushes.Black, DegYaz, a1);
             a1 += 20;
             g.DrawString(Dil.Theloadsarescaled, MyFont, Brushes.Black, 25.0f,
@@ -1381,13 +1381,13 @@ namespace Istinat
             if (!CheckWallPoints())
             {
                 r?.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Walldimensionsareinvalid + "<b>...X</b>"));
-                Sonuclar.rAhrILLHif = false;
+                Sonuclar.solved = false;
                 return false;
             }
             if (!CheckMaterial())
             {
                 r?.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.CheckMaterialSoilCoefficients + "<b>...X</b>"));
-                Sonuclar.rAhrILLHif = false;
+                Sonuclar.solved = false;
                 return false;
             }
 
@@ -1409,7 +1409,7 @@ namespace Istinat
             }
 
 
-            Sonuclar.FCnrSR7pNJ.MHJ3PnTKE6 = new WallResults.Yeterlilik.ZemGer[SolvingOpt.LoadFacInc.Count];
+            Sonuclar.adequacy.CombinationStresses = new WallResults.Yeterlilik.ZemGer[SolvingOpt.LoadFacInc.Count];
 
             double ks = SolvingOpt.RSunekKats; if (ks <= 0) { ks = 1; }
 
@@ -1421,7 +1421,7 @@ namespace Istinat
                 var TopM = Mg * SolvingOpt.LoadFacInc[i].Yuk[0] + Mq *
                     SolvingOpt.LoadFacInc[i].Yuk[1] +
                     Me * SolvingOpt.LoadFacInc[i].Yuk[2] / ks;
-                Sonuclar.FCnrSR7pNJ.MHJ3PnTKE6[i] = ZemGerBul(TopN, TopM,
+                Sonuclar.adequacy.CombinationStresses[i] = ZemGerBul(TopN, TopM,
                     At, Wt, LenTem, SolvingOpt.negatifzemingerilmesiduzelt, SolvingOpt.LoadFacInc[i]);
             }
         }
@@ -1454,33 +1454,33 @@ namespace Istinat
           List<ResInfo> r, Genel.Arayuz.List2<string> h3)
         {
             double[,] DesMom = new double[o.LoadFacInc.Count, 2];
-            if (Sonuclar.eI5rQ50MKt[KesNo].sbr33k4ATY > 0)
+            if (Sonuclar.sections[KesNo].Index > 0)
             {
-                WallResults.AuvrQnPMQX0obhamPL MyKes = Sonuclar.eI5rQ50MKt[KesNo];
+                WallResults.SectionDesign MyKes = Sonuclar.sections[KesNo];
                 for (int i = 0; i < o.LoadFacInc.Count; i++)
                 {
-                    DesMom[i, 0] = MyKes.fVh3IstKWS[i, 0];
-                    DesMom[i, 1] = MyKes.fVh3IstKWS[i, 1];
+                    DesMom[i, 0] = MyKes.Forces[i, 0];
+                    DesMom[i, 1] = MyKes.Forces[i, 1];
                     if (r != null && ActiveKesNo <= 0)
                     {
                         r.Add(new ResInfo(Dil.Section + " " + KesNo + ":  " +
                             o.LoadFacInc[i].ToString() + " --> M/V:" +
-                            Bir.Round4(Birim.R5iaDSPgdL(DesMom[i, 0], BirimTip.Kuvvet, BirimTip.Uzunluk)) + "/" +
-                            Bir.Round4(Birim.tCbaPEkaGL(DesMom[i, 1], BirimTip.Kuvvet))));
+                            Bir.Round4(Birim.FromSI(DesMom[i, 0], BirimTip.Force, BirimTip.Length)) + "/" +
+                            Bir.Round4(Birim.FromSI(DesMom[i, 1], BirimTip.Force))));
                     }
                     if (h3 != null && ActiveKesNo <= 0)
                     {
                         h3.Add(o.LoadFacInc[i].ToString() + "   ►►►   M/V:" +
-                            Bir.Round4(Birim.R5iaDSPgdL(DesMom[i, 0], BirimTip.Kuvvet, BirimTip.Uzunluk)) +
-                            Birim.Y0qlSO7MUI() + "/" +
-                            Bir.Round4(Birim.tCbaPEkaGL(DesMom[i, 1], BirimTip.Kuvvet)) +
-                            Birim.qhll9Kp007());
+                            Bir.Round4(Birim.FromSI(DesMom[i, 0], BirimTip.Force, BirimTip.Length)) +
+                            Birim.ElementInForceIn + "/" +
+                            Bir.Round4(Birim.FromSI(DesMom[i, 1], BirimTip.Force)) +
+                            Birim.Forcein);
                     }
                 }
             }
             else
             {
-                Sonuclar.eI5rQ50MKt[KesNo].xje3VfwVXL = WallResults.AuvrQnPMQX0obhamPL.gZvTXZiZIJRLCBkacG.KonstruktifKesit;
+                Sonuclar.sections[KesNo].IgnoredErrors = WallResults.SectionDesign.DesignError.KonstruktifKesit;
                 if (r != null && ActiveKesNo <= 0)
                 {
                     r.Add(new ResInfo(Dil.Section + " " + KesitAdi(KesNo) + ": " + Dil.isconstructivesection));

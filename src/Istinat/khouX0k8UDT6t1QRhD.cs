@@ -8,9 +8,9 @@ namespace j4PO4MoQFIvUkL6M1Y
     using Istinat;
     using Istinat.Statik;
     using nDocument;
-    using UnitFormat = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7;
-    using UnitPrecision = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b;
-    using WallLoad = Istinat.WallResults.sAS57DRYCxZFalYvXv;
+    using UnitFormat = global::Istinat.Optim.Services.Units;
+    using UnitPrecision = global::Istinat.Optim.Services.Units.DimensionEnum;
+    using WallLoad = Istinat.WallResults.WallLoad;
     using SoilFemModel = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB;
 
     internal partial class khouX0k8UDT6t1QRhD : WallGen
@@ -19,30 +19,30 @@ namespace j4PO4MoQFIvUkL6M1Y
         private bool OZtYSQZL2F(Genel.Arayuz.List2<ResInfo> r)
         {
             WallOptions options = this.SolvingOpt;
-            BbOoYXU6T = null;
-            BbOoYXU6T = new WallResults(this);
-            BbOoYXU6T.rAhrILLHif = true;
-            Rapor.XqvT9DLVl0 = new DocBase();
-            Rapor.WsyTVyTIut = new DocBase();
-            DocBase report = Rapor.XqvT9DLVl0;
-            ResInfo.DMXTtZCv1UFesXY99I writer = new ResInfo.DMXTtZCv1UFesXY99I(r);
+            Sonuclar = null;
+            Sonuclar = new WallResults(this);
+            Sonuclar.solved = true;
+            Rapor.CalculationInput = new DocBase();
+            Rapor.AnalysisMethod = new DocBase();
+            DocBase report = Rapor.CalculationInput;
+            ResInfo.RaporYazici writer = new ResInfo.RaporYazici(r);
             if (r != null)
             {
-                writer.HMcrcjxhIL = report;
+                writer.Belge = report;
             }
             if (!base.Analiz(r))
             {
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
             if (!base.usepassive)
             {
-                BbOoYXU6T.rAhrILLHif = false;
+                Sonuclar.solved = false;
                 if (r != null)
                 {
                     r.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Passiveforcesmustbeused + "<b>...X</b>"));
                 }
-                return BbOoYXU6T.rAhrILLHif;
+                return Sonuclar.solved;
             }
             PointF[] pts = base.GeomPnts;
             if (r != null)
@@ -50,158 +50,158 @@ namespace j4PO4MoQFIvUkL6M1Y
                 r.Add(new ResInfo(ResInfo.InfoTip.Bilgi, Dil.Allcalculationsarefor1metersofsection));
             }
             double concreteWeight = base.betonYog * 9.80665;
-            BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ = new WallLoad(pts[10].X, pts[9].X, (pts[3].Y - pts[10].Y) * concreteWeight);
-            BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt = new WallLoad(pts[8].X, pts[7].X, (pts[3].Y - pts[7].Y) * concreteWeight);
-            BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp = new WallLoad(pts[6].X, pts[5].X, (pts[3].Y - pts[5].Y) * concreteWeight);
-            BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7 = new WallLoad(pts[1].X, pts[2].X, (pts[2].Y - pts[3].Y) * concreteWeight);
+            Sonuclar.data.P1D = new WallLoad(pts[10].X, pts[9].X, (pts[3].Y - pts[10].Y) * concreteWeight);
+            Sonuclar.data.P2D = new WallLoad(pts[8].X, pts[7].X, (pts[3].Y - pts[7].Y) * concreteWeight);
+            Sonuclar.data.P3D = new WallLoad(pts[6].X, pts[5].X, (pts[3].Y - pts[5].Y) * concreteWeight);
+            Sonuclar.data.P4D = new WallLoad(pts[1].X, pts[2].X, (pts[2].Y - pts[3].Y) * concreteWeight);
             double seismicWeight = concreteWeight * this.Ao;
-            BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3 = new WallLoad(pts[10].Y, pts[3].Y, (pts[9].X - pts[10].X) * seismicWeight);
-            BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC = new WallLoad(pts[8].Y, pts[3].Y, (pts[7].X - pts[8].X) * seismicWeight);
-            BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK = new WallLoad(pts[6].Y, pts[3].Y, (pts[5].X - pts[6].X) * seismicWeight);
-            BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO = new WallLoad(pts[3].Y, pts[2].Y, (pts[2].X - pts[1].X) * seismicWeight);
-            BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld = WallLoad.AMbrCqgm5a(new WallLoad[] { BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ, BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt, BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp, BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7 });
-            BbOoYXU6T.kV4rkpLZX8.nndOABCkKp = WallLoad.AMbrCqgm5a(new WallLoad[] { BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3, BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC, BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK, BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO });
+            Sonuclar.data.P1Y = new WallLoad(pts[10].Y, pts[3].Y, (pts[9].X - pts[10].X) * seismicWeight);
+            Sonuclar.data.P2Y = new WallLoad(pts[8].Y, pts[3].Y, (pts[7].X - pts[8].X) * seismicWeight);
+            Sonuclar.data.P3Y = new WallLoad(pts[6].Y, pts[3].Y, (pts[5].X - pts[6].X) * seismicWeight);
+            Sonuclar.data.P4Y = new WallLoad(pts[3].Y, pts[2].Y, (pts[2].X - pts[1].X) * seismicWeight);
+            Sonuclar.data.PHepsiD = WallLoad.Combine(new WallLoad[] { Sonuclar.data.P1D, Sonuclar.data.P2D, Sonuclar.data.P3D, Sonuclar.data.P4D });
+            Sonuclar.data.PHepsiY = WallLoad.Combine(new WallLoad[] { Sonuclar.data.P1Y, Sonuclar.data.P2Y, Sonuclar.data.P3Y, Sonuclar.data.P4Y });
             if (r != null)
             {
-                r.Add(new ResInfo(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.TWjaW6iw9d(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.aElru3CxTb, (UnitPrecision)2, 1)) + UnitFormat.qhll9Kp007() + " " + Dil.WallCOG + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.Ph6rED96ht, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY()));
+                r.Add(new ResInfo(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.V1, (UnitPrecision)2, 1)) + UnitFormat.Forcein + " " + Dil.WallCOG + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.X1, (UnitPrecision)1)) + UnitFormat.ElementInTxt));
             }
-            writer.aQ3rdErn7D(new ResInfo(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.TWjaW6iw9d(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.aElru3CxTb, (UnitPrecision)2, 1)) + UnitFormat.qhll9Kp007() + " " + Dil.WallCOG + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.Ph6rED96ht, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY()));
-            writer.PwwrrG1OMh(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.TWjaW6iw9d(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.aElru3CxTb, (UnitPrecision)2, 1)) + UnitFormat.qhll9Kp007());
-            writer.PwwrrG1OMh(Dil.WallCenterofGravity + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.Ph6rED96ht, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
-            WallGen.lpLGlCDDDABfZ733lu coef = base.SAclXOGow(0d);
-            double passiveStatic = coef.fu8SFnp70 * this.trapt2CCsx;
-            double passiveDynamic = coef.JwHko91Tl * this.trapt2CCsx;
-            double passiveTotal = coef.o7HQlTrqj * this.trapt2CCsx;
+            writer.ListeyeEkle(new ResInfo(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.V1, (UnitPrecision)2, 1)) + UnitFormat.Forcein + " " + Dil.WallCOG + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.X1, (UnitPrecision)1)) + UnitFormat.ElementInTxt));
+            writer.BelgeyeEkle(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.V1, (UnitPrecision)2, 1)) + UnitFormat.Forcein);
+            writer.BelgeyeEkle(Dil.WallCenterofGravity + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.X1, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
+            WallGen.ZeminKatsayilari coef = base.ZeminKatsayiBul(0d);
+            double passiveStatic = coef.KpKuru * this.trapt2CCsx;
+            double passiveDynamic = coef.dKpKuru * this.trapt2CCsx;
+            double passiveTotal = coef.KpeKuru * this.trapt2CCsx;
             if (r != null)
             {
                 double soilSlope = this.sAng;
                 report.Add(Dil.Coefficients);
                 report.Add("  ");
-                report.Add("Ch = 0.2 (I + 1) Ao = 0.2 (" + this.I + " + 1) " + this.Ao + " = " + Genel.Bir.Round4(coef.g9RruqrTM));
-                report.Add("Cv = 2/3 Ch = 2/3 " + Genel.Bir.Round4(coef.g9RruqrTM) + " = " + Genel.Bir.Round4(coef.TYttY1K7c));
-                r.Add(new ResInfo("Ch = " + Genel.Bir.Round4(coef.g9RruqrTM) + "    Cv = " + Genel.Bir.Round4(coef.TYttY1K7c)));
-                report.Add(Dil.EquvQuakeLoadAngleDry + Genel.Bir.Round4(coef.g9RruqrTM) + " / (1 ± " + Genel.Bir.Round4(coef.TYttY1K7c) + ")) = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.e81OKPaIJ, (UnitPrecision)4)) + UnitFormat.Kcwl08indU());
-                report.Add(Dil.EquvQuakeLoadAngleWet + ": λw = arctan(γs/γb Ch/(1 ± Cv)) = arctan(" + Genel.Bir.Round4(UnitFormat.iGKaeKD8Pf(this.DenWet, (UnitPrecision)3, 1, (UnitPrecision)1, -3)) + "/" + Genel.Bir.Round4(UnitFormat.iGKaeKD8Pf(coef.cv2d8cqYy, (UnitPrecision)3, 1, (UnitPrecision)1, -3)) + " " + Genel.Bir.Round4(coef.g9RruqrTM) + "/(1 ± " + Genel.Bir.Round4(coef.TYttY1K7c) + ")) = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.hB53eiMYD, (UnitPrecision)4)) + UnitFormat.Kcwl08indU());
-                r.Add(new ResInfo("λd = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.e81OKPaIJ, (UnitPrecision)4)) + "    λw = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.hB53eiMYD, (UnitPrecision)4))));
-                report.Add(Dil.WallSoilfrictionunderwaterlevel + " δw = δd / 2 = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(this.DeltaDry, (UnitPrecision)4)) + " / 2 = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.vjpTV8Qm6, (UnitPrecision)4)) + UnitFormat.Kcwl08indU());
-                r.Add(new ResInfo(Dil.WallSoilfrictionunderwaterlevel + " δw = δd / 2 = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(this.DeltaDry, (UnitPrecision)4)) + " / 2 = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.vjpTV8Qm6, (UnitPrecision)4)) + UnitFormat.Kcwl08indU()));
-                report.Add(Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(soilSlope, (UnitPrecision)4)) + UnitFormat.Kcwl08indU());
-                r.Add(new ResInfo(Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(soilSlope, (UnitPrecision)4)) + UnitFormat.Kcwl08indU()));
-                if ((coef.gg1XBmLYT & (WallGen.lpLGlCDDDABfZ733lu.jpjvVEyg2bN57EmFcH)1) != 0)
+                report.Add("Ch = 0.2 (I + 1) Ao = 0.2 (" + this.I + " + 1) " + this.Ao + " = " + Genel.Bir.Round4(coef.YatayIvme));
+                report.Add("Cv = 2/3 Ch = 2/3 " + Genel.Bir.Round4(coef.YatayIvme) + " = " + Genel.Bir.Round4(coef.DuseyIvme));
+                r.Add(new ResInfo("Ch = " + Genel.Bir.Round4(coef.YatayIvme) + "    Cv = " + Genel.Bir.Round4(coef.DuseyIvme)));
+                report.Add(Dil.EquvQuakeLoadAngleDry + Genel.Bir.Round4(coef.YatayIvme) + " / (1 ± " + Genel.Bir.Round4(coef.DuseyIvme) + ")) = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaKuru, (UnitPrecision)4)) + UnitFormat.AngleIn);
+                report.Add(Dil.EquvQuakeLoadAngleWet + ": λw = arctan(γs/γb Ch/(1 ± Cv)) = arctan(" + Genel.Bir.Round4(UnitFormat.FromSI(this.DenWet, (UnitPrecision)3, 1, (UnitPrecision)1, -3)) + "/" + Genel.Bir.Round4(UnitFormat.FromSI(coef.BatikYog, (UnitPrecision)3, 1, (UnitPrecision)1, -3)) + " " + Genel.Bir.Round4(coef.YatayIvme) + "/(1 ± " + Genel.Bir.Round4(coef.DuseyIvme) + ")) = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaBatik, (UnitPrecision)4)) + UnitFormat.AngleIn);
+                r.Add(new ResInfo("λd = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaKuru, (UnitPrecision)4)) + "    λw = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaBatik, (UnitPrecision)4))));
+                report.Add(Dil.WallSoilfrictionunderwaterlevel + " δw = δd / 2 = " + Genel.Bir.Round4(UnitFormat.FromSI(this.DeltaDry, (UnitPrecision)4)) + " / 2 = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.DeltaBatik, (UnitPrecision)4)) + UnitFormat.AngleIn);
+                r.Add(new ResInfo(Dil.WallSoilfrictionunderwaterlevel + " δw = δd / 2 = " + Genel.Bir.Round4(UnitFormat.FromSI(this.DeltaDry, (UnitPrecision)4)) + " / 2 = " + Genel.Bir.Round4(UnitFormat.FromSI(coef.DeltaBatik, (UnitPrecision)4)) + UnitFormat.AngleIn));
+                report.Add(Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFormat.FromSI(soilSlope, (UnitPrecision)4)) + UnitFormat.AngleIn);
+                r.Add(new ResInfo(Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFormat.FromSI(soilSlope, (UnitPrecision)4)) + UnitFormat.AngleIn));
+                if ((coef.Durum & (WallGen.ZeminKatsayilari.DurumTip)1) != 0)
                 {
-                    r.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Error + ": δd+i(" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.e81OKPaIJ + soilSlope, (UnitPrecision)4)) + ") " + Dil.and + " δw+i(" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(coef.hB53eiMYD + soilSlope, (UnitPrecision)4)) + ") " + Dil.valuesmustbesmallerthen + " Φ(" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(this.PhiDry, (UnitPrecision)4)) + ") <b>...X</b>"));
+                    r.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Error + ": δd+i(" + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaKuru + soilSlope, (UnitPrecision)4)) + ") " + Dil.and + " δw+i(" + Genel.Bir.Round4(UnitFormat.FromSI(coef.TetaBatik + soilSlope, (UnitPrecision)4)) + ") " + Dil.valuesmustbesmallerthen + " Φ(" + Genel.Bir.Round4(UnitFormat.FromSI(this.PhiDry, (UnitPrecision)4)) + ") <b>...X</b>"));
                     report.Add(r.Last.Comment);
-                    BbOoYXU6T.rAhrILLHif = false;
-                    return BbOoYXU6T.rAhrILLHif;
+                    Sonuclar.solved = false;
+                    return Sonuclar.solved;
                 }
             }
-            if ((coef.gg1XBmLYT & (WallGen.lpLGlCDDDABfZ733lu.jpjvVEyg2bN57EmFcH)1) != 0)
+            if ((coef.Durum & (WallGen.ZeminKatsayilari.DurumTip)1) != 0)
             {
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
             if (r != null)
             {
                 report.Add("");
                 report.Add(Dil.Activepressurecoefficientsoverwaterlevel);
-                report.Add(Dil.Activepressurecoefficient + " KatDry = " + Genel.Bir.Round4(coef.Rwtcjtq9N));
-                r.Add(new ResInfo(Dil.Activepressurecoefficient + " KatDry = " + Genel.Bir.Round4(coef.Rwtcjtq9N)));
-                if ((coef.gg1XBmLYT & (WallGen.lpLGlCDDDABfZ733lu.jpjvVEyg2bN57EmFcH)2) != 0)
+                report.Add(Dil.Activepressurecoefficient + " KatDry = " + Genel.Bir.Round4(coef.KaeKuru));
+                r.Add(new ResInfo(Dil.Activepressurecoefficient + " KatDry = " + Genel.Bir.Round4(coef.KaeKuru)));
+                if ((coef.Durum & (WallGen.ZeminKatsayilari.DurumTip)2) != 0)
                 {
-                    r.Add(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WARNING2 + ": KasDry = " + Genel.Bir.Round4(coef.OB7GneOP3) + " " + Dil.isgreaterthan + " KatDry " + Dil.assuming + " KasDry=0.9 KatDry"));
-                    report.Add(Dil.WARNING2 + ": KasDry = " + Genel.Bir.Round4(coef.OB7GneOP3) + " " + Dil.isgreaterthan + " KatDry " + Dil.assuming + " KasDry=0.9 KatDry");
+                    r.Add(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WARNING2 + ": KasDry = " + Genel.Bir.Round4(coef.KaKuruIlk) + " " + Dil.isgreaterthan + " KatDry " + Dil.assuming + " KasDry=0.9 KatDry"));
+                    report.Add(Dil.WARNING2 + ": KasDry = " + Genel.Bir.Round4(coef.KaKuruIlk) + " " + Dil.isgreaterthan + " KatDry " + Dil.assuming + " KasDry=0.9 KatDry");
                 }
-                r.Add(new ResInfo(Dil.Activepressurestaticcoefficient + " KasDry = " + Genel.Bir.Round4(coef.GfANB459e)));
+                r.Add(new ResInfo(Dil.Activepressurestaticcoefficient + " KasDry = " + Genel.Bir.Round4(coef.KaKuru)));
                 report.Add(r.Last.Comment);
-                r.Add(new ResInfo(Dil.Activepressuredynamiccoefficient + " KadDry =  KatDry - KasDry =" + Genel.Bir.Round4(coef.qW7qDEwhY)));
+                r.Add(new ResInfo(Dil.Activepressuredynamiccoefficient + " KadDry =  KatDry - KasDry =" + Genel.Bir.Round4(coef.dKaKuru)));
                 report.Add(r.Last.Comment);
 
                 if (base.usepassive)
                 {
                     report.Add("");
                     report.Add(Dil.Pasivepressurecoefficientsoverwaterlevel);
-                    r.Add(new ResInfo(Dil.Passivepressurecoefficient + " KptDry = " + Genel.Bir.Round4(coef.o7HQlTrqj)));
+                    r.Add(new ResInfo(Dil.Passivepressurecoefficient + " KptDry = " + Genel.Bir.Round4(coef.KpeKuru)));
                     report.Add(r.Last.Comment);
-                    if ((coef.gg1XBmLYT & (WallGen.lpLGlCDDDABfZ733lu.jpjvVEyg2bN57EmFcH)8) != 0)
+                    if ((coef.Durum & (WallGen.ZeminKatsayilari.DurumTip)8) != 0)
                     {
-                        r.Add(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WARNING2 + ": KpsDry = " + Genel.Bir.Round4(coef.xOcyosl62) + " " + Dil.isgreaterthan + " KptDry " + Dil.assuming + " KpsDry=0.9 KptDry"));
+                        r.Add(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WARNING2 + ": KpsDry = " + Genel.Bir.Round4(coef.KpKuruIlk) + " " + Dil.isgreaterthan + " KptDry " + Dil.assuming + " KpsDry=0.9 KptDry"));
                         report.Add(r.Last.Comment);
                     }
-                    r.Add(new ResInfo(Dil.Passivepressurestaticcoefficient + " KpsDry = " + Genel.Bir.Round4(coef.fu8SFnp70)));
+                    r.Add(new ResInfo(Dil.Passivepressurestaticcoefficient + " KpsDry = " + Genel.Bir.Round4(coef.KpKuru)));
                     report.Add(r.Last.Comment);
-                    r.Add(new ResInfo(Dil.Passivepressuredynamiccoefficient + " KpdDry = KptDry - KpsDry = " + Genel.Bir.Round4(coef.JwHko91Tl)));
+                    r.Add(new ResInfo(Dil.Passivepressuredynamiccoefficient + " KpdDry = KptDry - KpsDry = " + Genel.Bir.Round4(coef.dKpKuru)));
                     report.Add(r.Last.Comment);
-                    writer.hamrOfdln6(Dil.Passiveforcemultiplier + this.trapt2CCsx);
-                    writer.hamrOfdln6(Dil.Newpassiveloadmultipliers + Genel.Bir.Round4(passiveTotal) + " / " + Genel.Bir.Round4(passiveStatic) + " / " + Genel.Bir.Round4(passiveDynamic));
+                    writer.SatirEkle(Dil.Passiveforcemultiplier + this.trapt2CCsx);
+                    writer.SatirEkle(Dil.Newpassiveloadmultipliers + Genel.Bir.Round4(passiveTotal) + " / " + Genel.Bir.Round4(passiveStatic) + " / " + Genel.Bir.Round4(passiveDynamic));
                 }
             }
             double moistWeight = base.DenMoist * 9.80665;
             double activeTop = pts[10].Y - base.c3fprgU9mG;
-            double cohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(coef.GfANB459e);
+            double cohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(coef.KaKuru);
             double passiveCohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(passiveStatic);
             if (base.cohesion > 0d)
             {
-                writer.hamrOfdln6(Dil.Cohesiondepth + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(cohesionDepth, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
-                writer.hamrOfdln6(Dil.Cohesiondepth + "(Pas.) " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(passiveCohesionDepth, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
+                writer.SatirEkle(Dil.Cohesiondepth + Genel.Bir.Round4(UnitFormat.FromSI(cohesionDepth, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
+                writer.SatirEkle(Dil.Cohesiondepth + "(Pas.) " + Genel.Bir.Round4(UnitFormat.FromSI(passiveCohesionDepth, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
             }
             if (cohesionDepth < activeTop - pts[1].Y)
             {
-                BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI = new WallLoad(activeTop - cohesionDepth, pts[1].Y, 0d, coef.GfANB459e * moistWeight * (activeTop - cohesionDepth - pts[1].Y));
+                Sonuclar.data.PasMoiYuk1 = new WallLoad(activeTop - cohesionDepth, pts[1].Y, 0d, coef.KaKuru * moistWeight * (activeTop - cohesionDepth - pts[1].Y));
             }
             else
             {
-                writer.vCcrtkoWlx(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
+                writer.Ekle(new ResInfo(ResInfo.InfoTip.Uyari, Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.JFKtwS885A = new WallLoad(pts[3].Y, pts[2].Y, -passiveStatic * moistWeight * passiveCohesionDepth, -passiveStatic * moistWeight * (pts[3].Y + passiveCohesionDepth - pts[2].Y));
-            BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW = new WallLoad(activeTop, pts[1].Y, coef.GfANB459e * q);
-            BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42 = new WallLoad(activeTop, pts[1].Y, 0.75 * (activeTop - pts[2].Y) * coef.qW7qDEwhY * moistWeight, pts[2].Y - activeTop, WallLoad.jk42tilk60yAjPc9I2.ISK1hmYeFS);
-            BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t = new WallLoad(activeTop, pts[1].Y, 2d * coef.qW7qDEwhY * q, 0d);
+            Sonuclar.data.PpsMoiYuk1 = new WallLoad(pts[3].Y, pts[2].Y, -passiveStatic * moistWeight * passiveCohesionDepth, -passiveStatic * moistWeight * (pts[3].Y + passiveCohesionDepth - pts[2].Y));
+            Sonuclar.data.QasMoiYuk = new WallLoad(activeTop, pts[1].Y, coef.KaKuru * q);
+            Sonuclar.data.PadMoiYuk = new WallLoad(activeTop, pts[1].Y, 0.75 * (activeTop - pts[2].Y) * coef.dKaKuru * moistWeight, pts[2].Y - activeTop, WallLoad.LoadShape.Curved);
+            Sonuclar.data.QadMoiYuk = new WallLoad(activeTop, pts[1].Y, 2d * coef.dKaKuru * q, 0d);
 
             if (r != null)
             {
-                r.Add(new ResInfo("PasMoi = " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC, (UnitPrecision)2, (UnitPrecision)1, -1))));
-                r.Add(new ResInfo("PpsMoi = " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC, (UnitPrecision)2, (UnitPrecision)1, -1))));
-                r.Add(new ResInfo("QasMoi = " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.EqgrbEe2uC, (UnitPrecision)2, (UnitPrecision)1, -1))));
+                r.Add(new ResInfo("PasMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PasMoiYuk1.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
+                r.Add(new ResInfo("PpsMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PpsMoiYuk1.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
+                r.Add(new ResInfo("QasMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.QasMoiYuk.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
             }
             SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, base.kkEppkY2jp, base.yS1pdVridb, base.betonYog * 9.80665);
             bool assumeSliding = base.HTdpcDooky;
             if (!assumeSliding && this.Ao != 0d)
             {
-                writer.hamrOfdln6(Dil.FiniteelementanalysiscanbedoneonlyifseismicmultiplierAoiszerousingforceequilibrium);
+                writer.SatirEkle(Dil.FiniteelementanalysiscanbedoneonlyifseismicmultiplierAoiszerousingforceequilibrium);
                 assumeSliding = true;
             }
             if (assumeSliding)
             {
-                writer.hamrOfdln6(Dil.Itisassumedthatthewallslideswhencalculatingpassiveforces);
+                writer.SatirEkle(Dil.Itisassumedthatthewallslideswhencalculatingpassiveforces);
             }
             else
             {
-                writer.hamrOfdln6(Dil.Itisassumedthatthewallrotateswhencalculatingpassiveforces);
-                if (!BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC())
+                writer.SatirEkle(Dil.Itisassumedthatthewallrotateswhencalculatingpassiveforces);
+                if (!Sonuclar.data.PasMoiYuk1.IsActive())
                 {
-                    writer.vCcrtkoWlx(new ResInfo(ResInfo.InfoTip.Hata, Dil.ActiveloadisequaltozerocohesionvaluemaybetoomuchCannotrunfiniteelementanalysis + "<b>...X</b>"));
-                    BbOoYXU6T.rAhrILLHif = false;
-                    return BbOoYXU6T.rAhrILLHif;
+                    writer.Ekle(new ResInfo(ResInfo.InfoTip.Hata, Dil.ActiveloadisequaltozerocohesionvaluemaybetoomuchCannotrunfiniteelementanalysis + "<b>...X</b>"));
+                    Sonuclar.solved = false;
+                    return Sonuclar.solved;
                 }
-                BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn = new double[5];
-                BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[0] = BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb;
-                BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1] = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC * (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - pts[3].Y) / (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN);
-                BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1] += BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb;
-                writer.hamrOfdln6(Dil.Thepressureonthetopsideofthefoundation + " (P+Q) :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1], (UnitPrecision)2, (UnitPrecision)1, -1)) + UnitFormat.RwJlJPoDkT());
-                double netCoefficient = passiveStatic - coef.GfANB459e;
+                Sonuclar.data.KuvDenBasincDeg = new double[5];
+                Sonuclar.data.KuvDenBasincDeg[0] = Sonuclar.data.QasMoiYuk.V1;
+                Sonuclar.data.KuvDenBasincDeg[1] = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - pts[3].Y) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
+                Sonuclar.data.KuvDenBasincDeg[1] += Sonuclar.data.QasMoiYuk.V1;
+                writer.SatirEkle(Dil.Thepressureonthetopsideofthefoundation + " (P+Q) :" + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.KuvDenBasincDeg[1], (UnitPrecision)2, (UnitPrecision)1, -1)) + UnitFormat.ForceInElementIn2);
+                double netCoefficient = passiveStatic - coef.KaKuru;
                 double netPressureRate = netCoefficient * moistWeight;
-                writer.hamrOfdln6(Dil.Pressurechangeabovethetopsideofthefoundationfon1mdepth + "  :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(netPressureRate, (UnitPrecision)2, (UnitPrecision)1, -1)) + UnitFormat.RwJlJPoDkT());
-                double equalPressureLevel = pts[3].Y - BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1] / netPressureRate;
-                writer.hamrOfdln6(Dil.Thepointthattheactiveandpassivepressureareequal + "  :" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(equalPressureLevel, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
+                writer.SatirEkle(Dil.Pressurechangeabovethetopsideofthefoundationfon1mdepth + "  :" + Genel.Bir.Round4(UnitFormat.FromSI(netPressureRate, (UnitPrecision)2, (UnitPrecision)1, -1)) + UnitFormat.ForceInElementIn2);
+                double equalPressureLevel = pts[3].Y - Sonuclar.data.KuvDenBasincDeg[1] / netPressureRate;
+                writer.SatirEkle(Dil.Thepointthattheactiveandpassivepressureareequal + "  :" + Genel.Bir.Round4(UnitFormat.FromSI(equalPressureLevel, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
                 report.Add(Dil.Calculationwithfiniteelements);
                 List<double[]> femRows = new List<double[]>();
                 double elasticHeight = 0.05;
                 do
                 {
                     double elasticBottom = equalPressureLevel - elasticHeight;
-                    double activeAtBottom = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC * (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - elasticBottom) / (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN);
-                    double passiveAtBottom = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC * (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - elasticBottom) / (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN);
+                    double activeAtBottom = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
+                    double passiveAtBottom = Sonuclar.data.PpsMoiYuk1.V2 * (Sonuclar.data.PpsMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
                     fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, base.kkEppkY2jp, base.yS1pdVridb, base.betonYog * 9.80665);
                     fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
                     if (pts[6].X != pts[5].X)
@@ -213,13 +213,13 @@ namespace j4PO4MoQFIvUkL6M1Y
                         fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[7].Y - pts[6].Y, pts[6].X - pts[1].X));
                     }
                     fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[9].Y - pts[8].Y, pts[8].X - pts[1].X));
-                    fem.JhO3e1xqpk(activeAtBottom, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.aElru3CxTb, elasticBottom, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht, true);
-                    fem.JhO3e1xqpk(BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.EqgrbEe2uC, BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb, elasticBottom, BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.Ph6rED96ht, true);
-                    fem.JhO3e1xqpk(passiveAtBottom, BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.aElru3CxTb, elasticBottom, BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht, false);
+                    fem.JhO3e1xqpk(activeAtBottom, Sonuclar.data.PasMoiYuk1.V1, elasticBottom, Sonuclar.data.PasMoiYuk1.X1, true);
+                    fem.JhO3e1xqpk(Sonuclar.data.QasMoiYuk.V2, Sonuclar.data.QasMoiYuk.V1, elasticBottom, Sonuclar.data.QasMoiYuk.X1, true);
+                    fem.JhO3e1xqpk(passiveAtBottom, Sonuclar.data.PpsMoiYuk1.V1, elasticBottom, Sonuclar.data.PpsMoiYuk1.X1, false);
                     fem.Y5DTlfLYV7 = this.Mu;
                     fem.Ejl3uG1daB();
-                    BbOoYXU6T.kV4rkpLZX8.cHSOqU2kIe = fem.DhQTRgDJsq;
-                    BbOoYXU6T.kV4rkpLZX8.JBCO96rIf9 = fem.VcmTiKKTkh;
+                    Sonuclar.data.DusYayBas = fem.DhQTRgDJsq;
+                    Sonuclar.data.DusYayBit = fem.VcmTiKKTkh;
                     double totalPressure = netCoefficient * moistWeight * elasticHeight;
                     double ratio = fem.jtkT7CdSuY / totalPressure;
                     femRows.Add(new double[] { totalPressure, fem.jtkT7CdSuY, ratio });
@@ -230,8 +230,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                     elasticHeight += 0.05;
                 }
                 while (elasticHeight < equalPressureLevel);
-                BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA = equalPressureLevel;
-                BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw = equalPressureLevel - elasticHeight;
+                Sonuclar.data.LkYukEsit = equalPressureLevel;
+                Sonuclar.data.LElast = equalPressureLevel - elasticHeight;
                 if (r != null)
                 {
                     report.Add("");
@@ -250,9 +250,9 @@ namespace j4PO4MoQFIvUkL6M1Y
                         femTable[row + 1, 3] = Genel.Bir.Round4(femRows[row][2]);
                         rowHeight += 0.05;
                     }
-                    femTable[1, 0] = femTable[1, 0] + UnitFormat.s6mlOWh1iY();
-                    femTable[1, 1] = femTable[1, 1] + UnitFormat.RwJlJPoDkT();
-                    femTable[1, 2] = femTable[1, 2] + UnitFormat.RwJlJPoDkT();
+                    femTable[1, 0] = femTable[1, 0] + UnitFormat.ElementInTxt;
+                    femTable[1, 1] = femTable[1, 1] + UnitFormat.ForceInElementIn2;
+                    femTable[1, 2] = femTable[1, 2] + UnitFormat.ForceInElementIn2;
                     report.Add(femTable, 1);
                     foreach (string part in Dil.ExplanationWhenusingfiniteelementmethodinsoilcalculations.Split('_'))
                     {
@@ -262,21 +262,21 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                     }
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.KZCr8v06ct())
+                if (Sonuclar.data.HasElasticLength())
                 {
-                    BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6 = new Vec2[fem.OXWT1aAvLd.Joints.Count];
-                    BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO = new Vec2[fem.OXWT1aAvLd.Joints.Count];
+                    Sonuclar.data.FEJoints = new Vec2[fem.OXWT1aAvLd.Joints.Count];
+                    Sonuclar.data.FEDispcts = new Vec2[fem.OXWT1aAvLd.Joints.Count];
                     for (int joint = 0; joint < fem.OXWT1aAvLd.Joints.Count; joint++)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[joint] = fem.OXWT1aAvLd.Joints[joint].Point;
-                        BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[joint].X = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UX);
-                        BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[joint].Y = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UY);
+                        Sonuclar.data.FEJoints[joint] = fem.OXWT1aAvLd.Joints[joint].Point;
+                        Sonuclar.data.FEDispcts[joint].X = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UX);
+                        Sonuclar.data.FEDispcts[joint].Y = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UY);
                     }
-                    BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae = new int[2 * fem.OXWT1aAvLd.Frames.Count];
+                    Sonuclar.data.FEMembers = new int[2 * fem.OXWT1aAvLd.Frames.Count];
                     for (int frame = 0; frame < fem.OXWT1aAvLd.Frames.Count; frame++)
                     {
-                        BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae[2 * frame] = fem.OXWT1aAvLd.Frames[frame].Start;
-                        BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae[2 * frame + 1] = fem.OXWT1aAvLd.Frames[frame].End;
+                        Sonuclar.data.FEMembers[2 * frame] = fem.OXWT1aAvLd.Frames[frame].Start;
+                        Sonuclar.data.FEMembers[2 * frame + 1] = fem.OXWT1aAvLd.Frames[frame].End;
                     }
                     if (r != null)
                     {
@@ -285,21 +285,21 @@ namespace j4PO4MoQFIvUkL6M1Y
                 }
                 else
                 {
-                    writer.hamrOfdln6("<b>" + Dil.Thecalculationscannotbedonewithfiniteelementmethodorthewallisnotsafe);
+                    writer.SatirEkle("<b>" + Dil.Thecalculationscannotbedonewithfiniteelementmethodorthewallisnotsafe);
                     report.Add(Dil.Cannotusefiniteelementmethodbecausethefoundationdonotreachtheelasticsoildepth);
                     if (r != null)
                     {
                         report.AddPicture("ZeminModel");
                     }
-                    double topPressure = BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1];
+                    double topPressure = Sonuclar.data.KuvDenBasincDeg[1];
                     double depthBelowTop = pts[3].Y - equalPressureLevel;
-                    double heightAboveTop = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - pts[3].Y;
-                    double baseLength = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - equalPressureLevel;
-                    baseLength += BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht / (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC / BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb);
+                    double heightAboveTop = Sonuclar.data.PasMoiYuk1.X1 - pts[3].Y;
+                    double baseLength = Sonuclar.data.PasMoiYuk1.X1 - equalPressureLevel;
+                    baseLength += Sonuclar.data.PasMoiYuk1.X1 / (Sonuclar.data.PasMoiYuk1.V2 / Sonuclar.data.QasMoiYuk.V1);
                     double leverArm = (2d * depthBelowTop / 3d * depthBelowTop + (depthBelowTop + heightAboveTop / 3d) * heightAboveTop) / baseLength;
                     double resultant = topPressure * baseLength / 2d;
                     double slope = netPressureRate;
-                    double offset = moistWeight * (baseLength * passiveStatic - depthBelowTop * coef.GfANB459e);
+                    double offset = moistWeight * (baseLength * passiveStatic - depthBelowTop * coef.KaKuru);
                     double depth = 200d;
                     double residual;
                     double derivative;
@@ -311,32 +311,32 @@ namespace j4PO4MoQFIvUkL6M1Y
                     }
                     while (Math.Abs(residual) > 0.01);
                     double totalDepth = depth + depthBelowTop;
-                    double bottomPressure = moistWeight * (passiveStatic - coef.GfANB459e) * depth;
+                    double bottomPressure = moistWeight * (passiveStatic - coef.KaKuru) * depth;
                     double endPressure = offset + bottomPressure;
                     double zeroOffset = (bottomPressure * depth - 2d * resultant) / (bottomPressure + endPressure);
                     double tipPressure = slope * (depth - zeroOffset);
-                    BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[2] = -tipPressure;
-                    BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[3] = -bottomPressure;
-                    BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[4] = endPressure;
-                    BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn = pts[3].Y - totalDepth;
-                    BbOoYXU6T.kV4rkpLZX8.G7fOI2SXn7 = zeroOffset;
+                    Sonuclar.data.KuvDenBasincDeg[2] = -tipPressure;
+                    Sonuclar.data.KuvDenBasincDeg[3] = -bottomPressure;
+                    Sonuclar.data.KuvDenBasincDeg[4] = endPressure;
+                    Sonuclar.data.ZKuvDenge = pts[3].Y - totalDepth;
+                    Sonuclar.data.ZsMaxPasNok = zeroOffset;
                     List<Vec2> polygon = new List<Vec2>();
-                    polygon.Add(new Vec2(0d, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht));
-                    polygon.Add(new Vec2(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[0], BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht));
-                    polygon.Add(new Vec2(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1], pts[3].Y));
-                    polygon.Add(new Vec2(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[2], BbOoYXU6T.kV4rkpLZX8.G7fOI2SXn7 + BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn));
-                    polygon.Add(new Vec2(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[4], BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn));
-                    polygon.Add(new Vec2(0d, BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn));
+                    polygon.Add(new Vec2(0d, Sonuclar.data.PasMoiYuk1.X1));
+                    polygon.Add(new Vec2(Sonuclar.data.KuvDenBasincDeg[0], Sonuclar.data.PasMoiYuk1.X1));
+                    polygon.Add(new Vec2(Sonuclar.data.KuvDenBasincDeg[1], pts[3].Y));
+                    polygon.Add(new Vec2(Sonuclar.data.KuvDenBasincDeg[2], Sonuclar.data.ZsMaxPasNok + Sonuclar.data.ZKuvDenge));
+                    polygon.Add(new Vec2(Sonuclar.data.KuvDenBasincDeg[4], Sonuclar.data.ZKuvDenge));
+                    polygon.Add(new Vec2(0d, Sonuclar.data.ZKuvDenge));
                     double totalLoad = MyM.PolyAlan(polygon, true);
-                    writer.hamrOfdln6(Dil.Totalloadinequilibrium + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(totalLoad, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    writer.hamrOfdln6(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn + base.yS1pdVridb) + UnitFormat.s6mlOWh1iY());
+                    writer.SatirEkle(Dil.Totalloadinequilibrium + Genel.Bir.Round4(UnitFormat.FromSI(totalLoad, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    writer.SatirEkle(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + base.yS1pdVridb) + UnitFormat.ElementInTxt);
                 }
             }
 
-            if (BbOoYXU6T.kV4rkpLZX8.KZCr8v06ct())
+            if (Sonuclar.data.HasElasticLength())
             {
-                writer.hamrOfdln6(Dil.ThesystemsolvedwithfiniteelementmethodTherequiredcheckswillbedonefromtheresultsofFEM);
-                writer.hamrOfdln6(Dil.Thesoilstressesunderthefoundationcalculatedfromthespringreactions);
+                writer.SatirEkle(Dil.ThesystemsolvedwithfiniteelementmethodTherequiredcheckswillbedonefromtheresultsofFEM);
+                writer.SatirEkle(Dil.Thesoilstressesunderthefoundationcalculatedfromthespringreactions);
                 int leftJoint = 0;
                 for (; leftJoint < fem.OXWT1aAvLd.Joints.Count; leftJoint++)
                 {
@@ -364,45 +364,45 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                     }
                 }
-                BbOoYXU6T.FCnrSR7pNJ.h253JPiq0h = base.Fzd;
-                BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
-                BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr = new WallResults.Yeterlilik.ZemGer();
-                BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSol = fem.OXWT1aAvLd.Joints[leftJoint].Point.X;
-                BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSag = fem.OXWT1aAvLd.Joints[rightJoint].Point.X;
-                report.Add(Dil.Theworkingpointsofthefoundation + " " + BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSol + UnitFormat.s6mlOWh1iY() + " / " + BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.YerSag + UnitFormat.s6mlOWh1iY());
-                report.Add(Dil.Displacementsofthesepoints + " " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY)) + UnitFormat.s6mlOWh1iY() + "  /  " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY)) + UnitFormat.s6mlOWh1iY());
+                Sonuclar.adequacy.AllowableStress = base.Fzd;
+                Sonuclar.adequacy.AllowableStressSeismic = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
+                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer();
+                Sonuclar.adequacy.StaticStress.YerSol = fem.OXWT1aAvLd.Joints[leftJoint].Point.X;
+                Sonuclar.adequacy.StaticStress.YerSag = fem.OXWT1aAvLd.Joints[rightJoint].Point.X;
+                report.Add(Dil.Theworkingpointsofthefoundation + " " + Sonuclar.adequacy.StaticStress.YerSol + UnitFormat.ElementInTxt + " / " + Sonuclar.adequacy.StaticStress.YerSag + UnitFormat.ElementInTxt);
+                report.Add(Dil.Displacementsofthesepoints + " " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt + "  /  " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt);
                 double stressLeft = -fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY) * base.Ko;
                 double stressRight = -fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY) * base.Ko;
-                writer.hamrOfdln6(Dil.Soilstressesaccordingtospringreactions + Genel.Bir.Round4(UnitFormat.KVMansEiLx(stressLeft, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.RwJlJPoDkT() + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(stressRight, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.RwJlJPoDkT());
-                BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr = new WallResults.Yeterlilik.ZemGer(base.kkEppkY2jp, stressLeft, stressRight, default(WallOptions.YukKomb));
-                BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr;
-                double maxStress = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMax();
-                double minStress = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMin();
+                writer.SatirEkle(Dil.Soilstressesaccordingtospringreactions + Genel.Bir.Round4(UnitFormat.FromSI(stressLeft, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2 + " / " + Genel.Bir.Round4(UnitFormat.FromSI(stressRight, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2);
+                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(base.kkEppkY2jp, stressLeft, stressRight, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.SeismicStress = Sonuclar.adequacy.StaticStress;
+                double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
+                double minStress = Sonuclar.adequacy.StaticStress.SigMin();
                 if (r != null)
                 {
                     if (maxStress <= base.Fzd && minStress >= 0d)
                     {
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, report.LastText));
                     }
                     else
                     {
                         report.Add("<b>" + Dil.SOILALLOWABLESTRESSEXCEEDEDUNDERDEADLOADING);
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Hata, report.LastText));
                     }
                 }
             }
             else
             {
-                double forceRatio = Math.Abs(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QOUrnytb9A() / BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QOUrnytb9A());
+                double forceRatio = Math.Abs(Sonuclar.data.PasMoiYuk1.TotalForce() / Sonuclar.data.PpsMoiYuk1.TotalForce());
                 if (forceRatio < 1d)
                 {
                     if (r != null)
                     {
                         r.Add(new ResInfo(ResInfo.InfoTip.Uyari, Dil.Thepassiveforcesfromdeadloadsaregreater + "(Pactive/Ppasive=" + Genel.Bir.Round4(forceRatio) + " --> 1)"));
                     }
-                    BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ny1rDVqAaZ(forceRatio);
+                    Sonuclar.data.PpsMoiYuk1.Scale(forceRatio);
                 }
                 double area = 1d * base.kkEppkY2jp;
                 double sectionModulus = 1d * base.kkEppkY2jp * base.kkEppkY2jp / 6d;
@@ -419,56 +419,56 @@ namespace j4PO4MoQFIvUkL6M1Y
                 List<string[]> loadRows = new List<string[]>();
                 if (r != null)
                 {
-                    UnitFormat.C2vlP6okO9 = "";
-                    string[] header = new string[] { Dil.ABBR, Dil.Explanation, Dil.ConcLoad + " (" + UnitFormat.qhll9Kp007() + ")", Dil.AppPoint + " (" + UnitFormat.s6mlOWh1iY() + ")", "Moment (" + UnitFormat.Y0qlSO7MUI() + ")" };
-                    UnitFormat.C2vlP6okO9 = " ";
+                    UnitFormat.Space = "";
+                    string[] header = new string[] { Dil.ABBR, Dil.Explanation, Dil.ConcLoad + " (" + UnitFormat.Forcein + ")", Dil.AppPoint + " (" + UnitFormat.ElementInTxt + ")", "Moment (" + UnitFormat.ElementInForceIn + ")" };
+                    UnitFormat.Space = " ";
                     loadRows.Add(header);
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC())
+                if (Sonuclar.data.PasMoiYuk1.IsActive())
                 {
                     double activeLever;
-                    activeMoment = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.jrwrmFBpRh(0d, out activeForce, out activeLever);
+                    activeMoment = Sonuclar.data.PasMoiYuk1.MomentAt(0d, out activeForce, out activeLever);
                     if (r != null)
                     {
-                        loadRows.Add(new string[] { "PasMoi1", Dil.ActiveStaticLoad + "[G]", Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(activeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(activeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(activeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
+                        loadRows.Add(new string[] { "PasMoi1", Dil.ActiveStaticLoad + "[G]", Genel.Bir.Round4(UnitFormat.FromSI(activeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.FromSI(activeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.FromSI(activeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
                     }
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC())
+                if (Sonuclar.data.QasMoiYuk.IsActive())
                 {
                     double liveLever;
-                    liveMoment = BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.jrwrmFBpRh(0d, out liveForce, out liveLever);
+                    liveMoment = Sonuclar.data.QasMoiYuk.MomentAt(0d, out liveForce, out liveLever);
                     if (r != null)
                     {
-                        loadRows.Add(new string[] { "QasMoi", Dil.Activestaticloadfliveload, Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(liveForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(liveLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(liveMoment, (UnitPrecision)2, (UnitPrecision)1)) });
+                        loadRows.Add(new string[] { "QasMoi", Dil.Activestaticloadfliveload, Genel.Bir.Round4(UnitFormat.FromSI(liveForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.FromSI(liveLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.FromSI(liveMoment, (UnitPrecision)2, (UnitPrecision)1)) });
                     }
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC())
+                if (Sonuclar.data.PadMoiYuk.IsActive())
                 {
                     double activeQuakeLever;
-                    activeQuakeMoment = BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.jrwrmFBpRh(0d, out activeQuakeForce, out activeQuakeLever);
+                    activeQuakeMoment = Sonuclar.data.PadMoiYuk.MomentAt(0d, out activeQuakeForce, out activeQuakeLever);
                     if (r != null)
                     {
-                        loadRows.Add(new string[] { "PadMoi", Dil.ActivedynamicloadonMoistLayer, Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(activeQuakeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(activeQuakeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(activeQuakeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
-                        r.Add(new ResInfo(Dil.ActiveQuakeloadfrommoistlayeranditsapplicationpoint + " = " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(activeQuakeForce, (UnitPrecision)2, (UnitPrecision)1, -1)) + " / " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(activeQuakeLever, (UnitPrecision)1))));
+                        loadRows.Add(new string[] { "PadMoi", Dil.ActivedynamicloadonMoistLayer, Genel.Bir.Round4(UnitFormat.FromSI(activeQuakeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.FromSI(activeQuakeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.FromSI(activeQuakeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
+                        r.Add(new ResInfo(Dil.ActiveQuakeloadfrommoistlayeranditsapplicationpoint + " = " + Genel.Bir.Round4(UnitFormat.FromSI(activeQuakeForce, (UnitPrecision)2, (UnitPrecision)1, -1)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(activeQuakeLever, (UnitPrecision)1))));
                     }
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC())
+                if (Sonuclar.data.QadMoiYuk.IsActive())
                 {
                     double liveQuakeLever;
-                    liveQuakeMoment = BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.jrwrmFBpRh(0d, out liveQuakeForce, out liveQuakeLever);
+                    liveQuakeMoment = Sonuclar.data.QadMoiYuk.MomentAt(0d, out liveQuakeForce, out liveQuakeLever);
                     if (r != null)
                     {
-                        loadRows.Add(new string[] { "QadMoi", Dil.Activedynamicloadfliveload, Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(liveQuakeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(liveQuakeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(liveQuakeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
-                        r.Add(new ResInfo(Dil.Quakeloadfromsurchargeloadondrysoilanditsapplicationpoint + " = " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(liveQuakeForce, (UnitPrecision)2, (UnitPrecision)1, -1)) + " / " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(liveQuakeLever, (UnitPrecision)1))));
+                        loadRows.Add(new string[] { "QadMoi", Dil.Activedynamicloadfliveload, Genel.Bir.Round4(UnitFormat.FromSI(liveQuakeForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.FromSI(liveQuakeLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.FromSI(liveQuakeMoment, (UnitPrecision)2, (UnitPrecision)1)) });
+                        r.Add(new ResInfo(Dil.Quakeloadfromsurchargeloadondrysoilanditsapplicationpoint + " = " + Genel.Bir.Round4(UnitFormat.FromSI(liveQuakeForce, (UnitPrecision)2, (UnitPrecision)1, -1)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(liveQuakeLever, (UnitPrecision)1))));
                     }
                 }
-                if (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QkoreudKRC())
+                if (Sonuclar.data.PpsMoiYuk1.IsActive())
                 {
                     double passiveLever;
-                    passiveMoment = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.jrwrmFBpRh(0d, out passiveForce, out passiveLever);
+                    passiveMoment = Sonuclar.data.PpsMoiYuk1.MomentAt(0d, out passiveForce, out passiveLever);
                     if (r != null)
                     {
-                        loadRows.Add(new string[] { "PpsMoi1", Dil.PasivestaticloadfMoistLayer, Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(passiveForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(passiveLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(passiveMoment, (UnitPrecision)2, (UnitPrecision)1)) });
+                        loadRows.Add(new string[] { "PpsMoi1", Dil.PasivestaticloadfMoistLayer, Genel.Bir.Round4(UnitFormat.FromSI(passiveForce, (UnitPrecision)2)), Genel.Bir.Round4(UnitFormat.FromSI(passiveLever, (UnitPrecision)1)), Genel.Bir.Round4(UnitFormat.FromSI(passiveMoment, (UnitPrecision)2, (UnitPrecision)1)) });
                     }
                 }
                 if (r != null)
@@ -476,9 +476,9 @@ namespace j4PO4MoQFIvUkL6M1Y
                     report.Add(" ");
                     report.Add(Dil.StaticLoads);
                     report.Add("  ");
-                    report.Add(Dil.Heightofdrywetsoilsectiononactiverightside + " = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN, (UnitPrecision)1)) + " / " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(0d, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
+                    report.Add(Dil.Heightofdrywetsoilsectiononactiverightside + " = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2, (UnitPrecision)1)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(0d, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
                     r.Add(new ResInfo(report.LastText));
-                    report.Add(Dil.Heightofdrywetsoilsectiononpassiveleftside + " = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN, (UnitPrecision)1)) + " / " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(0d, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY());
+                    report.Add(Dil.Heightofdrywetsoilsectiononpassiveleftside + " = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2, (UnitPrecision)1)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(0d, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
                     r.Add(new ResInfo(report.LastText));
                     string[,] loadTable = new string[loadRows.Count, 5];
                     for (int row = 0; row < loadRows.Count; row++)
@@ -495,83 +495,83 @@ namespace j4PO4MoQFIvUkL6M1Y
                 if (r != null)
                 {
                     report.AddHeading(2, Dil.Soilsafetycalculations);
-                    report.Add(Dil.AreaandSectionModulusforonemeter + " = " + Genel.Bir.Round4(UnitFormat.TWjaW6iw9d(area, (UnitPrecision)1, 2)) + UnitFormat.GTglTP0vbS() + " / " + Genel.Bir.Round4(UnitFormat.TWjaW6iw9d(sectionModulus, (UnitPrecision)1, 3)) + UnitFormat.XXYlNBjtGh());
+                    report.Add(Dil.AreaandSectionModulusforonemeter + " = " + Genel.Bir.Round4(UnitFormat.FromSI(area, (UnitPrecision)1, 2)) + UnitFormat.ElementInTxt1 + " / " + Genel.Bir.Round4(UnitFormat.FromSI(sectionModulus, (UnitPrecision)1, 3)) + UnitFormat.ElementInTxt3);
                     r.Add(new ResInfo(report.LastText));
                     report.AddHeading(3, Dil.SoilAllowableStressChecks);
-                    report.Add(Dil.Momentsforpoint + " (" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(baseCenter.X, (UnitPrecision)1)) + " ; " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(baseCenter.Y, (UnitPrecision)1)) + ") :");
+                    report.Add(Dil.Momentsforpoint + " (" + Genel.Bir.Round4(UnitFormat.FromSI(baseCenter.X, (UnitPrecision)1)) + " ; " + Genel.Bir.Round4(UnitFormat.FromSI(baseCenter.Y, (UnitPrecision)1)) + ") :");
                 }
                 double wallNormal;
-                double wallMoment = BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.FrrrgVNrUj(baseCenter.X, out wallNormal);
+                double wallMoment = Sonuclar.data.PHepsiD.MomentAt(baseCenter.X, out wallNormal);
                 double deadNormal = wallNormal;
                 double deadMoment = wallMoment + activeMoment + passiveMoment;
                 double liveNormal = 0d;
                 double liveMomentSum = liveMoment;
                 if (r != null)
                 {
-                    r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q) = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.qhll9Kp007() + " / " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Y0qlSO7MUI()));
+                    r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q) = " + Genel.Bir.Round4(UnitFormat.FromSI(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.Forcein + " / " + Genel.Bir.Round4(UnitFormat.FromSI(deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.ElementInForceIn));
                     report.Add(r.Last.Comment);
                 }
-                BbOoYXU6T.FCnrSR7pNJ.h253JPiq0h = base.Fzd;
-                BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
-                BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, base.kkEppkY2jp, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
-                double maxStress = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMax();
-                double minStress = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMin();
+                Sonuclar.adequacy.AllowableStress = base.Fzd;
+                Sonuclar.adequacy.AllowableStressSeismic = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
+                Sonuclar.adequacy.StaticStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, base.kkEppkY2jp, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
+                double minStress = Sonuclar.adequacy.StaticStress.SigMin();
                 if (r != null)
                 {
                     if (maxStress <= base.Fzd && minStress >= 0d)
                     {
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, report.LastText));
                     }
                     else
                     {
                         report.Add("<b>" + Dil.SOILALLOWABLESTRESSEXCEEDEDUNDERDEADLOADING);
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(base.Fzd, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Hata, report.LastText));
                     }
                 }
                 double seismicWallNormal;
-                double seismicWallMoment = BbOoYXU6T.kV4rkpLZX8.nndOABCkKp.FrrrgVNrUj(baseCenter.Y, out seismicWallNormal);
+                double seismicWallMoment = Sonuclar.data.PHepsiY.MomentAt(baseCenter.Y, out seismicWallNormal);
                 double seismicMoment = seismicWallMoment + activeQuakeMoment + liveQuakeMoment;
                 if (r != null)
                 {
-                    r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q+1E) = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.qhll9Kp007() + " / " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(seismicMoment + deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Y0qlSO7MUI()));
+                    r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q+1E) = " + Genel.Bir.Round4(UnitFormat.FromSI(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.Forcein + " / " + Genel.Bir.Round4(UnitFormat.FromSI(seismicMoment + deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.ElementInForceIn));
                     report.Add(r.Last.Comment);
                 }
-                BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, base.kkEppkY2jp, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
-                maxStress = BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigMax();
-                minStress = BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigMin();
+                Sonuclar.adequacy.SeismicStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, base.kkEppkY2jp, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                maxStress = Sonuclar.adequacy.SeismicStress.SigMax();
+                minStress = Sonuclar.adequacy.SeismicStress.SigMin();
                 if (r != null)
                 {
-                    if (maxStress <= BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P && minStress >= 0d)
+                    if (maxStress <= Sonuclar.adequacy.AllowableStressSeismic && minStress >= 0d)
                     {
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.adequacy.AllowableStressSeismic, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.aresatisfied + "<b>...√</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, report.LastText));
                     }
                     else
                     {
                         report.Add("<b>" + Dil.SOILALLOWABLESTRESSEXCEEDEDUNDERQUAKELOADING);
-                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.KVMansEiLx(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.KVMansEiLx(BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
+                        report.Add(Dil.StresscheckMaxandMinstressesare + " :" + Genel.Bir.Round4(UnitFormat.FromSI(maxStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / " + Genel.Bir.Round4(UnitFormat.FromSI(minStress, (UnitPrecision)2, (UnitPrecision)1, 2)) + ", " + Dil.Allowablevalues + " : " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.adequacy.AllowableStressSeismic, (UnitPrecision)2, (UnitPrecision)1, 2)) + " / 0 " + Dil.areNOTsatisfied + "<b>...X</b>");
                         r.Add(new ResInfo(ResInfo.InfoTip.Hata, report.LastText));
                     }
                 }
                 ZemGerYukTas(deadNormal, liveNormal, 0d, deadMoment, liveMomentSum, seismicMoment, area, sectionModulus, base.kkEppkY2jp);
-                double normalForce = BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.QOUrnytb9A();
-                double slidingForce = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QOUrnytb9A() + BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QOUrnytb9A();
-                double resistingForce = this.Mu * normalForce - BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QOUrnytb9A();
+                double normalForce = Sonuclar.data.PHepsiD.TotalForce();
+                double slidingForce = Sonuclar.data.PasMoiYuk1.TotalForce() + Sonuclar.data.QasMoiYuk.TotalForce();
+                double resistingForce = this.Mu * normalForce - Sonuclar.data.PpsMoiYuk1.TotalForce();
                 if (r != null)
                 {
                     report.Add("");
                     report.AddHeading(3, Dil.Slippingchecks);
-                    report.Add("N = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(normalForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    report.Add(Dil.Totalloadagainsslipping + " = Fkk = μ N = " + this.Mu + " " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(normalForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007() + " = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(resistingForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    report.Add(Dil.Totalforcecausingslipping + " = Fk = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(slidingForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    r.Add(new ResInfo(Dil.Totalloadagainsslipping + " : " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(resistingForce, (UnitPrecision)2)) + " , " + Dil.Totalforcecausingslipping + " : " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(slidingForce, (UnitPrecision)2)) + " " + Dil.underdeadloads));
+                    report.Add("N = " + Genel.Bir.Round4(UnitFormat.FromSI(normalForce, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    report.Add(Dil.Totalloadagainsslipping + " = Fkk = μ N = " + this.Mu + " " + Genel.Bir.Round4(UnitFormat.FromSI(normalForce, (UnitPrecision)2)) + UnitFormat.Forcein + " = " + Genel.Bir.Round4(UnitFormat.FromSI(resistingForce, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    report.Add(Dil.Totalforcecausingslipping + " = Fk = " + Genel.Bir.Round4(UnitFormat.FromSI(slidingForce, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    r.Add(new ResInfo(Dil.Totalloadagainsslipping + " : " + Genel.Bir.Round4(UnitFormat.FromSI(resistingForce, (UnitPrecision)2)) + " , " + Dil.Totalforcecausingslipping + " : " + Genel.Bir.Round4(UnitFormat.FromSI(slidingForce, (UnitPrecision)2)) + " " + Dil.underdeadloads));
                 }
                 if (slidingForce >= 0d)
                 {
-                    BbOoYXU6T.FCnrSR7pNJ.udS3wKvACW = 0d;
-                    BbOoYXU6T.FCnrSR7pNJ.S1E3yOH4As = 0d;
+                    Sonuclar.adequacy.SlidingFactor = 0d;
+                    Sonuclar.adequacy.SlidingSafety = 0d;
                     if (r != null)
                     {
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Thetotalforcecausingslippingislessthanorequalto0underdeadloads + "<b>...√</b>"));
@@ -581,8 +581,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                 else
                 {
                     double slidingFactor = Math.Abs(resistingForce / slidingForce);
-                    BbOoYXU6T.FCnrSR7pNJ.udS3wKvACW = slidingFactor;
-                    BbOoYXU6T.FCnrSR7pNJ.S1E3yOH4As = options.KayGuvFakOluYuk;
+                    Sonuclar.adequacy.SlidingFactor = slidingFactor;
+                    Sonuclar.adequacy.SlidingSafety = options.KayGuvFakOluYuk;
                     if (r != null)
                     {
                         if (slidingFactor >= options.KayGuvFakOluYuk)
@@ -598,17 +598,17 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                     }
                 }
-                slidingForce += BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QOUrnytb9A() + BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QOUrnytb9A() + BbOoYXU6T.kV4rkpLZX8.nndOABCkKp.aElru3CxTb;
+                slidingForce += Sonuclar.data.PadMoiYuk.TotalForce() + Sonuclar.data.QadMoiYuk.TotalForce() + Sonuclar.data.PHepsiY.V1;
                 if (r != null)
                 {
-                    report.Add(Dil.Totalloadagainsslipping + " = Fkk = μ N = " + this.Mu + " " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(normalForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007() + " = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(resistingForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    report.Add(Dil.Totalforcecausingslipping + "= Fk = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(slidingForce, (UnitPrecision)2)) + UnitFormat.qhll9Kp007());
-                    r.Add(new ResInfo(Dil.Totalloadagainsslipping + " : " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(resistingForce, (UnitPrecision)2)) + " , " + Dil.Totalforcecausingslipping + " : " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(slidingForce, (UnitPrecision)2)) + " " + Dil.underdeadandseismicloads));
+                    report.Add(Dil.Totalloadagainsslipping + " = Fkk = μ N = " + this.Mu + " " + Genel.Bir.Round4(UnitFormat.FromSI(normalForce, (UnitPrecision)2)) + UnitFormat.Forcein + " = " + Genel.Bir.Round4(UnitFormat.FromSI(resistingForce, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    report.Add(Dil.Totalforcecausingslipping + "= Fk = " + Genel.Bir.Round4(UnitFormat.FromSI(slidingForce, (UnitPrecision)2)) + UnitFormat.Forcein);
+                    r.Add(new ResInfo(Dil.Totalloadagainsslipping + " : " + Genel.Bir.Round4(UnitFormat.FromSI(resistingForce, (UnitPrecision)2)) + " , " + Dil.Totalforcecausingslipping + " : " + Genel.Bir.Round4(UnitFormat.FromSI(slidingForce, (UnitPrecision)2)) + " " + Dil.underdeadandseismicloads));
                 }
                 if (slidingForce >= 0d)
                 {
-                    BbOoYXU6T.FCnrSR7pNJ.wtO3CJOGDs = 0d;
-                    BbOoYXU6T.FCnrSR7pNJ.EpP32e44cX = 0d;
+                    Sonuclar.adequacy.SlidingFactorSeismic = 0d;
+                    Sonuclar.adequacy.SlidingSafetySeismic = 0d;
                     if (r != null)
                     {
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Thetotalforcecausingslippingislessthanorequalto0underdeadandseismicloads + "<b>...√</b>"));
@@ -618,8 +618,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                 else
                 {
                     double seismicSlidingFactor = Math.Abs(resistingForce / slidingForce);
-                    BbOoYXU6T.FCnrSR7pNJ.wtO3CJOGDs = seismicSlidingFactor;
-                    BbOoYXU6T.FCnrSR7pNJ.EpP32e44cX = options.KayGuvFakDep;
+                    Sonuclar.adequacy.SlidingFactorSeismic = seismicSlidingFactor;
+                    Sonuclar.adequacy.SlidingSafetySeismic = options.KayGuvFakDep;
                     if (r != null)
                     {
                         if (seismicSlidingFactor >= options.KayGuvFakDep)
@@ -636,22 +636,22 @@ namespace j4PO4MoQFIvUkL6M1Y
                     }
                 }
                 PointF toe = pts[2];
-                double overturningMoment = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.XFPrUgC2S5(toe.Y) + BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.XFPrUgC2S5(toe.Y);
-                double resistingMoment = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.XFPrUgC2S5(toe.Y) + BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.XFPrUgC2S5(toe.X);
+                double overturningMoment = Sonuclar.data.PasMoiYuk1.MomentAt(toe.Y) + Sonuclar.data.QasMoiYuk.MomentAt(toe.Y);
+                double resistingMoment = Sonuclar.data.PpsMoiYuk1.MomentAt(toe.Y) + Sonuclar.data.PHepsiD.MomentAt(toe.X);
                 double heelLength = pts[2].X - pts[1].X;
-                double heelLoad = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QOUrnytb9A() * heelLength;
-                heelLoad += BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QOUrnytb9A() * heelLength;
-                resistingMoment -= heelLoad * coef.KRf079yIi;
+                double heelLoad = Sonuclar.data.PasMoiYuk1.TotalForce() * heelLength;
+                heelLoad += Sonuclar.data.QasMoiYuk.TotalForce() * heelLength;
+                resistingMoment -= heelLoad * coef.DuseySurtunme;
                 if (r != null)
                 {
                     report.AddHeading(3, Dil.OverturningChecks);
-                    r.Add(new ResInfo(Dil.ThetotalmomentGQagainstoverturningis + " " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(resistingMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.qhll9Kp007() + " " + Dil.causingoverturningis + " " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(overturningMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.qhll9Kp007() + Dil.underdeadloads));
+                    r.Add(new ResInfo(Dil.ThetotalmomentGQagainstoverturningis + " " + Genel.Bir.Round4(UnitFormat.FromSI(resistingMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Forcein + " " + Dil.causingoverturningis + " " + Genel.Bir.Round4(UnitFormat.FromSI(overturningMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Forcein + Dil.underdeadloads));
                     report.Add(r.Last.Comment);
                 }
                 if (overturningMoment >= 0d)
                 {
-                    BbOoYXU6T.FCnrSR7pNJ.sDC30eT5BE = 0d;
-                    BbOoYXU6T.FCnrSR7pNJ.LUi3XHv58g = 0d;
+                    Sonuclar.adequacy.OverturningFactor = 0d;
+                    Sonuclar.adequacy.OverturningSafety = 0d;
                     if (r != null)
                     {
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Thetotalforcecausingoverturningislessthanorequalto0underdeadloads + "<b>...√</b>"));
@@ -661,8 +661,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                 else
                 {
                     double overturningFactor = Math.Abs(resistingMoment / overturningMoment);
-                    BbOoYXU6T.FCnrSR7pNJ.sDC30eT5BE = overturningFactor;
-                    BbOoYXU6T.FCnrSR7pNJ.LUi3XHv58g = options.DevGuvFakOluYuk;
+                    Sonuclar.adequacy.OverturningFactor = overturningFactor;
+                    Sonuclar.adequacy.OverturningSafety = options.DevGuvFakOluYuk;
                     if (r != null)
                     {
                         if (overturningFactor >= options.DevGuvFakOluYuk)
@@ -678,19 +678,19 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                     }
                 }
-                overturningMoment += BbOoYXU6T.kV4rkpLZX8.nndOABCkKp.XFPrUgC2S5(toe.Y) + BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.XFPrUgC2S5(toe.Y) + BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.XFPrUgC2S5(toe.Y);
-                heelLoad = BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QOUrnytb9A() * heelLength;
-                heelLoad += BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QOUrnytb9A() * heelLength;
-                resistingMoment -= heelLoad * coef.KRf079yIi;
+                overturningMoment += Sonuclar.data.PHepsiY.MomentAt(toe.Y) + Sonuclar.data.PadMoiYuk.MomentAt(toe.Y) + Sonuclar.data.QadMoiYuk.MomentAt(toe.Y);
+                heelLoad = Sonuclar.data.PadMoiYuk.TotalForce() * heelLength;
+                heelLoad += Sonuclar.data.QadMoiYuk.TotalForce() * heelLength;
+                resistingMoment -= heelLoad * coef.DuseySurtunme;
                 if (r != null)
                 {
-                    r.Add(new ResInfo(Dil.ThetotalmomentGQEagainstoverturningis + " " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(resistingMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.qhll9Kp007() + " " + Dil.causingoverturningis + " " + Genel.Bir.Round4(UnitFormat.R5iaDSPgdL(overturningMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.qhll9Kp007() + " " + Dil.underdeadandseismicloads));
+                    r.Add(new ResInfo(Dil.ThetotalmomentGQEagainstoverturningis + " " + Genel.Bir.Round4(UnitFormat.FromSI(resistingMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Forcein + " " + Dil.causingoverturningis + " " + Genel.Bir.Round4(UnitFormat.FromSI(overturningMoment, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.Forcein + " " + Dil.underdeadandseismicloads));
                     report.Add(r.Last.Comment);
                 }
                 if (overturningMoment >= 0d)
                 {
-                    BbOoYXU6T.FCnrSR7pNJ.BJK3UG3HlG = 0d;
-                    BbOoYXU6T.FCnrSR7pNJ.MHq3gVcYLu = 0d;
+                    Sonuclar.adequacy.OverturningFactorSeismic = 0d;
+                    Sonuclar.adequacy.OverturningSafetySeismic = 0d;
                     if (r != null)
                     {
                         r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Thetotalforcecausingoverturningislessthanorequalto0underdeadandseismicloads + "<b>...√</b>"));
@@ -700,8 +700,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                 else
                 {
                     double seismicOverturningFactor = Math.Abs(resistingMoment / overturningMoment);
-                    BbOoYXU6T.FCnrSR7pNJ.BJK3UG3HlG = seismicOverturningFactor;
-                    BbOoYXU6T.FCnrSR7pNJ.MHq3gVcYLu = options.DevGuvFakDep;
+                    Sonuclar.adequacy.OverturningFactorSeismic = seismicOverturningFactor;
+                    Sonuclar.adequacy.OverturningSafetySeismic = options.DevGuvFakDep;
                     if (r != null)
                     {
                         if (seismicOverturningFactor >= options.DevGuvFakDep)
@@ -723,7 +723,7 @@ namespace j4PO4MoQFIvUkL6M1Y
             float step = wallHeight / 2f;
             PointF[] grid = new PointF[9];
             grid[4] = pts[10];
-            BbOoYXU6T.kV4rkpLZX8.iOeOTKSKgQ.Clear();
+            Sonuclar.data.DenenenNoktalar.Clear();
             List<double> angles1 = new List<double>();
             List<double> weights = new List<double>();
             List<double> angles2 = new List<double>();
@@ -758,14 +758,14 @@ namespace j4PO4MoQFIvUkL6M1Y
                 {
                     if (cell != 4)
                     {
-                        factor = CallToptanGocme(pts, grid[cell], ref radius, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2, ref angles1, ref angles2, ref weights, ref wetFlags);
+                        factor = CallToptanGocme(pts, grid[cell], ref radius, Sonuclar.adequacy.StaticStress.SigSol2, Sonuclar.adequacy.StaticStress.SigSag2, ref angles1, ref angles2, ref weights, ref wetFlags);
                         if (factor < bestFactor && factor != 0d)
                         {
                             bestFactor = factor;
                             bestIndex = cell;
                         }
                     }
-                    BbOoYXU6T.kV4rkpLZX8.iOeOTKSKgQ.Add(grid[cell]);
+                    Sonuclar.data.DenenenNoktalar.Add(grid[cell]);
                 }
                 switch (bestIndex)
                 {
@@ -782,31 +782,31 @@ namespace j4PO4MoQFIvUkL6M1Y
                 }
             }
             while (step > wallHeight / 40f);
-            BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5 = CallToptanGocme(pts, grid[4], ref BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2, ref BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd, ref BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37, ref BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr, ref BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi);
-            BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO = grid[4];
-            BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw = options.ToptanGocmeGuvFak;
+            Sonuclar.adequacy.GlobalFactor = CallToptanGocme(pts, grid[4], ref Sonuclar.data.ROverturn, Sonuclar.adequacy.StaticStress.SigSol2, Sonuclar.adequacy.StaticStress.SigSag2, ref Sonuclar.data.KritikAcilar, ref Sonuclar.data.SliceAngles, ref Sonuclar.data.SliceWeights, ref Sonuclar.data.UnderWL);
+            Sonuclar.data.TopGocMer = grid[4];
+            Sonuclar.adequacy.GlobalSafety = options.ToptanGocmeGuvFak;
             if (r != null)
             {
                 report.Add("");
                 report.AddHeading(3, Dil.TotallyCollapsingCalculation);
-                double circleRadius = BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v;
-                double centerX = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.X;
-                double centerY = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.Y;
-                r.Add(new ResInfo(Dil.TheresultsareforpointC + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(centerX, (UnitPrecision)1)) + ";" + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(centerY, (UnitPrecision)1)) + ") with R = " + Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(circleRadius, (UnitPrecision)1)) + UnitFormat.s6mlOWh1iY()));
+                double circleRadius = Sonuclar.data.ROverturn;
+                double centerX = Sonuclar.data.TopGocMer.X;
+                double centerY = Sonuclar.data.TopGocMer.Y;
+                r.Add(new ResInfo(Dil.TheresultsareforpointC + Genel.Bir.Round4(UnitFormat.FromSI(centerX, (UnitPrecision)1)) + ";" + Genel.Bir.Round4(UnitFormat.FromSI(centerY, (UnitPrecision)1)) + ") with R = " + Genel.Bir.Round4(UnitFormat.FromSI(circleRadius, (UnitPrecision)1)) + UnitFormat.ElementInTxt));
                 report.Add(r.Last.Comment);
-                if (BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5 > BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw)
+                if (Sonuclar.adequacy.GlobalFactor > Sonuclar.adequacy.GlobalSafety)
                 {
-                    r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5) + " " + Dil.isgreaterthensafetyfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw) + " " + Dil.underdeadloads4 + "<b>...√</b>"));
+                    r.Add(new ResInfo(ResInfo.InfoTip.Baslik, Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalFactor) + " " + Dil.isgreaterthensafetyfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalSafety) + " " + Dil.underdeadloads4 + "<b>...√</b>"));
                     report.Add(r.Last.Comment);
                 }
                 else
                 {
                     report.Add("<b>" + Dil.TOTALLYCOLLAPSINGSAFETYFACTOREXCEEDEDUNDERSEISMICLOADING);
-                    r.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5) + " " + Dil.islessthensafetyfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw) + " " + Dil.underdeadloads5 + "<b>...X</b>"));
+                    r.Add(new ResInfo(ResInfo.InfoTip.Hata, Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalFactor) + " " + Dil.islessthensafetyfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalSafety) + " " + Dil.underdeadloads5 + "<b>...X</b>"));
                     report.Add(r.Last.Comment);
                 }
                 report.AddPicture("DuvTopGoc");
-                string[,] sliceTable = new string[BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count + 2, 7];
+                string[,] sliceTable = new string[Sonuclar.data.SliceWeights.Count + 2, 7];
                 double tanPhiDry = Math.Tan(PhiDry);
                 double tanPhiWet = Math.Tan(PhiWet);
                 double resisting = 0d;
@@ -820,23 +820,23 @@ namespace j4PO4MoQFIvUkL6M1Y
                 sliceTable[0, 4] = "Tan(PHI)";
                 sliceTable[0, 5] = "Wt Sin(A2)";
                 sliceTable[0, 6] = "WtC(A2)T(P)";
-                for (int slice = 0; slice < BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count; slice++)
+                for (int slice = 0; slice < Sonuclar.data.SliceWeights.Count; slice++)
                 {
                     int row = slice + 1;
                     sliceTable[row, 0] = row.ToString();
-                    sliceTable[row, 1] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd[slice], (UnitPrecision)4));
-                    if (BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[slice] > Math.PI)
+                    sliceTable[row, 1] = Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.KritikAcilar[slice], (UnitPrecision)4));
+                    if (Sonuclar.data.SliceAngles[slice] > Math.PI)
                     {
-                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[slice] - 2 * Math.PI, (UnitPrecision)4));
+                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.SliceAngles[slice] - 2 * Math.PI, (UnitPrecision)4));
                     }
                     else
                     {
-                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[slice], (UnitPrecision)4));
+                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.SliceAngles[slice], (UnitPrecision)4));
                     }
-                    sliceTable[row, 3] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[slice], (UnitPrecision)2));
-                    resisting = BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[slice] * Math.Cos(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[slice]);
-                    driving = BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[slice] * Math.Sin(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[slice]);
-                    if (BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi[slice])
+                    sliceTable[row, 3] = Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.SliceWeights[slice], (UnitPrecision)2));
+                    resisting = Sonuclar.data.SliceWeights[slice] * Math.Cos(Sonuclar.data.SliceAngles[slice]);
+                    driving = Sonuclar.data.SliceWeights[slice] * Math.Sin(Sonuclar.data.SliceAngles[slice]);
+                    if (Sonuclar.data.UnderWL[slice])
                     {
                         sliceTable[row, 4] = Genel.Bir.Round4(tanPhiWet);
                         resisting *= tanPhiWet;
@@ -848,21 +848,21 @@ namespace j4PO4MoQFIvUkL6M1Y
                     }
                     totalResisting += resisting;
                     totalDriving += driving;
-                    sliceTable[row, 5] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(driving, (UnitPrecision)2));
-                    sliceTable[row, 6] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(resisting, (UnitPrecision)2));
+                    sliceTable[row, 5] = Genel.Bir.Round4(UnitFormat.FromSI(driving, (UnitPrecision)2));
+                    sliceTable[row, 6] = Genel.Bir.Round4(UnitFormat.FromSI(resisting, (UnitPrecision)2));
                 }
-                sliceTable[BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count + 1, 4] = "Total";
-                sliceTable[BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count + 1, 5] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(totalDriving, (UnitPrecision)2));
-                sliceTable[BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count + 1, 6] = Genel.Bir.Round4(UnitFormat.tCbaPEkaGL(totalResisting, (UnitPrecision)2));
+                sliceTable[Sonuclar.data.SliceWeights.Count + 1, 4] = "Total";
+                sliceTable[Sonuclar.data.SliceWeights.Count + 1, 5] = Genel.Bir.Round4(UnitFormat.FromSI(totalDriving, (UnitPrecision)2));
+                sliceTable[Sonuclar.data.SliceWeights.Count + 1, 6] = Genel.Bir.Round4(UnitFormat.FromSI(totalResisting, (UnitPrecision)2));
                 report.Add(sliceTable, nDocument.DocObject.Table.Flags.TableLastLine, 1);
             }
-            writer.loLr3EoONQ(2, Dil.RCDESIGN);
+            writer.BaslikEkle(2, Dil.RCDESIGN);
             if (!base.KesitHesap(r))
             {
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
-            return BbOoYXU6T.rAhrILLHif;
+            return Sonuclar.solved;
         }
     }
 }

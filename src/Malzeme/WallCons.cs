@@ -29,7 +29,7 @@ namespace Istinat
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 1))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[1] = new WallResults.ReinfReqRec(1, this);
+        Results.RelSec[1] = new WallResults.SectionDesign(1, this);
         Results.RelSec[1].RelevantPoints = new PointF[2];
         Results.RelSec[1].RelevantPoints[0] = allpoints[11];
         Results.RelSec[1].RelevantPoints[1] = allpoints[8];
@@ -37,7 +37,7 @@ namespace Istinat
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 2))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[2] = new WallResults.ReinfReqRec(2, this);
+        Results.RelSec[2] = new WallResults.SectionDesign(2, this);
         Results.RelSec[2].RelevantPoints = new PointF[2];
         Results.RelSec[2].RelevantPoints[0] = allpoints[11];
         Results.RelSec[2].RelevantPoints[1].X = allpoints[11].X;
@@ -48,7 +48,7 @@ namespace Istinat
       {
         if (oKKroPMfoG.StepCount > 1)
         {
-          Results.RelSec[11] = new WallResults.ReinfReqRec(13, this);
+          Results.RelSec[11] = new WallResults.SectionDesign(13, this);
           Results.RelSec[11].RelevantPoints = new PointF[2];
           Results.RelSec[11].RelevantPoints[0].Y = notused[13].Y;
           Results.RelSec[11].RelevantPoints[1].Y = Results.RelSec[11].RelevantPoints[0].Y;
@@ -66,7 +66,7 @@ namespace Istinat
       {
         if (oKKroPMfoG.StepCount > 2)
         {
-          Results.RelSec[12] = new WallResults.ReinfReqRec(14, this);
+          Results.RelSec[12] = new WallResults.SectionDesign(14, this);
           Results.RelSec[12].RelevantPoints = new PointF[2];
           Results.RelSec[12].RelevantPoints[0].Y = notused[14].Y;
           Results.RelSec[12].RelevantPoints[1].Y = Results.RelSec[12].RelevantPoints[0].Y;
@@ -82,7 +82,7 @@ namespace Istinat
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 3))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[3] = new WallResults.ReinfReqRec(3, this);
+        Results.RelSec[3] = new WallResults.SectionDesign(3, this);
         Results.RelSec[3].RelevantPoints = new PointF[2];
         Results.RelSec[3].RelevantPoints[0] = allpoints[8];
         Results.RelSec[3].RelevantPoints[1].X = allpoints[8].X;
@@ -93,7 +93,7 @@ namespace Istinat
       {
         if (this.DisVar)
         {
-          Results.RelSec[4] = new WallResults.ReinfReqRec(4, this);
+          Results.RelSec[4] = new WallResults.SectionDesign(4, this);
           Results.RelSec[4].RelevantPoints = new PointF[2];
           Results.RelSec[4].RelevantPoints[0] = allpoints[2];
           Results.RelSec[4].RelevantPoints[1] = allpoints[5];
@@ -104,25 +104,25 @@ namespace Istinat
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 5))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[5] = new WallResults.ReinfReqRec(-1, this);
+        Results.RelSec[5] = new WallResults.SectionDesign(-1, this);
         Results.RelSec[5].RelevantPoints = new PointF[2];
         Results.RelSec[1].RelevantPoints.CopyTo(Results.RelSec[5].RelevantPoints, 0);
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 6))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[6] = new WallResults.ReinfReqRec(-1, this); }
+      { Results.RelSec[6] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 7))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[7] = new WallResults.ReinfReqRec(-1, this); }
+      { Results.RelSec[7] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 8))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[8] = new WallResults.ReinfReqRec(-1, this); }
+      { Results.RelSec[8] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 9))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[9] = new WallResults.ReinfReqRec(-1, this); }
+      { Results.RelSec[9] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 10))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[10] = new WallResults.ReinfReqRec(-1, this); }
+      { Results.RelSec[10] = new WallResults.SectionDesign(-1, this); }
 
       int i = 1;
       if (IsSectionActive(i, ActiveKesNo))
@@ -145,7 +145,7 @@ namespace Istinat
       List2<string>[] kesrrrrrrdoc = new List2<string>[Results.RelSec.Length];
       List<int> areareq = new List<int>();
       List<double> areareqarea = new List<double>();
-      WallResults.ReinfReqRec.CheckFlags[] vz = new WallResults.ReinfReqRec.CheckFlags[Results.RelSec.Length];
+      WallResults.SectionDesign.CheckFlags[] vz = new WallResults.SectionDesign.CheckFlags[Results.RelSec.Length];
       for (i = 1; i < Results.RelSec.Length; i++)
       {
         if (IsSectionActive(i, ActiveKesNo))
@@ -170,7 +170,7 @@ namespace Istinat
           }
           if (ActiveKesNo >= 0)
           {
-            WallResults.ReinfReqRec.ReinfFlags kudres = 0;
+            WallResults.SectionDesign.ReinfFlags kudres = 0;
             switch (i)
             {
               case 7:
@@ -195,14 +195,14 @@ namespace Istinat
                 double td002 = 0.22 * FCD * Results.RelSec[i].ConcreteArea();
                 if (td002 < value)
                 {
-                  vz[i] |= WallResults.ReinfReqRec.CheckFlags.Reinf;
+                  vz[i] |= WallResults.SectionDesign.CheckFlags.Reinf;
                   Results.RelSec[i].CheckResult |= vz[i];
                 }
                 double kopmax = 0.65 * FCTD * Results.RelSec[i].ConcreteArea();
                 double vcmax = kopmax * 0.8;
                 if (vcmax < value)
                 {
-                  vz[i] |= WallResults.ReinfReqRec.CheckFlags.Warning;
+                  vz[i] |= WallResults.SectionDesign.CheckFlags.Warning;
                   Results.RelSec[i].CheckResult |= vz[i];
                   shearchkres = "!!!!!" + Dil.Error + "!!!!! Vc = " + Genel.Bir.Round4(UnitConverter.Convert(vcmax, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2)) + " < V = " + Genel.Bir.Round4(UnitConverter.Convert(value, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2));
                   if (r != null) { kesrrrrr[i].Add(new ResInfo(ResInfo.InfoTip.Hata, shearchkres)); }
@@ -220,7 +220,7 @@ namespace Istinat
                 if (req4rub > Results.RelSec[i].AreaNeeded)
                 {
                   Results.RelSec[i].AreaNeeded = (float)req4rub;
-                  kudres |= WallResults.ReinfReqRec.ReinfFlags.HorzExtLin;
+                  kudres |= WallResults.SectionDesign.ReinfFlags.HorzExtLin;
                 }
                 Results.RelSec[i].SelectBars(Results.RelSec[i].AreaNeeded, 0, SolvingOpt, kudres);
                 break;
@@ -406,7 +406,7 @@ namespace Istinat
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal float OppositeSectionUsedArea(int a) { int j = OppositeSection(a); if (j == 0) { return 0; } return Results.Sections[j].Reinf.AreaUsed(); }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal WallResults.ReinfReqRec.CheckFlags CheckSectionReinf(int a)
+    internal WallResults.SectionDesign.CheckFlags CheckSectionReinf(int a)
     {
       return Results.Sections[a].Reinf.CheckReinf(SolvingOpt, OppositeSectionUsedArea(a));
     }

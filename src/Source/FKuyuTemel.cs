@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using HZ2BNMQbCKNQpkAY58;
+using Istinat.Optim.Services;
 using j4PO4MoQFIvUkL6M1Y;
 using WallGen;
 
@@ -159,7 +159,7 @@ namespace Istinat {
             PointF[] gPts; amj1Ghlfro.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(c3HHlA6XNr, aSyHRvLLX5) }));
             MgrH71ZxTM = gPts[0];
 
-            PBS1cppkV3.Text = "X: " + Genel.Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(MgrH71ZxTM.X, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Uzunluk)) + "   Y: " + Genel.Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(MgrH71ZxTM.Y, sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Uzunluk));
+            PBS1cppkV3.Text = "X: " + Genel.Bir.Round4(Units.FromSI(MgrH71ZxTM.X, Units.DimensionEnum.Length)) + "   Y: " + Genel.Bir.Round4(Units.FromSI(MgrH71ZxTM.Y, Units.DimensionEnum.Length));
             PBS1cppkV3.Refresh();
 
             if (e.Button == System.Windows.Forms.MouseButtons.Middle)
@@ -349,25 +349,25 @@ namespace Istinat {
             if (leftButton == true) {
                 PointF[] gPts; zDC1rvgylj.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(X, Y) }));
 
-                nPNogep832.BbOoYXU6T.kV4rkpLZX8.PedOHxSDng = gPts[0];
+                nPNogep832.Sonuclar.data.TopGocMerUsr = gPts[0];
 
                 double solSig, sagSig;
-                solSig = nPNogep832.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2; sagSig = nPNogep832.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2;
+                solSig = nPNogep832.Sonuclar.adequacy.StaticStress.SigSol2; sagSig = nPNogep832.Sonuclar.adequacy.StaticStress.SigSag2;
 
-                double gocme = nPNogep832.CallToptanGocme(nPNogep832.GeomPnts, gPts[0], ref nPNogep832.BbOoYXU6T.kV4rkpLZX8.tHtrzTHAr3, solSig, sagSig, ref nPNogep832.BbOoYXU6T.kV4rkpLZX8.fIdOdZSFW9, ref nPNogep832.BbOoYXU6T.kV4rkpLZX8.rroOteFnhh, ref nPNogep832.BbOoYXU6T.kV4rkpLZX8.rU5Orhr5sV, ref nPNogep832.BbOoYXU6T.kV4rkpLZX8.CX9O3LEh9U);
+                double gocme = nPNogep832.CallToptanGocme(nPNogep832.GeomPnts, gPts[0], ref nPNogep832.Sonuclar.data.ROverturnUsr, solSig, sagSig, ref nPNogep832.Sonuclar.data.KritikAcilarUsr, ref nPNogep832.Sonuclar.data.SliceAnglesUsr, ref nPNogep832.Sonuclar.data.SliceWeightsUsr, ref nPNogep832.Sonuclar.data.CX9O3LEh9U);
                 if (NHe1REAVmH.Visible) NHe1REAVmH.Visible = false;
-                nPNogep832.BbOoYXU6T.kV4rkpLZX8.DpTt6lNsBW = gocme;
-                nPNogep832.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = true;
+                nPNogep832.Sonuclar.data.TopGocFSafetyUsr = gocme;
+                nPNogep832.Sonuclar.data.ToptanGocMerUsrVar = true;
 
-                nPNogep832.AoT4EB4n9n(zDC1rvgylj.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
+                nPNogep832.SekilCiz(zDC1rvgylj.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
 
                 zDC1rvgylj.Refresh();
             }
             else {
-                nPNogep832.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = false;
+                nPNogep832.Sonuclar.data.ToptanGocMerUsrVar = false;
                 if (NHe1REAVmH.Visible == false) NHe1REAVmH.Visible = true;
 
-                nPNogep832.AoT4EB4n9n(zDC1rvgylj.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
+                nPNogep832.SekilCiz(zDC1rvgylj.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
 
                 zDC1rvgylj.Refresh();
             }

@@ -10,7 +10,7 @@ using Istinat;
 namespace j9V55fe6gG2TPykq7l
 {
     //---------------------------------Class name :  "Ykılmış Üst Tarafı Geniş Duvar"
-    internal partial class BrokenTopWideWall : WallGen
+    internal partial class XoVwkFXSdTp38FfZ3L : WallGen
     {
 
 
@@ -22,7 +22,7 @@ namespace j9V55fe6gG2TPykq7l
         ref List<double> vleftX, ref List<double> vrightX, ref List<double> nAreasize,
         ref List<bool> swallDef)
         {
-            isSecAngle = CalculateAngle(point, points);
+            isSecAngle = TopGocYaricap(point, points);
 
             #region Vec2Kırpma Genişliği
             Vec2 cutw = new Vec2(points[1 + 1].X - points[1].X, points[1 + 1].Y - points[1].Y);
@@ -33,7 +33,7 @@ namespace j9V55fe6gG2TPykq7l
 
             double isArea = 0, subArea = 0;
 
-            if (TryCalculateCollapseAreas(
+            if (DilimleriHesapla(
             point, points[12 + 1], new PointF(points[5 + 2 + 2].X, points[1 + 1].Y),
                    new PointF(points[3 + 0].X, points[1 + 1].Y), points[11],
                  isSecAngle, sAng, -10 * isSecAngle, extW, labelSPad , ref isArea,
@@ -88,13 +88,13 @@ namespace j9V55fe6gG2TPykq7l
 
             if (Arayuz.Debugging)
             {
-                return DrawWallCore(g, settings, ref state, mode);
+                return MW7WDorPq(g, settings, ref state, mode);
             }
             else
             {
                 try
                 {
-                    return DrawWallCore(g, settings, ref state, mode);
+                    return MW7WDorPq(g, settings, ref state, mode);
                 }
                 catch
                 {

@@ -1,4 +1,4 @@
-namespace Istinat.Duvar {
+namespace j4PO4MoQFIvUkL6M1Y {
 using System;
 using System.Windows.Forms;
 using OpenTK;
@@ -8,15 +8,15 @@ using Yastik;
 using Talik.Util;
 using TMath = Talik.Math.Math;
 
-partial class WallGenKorumali : Istinat.WallGen {
+partial class khouX0k8UDT6t1QRhD : Istinat.WallGen {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Analiz(Genel.Arayuz.List2<Istinat.ResInfo> r) {
         if (Genel.Arayuz.Debugging) {
-            return AnalizEt(r);
+            return OZtYSQZL2F(r);
         }
         else {
             try {
-                return AnalizEt(r);
+                return OZtYSQZL2F(r);
             }
             catch {
                 r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Normal, Istinat.Dil.Anerroroccuredpleasecheckwalldata));

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using System.Runtime.CompilerServices;
 using Bir = Genel.Bir;
-using BirimCevir = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7;
+using BirimCevir = global::Istinat.Optim.Services.Units;
 
 namespace Istinat
 {
@@ -29,8 +29,8 @@ namespace Istinat
             {
                 case WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz:
                 {
-                    H0lK5pb2yn.AoT4EB4n9n(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
-                    if(H0lK5pb2yn.BbOoYXU6T.rAhrILLHif == true)
+                    H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                    if(H0lK5pb2yn.Sonuclar.solved == true)
                     {
                         G8L7haLtaR.Clear();
                         G8L7haLtaR.Width = 326;
@@ -48,24 +48,24 @@ namespace Istinat
                         double Nttp = 0;
                         double sumA = 0;
                         double sumP = 0;
-                        for(int i = 0;i < H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count;i++) 
+                        for(int i = 0;i < H0lK5pb2yn.Sonuclar.data.SliceWeights.Count;i++) 
                         {
                         
                             ListViewItem itm = new ListViewItem((i + 1).ToString());
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd[i],BirimCevir.JHF026p9dRmTdiwh4b.Angle)).ToString());
-                            if(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i] > System.Math.PI) 
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.KritikAcilar[i],BirimCevir.DimensionEnum.Angle)).ToString());
+                            if(H0lK5pb2yn.Sonuclar.data.SliceAngles[i] > System.Math.PI) 
                             {
-                                itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i] - 2 * System.Math.PI,BirimCevir.JHF026p9dRmTdiwh4b.Angle)).ToString());
+                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceAngles[i] - 2 * System.Math.PI,BirimCevir.DimensionEnum.Angle)).ToString());
                             } 
                             else 
                             {
-                                itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i],BirimCevir.JHF026p9dRmTdiwh4b.Angle))
+                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceAngles[i],BirimCevir.DimensionEnum.Angle))
                                     .ToString());
                             }
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i],BirimCevir.JHF026p9dRmTdiwh4b.Weight)).ToString());
-                            ttA = H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i] * System.Math.Cos(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i]);
-                            double WSinA2 = H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[i] * System.Math.Sin(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[i]);
-                            if(H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi[i] == true) 
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceWeights[i],BirimCevir.DimensionEnum.Weight)).ToString());
+                            ttA = H0lK5pb2yn.Sonuclar.data.SliceWeights[i] * System.Math.Cos(H0lK5pb2yn.Sonuclar.data.SliceAngles[i]);
+                            double WSinA2 = H0lK5pb2yn.Sonuclar.data.SliceWeights[i] * System.Math.Sin(H0lK5pb2yn.Sonuclar.data.SliceAngles[i]);
+                            if(H0lK5pb2yn.Sonuclar.data.UnderWL[i] == true) 
                             {
                                 itm.SubItems.Add(Bir.Round4(TanPhiWet).ToString());
                                 ttA *= TanPhiWet;
@@ -77,8 +77,8 @@ namespace Istinat
                             }
                             sumA += ttA;
                             sumP += WSinA2;
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(WSinA2,BirimCevir.JHF026p9dRmTdiwh4b.Weight)).ToString());
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(ttA,BirimCevir.JHF026p9dRmTdiwh4b.Weight)).ToString());
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(WSinA2,BirimCevir.DimensionEnum.Weight)).ToString());
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(ttA,BirimCevir.DimensionEnum.Weight)).ToString());
                             G8L7haLtaR.Items.Add(itm);
                         }
                         ListViewItem itm2 = new ListViewItem("");
@@ -87,8 +87,8 @@ namespace Istinat
                         itm2.SubItems.Add("");
                         itm2.SubItems.Add("");
                         itm2.SubItems.Add(Dil.Toplam);
-                        itm2.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(sumP,BirimCevir.JHF026p9dRmTdiwh4b.Weight)).ToString());
-                        itm2.SubItems.Add(Bir.Round4(BirimCevir.tCbaPEkaGL(sumA,BirimCevir.JHF026p9dRmTdiwh4b.Weight)).ToString());
+                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumP,BirimCevir.DimensionEnum.Weight)).ToString());
+                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumA,BirimCevir.DimensionEnum.Weight)).ToString());
                         G8L7haLtaR.Items.Add(itm2);
                         if(G8L7haLtaR.Visible != true) G8L7haLtaR.Visible = true;
                     }
@@ -101,7 +101,7 @@ namespace Istinat
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu:
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi:
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji:
-                    GllMRy5Cx3 = H0lK5pb2yn.AoT4EB4n9n(nnX7ZOjL9n.g,c8sMcFTVia);
+                    GllMRy5Cx3 = H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,c8sMcFTVia);
                     break;
                 case WallGen.umqbSE0geatZqEWZ7j.BosDrm:
                     break;
@@ -124,8 +124,8 @@ namespace Istinat
             if(GllMRy5Cx3[0].X <= 0) return;
             if(GllMRy5Cx3[0].Y <= 0) return;
             double rt = (((double)QGcAp07MRR.Width-1)/GllMRy5Cx3[0].X);
-            string HrLinePerpenText = Bir.Round4(BirimCevir.tCbaPEkaGL(rt,BirimCevir.JHF026p9dRmTdiwh4b.Fraction)) + BirimCevir.s6mlOWh1iY();
-            string HrLinePerpenText2 = Bir.Round4(BirimCevir.tCbaPEkaGL(rt/GllMRy5Cx3[0].Y,BirimCevir.JHF026p9dRmTdiwh4b.Weight)) + BirimCevir.qhll9Kp007();
+            string HrLinePerpenText = Bir.Round4(BirimCevir.FromSI(rt,BirimCevir.DimensionEnum.Fraction)) + BirimCevir.ElementInTxt;
+            string HrLinePerpenText2 = Bir.Round4(BirimCevir.FromSI(rt/GllMRy5Cx3[0].Y,BirimCevir.DimensionEnum.Weight)) + BirimCevir.Forcein;
             gKyA7OnHU1.Text = HrLinePerpenText2 + " / " + HrLinePerpenText;
             QGcAp07MRR.Text = HrLinePerpenText2;
             if(QGcAp07MRR.Width > 70) QGcAp07MRR.Text += Genel.Arayuz.nl + HrLinePerpenText;
@@ -247,13 +247,13 @@ namespace Istinat
             Bitmap pc = new Bitmap(size[0],size[1],System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
             
-            H0lK5pb2yn.AoT4EB4n9n(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu,1);
+            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu,1);
             bs.ChangePicture("DuvarOlcu",(Bitmap)pc.Clone());
-            H0lK5pb2yn.AoT4EB4n9n(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi,1);
+            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi,1);
             bs.ChangePicture("DuvarYuk",(Bitmap)pc.Clone());
-            H0lK5pb2yn.AoT4EB4n9n(gr,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz,1);
+            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz,1);
             bs.ChangePicture("DuvTopGoc",(Bitmap)pc.Clone());
-            H0lK5pb2yn.AoT4EB4n9n(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji,1);
+            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji,1);
             bs.ChangePicture("DuvarMetraj",(Bitmap)pc.Clone());
                 
                 gr.Dispose();
@@ -354,24 +354,24 @@ namespace Istinat
                     {
                         System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(x,y)};
                         nnX7ZOjL9n.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
-                        H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.PedOHxSDng = (System.Drawing.PointF)curG[0];
+                        H0lK5pb2yn.Sonuclar.data.TopGocMerUsr = (System.Drawing.PointF)curG[0];
                         
-                        double sigSol2 = H0lK5pb2yn.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2;
-                        double sigSag2 = H0lK5pb2yn.BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2;
+                        double sigSol2 = H0lK5pb2yn.Sonuclar.adequacy.StaticStress.SigSol2;
+                        double sigSag2 = H0lK5pb2yn.Sonuclar.adequacy.StaticStress.SigSag2;
                         
-                        double safety =  H0lK5pb2yn.CallToptanGocme(H0lK5pb2yn.GeomPnts,curG[0],ref H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.tHtrzTHAr3,sigSol2,sigSag2,ref H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.fIdOdZSFW9,ref H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.rroOteFnhh,ref H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.rU5Orhr5sV,ref H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.CX9O3LEh9U);
+                        double safety =  H0lK5pb2yn.CallToptanGocme(H0lK5pb2yn.GeomPnts,curG[0],ref H0lK5pb2yn.Sonuclar.data.ROverturnUsr,sigSol2,sigSag2,ref H0lK5pb2yn.Sonuclar.data.KritikAcilarUsr,ref H0lK5pb2yn.Sonuclar.data.SliceAnglesUsr,ref H0lK5pb2yn.Sonuclar.data.SliceWeightsUsr,ref H0lK5pb2yn.Sonuclar.data.CX9O3LEh9U);
                         if(G8L7haLtaR.Visible == true) G8L7haLtaR.Visible = false;
                         
-                        H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.DpTt6lNsBW = safety;
-                        H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = true;
-                        H0lK5pb2yn.AoT4EB4n9n(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                        H0lK5pb2yn.Sonuclar.data.TopGocFSafetyUsr = safety;
+                        H0lK5pb2yn.Sonuclar.data.ToptanGocMerUsrVar = true;
+                        H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
                         nnX7ZOjL9n.Refresh();
                     } 
                     else 
                     {
-                        H0lK5pb2yn.BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q = false;
+                        H0lK5pb2yn.Sonuclar.data.ToptanGocMerUsrVar = false;
                         if(G8L7haLtaR.Visible == false) G8L7haLtaR.Visible = true;
-                        H0lK5pb2yn.AoT4EB4n9n(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                        H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
                         nnX7ZOjL9n.Refresh();
                     }
                 }
@@ -385,7 +385,7 @@ namespace Istinat
                 }
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(e.X,e.Y)};
                 nnX7ZOjL9n.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
-                gKyA7OnHU1.Text = "X: " + Bir.Round4(BirimCevir.tCbaPEkaGL(curG[0].X,BirimCevir.JHF026p9dRmTdiwh4b.Fraction)) + "   Y: " + Bir.Round4(BirimCevir.tCbaPEkaGL(curG[0].Y,BirimCevir.JHF026p9dRmTdiwh4b.Fraction));
+                gKyA7OnHU1.Text = "X: " + Bir.Round4(BirimCevir.FromSI(curG[0].X,BirimCevir.DimensionEnum.Fraction)) + "   Y: " + Bir.Round4(BirimCevir.FromSI(curG[0].Y,BirimCevir.DimensionEnum.Fraction));
                 gKyA7OnHU1.Refresh();
             }
             

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Genel;
 using Genel.Tools3D;
-using HZ2BNMQbCKNQpkAY58;
+using Istinat.Optim.Services;
 
 namespace Istinat
 {
@@ -68,7 +68,7 @@ namespace Istinat
                     this.yj3qF3bgHj.Top = this.ERPNNXvTeH - 20 + this.hKuqIlkif2.Height;
             }
             this.u45NI6RJ59 = this.PUbNosfq0k.Cad2Screen(new PointF((float) this.xLvNcuYWEj, (float) this.ERPNNXvTeH), false);
-            this.VNpq1leThG.Text = "X: " + Genel.Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(this.u45NI6RJ59.X, (sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b) 1)) + "   Y: " +  Genel.Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(this.u45NI6RJ59.Y, (sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b) 1));
+            this.VNpq1leThG.Text = "X: " + Genel.Bir.Round4(Units.FromSI(this.u45NI6RJ59.X, (Units.DimensionEnum) 1)) + "   Y: " +  Genel.Bir.Round4(Units.FromSI(this.u45NI6RJ59.Y, (Units.DimensionEnum) 1));
             this.VNpq1leThG.Refresh();
             if (e.Button == MouseButtons.Middle)
             {
@@ -459,7 +459,7 @@ namespace Istinat
         private void BuildModel()
         {
             PointF[] geomPnts = this.oUCNH9aefb.GeomPnts;
-            int lastIndex = this.oUCNH9aefb.FA4A9VqFW;
+            int lastIndex = this.oUCNH9aefb.GeomNoktaSayisi;
             int length = lastIndex + 1;
             Vec2[] outline = new Vec2[length];
             double halfWidth = this.oUCNH9aefb.DUVARGEN / 2.0;

@@ -51,33 +51,33 @@ namespace j4PO4MoQFIvUkL6M1Y
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal override void VMf4k2s7Yb()
+		internal override void MetrajSifirla()
 		{
-			this.Bx8HWkDLf = new global::Istinat.Metraj();
-			for (int i = 0; i < this.BbOoYXU6T.NstrvswQma.Length; i++)
+			this.IsMiktari = new global::Istinat.Metraj();
+			for (int i = 0; i < this.Sonuclar.bars.Length; i++)
 			{
-				if (this.IsLengthwiseBar(i) && this.BbOoYXU6T.NstrvswQma[i].AWFOnoEvRi())
+				if (this.IsLengthwiseBar(i) && this.Sonuclar.bars[i].HasSection())
 				{
-					this.BbOoYXU6T.NstrvswQma[i].XxmOBV2ijP = (float)this.DuvarGen;
+					this.Sonuclar.bars[i].Quantity = (float)this.DuvarGen;
 				}
 			}
 			int count = 0;
-			global::Istinat.WallResults.XcaKYRaWLEug90FBAd.kO0OGD2aH1(this.BbOoYXU6T.NstrvswQma, ref count);
-			for (int j = 0; j < this.BbOoYXU6T.NstrvswQma.Length; j++)
+			global::Istinat.WallResults.Rebar.NumberBars(this.Sonuclar.bars, ref count);
+			for (int j = 0; j < this.Sonuclar.bars.Length; j++)
 			{
-				global::Istinat.WallResults.XcaKYRaWLEug90FBAd result = this.BbOoYXU6T.NstrvswQma[j];
-				if (result.AWFOnoEvRi())
+				global::Istinat.WallResults.Rebar result = this.Sonuclar.bars[j];
+				if (result.HasSection())
 				{
 					if (this.IsLengthwiseBar(j))
 					{
 						count = 0;
 						double num = 0.0;
-						for (int k = 1; k < result.hOBODNjR7j.Count; k++)
+						for (int k = 1; k < result.Points.Count; k++)
 						{
-							num = global::Genel.MyM.Uzunluk(result.hOBODNjR7j[k - 1], result.hOBODNjR7j[k]);
-							count += global::Istinat.DemirSnif.Aralik2Sayi(num, result.P6YOe49Nl6.lxh3AjQEIQ(), k == 1);
+							num = global::Genel.MyM.Uzunluk(result.Points[k - 1], result.Points[k]);
+							count += global::Istinat.DemirSnif.Aralik2Sayi(num, result.Section.Spacing(), k == 1);
 						}
-						if (result.AxVOPI4arO > 0.0)
+						if (result.StirrupLength > 0.0)
 						{
 							count *= 2;
 						}
@@ -94,51 +94,51 @@ namespace j4PO4MoQFIvUkL6M1Y
 							num += num6;
 							num = global::System.Math.Round(num, 2);
 						}
-						byte diameter = result.P6YOe49Nl6.qGV3O7E4cD;
-						global::Istinat.Metraj.BirimMetraj birimMetraj = new global::Istinat.Metraj.BirimMetraj(result.BhCOj7B6ZA.ToString(), diameter, count, num);
-						this.Bx8HWkDLf.DemirAyrinti.Add(birimMetraj);
+						byte diameter = result.Section.Diameter;
+						global::Istinat.Metraj.BirimMetraj birimMetraj = new global::Istinat.Metraj.BirimMetraj(result.Code.ToString(), diameter, count, num);
+						this.IsMiktari.DemirAyrinti.Add(birimMetraj);
 					}
 					else
 					{
-						double num = result.uADOCSLLJp() / (double)global::Istinat.WallResults.XcaKYRaWLEug90FBAd.NiKOueMhtk;
-						count = (int)((double)result.P6YOe49Nl6.w8S3pc0teK() * this.DuvarGen);
-						byte diameter = result.P6YOe49Nl6.qGV3O7E4cD;
-						global::Istinat.Metraj.BirimMetraj birimMetraj3 = new global::Istinat.Metraj.BirimMetraj(result.BhCOj7B6ZA.ToString(), diameter, count, num);
-						this.Bx8HWkDLf.DemirAyrinti.Add(birimMetraj3);
+						double num = result.TotalLength() / (double)global::Istinat.WallResults.Rebar.Scale;
+						count = (int)((double)result.Section.BarCount() * this.DuvarGen);
+						byte diameter = result.Section.Diameter;
+						global::Istinat.Metraj.BirimMetraj birimMetraj3 = new global::Istinat.Metraj.BirimMetraj(result.Code.ToString(), diameter, count, num);
+						this.IsMiktari.DemirAyrinti.Add(birimMetraj3);
 					}
 				}
 				else
 				{
-					this.Bx8HWkDLf.DemirAyrinti.Add(default(global::Istinat.Metraj.BirimMetraj));
+					this.IsMiktari.DemirAyrinti.Add(default(global::Istinat.Metraj.BirimMetraj));
 				}
 			}
-			global::Istinat.Metraj.BirimMetraj[] array = this.Bx8HWkDLf.DemirAyrinti.ToArray();
-			int[] array2 = new int[this.BbOoYXU6T.NstrvswQma.Length];
-			for (int l = 0; l < this.BbOoYXU6T.NstrvswQma.Length; l++)
+			global::Istinat.Metraj.BirimMetraj[] array = this.IsMiktari.DemirAyrinti.ToArray();
+			int[] array2 = new int[this.Sonuclar.bars.Length];
+			for (int l = 0; l < this.Sonuclar.bars.Length; l++)
 			{
-				array2[l] = this.BbOoYXU6T.NstrvswQma[l].BhCOj7B6ZA;
+				array2[l] = this.Sonuclar.bars[l].Code;
 			}
 			int[] array3 = global::Genel.MyM.ArraySort(array2);
-			this.Bx8HWkDLf = new global::Istinat.Metraj();
-			for (int m = 0; m < this.BbOoYXU6T.NstrvswQma.Length; m++)
+			this.IsMiktari = new global::Istinat.Metraj();
+			for (int m = 0; m < this.Sonuclar.bars.Length; m++)
 			{
 				int num7 = array3[m];
-				if (this.BbOoYXU6T.NstrvswQma[num7].AWFOnoEvRi())
+				if (this.Sonuclar.bars[num7].HasSection())
 				{
-					this.Bx8HWkDLf.DemirAyrinti.Add(array[num7]);
+					this.IsMiktari.DemirAyrinti.Add(array[num7]);
 				}
 			}
 			double num8 = this.Alan;
-			this.Bx8HWkDLf.Beton = num8 * this.DuvarGen;
-			this.Bx8HWkDLf.Beton = global::System.Math.Round(this.Bx8HWkDLf.Beton, 2);
-			this.Bx8HWkDLf.Kalip = 2f * (this.GeomPnts[10].Y - this.GeomPnts[1].Y);
-			this.Bx8HWkDLf.Kalip *= this.DuvarGen;
-			this.Bx8HWkDLf.Kalip += 2.0 * num8;
-			this.Bx8HWkDLf.Kalip = global::System.Math.Round(this.Bx8HWkDLf.Kalip, 2);
+			this.IsMiktari.Beton = num8 * this.DuvarGen;
+			this.IsMiktari.Beton = global::System.Math.Round(this.IsMiktari.Beton, 2);
+			this.IsMiktari.Kalip = 2f * (this.GeomPnts[10].Y - this.GeomPnts[1].Y);
+			this.IsMiktari.Kalip *= this.DuvarGen;
+			this.IsMiktari.Kalip += 2.0 * num8;
+			this.IsMiktari.Kalip = global::System.Math.Round(this.IsMiktari.Kalip, 2);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal override void ilj4LD8YT8(global::nDrawing.DrawingBase Dr, double dfrk)
+		internal override void DrenajCiz(global::nDrawing.DrawingBase Dr, double dfrk)
 		{
 			global::System.Drawing.PointF[] geomPnts = this.GeomPnts;
 			Dr.NewDrawing();
@@ -156,7 +156,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 			Dr.DimStyles.Last.ArrowStyle = global::nDrawing.DimStyle.ArrowStyles.Oblique;
 			global::nDrawing.DimStyle dimStyle2 = Dr.DimStyles.Add("Arrw", dimStyle);
 			Dr.DimStyles.Last.ArrowStyle = global::nDrawing.DimStyle.ArrowStyles.Arrow;
-			if (!this.BbOoYXU6T.rAhrILLHif)
+			if (!this.Sonuclar.solved)
 			{
 				Dr.Texts.Add(0.0, 0.0, global::Istinat.Dil.İlkOlarakDuvarıAnalizEdin);
 				Dr.Texts.Last.RotationInRad = 0.5235987755982988;
@@ -169,7 +169,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 			Dr.ActiveLayer = Dr.Layers.Last;
 			Dr.PoliLines.Add();
 			Dr.PoliLines.Last.Closed = true;
-			for (int i = 1; i <= this.FA4A9VqFW; i++)
+			for (int i = 1; i <= this.GeomNoktaSayisi; i++)
 			{
 				Dr.PoliLines.Last.Append((double)geomPnts[i].X, (double)geomPnts[i].Y);
 			}
@@ -236,63 +236,63 @@ namespace j4PO4MoQFIvUkL6M1Y
 			double num3 = 0.0;
 			global::Genel.Arayuz.List2<int> list = new global::Genel.Arayuz.List2<int>();
 			int num4 = 1;
-			global::Genel.Vec2[] array = this.BbOoYXU6T.NstrvswQma[num4].ltkO2MICLy();
+			global::Genel.Vec2[] array = this.Sonuclar.bars[num4].Bounds();
 			num3 = Dr.FindFreeDistanceAtLeftSide(array[0].Y - 1.0, array[1].Y + 1.0);
 			num3 += array[1].X - array[0].X + 0.2;
 			this.GenerateDrawingBarBoyuna(num4, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, true, true);
-			if (list.IndexOf(this.BbOoYXU6T.NstrvswQma[num4].dkjOEUBNrw) == -1)
+			if (list.IndexOf(this.Sonuclar.bars[num4].PozNo) == -1)
 			{
-				list.Add(this.BbOoYXU6T.NstrvswQma[num4].dkjOEUBNrw);
+				list.Add(this.Sonuclar.bars[num4].PozNo);
 			}
-			if (this.BbOoYXU6T.NstrvswQma[11].AWFOnoEvRi())
+			if (this.Sonuclar.bars[11].HasSection())
 			{
 				int num5 = 11;
 				num3 -= 0.2;
 				this.GenerateDrawingBarBoyuna(num5, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, true, true);
-				if (list.IndexOf(this.BbOoYXU6T.NstrvswQma[num5].dkjOEUBNrw) == -1)
+				if (list.IndexOf(this.Sonuclar.bars[num5].PozNo) == -1)
 				{
-					list.Add(this.BbOoYXU6T.NstrvswQma[num5].dkjOEUBNrw);
+					list.Add(this.Sonuclar.bars[num5].PozNo);
 				}
 			}
-			if (this.BbOoYXU6T.NstrvswQma[12].AWFOnoEvRi())
+			if (this.Sonuclar.bars[12].HasSection())
 			{
 				int num6 = 12;
 				num3 += 0.2;
 				this.GenerateDrawingBarBoyuna(num6, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, true, true);
-				if (list.IndexOf(this.BbOoYXU6T.NstrvswQma[num6].dkjOEUBNrw) == -1)
+				if (list.IndexOf(this.Sonuclar.bars[num6].PozNo) == -1)
 				{
-					list.Add(this.BbOoYXU6T.NstrvswQma[num6].dkjOEUBNrw);
+					list.Add(this.Sonuclar.bars[num6].PozNo);
 				}
 			}
 			int num7 = 4;
-			global::Genel.Vec2[] array2 = this.BbOoYXU6T.NstrvswQma[num7].ltkO2MICLy();
+			global::Genel.Vec2[] array2 = this.Sonuclar.bars[num7].Bounds();
 			num3 = Dr.FindFreeDistanceAtLeftSide(array2[0].Y - 1.0, array2[1].Y + 1.0);
 			num3 += array2[1].X - array2[0].X + 0.2;
 			this.GenerateDrawingBarBoyuna(num7, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
-			if (this.BbOoYXU6T.NstrvswQma[13].AWFOnoEvRi())
+			if (this.Sonuclar.bars[13].HasSection())
 			{
 				int num8 = 13;
 				num3 += 0.2;
 				this.GenerateDrawingBarBoyuna(num8, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
 			}
-			if (this.BbOoYXU6T.NstrvswQma[15].AWFOnoEvRi())
+			if (this.Sonuclar.bars[15].HasSection())
 			{
 				int num9 = 15;
 				num3 -= 0.2;
 				this.GenerateDrawingBarBoyuna(num9, new global::Genel.Vec2(num3, 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
 			}
-			if (this.BbOoYXU6T.NstrvswQma[3].AWFOnoEvRi())
+			if (this.Sonuclar.bars[3].HasSection())
 			{
 				int num10 = 3;
 				this.GenerateDrawingBarBoyuna(num10, new global::Genel.Vec2(-(this.kkEppkY2jp + 0.3), 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
-				if (list.IndexOf(this.BbOoYXU6T.NstrvswQma[num10].dkjOEUBNrw) == -1)
+				if (list.IndexOf(this.Sonuclar.bars[num10].PozNo) == -1)
 				{
-					list.Add(this.BbOoYXU6T.NstrvswQma[num10].dkjOEUBNrw);
+					list.Add(this.Sonuclar.bars[num10].PozNo);
 				}
 			}
-			if (list.IndexOf(this.BbOoYXU6T.NstrvswQma[2].dkjOEUBNrw) == -1)
+			if (list.IndexOf(this.Sonuclar.bars[2].PozNo) == -1)
 			{
-				list.Add(this.BbOoYXU6T.NstrvswQma[2].dkjOEUBNrw);
+				list.Add(this.Sonuclar.bars[2].PozNo);
 			}
 			list.Sort();
 			int num11 = list[0];
@@ -330,21 +330,21 @@ namespace j4PO4MoQFIvUkL6M1Y
 			int num14 = Dr.Circles.Count - 1;
 			for (int k = count; k < num14; k++)
 			{
-				Dr.Circles[k].CopyTo(this.BbOoYXU6T.NstrvswQma[8].AxVOPI4arO, 0.0);
+				Dr.Circles[k].CopyTo(this.Sonuclar.bars[8].StirrupLength, 0.0);
 			}
 			count = Dr.Circles.Count;
 			this.GenerateDrawingBarEnine(9, Dr, 0.2, vec7, layer3, layer4, textStyle2, 2);
 			num14 = Dr.Circles.Count - 1;
 			for (int l = count; l < num14; l++)
 			{
-				Dr.Circles[l].CopyTo(this.BbOoYXU6T.NstrvswQma[9].AxVOPI4arO, 0.0);
+				Dr.Circles[l].CopyTo(this.Sonuclar.bars[9].StirrupLength, 0.0);
 			}
 			count = Dr.Circles.Count;
 			this.GenerateDrawingBarEnine(10, Dr, 0.2, vec7, layer3, layer4, textStyle2, 2);
 			num14 = Dr.Circles.Count - 1;
 			for (int m = count; m < num14; m++)
 			{
-				Dr.Circles[m].CopyTo(this.BbOoYXU6T.NstrvswQma[10].AxVOPI4arO, 0.0);
+				Dr.Circles[m].CopyTo(this.Sonuclar.bars[10].StirrupLength, 0.0);
 			}
 			Dr.ActiveDimStyle = dimStyle;
 			this.GenerateDrawMetrajCerceve(Dr, geomPnts, insPnt);

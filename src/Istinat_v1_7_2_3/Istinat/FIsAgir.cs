@@ -75,7 +75,7 @@ namespace Istinat
 				if (wallGen != null)
 				{
 					this.wall = (WallGravi)wallGen;
-					this.HMiifwZRKF(true, !this.wall.BbOoYXU6T.rAhrILLHif);
+					this.HMiifwZRKF(true, !this.wall.Sonuclar.solved);
 					Text = FBaslangic.OpenPath + " - " + this.formTitle;
 				}
 				FBaslangic.OpenPath = "";
@@ -171,19 +171,19 @@ namespace Istinat
 				cmbSoilClass.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
 				cmbSoilClass.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
 			}
-			SharedVariablesWorkaround.C2vlP6okO9 = "";
+			SharedVariablesWorkaround.Space = "";
 			lblAo.Text = "Ao";
-			lblCohesion.Text = Dil.Cohesion + " (" + SharedVariablesWorkaround.RwJlJPoDkT() + ")";
-			lblUnitWeight.Text = Dil.KuruZÖzk + " (" + SharedVariablesWorkaround.BtdlCteR86() + ")";
-			lblLiveLoad.Text = Dil.HareketliYük + " (" + SharedVariablesWorkaround.aRjlFgCcJj() + ")";
+			lblCohesion.Text = Dil.Cohesion + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
+			lblUnitWeight.Text = Dil.KuruZÖzk + " (" + SharedVariablesWorkaround.MassInElementIn3 + ")";
+			lblLiveLoad.Text = Dil.HareketliYük + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
 			lblFrictionCoef.Text = Dil.ZmnDvrsürtçarp;
-			lblWallFrictionAngle.Text = Dil.ZmnDvrsürtaçı + " (" + SharedVariablesWorkaround.Kcwl08indU() + ")";
-			lblSoilFrictionAngle.Text = Dil.ZeminSürtAçısı + " (" + SharedVariablesWorkaround.Kcwl08indU() + ")";
-			lblBearing.Text = Dil.ZeminEmnGer + " (" + SharedVariablesWorkaround.RwJlJPoDkT() + ")";
+			lblWallFrictionAngle.Text = Dil.ZmnDvrsürtaçı + " (" + SharedVariablesWorkaround.AngleIn + ")";
+			lblSoilFrictionAngle.Text = Dil.ZeminSürtAçısı + " (" + SharedVariablesWorkaround.AngleIn + ")";
+			lblBearing.Text = Dil.ZeminEmnGer + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
 			lblImportance.Text = Dil.YapiOnemKats;
 			Label label = lblFrictionNote;
 			label.Text = label.Text + " (" + Dil.ZeminSürtAçısı + ")";
-			SharedVariablesWorkaround.C2vlP6okO9 = " ";
+			SharedVariablesWorkaround.Space = " ";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -276,7 +276,7 @@ namespace Istinat
 			{
 				this.wallOutlines[0].Add(new Vec3((double)geomPnts[i].X, num, (double)geomPnts[i].Y));
 			}
-			bool flag = this.wall.If5aMoiym4();
+			bool flag = this.wall.DVar();
 			if (flag)
 			{
 				this.wallOutlines[0].Add(new Vec3((double)geomPnts[7].X, num, (double)geomPnts[7].Y));
@@ -292,11 +292,11 @@ namespace Istinat
 			{
 				this.wallOutlines[1].Add(this.wallOutlines[0][this.wallOutlines[0].Count - 1 - k] - Vec3.VecY * this.wall.DUVARGEN);
 			}
-			int lastIndex = this.wall.FA4A9VqFW;
+			int lastIndex = this.wall.GeomNoktaSayisi;
 			this.wallFaces.Add(new GLBuff4((double)geomPnts[lastIndex].X, num, (double)geomPnts[lastIndex].Y, (double)geomPnts[lastIndex].X, -num, (double)geomPnts[lastIndex].Y, (double)geomPnts[2].X, -num, (double)geomPnts[2].Y, (double)geomPnts[2].X, num, (double)geomPnts[2].Y));
-			for (int l = 2; l < this.wall.FA4A9VqFW; l++)
+			for (int l = 2; l < this.wall.GeomNoktaSayisi; l++)
 			{
-				bool flag2 = this.wall.Bwfscnw5v();
+				bool flag2 = this.wall.GetSirtVar();
 				if (flag2)
 				{
 					if (l == 2)

@@ -2299,11 +2299,11 @@ namespace Istinat
                         {
                             Dil.Maximumsoilstress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.SigMaxS, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.SigMaxS, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             " > ",
                             Dil.Allowablestress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.AllowableStress, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.AllowableStress, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             "  ",
                             Dil.underdeadloads
                         }));
@@ -2314,7 +2314,7 @@ namespace Istinat
                         {
                             Dil.Minimumsoilstress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.SigMinS, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.SigMinS, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             " < 0 ",
                             Dil.underdeadloads
                         }));
@@ -2325,11 +2325,11 @@ namespace Istinat
                         {
                             Dil.Maximumsoilstress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.SigMaxD, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.SigMaxD, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             " > ",
                             Dil.Allowablestress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.AllowableStressSeismic, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.AllowableStressSeismic, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             "  ",
                             Dil.underdeadandseismicloads
                         }));
@@ -2340,7 +2340,7 @@ namespace Istinat
                         {
                             Dil.Minimumsoilstress,
                             ": ",
-                            Genel.Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.KVMansEiLx(this.SigMinD, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.KN, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.kN, 2)),
+                            Genel.Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(this.SigMinD, global::Istinat.Optim.Services.Units.DimensionEnum.Force, global::Istinat.Optim.Services.Units.DimensionEnum.Length, 2)),
                             " < 0  ",
                             Dil.underdeadandseismicloads
                         }));

@@ -8,9 +8,9 @@ using System.Drawing.Text;
 using System.IO.Compression;
 using System.IO.IsolatedStorage;
 using System.Linq;
-using UnitFmt = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7;
-using UnitKind = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b;
-using WallLoad = Istinat.WallResults.sAS57DRYCxZFalYvXv;
+using UnitFmt = global::Istinat.Optim.Services.Units;
+using UnitKind = global::Istinat.Optim.Services.Units.DimensionEnum;
+using WallLoad = Istinat.WallResults.WallLoad;
 namespace j9V55fe6gG2TPykq7l
 {
     internal partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
@@ -19,33 +19,33 @@ namespace j9V55fe6gG2TPykq7l
         private bool LK7PjBO9E(Genel.Arayuz.List2<Istinat.ResInfo> r)
         {
             var opt = SolvingOpt;
-            BbOoYXU6T = null;
-            BbOoYXU6T = new Istinat.WallResults(this);
-            BbOoYXU6T.rAhrILLHif = true;
-            Rapor.XqvT9DLVl0 = new nDocument.DocBase();
-            Rapor.WsyTVyTIut = new nDocument.DocBase();
-            var oEng = Rapor.XqvT9DLVl0;
-            var hmr = new Istinat.ResInfo.DMXTtZCv1UFesXY99I(r);
+            Sonuclar = null;
+            Sonuclar = new Istinat.WallResults(this);
+            Sonuclar.solved = true;
+            Rapor.CalculationInput = new nDocument.DocBase();
+            Rapor.AnalysisMethod = new nDocument.DocBase();
+            var oEng = Rapor.CalculationInput;
+            var hmr = new Istinat.ResInfo.RaporYazici(r);
             if (!(r == null))
             {
-                hmr.HMcrcjxhIL = oEng;
+                hmr.Belge = oEng;
             }
 
             if ((!base.Analiz(r)))
             {
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
 
             if ((!usepassive))
             {
-                BbOoYXU6T.rAhrILLHif = false;
+                Sonuclar.solved = false;
                 if ((!(r == null)))
                 {
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Hata, Istinat.Dil.Passiveforcesmustbeused + "<b>...X</b>"));
                 }
 
-                return BbOoYXU6T.rAhrILLHif;
+                return Sonuclar.solved;
             }
 
             var pts = GeomPnts;
@@ -56,14 +56,14 @@ namespace j9V55fe6gG2TPykq7l
                 r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Bilgi, Istinat.Dil.Allcalculationsarefor1metersofsection));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.mFIt5el5Ui = new Istinat.WallResults.sAS57DRYCxZFalYvXv(pts[5].X, pts[11].X, -q, -q);
-            var zone2 = SAclXOGow(0d);
+            Sonuclar.data.PSurc = new Istinat.WallResults.WallLoad(pts[5].X, pts[11].X, -q, -q);
+            var zone2 = ZeminKatsayiBul(0d);
 
             Genel.Vec2 dir = v[5] - v[4];
             double angle = dir.AciBul() - Math.PI / 2;
-            var zone1 = SAclXOGow(angle);
-            Istinat.WallGen.lpLGlCDDDABfZ733lu zone3;
-            if (Bwfscnw5v())
+            var zone1 = ZeminKatsayiBul(angle);
+            Istinat.WallGen.ZeminKatsayilari zone3;
+            if (GetSirtVar())
             {
                 zone3 = zone2;
             }
@@ -71,191 +71,191 @@ namespace j9V55fe6gG2TPykq7l
             {
                 dir = v[3] - v[2];
                 angle = dir.AciBul() - Math.PI / 2;
-                zone3 = SAclXOGow(angle);
+                zone3 = ZeminKatsayiBul(angle);
             }
 
             dir = v[6] - v[7];
             angle = Math.PI / 2 - dir.AciBul();
-            var passiveCoef = SAclXOGow(angle);
+            var passiveCoef = ZeminKatsayiBul(angle);
 
             double concreteWeight = betonYog * 9.80665;
-            if (If5aMoiym4())
+            if (DVar())
             {
                 Genel.MyM.KesisimLL(v[9], v[2], v[8], v[8] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ = new WallLoad(v[9].X, v[8].X, 0d, (cut.Y - v[8].Y) * concreteWeight);
+                Sonuclar.data.P1D = new WallLoad(v[9].X, v[8].X, 0d, (cut.Y - v[8].Y) * concreteWeight);
                 Genel.MyM.KesisimLL(v[9], v[2], v[7], v[7] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt = new WallLoad(v[8].X, v[7].X, BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ.EqgrbEe2uC, (cut.Y - v[7].Y) * concreteWeight);
+                Sonuclar.data.P2D = new WallLoad(v[8].X, v[7].X, Sonuclar.data.P1D.V2, (cut.Y - v[7].Y) * concreteWeight);
                 Genel.MyM.KesisimLL(v[9], v[2], v[6], v[6] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp = new WallLoad(v[7].X, v[6].X, BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt.EqgrbEe2uC, (cut.Y - v[6].Y) * concreteWeight);
+                Sonuclar.data.P3D = new WallLoad(v[7].X, v[6].X, Sonuclar.data.P2D.V2, (cut.Y - v[6].Y) * concreteWeight);
             }
             else
             {
                 Genel.MyM.KesisimLL(v[9], v[2], v[6], v[6] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp = new WallLoad(v[1].X, v[6].X, 0d, (cut.Y - v[6].Y) * concreteWeight);
+                Sonuclar.data.P3D = new WallLoad(v[1].X, v[6].X, 0d, (cut.Y - v[6].Y) * concreteWeight);
             }
 
             if (v[2].X < v[5].X)
             {
-                BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7 = new WallLoad(v[6].X, v[2].X, BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.EqgrbEe2uC, (v[2].Y - v[5].Y) * concreteWeight);
+                Sonuclar.data.P4D = new WallLoad(v[6].X, v[2].X, Sonuclar.data.P3D.V2, (v[2].Y - v[5].Y) * concreteWeight);
                 Genel.MyM.KesisimLL(v[2], v[3], v[5], v[5] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8 = new WallLoad(v[2].X, v[5].X, BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.EqgrbEe2uC, (cut.Y - v[5].Y) * concreteWeight);
-                BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq = new WallLoad(v[5].X, v[4].X, BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.EqgrbEe2uC, (v[3].Y - v[4].Y) * concreteWeight);
+                Sonuclar.data.P5D = new WallLoad(v[2].X, v[5].X, Sonuclar.data.P4D.V2, (cut.Y - v[5].Y) * concreteWeight);
+                Sonuclar.data.P6D = new WallLoad(v[5].X, v[4].X, Sonuclar.data.P5D.V2, (v[3].Y - v[4].Y) * concreteWeight);
             }
             else
             {
                 Genel.MyM.KesisimLL(v[9], v[2], v[5], v[5] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7 = new WallLoad(v[6].X, v[5].X, BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp.EqgrbEe2uC, (cut.Y - v[5].Y) * concreteWeight);
+                Sonuclar.data.P4D = new WallLoad(v[6].X, v[5].X, Sonuclar.data.P3D.V2, (cut.Y - v[5].Y) * concreteWeight);
                 Genel.MyM.KesisimLL(v[4], v[5], v[2], v[2] + Genel.Vec2.VecY, ref cut, true);
-                BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8 = new WallLoad(v[5].X, v[2].X, BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7.EqgrbEe2uC, (v[2].Y - cut.Y) * concreteWeight);
-                BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq = new WallLoad(v[2].X, v[3].X, BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8.EqgrbEe2uC, (v[3].Y - v[4].Y) * concreteWeight);
+                Sonuclar.data.P5D = new WallLoad(v[5].X, v[2].X, Sonuclar.data.P4D.V2, (v[2].Y - cut.Y) * concreteWeight);
+                Sonuclar.data.P6D = new WallLoad(v[2].X, v[3].X, Sonuclar.data.P5D.V2, (v[3].Y - v[4].Y) * concreteWeight);
             }
 
             double quakeLoad;
-            switch (HFBaOen4OK)
+            switch (wallSelfQuakeLoad)
             {
                 case 1:
                     quakeLoad = concreteWeight * Ao;
-                    hmr.hamrOfdln6(Istinat.Dil.SeismicAcceleration + "Ao");
+                    hmr.SatirEkle(Istinat.Dil.SeismicAcceleration + "Ao");
                     break;
                 case 2:
                     quakeLoad = concreteWeight * Ao / opt.RSunekKats;
-                    hmr.hamrOfdln6(Istinat.Dil.SeismicAcceleration + "Ao/R");
+                    hmr.SatirEkle(Istinat.Dil.SeismicAcceleration + "Ao/R");
                     break;
                 case 3:
-                    double kh = Ao * wo5aqlRAep / opt.RSunekKats;
+                    double kh = Ao * eCodeS / opt.RSunekKats;
                     quakeLoad = concreteWeight * kh;
-                    hmr.hamrOfdln6(Istinat.Dil.SeismicAcceleration + "Eurocode kh");
+                    hmr.SatirEkle(Istinat.Dil.SeismicAcceleration + "Eurocode kh");
                     break;
                 case 4:
-                    quakeLoad = concreteWeight * zone2.g9RruqrTM / opt.RSunekKats;
-                    hmr.hamrOfdln6(Istinat.Dil.SeismicAcceleration + "Ch/R");
+                    quakeLoad = concreteWeight * zone2.YatayIvme / opt.RSunekKats;
+                    hmr.SatirEkle(Istinat.Dil.SeismicAcceleration + "Ch/R");
                     break;
                 default:
-                    BbOoYXU6T.rAhrILLHif = false;
-                    return BbOoYXU6T.rAhrILLHif;
+                    Sonuclar.solved = false;
+                    return Sonuclar.solved;
             }
 
             Genel.MyM.KesisimLL(v[6], v[7], v[4], v[4] + Genel.Vec2.VecX, ref cut, true);
-            BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3 = new WallLoad(pts[5].Y, pts[4].Y, (pts[6].X - pts[5].X) * quakeLoad, (cut.X - v[4].X) * quakeLoad);
+            Sonuclar.data.P1Y = new WallLoad(pts[5].Y, pts[4].Y, (pts[6].X - pts[5].X) * quakeLoad, (cut.X - v[4].X) * quakeLoad);
             Genel.MyM.KesisimLL(v[6], v[7], v[3], v[3] + Genel.Vec2.VecX, ref cut, true);
-            BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC = new WallLoad(pts[4].Y, pts[3].Y, BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3.EqgrbEe2uC, (cut.X - v[3].X) * quakeLoad);
+            Sonuclar.data.P2Y = new WallLoad(pts[4].Y, pts[3].Y, Sonuclar.data.P1Y.V2, (cut.X - v[3].X) * quakeLoad);
             Genel.MyM.KesisimLL(v[2], v[3], v[7], v[7] + Genel.Vec2.VecX, ref cut, true);
-            BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK = new WallLoad(pts[3].Y, pts[7].Y, BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC.EqgrbEe2uC, (v[7].X - cut.X) * quakeLoad);
+            Sonuclar.data.P3Y = new WallLoad(pts[3].Y, pts[7].Y, Sonuclar.data.P2Y.V2, (v[7].X - cut.X) * quakeLoad);
             Genel.MyM.KesisimLL(v[2], v[3], v[8], v[8] + Genel.Vec2.VecX, ref cut, true);
-            BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO = new WallLoad(pts[7].Y, pts[8].Y, BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK.EqgrbEe2uC, (v[8].X - cut.X) * quakeLoad);
+            Sonuclar.data.P4Y = new WallLoad(pts[7].Y, pts[8].Y, Sonuclar.data.P3Y.V2, (v[8].X - cut.X) * quakeLoad);
             Genel.MyM.KesisimLL(v[2], v[3], v[9], v[9] + Genel.Vec2.VecX, ref cut, true);
-            BbOoYXU6T.kV4rkpLZX8.gZROipqCWl = new WallLoad(pts[8].Y, pts[9].Y, BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO.EqgrbEe2uC, (v[9].X - cut.X) * quakeLoad);
-            BbOoYXU6T.kV4rkpLZX8.yciOKxVAUF = new WallLoad(pts[9].Y, pts[2].Y, BbOoYXU6T.kV4rkpLZX8.gZROipqCWl.EqgrbEe2uC, 0d);
+            Sonuclar.data.P5Y = new WallLoad(pts[8].Y, pts[9].Y, Sonuclar.data.P4Y.V2, (v[9].X - cut.X) * quakeLoad);
+            Sonuclar.data.P6Y = new WallLoad(pts[9].Y, pts[2].Y, Sonuclar.data.P5Y.V2, 0d);
 
-            BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld = WallLoad.AMbrCqgm5a(new WallLoad[]
+            Sonuclar.data.PHepsiD = WallLoad.Combine(new WallLoad[]
             {
-                BbOoYXU6T.kV4rkpLZX8.alot4j2aRJ,
-                BbOoYXU6T.kV4rkpLZX8.fmntsj6NPt,
-                BbOoYXU6T.kV4rkpLZX8.mmYt8NXgJp,
-                BbOoYXU6T.kV4rkpLZX8.mGatZ4Oyy7,
-                BbOoYXU6T.kV4rkpLZX8.B3JtfpCYJ8,
-                BbOoYXU6T.kV4rkpLZX8.IIjtzTSLnq
+                Sonuclar.data.P1D,
+                Sonuclar.data.P2D,
+                Sonuclar.data.P3D,
+                Sonuclar.data.P4D,
+                Sonuclar.data.P5D,
+                Sonuclar.data.P6D
             });
-            BbOoYXU6T.kV4rkpLZX8.nndOABCkKp = WallLoad.AMbrCqgm5a(new WallLoad[]
+            Sonuclar.data.PHepsiY = WallLoad.Combine(new WallLoad[]
             {
-                BbOoYXU6T.kV4rkpLZX8.anoO6l4Ty3,
-                BbOoYXU6T.kV4rkpLZX8.hfyOamTYLC,
-                BbOoYXU6T.kV4rkpLZX8.kkcOlnkCDK,
-                BbOoYXU6T.kV4rkpLZX8.QVXOR4wFYO,
-                BbOoYXU6T.kV4rkpLZX8.gZROipqCWl,
-                BbOoYXU6T.kV4rkpLZX8.yciOKxVAUF
+                Sonuclar.data.P1Y,
+                Sonuclar.data.P2Y,
+                Sonuclar.data.P3Y,
+                Sonuclar.data.P4Y,
+                Sonuclar.data.P5Y,
+                Sonuclar.data.P6Y
             });
 
-            hmr.aQ3rdErn7D(new Istinat.ResInfo(Istinat.Dil.Wallweight
-                + Genel.Bir.Round4(UnitFmt.TWjaW6iw9d(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.aElru3CxTb, UnitKind.Force, 1))
-                + UnitFmt.qhll9Kp007() + " " + Istinat.Dil.WallCOG
-                + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.Ph6rED96ht, UnitKind.Length))
-                + UnitFmt.s6mlOWh1iY()));
-            hmr.PwwrrG1OMh(Istinat.Dil.Wallweight + Genel.Bir.Round4(UnitFmt.TWjaW6iw9d(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.aElru3CxTb, UnitKind.Force, 1)) + UnitFmt.qhll9Kp007());
-            hmr.PwwrrG1OMh(Istinat.Dil.WallCenterofGravity + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.Ph6rED96ht, UnitKind.Length)) + UnitFmt.s6mlOWh1iY());
+            hmr.ListeyeEkle(new Istinat.ResInfo(Istinat.Dil.Wallweight
+                + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PHepsiD.V1, UnitKind.Force, 1))
+                + UnitFmt.Forcein + " " + Istinat.Dil.WallCOG
+                + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PHepsiD.X1, UnitKind.Length))
+                + UnitFmt.ElementInTxt));
+            hmr.BelgeyeEkle(Istinat.Dil.Wallweight + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PHepsiD.V1, UnitKind.Force, 1)) + UnitFmt.Forcein);
+            hmr.BelgeyeEkle(Istinat.Dil.WallCenterofGravity + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PHepsiD.X1, UnitKind.Length)) + UnitFmt.ElementInTxt);
 
             Genel.Vec2 mid = (v[5] + v[6]) * 0.5;
-            BbOoYXU6T.kV4rkpLZX8.ElAtVN63ob = new WallLoad(mid.X, -PExtVer[0]);
-            BbOoYXU6T.kV4rkpLZX8.SX4tQyRoDJ = new WallLoad(mid.X, -PExtVer[1]);
-            BbOoYXU6T.kV4rkpLZX8.kuctkxthjs = new WallLoad(mid.X, -PExtVer[2]);
-            BbOoYXU6T.kV4rkpLZX8.kvyt9bqHAC = new WallLoad(mid.Y, PExtHor[0]);
-            BbOoYXU6T.kV4rkpLZX8.yOltIGF3ML = new WallLoad(mid.Y, PExtHor[1]);
-            BbOoYXU6T.kV4rkpLZX8.mZWtSojGob = new WallLoad(mid.Y, PExtHor[2]);
+            Sonuclar.data.ExtGv = new WallLoad(mid.X, -PExtVer[0]);
+            Sonuclar.data.ExtQv = new WallLoad(mid.X, -PExtVer[1]);
+            Sonuclar.data.ExtEv = new WallLoad(mid.X, -PExtVer[2]);
+            Sonuclar.data.ExtGh = new WallLoad(mid.Y, PExtHor[0]);
+            Sonuclar.data.ExtQh = new WallLoad(mid.Y, PExtHor[1]);
+            Sonuclar.data.ExtEh = new WallLoad(mid.Y, PExtHor[2]);
 
             double soilWeight = DenMoist * 9.80665;
-            BbOoYXU6T.kV4rkpLZX8.oAWt0vW4aQ = new WallLoad(v[5].X, v[4].X, 0d, (v[4].Y - v[11].Y) * soilWeight);
+            Sonuclar.data.Z3MoiA = new WallLoad(v[5].X, v[4].X, 0d, (v[4].Y - v[11].Y) * soilWeight);
             if (v[10].X != v[12].X)
             {
                 if (v[10].Y > v[7].Y)
                 {
-                    BbOoYXU6T.kV4rkpLZX8.BfhtgL4Rcb = new WallLoad(v[12].X, v[10].X, (v[8].Y - v[12].Y) * soilWeight, (v[7].Y - v[10].Y) * soilWeight);
+                    Sonuclar.data.Z4MoiA = new WallLoad(v[12].X, v[10].X, (v[8].Y - v[12].Y) * soilWeight, (v[7].Y - v[10].Y) * soilWeight);
                 }
                 else if (v[10].Y > v[8].Y && Genel.MyM.KesisimLL(v[8], v[7], v[10], v[12], ref cut, false))
                 {
-                    BbOoYXU6T.kV4rkpLZX8.BfhtgL4Rcb = new WallLoad(v[12].X, cut.X, (v[8].Y - v[12].Y) * soilWeight, 0d);
+                    Sonuclar.data.Z4MoiA = new WallLoad(v[12].X, cut.X, (v[8].Y - v[12].Y) * soilWeight, 0d);
                 }
             }
 
-            var angleFlag = Istinat.WallGen.lpLGlCDDDABfZ733lu.jpjvVEyg2bN57EmFcH.AngleExceedsPhi;
-            bool angleError = (zone1.gg1XBmLYT & angleFlag) != 0;
-            angleError = angleError && (zone2.gg1XBmLYT & angleFlag) != 0;
-            angleError = angleError && (zone3.gg1XBmLYT & angleFlag) != 0;
+            var angleFlag = Istinat.WallGen.ZeminKatsayilari.DurumTip.Gecersiz;
+            bool angleError = (zone1.Durum & angleFlag) != 0;
+            angleError = angleError && (zone2.Durum & angleFlag) != 0;
+            angleError = angleError && (zone3.Durum & angleFlag) != 0;
 
             if (r != null)
             {
                 double soilAngle = sAng;
                 oEng.AddHeading(2, Istinat.Dil.Coefficients);
-                oEng.Add("Ch = 0.2 (I + 1) Ao = 0.2 (" + I + " + 1) " + Ao + " = " + Genel.Bir.Round4(zone1.g9RruqrTM));
-                oEng.Add("Cv = 2/3 Ch = 2/3 " + Genel.Bir.Round4(zone1.g9RruqrTM) + " = " + Genel.Bir.Round4(zone1.TYttY1K7c));
-                r.Add(new Istinat.ResInfo("Ch = " + Genel.Bir.Round4(zone1.g9RruqrTM) + "    Cv = " + Genel.Bir.Round4(zone1.TYttY1K7c)));
+                oEng.Add("Ch = 0.2 (I + 1) Ao = 0.2 (" + I + " + 1) " + Ao + " = " + Genel.Bir.Round4(zone1.YatayIvme));
+                oEng.Add("Cv = 2/3 Ch = 2/3 " + Genel.Bir.Round4(zone1.YatayIvme) + " = " + Genel.Bir.Round4(zone1.DuseyIvme));
+                r.Add(new Istinat.ResInfo("Ch = " + Genel.Bir.Round4(zone1.YatayIvme) + "    Cv = " + Genel.Bir.Round4(zone1.DuseyIvme)));
                 oEng.Add(Istinat.Dil.EquvQuakeLoadAngleDry
-                    + Genel.Bir.Round4(zone1.g9RruqrTM)
+                    + Genel.Bir.Round4(zone1.YatayIvme)
                     + " / (1 ± "
-                    + Genel.Bir.Round4(zone1.TYttY1K7c)
+                    + Genel.Bir.Round4(zone1.DuseyIvme)
                     + ")) = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(zone1.e81OKPaIJ, UnitKind.Angle))
-                    + UnitFmt.Kcwl08indU());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(zone1.TetaKuru, UnitKind.Angle))
+                    + UnitFmt.AngleIn);
                 oEng.Add(Istinat.Dil.EquvQuakeLoadAngleWet
                     + ": λw = arctan(γs/γb Ch/(1 ± Cv)) = arctan("
-                    + Genel.Bir.Round4(UnitFmt.iGKaeKD8Pf(DenWet, UnitKind.Mass, 1, UnitKind.Length, -3))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(DenWet, UnitKind.Mass, 1, UnitKind.Length, -3))
                     + "/"
-                    + Genel.Bir.Round4(UnitFmt.iGKaeKD8Pf(zone1.cv2d8cqYy, UnitKind.Mass, 1, UnitKind.Length, -3))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(zone1.BatikYog, UnitKind.Mass, 1, UnitKind.Length, -3))
                     + " "
-                    + Genel.Bir.Round4(zone1.g9RruqrTM)
+                    + Genel.Bir.Round4(zone1.YatayIvme)
                     + "/(1 ± "
-                    + Genel.Bir.Round4(zone1.TYttY1K7c)
+                    + Genel.Bir.Round4(zone1.DuseyIvme)
                     + ")) = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(zone1.hB53eiMYD, UnitKind.Angle))
-                    + UnitFmt.Kcwl08indU());
-                r.Add(new Istinat.ResInfo("λd = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(zone1.e81OKPaIJ, UnitKind.Angle)) + "    λw = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(zone1.hB53eiMYD, UnitKind.Angle))));
-                oEng.Add(Istinat.Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(soilAngle, UnitKind.Angle)) + UnitFmt.Kcwl08indU());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(zone1.TetaBatik, UnitKind.Angle))
+                    + UnitFmt.AngleIn);
+                r.Add(new Istinat.ResInfo("λd = " + Genel.Bir.Round4(UnitFmt.FromSI(zone1.TetaKuru, UnitKind.Angle)) + "    λw = " + Genel.Bir.Round4(UnitFmt.FromSI(zone1.TetaBatik, UnitKind.Angle))));
+                oEng.Add(Istinat.Dil.Soilangle + " i = " + Genel.Bir.Round4(UnitFmt.FromSI(soilAngle, UnitKind.Angle)) + UnitFmt.AngleIn);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
                 if (angleError)
                 {
-                    oEng.Add(Istinat.Dil.Error + ": δd+i " + Istinat.Dil.@and + " δw+i " + Istinat.Dil.valuesmustbesmallerthen + " Φ(" + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(PhiDry, UnitKind.Angle)) + ") <b>...X</b>");
+                    oEng.Add(Istinat.Dil.Error + ": δd+i " + Istinat.Dil.@and + " δw+i " + Istinat.Dil.valuesmustbesmallerthen + " Φ(" + Genel.Bir.Round4(UnitFmt.FromSI(PhiDry, UnitKind.Angle)) + ") <b>...X</b>");
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Hata, oEng.LastText));
                 }
             }
 
             if (angleError)
             {
-                BbOoYXU6T.rAhrILLHif = false;
-                return BbOoYXU6T.rAhrILLHif;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
 
             if (r != null)
             {
                 var rows = new List<string[]>();
                 AddCoefficientRow(rows, r, new string[] { Istinat.Dil.Value, Istinat.Dil.Zone + " I", Istinat.Dil.Zone + " II", Istinat.Dil.Zone + " III" });
-                AddCoefficientRow(rows, r, new string[] { "Alpha (α)", zone1.v8PYXK96q(), zone2.v8PYXK96q(), zone3.v8PYXK96q() });
-                AddCoefficientRow(rows, r, new string[] { "Kat", Math.Round(zone1.Rwtcjtq9N, 2).ToString(), Math.Round(zone2.Rwtcjtq9N, 2).ToString(), Math.Round(zone3.Rwtcjtq9N, 2).ToString() });
-                AddCoefficientRow(rows, r, new string[] { "Kas", Math.Round(zone1.GfANB459e, 2).ToString(), Math.Round(zone2.GfANB459e, 2).ToString(), Math.Round(zone3.GfANB459e, 2).ToString() });
-                AddCoefficientRow(rows, r, new string[] { "Kad", Math.Round(zone1.qW7qDEwhY, 2).ToString(), Math.Round(zone2.qW7qDEwhY, 2).ToString(), Math.Round(zone3.qW7qDEwhY, 2).ToString() });
+                AddCoefficientRow(rows, r, new string[] { "Alpha (α)", zone1.AciDerece(), zone2.AciDerece(), zone3.AciDerece() });
+                AddCoefficientRow(rows, r, new string[] { "Kat", Math.Round(zone1.KaeKuru, 2).ToString(), Math.Round(zone2.KaeKuru, 2).ToString(), Math.Round(zone3.KaeKuru, 2).ToString() });
+                AddCoefficientRow(rows, r, new string[] { "Kas", Math.Round(zone1.KaKuru, 2).ToString(), Math.Round(zone2.KaKuru, 2).ToString(), Math.Round(zone3.KaKuru, 2).ToString() });
+                AddCoefficientRow(rows, r, new string[] { "Kad", Math.Round(zone1.dKaKuru, 2).ToString(), Math.Round(zone2.dKaKuru, 2).ToString(), Math.Round(zone3.dKaKuru, 2).ToString() });
                 if (usepassive)
                 {
-                    AddCoefficientRow(rows, r, new string[] { "Kpt", Math.Round(zone1.o7HQlTrqj, 2).ToString(), Math.Round(zone2.o7HQlTrqj, 2).ToString(), Math.Round(zone3.o7HQlTrqj, 2).ToString() });
-                    AddCoefficientRow(rows, r, new string[] { "Kps", Math.Round(zone1.fu8SFnp70, 2).ToString(), Math.Round(zone2.fu8SFnp70, 2).ToString(), Math.Round(zone3.fu8SFnp70, 2).ToString() });
-                    AddCoefficientRow(rows, r, new string[] { "Kpd", Math.Round(zone1.JwHko91Tl, 2).ToString(), Math.Round(zone2.JwHko91Tl, 2).ToString(), Math.Round(zone3.JwHko91Tl, 2).ToString() });
+                    AddCoefficientRow(rows, r, new string[] { "Kpt", Math.Round(zone1.KpeKuru, 2).ToString(), Math.Round(zone2.KpeKuru, 2).ToString(), Math.Round(zone3.KpeKuru, 2).ToString() });
+                    AddCoefficientRow(rows, r, new string[] { "Kps", Math.Round(zone1.KpKuru, 2).ToString(), Math.Round(zone2.KpKuru, 2).ToString(), Math.Round(zone3.KpKuru, 2).ToString() });
+                    AddCoefficientRow(rows, r, new string[] { "Kpd", Math.Round(zone1.dKpKuru, 2).ToString(), Math.Round(zone2.dKpKuru, 2).ToString(), Math.Round(zone3.dKpKuru, 2).ToString() });
                 }
 
                 oEng.Add(rows, 1);
@@ -265,13 +265,13 @@ namespace j9V55fe6gG2TPykq7l
             if (cohesion > 0d)
             {
                 double cohesionFactor = 2d * cohesion / soilWeight;
-                cohesionDepth[0] = cohesionFactor / Math.Sqrt(zone1.GfANB459e);
-                cohesionDepth[1] = cohesionFactor / Math.Sqrt(zone2.GfANB459e);
-                cohesionDepth[2] = cohesionFactor / Math.Sqrt(zone3.GfANB459e);
-                string depthText = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(cohesionDepth[0], UnitKind.Length)) + " / ";
-                depthText = depthText + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(cohesionDepth[1], UnitKind.Length)) + " / ";
-                depthText += Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(cohesionDepth[2], UnitKind.Length));
-                hmr.hamrOfdln6(Istinat.Dil.Cohesiondepth + depthText + UnitFmt.s6mlOWh1iY());
+                cohesionDepth[0] = cohesionFactor / Math.Sqrt(zone1.KaKuru);
+                cohesionDepth[1] = cohesionFactor / Math.Sqrt(zone2.KaKuru);
+                cohesionDepth[2] = cohesionFactor / Math.Sqrt(zone3.KaKuru);
+                string depthText = Genel.Bir.Round4(UnitFmt.FromSI(cohesionDepth[0], UnitKind.Length)) + " / ";
+                depthText = depthText + Genel.Bir.Round4(UnitFmt.FromSI(cohesionDepth[1], UnitKind.Length)) + " / ";
+                depthText += Genel.Bir.Round4(UnitFmt.FromSI(cohesionDepth[2], UnitKind.Length));
+                hmr.SatirEkle(Istinat.Dil.Cohesiondepth + depthText + UnitFmt.ElementInTxt);
             }
 
             var activeTop = new double[]
@@ -284,38 +284,38 @@ namespace j9V55fe6gG2TPykq7l
             if (activeTop[2] > v[2].Y)
             {
                 double height3 = activeTop[2] - v[2].Y;
-                BbOoYXU6T.kV4rkpLZX8.tjstHfS7qv = new WallLoad(activeTop[2], v[2].Y, 0d, -zone3.GfANB459e * soilWeight * height3);
+                Sonuclar.data.PasIII = new WallLoad(activeTop[2], v[2].Y, 0d, -zone3.KaKuru * soilWeight * height3);
                 if (activeTop[2] > v[3].Y)
                 {
-                    BbOoYXU6T.kV4rkpLZX8.tjstHfS7qv.XnKryjySIF(true, (activeTop[2] - v[3].Y) / height3);
+                    Sonuclar.data.PasIII.Shorten(true, (activeTop[2] - v[3].Y) / height3);
                 }
             }
             else if (activeTop[2] < v[2].Y && r != null)
             {
-                hmr.vCcrtkoWlx(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " III> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
+                hmr.Ekle(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " III> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
             }
 
             if (activeTop[1] > v[3].Y)
             {
                 double height2 = activeTop[1] - v[3].Y;
-                BbOoYXU6T.kV4rkpLZX8.IaYt1c0dhW = new WallLoad(activeTop[1], v[3].Y, 0d, -zone2.GfANB459e * soilWeight * height2);
+                Sonuclar.data.PasII = new WallLoad(activeTop[1], v[3].Y, 0d, -zone2.KaKuru * soilWeight * height2);
                 if (activeTop[1] > v[4].Y)
                 {
-                    BbOoYXU6T.kV4rkpLZX8.IaYt1c0dhW.XnKryjySIF(true, (activeTop[1] - v[4].Y) / height2);
+                    Sonuclar.data.PasII.Shorten(true, (activeTop[1] - v[4].Y) / height2);
                 }
             }
             else if (activeTop[1] < v[3].Y && r != null)
             {
-                hmr.vCcrtkoWlx(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " II> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
+                hmr.Ekle(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " II> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
             }
 
             if (activeTop[0] > v[4].Y)
             {
-                BbOoYXU6T.kV4rkpLZX8.a47tYRd3CU = new WallLoad(activeTop[0], v[4].Y, 0d, -zone1.GfANB459e * soilWeight * (activeTop[0] - v[4].Y));
+                Sonuclar.data.PasI = new WallLoad(activeTop[0], v[4].Y, 0d, -zone1.KaKuru * soilWeight * (activeTop[0] - v[4].Y));
             }
             else if (activeTop[0] < v[4].Y && r != null)
             {
-                hmr.vCcrtkoWlx(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " I> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
+                hmr.Ekle(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Zone + " I> " + Istinat.Dil.WarningCohesionforcesarebiggerthanactiveforceactiveforceistakenaszero));
             }
 
             if (usepassive)
@@ -323,27 +323,27 @@ namespace j9V55fe6gG2TPykq7l
                 double passiveCohesionDepth = 0d;
                 if (cohesion > 0d)
                 {
-                    passiveCohesionDepth = 2d * cohesion / soilWeight / Math.Sqrt(passiveCoef.fu8SFnp70);
+                    passiveCohesionDepth = 2d * cohesion / soilWeight / Math.Sqrt(passiveCoef.KpKuru);
                 }
 
                 double passiveTop = v[10].Y + passiveCohesionDepth;
                 double passiveHeight = passiveTop - v[9].Y;
-                BbOoYXU6T.kV4rkpLZX8.JFKtwS885A = new WallLoad(passiveTop, v[9].Y, 0d, passiveCoef.fu8SFnp70 * soilWeight * passiveHeight);
-                BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.XnKryjySIF(true, passiveCohesionDepth / passiveHeight);
+                Sonuclar.data.PpsMoiYuk1 = new WallLoad(passiveTop, v[9].Y, 0d, passiveCoef.KpKuru * soilWeight * passiveHeight);
+                Sonuclar.data.PpsMoiYuk1.Shorten(true, passiveCohesionDepth / passiveHeight);
             }
 
-            BbOoYXU6T.kV4rkpLZX8.jf7tpPFGJ6 = new WallLoad(v[3].Y, v[2].Y, -zone3.GfANB459e * q);
-            BbOoYXU6T.kV4rkpLZX8.mdgtdAFFkA = new WallLoad(v[4].Y, v[3].Y, -zone2.GfANB459e * q);
-            BbOoYXU6T.kV4rkpLZX8.f19tr1PHYG = new WallLoad(v[11].Y, v[4].Y, -zone1.GfANB459e * q);
+            Sonuclar.data.QasIII = new WallLoad(v[3].Y, v[2].Y, -zone3.KaKuru * q);
+            Sonuclar.data.QasII = new WallLoad(v[4].Y, v[3].Y, -zone2.KaKuru * q);
+            Sonuclar.data.QasI = new WallLoad(v[11].Y, v[4].Y, -zone1.KaKuru * q);
 
             double wallHeight = pts[11].Y - pts[2].Y;
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.aElru3CxTb = -0.75 * zone1.qW7qDEwhY * soilWeight * wallHeight;
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.Ph6rED96ht = pts[11].Y;
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.WRHrBSDYeN = pts[4].Y;
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.EqgrbEe2uC = -wallHeight;
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.TZ2rhX5u53 = WallLoad.jk42tilk60yAjPc9I2.Parabolic;
+            Sonuclar.data.PadI.V1 = -0.75 * zone1.dKaKuru * soilWeight * wallHeight;
+            Sonuclar.data.PadI.X1 = pts[11].Y;
+            Sonuclar.data.PadI.X2 = pts[4].Y;
+            Sonuclar.data.PadI.V2 = -wallHeight;
+            Sonuclar.data.PadI.Shape = WallLoad.LoadShape.Parabolic;
 
-            double dynamicFactor = -3d * zone2.qW7qDEwhY * soilWeight;
+            double dynamicFactor = -3d * zone2.dKaKuru * soilWeight;
             double zone2Mid = (v[4].Y + v[3].Y) * 0.5;
             var depths = new double[]
             {
@@ -357,50 +357,50 @@ namespace j9V55fe6gG2TPykq7l
                 dynamicFactor * (1d - depths[1] / wallHeight) * depths[1],
                 dynamicFactor * (1d - depths[2] / wallHeight) * depths[2]
             };
-            BbOoYXU6T.kV4rkpLZX8.VUOtOFcrOc = new WallLoad(zone2Mid, v[3].Y, dynamicLoads[1], dynamicLoads[0]);
-            BbOoYXU6T.kV4rkpLZX8.e1xt3yR2Nb = new WallLoad(v[4].Y, zone2Mid, dynamicLoads[2], dynamicLoads[1]);
+            Sonuclar.data.PadIIb = new WallLoad(zone2Mid, v[3].Y, dynamicLoads[1], dynamicLoads[0]);
+            Sonuclar.data.PadIIa = new WallLoad(v[4].Y, zone2Mid, dynamicLoads[2], dynamicLoads[1]);
 
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.aElru3CxTb = 0.75 * zone3.qW7qDEwhY * soilWeight * wallHeight;
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.Ph6rED96ht = v[2].Y;
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.WRHrBSDYeN = v[3].Y;
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.EqgrbEe2uC = wallHeight;
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.TZ2rhX5u53 = WallLoad.jk42tilk60yAjPc9I2.Parabolic;
+            Sonuclar.data.PadIII.V1 = 0.75 * zone3.dKaKuru * soilWeight * wallHeight;
+            Sonuclar.data.PadIII.X1 = v[2].Y;
+            Sonuclar.data.PadIII.X2 = v[3].Y;
+            Sonuclar.data.PadIII.V2 = wallHeight;
+            Sonuclar.data.PadIII.Shape = WallLoad.LoadShape.Parabolic;
 
-            BbOoYXU6T.kV4rkpLZX8.lj1tcSv0dN = new WallLoad(v[11].Y, v[2].Y, -2d * zone3.qW7qDEwhY * q * Math.Cos(zone3.pF72mOGGk) / Math.Cos(zone3.pF72mOGGk - sAng), 0d);
-            BbOoYXU6T.kV4rkpLZX8.lj1tcSv0dN.XnKryjySIF(true, (v[11].Y - v[3].Y) / wallHeight);
-            BbOoYXU6T.kV4rkpLZX8.vdHtNt8pVF = new WallLoad(v[11].Y, v[2].Y, -2d * zone2.qW7qDEwhY * q * Math.Cos(zone2.pF72mOGGk) / Math.Cos(zone2.pF72mOGGk - sAng), 0d);
-            BbOoYXU6T.kV4rkpLZX8.vdHtNt8pVF.XnKryjySIF(true, (v[11].Y - v[4].Y) / wallHeight);
-            BbOoYXU6T.kV4rkpLZX8.vdHtNt8pVF.XnKryjySIF(false, (v[3].Y - v[2].Y) / (v[4].Y - v[2].Y));
-            BbOoYXU6T.kV4rkpLZX8.n3StqFEA2O = new WallLoad(v[11].Y, v[2].Y, -2d * zone1.qW7qDEwhY * q * Math.Cos(zone1.pF72mOGGk) / Math.Cos(zone1.pF72mOGGk - sAng), 0d);
-            BbOoYXU6T.kV4rkpLZX8.n3StqFEA2O.XnKryjySIF(false, (v[4].Y - v[2].Y) / wallHeight);
+            Sonuclar.data.QadIII = new WallLoad(v[11].Y, v[2].Y, -2d * zone3.dKaKuru * q * Math.Cos(zone3.Aci) / Math.Cos(zone3.Aci - sAng), 0d);
+            Sonuclar.data.QadIII.Shorten(true, (v[11].Y - v[3].Y) / wallHeight);
+            Sonuclar.data.QadII = new WallLoad(v[11].Y, v[2].Y, -2d * zone2.dKaKuru * q * Math.Cos(zone2.Aci) / Math.Cos(zone2.Aci - sAng), 0d);
+            Sonuclar.data.QadII.Shorten(true, (v[11].Y - v[4].Y) / wallHeight);
+            Sonuclar.data.QadII.Shorten(false, (v[3].Y - v[2].Y) / (v[4].Y - v[2].Y));
+            Sonuclar.data.QadI = new WallLoad(v[11].Y, v[2].Y, -2d * zone1.dKaKuru * q * Math.Cos(zone1.Aci) / Math.Cos(zone1.Aci - sAng), 0d);
+            Sonuclar.data.QadI.Shorten(false, (v[4].Y - v[2].Y) / wallHeight);
 
             if (usepassive)
             {
-                double activeSum = BbOoYXU6T.kV4rkpLZX8.tjstHfS7qv.QOUrnytb9A();
-                activeSum += BbOoYXU6T.kV4rkpLZX8.IaYt1c0dhW.QOUrnytb9A();
-                activeSum += BbOoYXU6T.kV4rkpLZX8.a47tYRd3CU.QOUrnytb9A();
-                double passiveSum = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QOUrnytb9A();
+                double activeSum = Sonuclar.data.PasIII.TotalForce();
+                activeSum += Sonuclar.data.PasII.TotalForce();
+                activeSum += Sonuclar.data.PasI.TotalForce();
+                double passiveSum = Sonuclar.data.PpsMoiYuk1.TotalForce();
                 double ratio = Math.Abs(activeSum / passiveSum);
                 if (ratio < 1d)
                 {
-                    hmr.vCcrtkoWlx(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Thepassiveforcesfromdeadloadsaregreater + "(Pactive/Ppasive=" + ratio + " --> 1)"));
-                    BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ny1rDVqAaZ(ratio);
+                    hmr.Ekle(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Uyari, Istinat.Dil.Thepassiveforcesfromdeadloadsaregreater + "(Pactive/Ppasive=" + ratio + " --> 1)"));
+                    Sonuclar.data.PpsMoiYuk1.Scale(ratio);
                 }
             }
 
             var loadRows = new List<string[]>();
             if (r != null)
             {
-                UnitFmt.C2vlP6okO9 = "";
+                UnitFmt.Space = "";
                 var header = new string[]
                 {
                     Istinat.Dil.ABBR,
                     Istinat.Dil.Explanation,
-                    Istinat.Dil.ConcLoad + " (" + UnitFmt.qhll9Kp007() + ")",
-                    Istinat.Dil.AppPoint + " (" + UnitFmt.s6mlOWh1iY() + ")",
-                    "Moment (" + UnitFmt.Y0qlSO7MUI() + ")"
+                    Istinat.Dil.ConcLoad + " (" + UnitFmt.Forcein + ")",
+                    Istinat.Dil.AppPoint + " (" + UnitFmt.ElementInTxt + ")",
+                    "Moment (" + UnitFmt.ElementInForceIn + ")"
                 };
-                UnitFmt.C2vlP6okO9 = " ";
+                UnitFmt.Space = " ";
                 loadRows.Add(header);
             }
 
@@ -418,253 +418,253 @@ namespace j9V55fe6gG2TPykq7l
             var sumE = default(Genel.Vec2);
             double force, arm;
 
-            BbOoYXU6T.kV4rkpLZX8.a47tYRd3CU.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PasI.GetResultant(baseMid.Y, out force, out arm);
             var pas1 = new Genel.Vec2(arm, force);
             var pas1T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumG.X -= force;
             momentG += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.a47tYRd3CU.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PasI.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PasI", Istinat.Dil.ActiveStaticLoad + "[G]", force, arm));
             }
 
-            force *= -zone1.KRf079yIi;
+            force *= -zone1.DuseySurtunme;
             var pas1V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.IaYt1c0dhW.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PasII.GetResultant(baseMid.Y, out force, out arm);
             var pas2 = new Genel.Vec2(arm, force);
             var pas2T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumG.X -= force;
             momentG += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.IaYt1c0dhW.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PasII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PasII", Istinat.Dil.ActiveStaticLoad + "[G]", force, arm));
             }
 
-            force *= -zone2.KRf079yIi;
+            force *= -zone2.DuseySurtunme;
             var pas2V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.tjstHfS7qv.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PasIII.GetResultant(baseMid.Y, out force, out arm);
             var pas3 = new Genel.Vec2(arm, force);
             var pas3T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumG.X -= force;
             momentG += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.tjstHfS7qv.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PasIII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PasIII", Istinat.Dil.ActiveStaticLoad + "[G]", force, arm));
             }
 
-            force *= -zone3.KRf079yIi;
+            force *= -zone3.DuseySurtunme;
             var pas3V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PpsMoiYuk1.GetResultant(baseMid.Y, out force, out arm);
             var pps = new Genel.Vec2(arm, force);
             var ppsT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumG.X -= force;
             momentG += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PpsMoiYuk1.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("Pps", Istinat.Dil.PasiveStaticLoad, force, arm));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.kvyt9bqHAC.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.ExtGh.GetResultant(baseMid.Y, out force, out arm);
             var extG = new Genel.Vec2(arm, force);
             var extGT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumG.X -= force;
             momentG += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.kvyt9bqHAC.QkoreudKRC() && r != null)
+            if (Sonuclar.data.ExtGh.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("Ext", Istinat.Dil.ExternalHorizontalLoad + "[G]", force, arm));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.f19tr1PHYG.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QasI.GetResultant(baseMid.Y, out force, out arm);
             var qas1 = new Genel.Vec2(arm, force);
             var qas1T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumQ.X -= force;
             momentQ += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.f19tr1PHYG.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QasI.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QasI", Istinat.Dil.ActiveStaticLoad + "[Q]", force, arm));
             }
 
-            force *= -zone1.KRf079yIi;
+            force *= -zone1.DuseySurtunme;
             var qas1V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.mdgtdAFFkA.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QasII.GetResultant(baseMid.Y, out force, out arm);
             var qas2 = new Genel.Vec2(arm, force);
             var qas2T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumQ.X -= force;
             momentQ += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.mdgtdAFFkA.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QasII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QasII", Istinat.Dil.ActiveStaticLoad + "[Q]", force, arm));
             }
 
-            force *= -zone2.KRf079yIi;
+            force *= -zone2.DuseySurtunme;
             var qas2V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.jf7tpPFGJ6.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QasIII.GetResultant(baseMid.Y, out force, out arm);
             var qas3 = new Genel.Vec2(arm, force);
             var qas3T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumQ.X -= force;
             momentQ += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.jf7tpPFGJ6.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QasIII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QasIII", Istinat.Dil.ActiveStaticLoad + "[Q]", force, arm));
             }
 
-            force *= -zone3.KRf079yIi;
+            force *= -zone3.DuseySurtunme;
             var qas3V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.yOltIGF3ML.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.ExtQh.GetResultant(baseMid.Y, out force, out arm);
             var extQ = new Genel.Vec2(arm, force);
             var extQT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumQ.X -= force;
             momentQ += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.yOltIGF3ML.QkoreudKRC() && r != null)
+            if (Sonuclar.data.ExtQh.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("Ext", Istinat.Dil.ExternalHorizontalLoad + "[Q]", force, arm));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.nndOABCkKp.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PHepsiY.GetResultant(baseMid.Y, out force, out arm);
             var eWall = new Genel.Vec2(arm, force);
             var eWallT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.nndOABCkKp.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PHepsiY.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("EWall", Istinat.Dil.WallMassQuakeLoad, force, arm));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PadI.GetResultant(baseMid.Y, out force, out arm);
             var pad1 = new Genel.Vec2(arm, force);
             var pad1T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PadI.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PadI", Istinat.Dil.ActiveDynamicLoad + "[G]", force, arm));
             }
 
-            force *= -zone1.KRf079yIi;
+            force *= -zone1.DuseySurtunme;
             var pad1V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.e1xt3yR2Nb.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PadIIa.GetResultant(baseMid.Y, out force, out arm);
             var pad2a = new Genel.Vec2(arm, force);
             var pad2aT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.e1xt3yR2Nb.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PadIIa.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PadIIa", Istinat.Dil.ActiveDynamicLoad + "[G]", force, arm));
             }
 
-            force *= -zone2.KRf079yIi;
+            force *= -zone2.DuseySurtunme;
             var pad2aV = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.VUOtOFcrOc.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PadIIb.GetResultant(baseMid.Y, out force, out arm);
             var pad2b = new Genel.Vec2(arm, force);
             var pad2bT = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.VUOtOFcrOc.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PadIIb.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PadIIb", Istinat.Dil.ActiveDynamicLoad + "[G]", force, arm));
             }
 
-            force *= -zone2.KRf079yIi;
+            force *= -zone2.DuseySurtunme;
             var pad2bV = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.PadIII.GetResultant(baseMid.Y, out force, out arm);
             var pad3 = new Genel.Vec2(arm, force);
             var pad3T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.QkoreudKRC() && r != null)
+            if (Sonuclar.data.PadIII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("PadIII", Istinat.Dil.ActiveDynamicLoad + "[G]", force, arm));
             }
 
-            force *= -zone3.KRf079yIi;
+            force *= -zone3.DuseySurtunme;
             var pad3V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.n3StqFEA2O.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QadI.GetResultant(baseMid.Y, out force, out arm);
             var qad1 = new Genel.Vec2(arm, force);
             var qad1T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.n3StqFEA2O.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QadI.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QadI", Istinat.Dil.ActiveDynamicLoad + "[Q]", force, arm));
             }
 
-            force *= -zone1.KRf079yIi;
+            force *= -zone1.DuseySurtunme;
             var qad1V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.vdHtNt8pVF.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QadII.GetResultant(baseMid.Y, out force, out arm);
             var qad2 = new Genel.Vec2(arm, force);
             var qad2T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.vdHtNt8pVF.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QadII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QadII", Istinat.Dil.ActiveDynamicLoad + "[Q]", force, arm));
             }
 
-            force *= -zone2.KRf079yIi;
+            force *= -zone2.DuseySurtunme;
             var qad2V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.lj1tcSv0dN.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.QadIII.GetResultant(baseMid.Y, out force, out arm);
             var qad3 = new Genel.Vec2(arm, force);
             var qad3T = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.lj1tcSv0dN.QkoreudKRC() && r != null)
+            if (Sonuclar.data.QadIII.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("QadIII", Istinat.Dil.ActiveDynamicLoad + "[Q]", force, arm));
             }
 
-            force *= -zone3.KRf079yIi;
+            force *= -zone3.DuseySurtunme;
             var qad3V = new Genel.Vec2(v[3].X - baseMid.X, force);
 
-            BbOoYXU6T.kV4rkpLZX8.mZWtSojGob.LfHrLdKks2(baseMid.Y, out force, out arm);
+            Sonuclar.data.ExtEh.GetResultant(baseMid.Y, out force, out arm);
             var extE = new Genel.Vec2(arm, force);
             var extET = new Genel.Vec2(-baseDir.X * force, -baseNormal.X * force);
             sumE.X -= force;
             momentE += force * arm;
-            if (BbOoYXU6T.kV4rkpLZX8.mZWtSojGob.QkoreudKRC() && r != null)
+            if (Sonuclar.data.ExtEh.IsActive() && r != null)
             {
                 loadRows.Add(LoadRow("Ext", Istinat.Dil.ExternalHorizontalLoad + "[E]", force, arm));
             }
 
-            BbOoYXU6T.kV4rkpLZX8.CaUO7xSxld.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.PHepsiD.GetResultant(baseMid.X, out force, out arm);
             var wallW = new Genel.Vec2(arm, force);
             sumG.Y += force;
             momentG += force * arm;
 
-            BbOoYXU6T.kV4rkpLZX8.oAWt0vW4aQ.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.Z3MoiA.GetResultant(baseMid.X, out force, out arm);
             var soilW = new Genel.Vec2(arm, force);
             sumG.Y += force;
             momentG += force * arm;
 
-            BbOoYXU6T.kV4rkpLZX8.BfhtgL4Rcb.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.Z4MoiA.GetResultant(baseMid.X, out force, out arm);
             var frontSoilW = new Genel.Vec2(arm, force);
             sumG.Y += force;
             momentG += force * arm;
 
-            BbOoYXU6T.kV4rkpLZX8.ElAtVN63ob.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.ExtGv.GetResultant(baseMid.X, out force, out arm);
             var extVG = new Genel.Vec2(arm, force);
             var extVGT = new Genel.Vec2(baseDir.Y * force, baseNormal.Y * force);
             sumG.Y += force;
             momentG += force * arm;
 
-            BbOoYXU6T.kV4rkpLZX8.SX4tQyRoDJ.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.ExtQv.GetResultant(baseMid.X, out force, out arm);
             var extVQ = new Genel.Vec2(arm, force);
             var extVQT = new Genel.Vec2(baseDir.Y * force, baseNormal.Y * force);
             sumQ.Y += force;
             momentQ += force * arm;
 
-            BbOoYXU6T.kV4rkpLZX8.kuctkxthjs.LfHrLdKks2(baseMid.X, out force, out arm);
+            Sonuclar.data.ExtEv.GetResultant(baseMid.X, out force, out arm);
             var extVE = new Genel.Vec2(arm, force);
             var extVET = new Genel.Vec2(baseDir.Y * force, baseNormal.Y * force);
             sumE.Y += force;
@@ -677,17 +677,17 @@ namespace j9V55fe6gG2TPykq7l
                 oEng.Add("  ");
                 oEng.Add(Istinat.Dil.Heightofdrywetsoilsectiononactiverightside
                     + " = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN, UnitKind.Length))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2, UnitKind.Length))
                     + " / "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(0d, UnitKind.Length))
-                    + UnitFmt.s6mlOWh1iY());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(0d, UnitKind.Length))
+                    + UnitFmt.ElementInTxt);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
                 oEng.Add(Istinat.Dil.Heightofdrywetsoilsectiononpassiveleftside
                     + " = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN, UnitKind.Length))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2, UnitKind.Length))
                     + " / "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(0d, UnitKind.Length))
-                    + UnitFmt.s6mlOWh1iY());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(0d, UnitKind.Length))
+                    + UnitFmt.ElementInTxt);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
                 var loadTable = new string[loadRows.Count, 5];
                 for (int row = 0; row < loadRows.Count; row++)
@@ -712,21 +712,21 @@ namespace j9V55fe6gG2TPykq7l
             {
                 oEng.Add(Istinat.Dil.NMatpointOunder
                     + " (1G+1Q) = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resG.Y + resQ.Y, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resG.Y + resQ.Y, UnitKind.Force))
+                    + UnitFmt.Forcein
                     + " / "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(momentG + momentQ, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.Y0qlSO7MUI());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(momentG + momentQ, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.ElementInForceIn);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
             }
 
-            BbOoYXU6T.FCnrSR7pNJ.h253JPiq0h = Fzd;
-            BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P = Fzd * SolvingOpt.SeisSoilAlwStrMultp;
+            Sonuclar.adequacy.AllowableStress = Fzd;
+            Sonuclar.adequacy.AllowableStressSeismic = Fzd * SolvingOpt.SeisSoilAlwStrMultp;
             dir = v[9] - v[2];
             double baseWidth = dir.Length;
-            BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr = Istinat.WallGen.ZemGerBul(resG.Y + resQ.Y, momentG + momentQ, area, sectionModulus, baseWidth, opt.negatifzemingerilmesiduzelt, default(Istinat.WallOptions.YukKomb));
-            double sigMax = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMax();
-            double sigMin = BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigMin();
+            Sonuclar.adequacy.StaticStress = Istinat.WallGen.ZemGerBul(resG.Y + resQ.Y, momentG + momentQ, area, sectionModulus, baseWidth, opt.negatifzemingerilmesiduzelt, default(Istinat.WallOptions.YukKomb));
+            double sigMax = Sonuclar.adequacy.StaticStress.SigMax();
+            double sigMin = Sonuclar.adequacy.StaticStress.SigMin();
             if (r != null)
             {
                 if (sigMax <= Fzd && sigMin >= 0d)
@@ -746,28 +746,28 @@ namespace j9V55fe6gG2TPykq7l
             {
                 oEng.Add(Istinat.Dil.NMatpointOunder
                     + " (1G+1Q+1E) = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resG.Y + resQ.Y + resE.Y, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resG.Y + resQ.Y + resE.Y, UnitKind.Force))
+                    + UnitFmt.Forcein
                     + " / "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(momentG + momentQ + momentE, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.Y0qlSO7MUI());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(momentG + momentQ + momentE, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.ElementInForceIn);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
             }
 
-            BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L = Istinat.WallGen.ZemGerBul(resG.Y + resQ.Y + resE.Y, momentG + momentQ + momentE, area, sectionModulus, baseWidth, opt.negatifzemingerilmesiduzelt, default(Istinat.WallOptions.YukKomb));
-            sigMax = BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigMax();
-            sigMin = BbOoYXU6T.FCnrSR7pNJ.xRG3DmBw0L.SigMin();
+            Sonuclar.adequacy.SeismicStress = Istinat.WallGen.ZemGerBul(resG.Y + resQ.Y + resE.Y, momentG + momentQ + momentE, area, sectionModulus, baseWidth, opt.negatifzemingerilmesiduzelt, default(Istinat.WallOptions.YukKomb));
+            sigMax = Sonuclar.adequacy.SeismicStress.SigMax();
+            sigMin = Sonuclar.adequacy.SeismicStress.SigMin();
             if (r != null)
             {
-                if (sigMax <= BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P && sigMin >= 0d)
+                if (sigMax <= Sonuclar.adequacy.AllowableStressSeismic && sigMin >= 0d)
                 {
-                    oEng.Add(StressCheckText(sigMax, sigMin, BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P, Istinat.Dil.aresatisfied, "<b>...√</b>"));
+                    oEng.Add(StressCheckText(sigMax, sigMin, Sonuclar.adequacy.AllowableStressSeismic, Istinat.Dil.aresatisfied, "<b>...√</b>"));
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Baslik, oEng.LastText));
                 }
                 else
                 {
                     oEng.Add("<b>" + Istinat.Dil.SOILALLOWABLESTRESSEXCEEDEDUNDERQUAKELOADING);
-                    oEng.Add(StressCheckText(sigMax, sigMin, BbOoYXU6T.FCnrSR7pNJ.tPp3GZJ79P, Istinat.Dil.areNOTsatisfied, "<b>...X</b>"));
+                    oEng.Add(StressCheckText(sigMax, sigMin, Sonuclar.adequacy.AllowableStressSeismic, Istinat.Dil.areNOTsatisfied, "<b>...X</b>"));
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Hata, oEng.LastText));
                 }
             }
@@ -816,32 +816,32 @@ namespace j9V55fe6gG2TPykq7l
             if (r != null)
             {
                 oEng.AddHeading(3, Istinat.Dil.Slippingchecks);
-                oEng.Add("N = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(normal, UnitKind.Force)) + UnitFmt.qhll9Kp007());
+                oEng.Add("N = " + Genel.Bir.Round4(UnitFmt.FromSI(normal, UnitKind.Force)) + UnitFmt.Forcein);
                 oEng.Add(Istinat.Dil.Totalloadagainsslipping
                     + " = Fkk = μ N = "
                     + Mu
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(normal, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(normal, UnitKind.Force))
+                    + UnitFmt.Forcein
                     + " = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resisting, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007());
-                oEng.Add(Istinat.Dil.Totalforcecausingslipping + " = Fk = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(driving, UnitKind.Force)) + UnitFmt.qhll9Kp007());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resisting, UnitKind.Force))
+                    + UnitFmt.Forcein);
+                oEng.Add(Istinat.Dil.Totalforcecausingslipping + " = Fk = " + Genel.Bir.Round4(UnitFmt.FromSI(driving, UnitKind.Force)) + UnitFmt.Forcein);
                 r.Add(new Istinat.ResInfo(Istinat.Dil.Totalloadagainsslipping
                     + " : "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resisting, UnitKind.Force))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resisting, UnitKind.Force))
                     + " , "
                     + Istinat.Dil.Totalforcecausingslipping
                     + " : "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(driving, UnitKind.Force))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(driving, UnitKind.Force))
                     + " "
                     + Istinat.Dil.underdeadloads));
             }
 
             if (driving <= 0d)
             {
-                BbOoYXU6T.FCnrSR7pNJ.udS3wKvACW = 0d;
-                BbOoYXU6T.FCnrSR7pNJ.S1E3yOH4As = 0d;
+                Sonuclar.adequacy.SlidingFactor = 0d;
+                Sonuclar.adequacy.SlidingSafety = 0d;
                 if (r != null)
                 {
                     oEng.Add(Istinat.Dil.Thetotalforcecausingslippingislessthanorequalto0underdeadloads + "<b>...√</b>");
@@ -851,8 +851,8 @@ namespace j9V55fe6gG2TPykq7l
             else
             {
                 double slideFactor = resisting / driving;
-                BbOoYXU6T.FCnrSR7pNJ.udS3wKvACW = slideFactor;
-                BbOoYXU6T.FCnrSR7pNJ.S1E3yOH4As = opt.KayGuvFakOluYuk;
+                Sonuclar.adequacy.SlidingFactor = slideFactor;
+                Sonuclar.adequacy.SlidingSafety = opt.KayGuvFakOluYuk;
                 if (r != null)
                 {
                     if (slideFactor >= opt.KayGuvFakOluYuk)
@@ -896,27 +896,27 @@ namespace j9V55fe6gG2TPykq7l
                     + " = Fkk = μ N = "
                     + Mu
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(normal, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(normal, UnitKind.Force))
+                    + UnitFmt.Forcein
                     + " = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resisting, UnitKind.Force))
-                    + UnitFmt.qhll9Kp007());
-                oEng.Add(Istinat.Dil.Totalforcecausingslipping + "= Fk = " + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(driving, UnitKind.Force)) + UnitFmt.qhll9Kp007());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resisting, UnitKind.Force))
+                    + UnitFmt.Forcein);
+                oEng.Add(Istinat.Dil.Totalforcecausingslipping + "= Fk = " + Genel.Bir.Round4(UnitFmt.FromSI(driving, UnitKind.Force)) + UnitFmt.Forcein);
                 r.Add(new Istinat.ResInfo(Istinat.Dil.Totalloadagainsslipping
                     + " : "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resisting, UnitKind.Force))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(resisting, UnitKind.Force))
                     + " , "
                     + Istinat.Dil.Totalforcecausingslipping
                     + " : "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(driving, UnitKind.Force))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(driving, UnitKind.Force))
                     + " "
                     + Istinat.Dil.underdeadandseismicloads));
             }
 
             if (driving <= 0d)
             {
-                BbOoYXU6T.FCnrSR7pNJ.wtO3CJOGDs = 0d;
-                BbOoYXU6T.FCnrSR7pNJ.EpP32e44cX = 0d;
+                Sonuclar.adequacy.SlidingFactorSeismic = 0d;
+                Sonuclar.adequacy.SlidingSafetySeismic = 0d;
                 if (r != null)
                 {
                     oEng.Add(Istinat.Dil.Thetotalforcecausingslippingislessthanorequalto0underdeadandseismicloads + "<b>...√</b>");
@@ -926,8 +926,8 @@ namespace j9V55fe6gG2TPykq7l
             else
             {
                 double slideFactorSeismic = Math.Abs(resisting / driving);
-                BbOoYXU6T.FCnrSR7pNJ.wtO3CJOGDs = slideFactorSeismic;
-                BbOoYXU6T.FCnrSR7pNJ.EpP32e44cX = opt.KayGuvFakDep;
+                Sonuclar.adequacy.SlidingFactorSeismic = slideFactorSeismic;
+                Sonuclar.adequacy.SlidingSafetySeismic = opt.KayGuvFakDep;
                 if (r != null)
                 {
                     if (slideFactorSeismic >= opt.KayGuvFakDep)
@@ -1000,21 +1000,21 @@ namespace j9V55fe6gG2TPykq7l
             {
                 oEng.Add(Istinat.Dil.ThetotalmomentGQagainstoverturningis
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(stabilizing, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(stabilizing, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.Forcein
                     + " "
                     + Istinat.Dil.causingoverturningis
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(overturning, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(overturning, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.Forcein
                     + Istinat.Dil.underdeadloads);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
             }
 
             if (overturning <= 0d)
             {
-                BbOoYXU6T.FCnrSR7pNJ.sDC30eT5BE = 0d;
-                BbOoYXU6T.FCnrSR7pNJ.LUi3XHv58g = 0d;
+                Sonuclar.adequacy.OverturningFactor = 0d;
+                Sonuclar.adequacy.OverturningSafety = 0d;
                 if (r != null)
                 {
                     oEng.Add(Istinat.Dil.Thetotalforcecausingoverturningislessthanorequalto0underdeadloads + "<b>...√</b>");
@@ -1024,8 +1024,8 @@ namespace j9V55fe6gG2TPykq7l
             else
             {
                 double overturnFactor = Math.Abs(stabilizing / overturning);
-                BbOoYXU6T.FCnrSR7pNJ.sDC30eT5BE = overturnFactor;
-                BbOoYXU6T.FCnrSR7pNJ.LUi3XHv58g = opt.DevGuvFakOluYuk;
+                Sonuclar.adequacy.OverturningFactor = overturnFactor;
+                Sonuclar.adequacy.OverturningSafety = opt.DevGuvFakOluYuk;
                 if (r != null)
                 {
                     if (overturnFactor >= opt.DevGuvFakOluYuk)
@@ -1068,13 +1068,13 @@ namespace j9V55fe6gG2TPykq7l
             {
                 oEng.Add(Istinat.Dil.ThetotalmomentGQEagainstoverturningis
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(stabilizing, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(stabilizing, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.Forcein
                     + " "
                     + Istinat.Dil.causingoverturningis
                     + " "
-                    + Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(overturning, UnitKind.Force, UnitKind.Length))
-                    + UnitFmt.qhll9Kp007()
+                    + Genel.Bir.Round4(UnitFmt.FromSI(overturning, UnitKind.Force, UnitKind.Length))
+                    + UnitFmt.Forcein
                     + " "
                     + Istinat.Dil.underdeadandseismicloads);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
@@ -1082,8 +1082,8 @@ namespace j9V55fe6gG2TPykq7l
 
             if (overturning <= 0d)
             {
-                BbOoYXU6T.FCnrSR7pNJ.BJK3UG3HlG = 0d;
-                BbOoYXU6T.FCnrSR7pNJ.MHq3gVcYLu = 0d;
+                Sonuclar.adequacy.OverturningFactorSeismic = 0d;
+                Sonuclar.adequacy.OverturningSafetySeismic = 0d;
                 if (r != null)
                 {
                     oEng.Add(Istinat.Dil.Thetotalforcecausingoverturningislessthanorequalto0underdeadandseismicloads + "<b>...√</b>");
@@ -1093,8 +1093,8 @@ namespace j9V55fe6gG2TPykq7l
             else
             {
                 double overturnFactorSeismic = Math.Abs(stabilizing / overturning);
-                BbOoYXU6T.FCnrSR7pNJ.BJK3UG3HlG = overturnFactorSeismic;
-                BbOoYXU6T.FCnrSR7pNJ.MHq3gVcYLu = opt.DevGuvFakDep;
+                Sonuclar.adequacy.OverturningFactorSeismic = overturnFactorSeismic;
+                Sonuclar.adequacy.OverturningSafetySeismic = opt.DevGuvFakDep;
                 if (r != null)
                 {
                     if (overturnFactorSeismic >= opt.DevGuvFakDep)
@@ -1115,7 +1115,7 @@ namespace j9V55fe6gG2TPykq7l
             float step = searchHeight / 2f;
             var grid = new PointF[9];
             grid[4] = pts[6];
-            BbOoYXU6T.kV4rkpLZX8.iOeOTKSKgQ.Clear();
+            Sonuclar.data.DenenenNoktalar.Clear();
             var firstAngles = new List<double>();
             var sliceWeights = new List<double>();
             var secondAngles = new List<double>();
@@ -1143,7 +1143,7 @@ namespace j9V55fe6gG2TPykq7l
                 {
                     if (k != 4)
                     {
-                        candidate = CallToptanGocme(pts, grid[k], ref radius, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2, ref firstAngles, ref secondAngles, ref sliceWeights, ref wetSlices);
+                        candidate = CallToptanGocme(pts, grid[k], ref radius, Sonuclar.adequacy.StaticStress.SigSol2, Sonuclar.adequacy.StaticStress.SigSag2, ref firstAngles, ref secondAngles, ref sliceWeights, ref wetSlices);
                         if (candidate < best && candidate != 0d)
                         {
                             best = candidate;
@@ -1151,7 +1151,7 @@ namespace j9V55fe6gG2TPykq7l
                         }
                     }
 
-                    BbOoYXU6T.kV4rkpLZX8.iOeOTKSKgQ.Add(grid[k]);
+                    Sonuclar.data.DenenenNoktalar.Add(grid[k]);
                 }
 
                 switch (bestIndex)
@@ -1169,38 +1169,38 @@ namespace j9V55fe6gG2TPykq7l
                 }
             } while (step > searchHeight / 40f);
 
-            BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5 = CallToptanGocme(pts, grid[4], ref BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSol2, BbOoYXU6T.FCnrSR7pNJ.Ni83LQ7hKr.SigSag2, ref BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd, ref BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37, ref BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr, ref BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi);
-            BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO = grid[4];
-            BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw = opt.ToptanGocmeGuvFak;
+            Sonuclar.adequacy.GlobalFactor = CallToptanGocme(pts, grid[4], ref Sonuclar.data.ROverturn, Sonuclar.adequacy.StaticStress.SigSol2, Sonuclar.adequacy.StaticStress.SigSag2, ref Sonuclar.data.KritikAcilar, ref Sonuclar.data.SliceAngles, ref Sonuclar.data.SliceWeights, ref Sonuclar.data.UnderWL);
+            Sonuclar.data.TopGocMer = grid[4];
+            Sonuclar.adequacy.GlobalSafety = opt.ToptanGocmeGuvFak;
 
             if (r != null)
             {
                 oEng.AddHeading(3, Istinat.Dil.TotallyCollapsingCalculation);
-                double circleRadius = BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v;
-                double centerX = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.X;
-                double centerY = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.Y;
+                double circleRadius = Sonuclar.data.ROverturn;
+                double centerX = Sonuclar.data.TopGocMer.X;
+                double centerY = Sonuclar.data.TopGocMer.Y;
                 oEng.Add(Istinat.Dil.TheresultsareforpointC
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(centerX, UnitKind.Length))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(centerX, UnitKind.Length))
                     + ";"
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(centerY, UnitKind.Length))
+                    + Genel.Bir.Round4(UnitFmt.FromSI(centerY, UnitKind.Length))
                     + ") with R = "
-                    + Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(circleRadius, UnitKind.Length))
-                    + UnitFmt.s6mlOWh1iY());
+                    + Genel.Bir.Round4(UnitFmt.FromSI(circleRadius, UnitKind.Length))
+                    + UnitFmt.ElementInTxt);
                 r.Add(new Istinat.ResInfo(oEng.LastText));
-                if (BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5 > BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw)
+                if (Sonuclar.adequacy.GlobalFactor > Sonuclar.adequacy.GlobalSafety)
                 {
-                    oEng.Add(Istinat.Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5) + " " + Istinat.Dil.isgreaterthensafetyfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw) + " " + Istinat.Dil.underdeadloads4 + "<b>...√</b>");
+                    oEng.Add(Istinat.Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalFactor) + " " + Istinat.Dil.isgreaterthensafetyfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalSafety) + " " + Istinat.Dil.underdeadloads4 + "<b>...√</b>");
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Baslik, oEng.LastText));
                 }
                 else
                 {
                     oEng.Add(Istinat.Dil.TOTALLYCOLLAPSINGSAFETYFACTOREXCEEDEDUNDERSEISMICLOADING);
-                    oEng.Add(Istinat.Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5) + " " + Istinat.Dil.islessthensafetyfactor + " " + Genel.Bir.Round4(BbOoYXU6T.FCnrSR7pNJ.nW23nokvEw) + " " + Istinat.Dil.underdeadloads5 + "<b>...X</b>");
+                    oEng.Add(Istinat.Dil.Totallycollapsingfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalFactor) + " " + Istinat.Dil.islessthensafetyfactor + " " + Genel.Bir.Round4(Sonuclar.adequacy.GlobalSafety) + " " + Istinat.Dil.underdeadloads5 + "<b>...X</b>");
                     r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Hata, oEng.LastText));
                 }
 
                 oEng.AddPicture("DuvTopGoc");
-                int sliceCount = BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr.Count;
+                int sliceCount = Sonuclar.data.SliceWeights.Count;
                 var sliceTable = new string[sliceCount + 2, 7];
                 double tanDry = Math.Tan(PhiDry);
                 double tanWet = Math.Tan(PhiWet);
@@ -1217,20 +1217,20 @@ namespace j9V55fe6gG2TPykq7l
                 {
                     int row = k + 1;
                     sliceTable[row, 0] = row.ToString();
-                    sliceTable[row, 1] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd[k], UnitKind.Angle));
-                    if (BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[k] > Math.PI)
+                    sliceTable[row, 1] = Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.KritikAcilar[k], UnitKind.Angle));
+                    if (Sonuclar.data.SliceAngles[k] > Math.PI)
                     {
-                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[k] - 2 * Math.PI, UnitKind.Angle));
+                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.SliceAngles[k] - 2 * Math.PI, UnitKind.Angle));
                     }
                     else
                     {
-                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[k], UnitKind.Angle));
+                        sliceTable[row, 2] = Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.SliceAngles[k], UnitKind.Angle));
                     }
 
-                    sliceTable[row, 3] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[k], UnitKind.Force));
-                    double resistingPart = BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[k] * Math.Cos(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[k]);
-                    double drivingPart = BbOoYXU6T.kV4rkpLZX8.SJROYLpJlr[k] * Math.Sin(BbOoYXU6T.kV4rkpLZX8.qJtOpiNV37[k]);
-                    if (BbOoYXU6T.kV4rkpLZX8.qk8OOPibxi[k])
+                    sliceTable[row, 3] = Genel.Bir.Round4(UnitFmt.FromSI(Sonuclar.data.SliceWeights[k], UnitKind.Force));
+                    double resistingPart = Sonuclar.data.SliceWeights[k] * Math.Cos(Sonuclar.data.SliceAngles[k]);
+                    double drivingPart = Sonuclar.data.SliceWeights[k] * Math.Sin(Sonuclar.data.SliceAngles[k]);
+                    if (Sonuclar.data.UnderWL[k])
                     {
                         sliceTable[row, 4] = Genel.Bir.Round4(tanWet);
                         resistingPart *= tanWet;
@@ -1243,13 +1243,13 @@ namespace j9V55fe6gG2TPykq7l
 
                     resistingSum += resistingPart;
                     drivingSum += drivingPart;
-                    sliceTable[row, 5] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(drivingPart, UnitKind.Force));
-                    sliceTable[row, 6] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resistingPart, UnitKind.Force));
+                    sliceTable[row, 5] = Genel.Bir.Round4(UnitFmt.FromSI(drivingPart, UnitKind.Force));
+                    sliceTable[row, 6] = Genel.Bir.Round4(UnitFmt.FromSI(resistingPart, UnitKind.Force));
                 }
 
                 sliceTable[sliceCount + 1, 4] = "Total";
-                sliceTable[sliceCount + 1, 5] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(drivingSum, UnitKind.Force));
-                sliceTable[sliceCount + 1, 6] = Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(resistingSum, UnitKind.Force));
+                sliceTable[sliceCount + 1, 5] = Genel.Bir.Round4(UnitFmt.FromSI(drivingSum, UnitKind.Force));
+                sliceTable[sliceCount + 1, 6] = Genel.Bir.Round4(UnitFmt.FromSI(resistingSum, UnitKind.Force));
                 oEng.Add(sliceTable, nDocument.DocObject.Table.Flags.TableLastLine, 1);
             }
 
@@ -1268,9 +1268,9 @@ namespace j9V55fe6gG2TPykq7l
             {
                 abbreviation,
                 explanation,
-                Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(force, UnitKind.Force)),
-                Genel.Bir.Round4(UnitFmt.tCbaPEkaGL(arm, UnitKind.Length)),
-                Genel.Bir.Round4(UnitFmt.R5iaDSPgdL(force * arm, UnitKind.Force, UnitKind.Length))
+                Genel.Bir.Round4(UnitFmt.FromSI(force, UnitKind.Force)),
+                Genel.Bir.Round4(UnitFmt.FromSI(arm, UnitKind.Length)),
+                Genel.Bir.Round4(UnitFmt.FromSI(force * arm, UnitKind.Force, UnitKind.Length))
             };
         }
 
@@ -1278,13 +1278,13 @@ namespace j9V55fe6gG2TPykq7l
         {
             return Istinat.Dil.StresscheckMaxandMinstressesare
                 + " :"
-                + Genel.Bir.Round4(UnitFmt.KVMansEiLx(sigMax, UnitKind.Force, UnitKind.Length, 2))
+                + Genel.Bir.Round4(UnitFmt.FromSI(sigMax, UnitKind.Force, UnitKind.Length, 2))
                 + " / "
-                + Genel.Bir.Round4(UnitFmt.KVMansEiLx(sigMin, UnitKind.Force, UnitKind.Length, 2))
+                + Genel.Bir.Round4(UnitFmt.FromSI(sigMin, UnitKind.Force, UnitKind.Length, 2))
                 + ", "
                 + Istinat.Dil.Allowablevalues
                 + " : "
-                + Genel.Bir.Round4(UnitFmt.KVMansEiLx(allowable, UnitKind.Force, UnitKind.Length, 2))
+                + Genel.Bir.Round4(UnitFmt.FromSI(allowable, UnitKind.Force, UnitKind.Length, 2))
                 + " / 0 "
                 + verdict
                 + mark;

@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using OpenTK.Graphics.OpenGL;
-using HZ2BNMQbCKNQpkAY58;
+using Istinat.Optim.Services;
 using GL = OpenTK.Graphics.OpenGL.GL;
 
 using Genel;
@@ -45,10 +45,10 @@ namespace Istinat
                     daireNokta = 40;
 
                 int grupSay = 0;
-                int[] grupNo = new int[oUCNH9aefb.BbOoYXU6T.NstrvswQma.Length];
-                for (int c = 0; c < oUCNH9aefb.BbOoYXU6T.NstrvswQma.Length; c++)
+                int[] grupNo = new int[oUCNH9aefb.Sonuclar.bars.Length];
+                for (int c = 0; c < oUCNH9aefb.Sonuclar.bars.Length; c++)
                 {
-                    if (oUCNH9aefb.BbOoYXU6T.NstrvswQma[c].AWFOnoEvRi())
+                    if (oUCNH9aefb.Sonuclar.bars[c].HasSection())
                     {
                         grupNo[c] = grupSay;
                         grupSay++;
@@ -56,29 +56,29 @@ namespace Istinat
                 }
 
                 Color[] renkler = Tools2D.GerilmeRenkSec.GenerateColorScale(grupSay, 0.7, true);
-                for (int d = 0; d < oUCNH9aefb.BbOoYXU6T.NstrvswQma.Length; d++)
+                for (int d = 0; d < oUCNH9aefb.Sonuclar.bars.Length; d++)
                 {
                     if (Kw8Nqm7OIv == 1)//Göz görünümü
                         demirY += 0.05;
-                    if (oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].AWFOnoEvRi())
+                    if (oUCNH9aefb.Sonuclar.bars[d].HasSection())
                     {
-                        double aralik = oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].P6YOe49Nl6.lxh3AjQEIQ();
-                        if (oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].P6YOe49Nl6.FYq31Cdats() > 0)
+                        double aralik = oUCNH9aefb.Sonuclar.bars[d].Section.Spacing();
+                        if (oUCNH9aefb.Sonuclar.bars[d].Section.Length() > 0)
                         {
-                            int demirNo = oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].BhCOj7B6ZA;
-                            int adet = oUCNH9aefb.Bx8HWkDLf.DemirAyrinti[demirNo - 1].Adet;
+                            int demirNo = oUCNH9aefb.Sonuclar.bars[d].Code;
+                            int adet = oUCNH9aefb.IsMiktari.DemirAyrinti[demirNo - 1].Adet;
                             if (Kw8Nqm7OIv == 1)//Göz görünümü
                                 adet = 2;
 
-                            for (int c = 1; c < oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].hOBODNjR7j.Count; c++)
+                            for (int c = 1; c < oUCNH9aefb.Sonuclar.bars[d].Points.Count; c++)
                             {
-                                PointF p1 = oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].hOBODNjR7j[c - 1];
-                                PointF p2 = oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].hOBODNjR7j[c];
+                                PointF p1 = oUCNH9aefb.Sonuclar.bars[d].Points[c - 1];
+                                PointF p2 = oUCNH9aefb.Sonuclar.bars[d].Points[c];
 
                                 Genel.Vec3 basNokta = new Genel.Vec3(p1.X, demirY, p1.Y);
                                 Genel.Vec3 sonNokta = new Genel.Vec3(p2.X, demirY, p2.Y);
                                 Genel.Vec3 yon = sonNokta - basNokta;
-                                double cap = oUCNH9aefb.BbOoYXU6T.NstrvswQma[d].P6YOe49Nl6.e3b3MD8IyV();
+                                double cap = oUCNH9aefb.Sonuclar.bars[d].Section.DiameterMeters();
 
                                 Vec3[] daire = Genel.Tools3D.ShapeLib.Daire(basNokta, yon, cap / 2, daireNokta);
 
@@ -292,7 +292,7 @@ namespace Istinat
                         if (duvar != null)
                         {
                             oUCNH9aefb = (WallCons)(object)duvar;
-                            KHVTLTtoBA(true, !oUCNH9aefb.BbOoYXU6T.rAhrILLHif);
+                            KHVTLTtoBA(true, !oUCNH9aefb.Sonuclar.solved);
                             this.Text = acYol + " - " + PMtNCE5MWJ;
                         }
                         qgaNwpdgdi = Environment.TickCount;
@@ -447,9 +447,9 @@ namespace Istinat
                 return;
             double mesafe = (XFV90Ov6Zj.Width - 1) / FbUNS2T9Um[0].X;
             string mesafeYazi = 
-                Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(mesafe, (sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b)1)) + sdOFXUsQ74otYKQmw7.s6mlOWh1iY();
+                Bir.Round4(Units.FromSI(mesafe, (Units.DimensionEnum)1)) + Units.ElementInTxt;
             string olcekYazi = 
-                Bir.Round4(sdOFXUsQ74otYKQmw7.tCbaPEkaGL(mesafe / FbUNS2T9Um[0].Y, (sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b)2)) + sdOFXUsQ74otYKQmw7.qhll9Kp007();
+                Bir.Round4(Units.FromSI(mesafe / FbUNS2T9Um[0].Y, (Units.DimensionEnum)2)) + Units.Forcein;
             VNpq1leThG.Text = olcekYazi + " / " + mesafeYazi;
             XFV90Ov6Zj.Text = olcekYazi;
             if (XFV90Ov6Zj.Width > 70)

@@ -286,7 +286,7 @@ namespace Istinat
                 if (okunan != null)
                 {
                     DuvarVeri = (WallCons)okunan;
-                    KHVTLTtoBA(true, !DuvarVeri.BbOoYXU6T.rAhrILLHif);
+                    KHVTLTtoBA(true, !DuvarVeri.Sonuclar.solved);
                     Text = FBaslangic.OpenPath + " - " + Baslik;
                 }
 
@@ -383,23 +383,23 @@ namespace Istinat
                 cmbZeminSinifi.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
                 cmbZeminSinifi.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
             }
-            HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.C2vlP6okO9 = "";
+            global::Istinat.Optim.Services.Units.Space = "";
             lblAo.Text = "Ao";
-            lblKohezyon.Text = Dil.Cohesion + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.RwJlJPoDkT() + ")";
-            lblSiviOzAgirlik.Text = Dil.SıvıÖzAğırlık + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
-            lblKuruZeminOzk.Text = Dil.KuruZÖzk + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
-            lblSuyaDoyZeminOzk.Text = Dil.SuyaDZÖzk + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
-            lblHareketliYuk.Text = Dil.HareketliYük + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.aRjlFgCcJj() + ")";
+            lblKohezyon.Text = Dil.Cohesion + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            lblSiviOzAgirlik.Text = Dil.SıvıÖzAğırlık + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            lblKuruZeminOzk.Text = Dil.KuruZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            lblSuyaDoyZeminOzk.Text = Dil.SuyaDZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            lblHareketliYuk.Text = Dil.HareketliYük + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
             lblZmnDvrSurtCarp.Text = Dil.ZmnDvrsürtçarp;
-            lblZmnDvrSurtAci.Text = Dil.ZmnDvrsürtaçı + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.Kcwl08indU() + ")";
-            lblZeminSurtAci.Text = Dil.ZeminSürtAçısı + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.Kcwl08indU() + ")";
-            lblZeminEmnGer.Text = Dil.ZeminEmnGer + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.RwJlJPoDkT() + ")";
-            lblBetonOzkutle.Text = Dil.BetonÖzkütlesi + " (" + HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.BtdlCteR86() + ")";
+            lblZmnDvrSurtAci.Text = Dil.ZmnDvrsürtaçı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            lblZeminSurtAci.Text = Dil.ZeminSürtAçısı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            lblZeminEmnGer.Text = Dil.ZeminEmnGer + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            lblBetonOzkutle.Text = Dil.BetonÖzkütlesi + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
             lblYapiOnem.Text = Dil.YapiOnemKats;
             lblBetonDayanim.Text = Dil.BetonDayanımı + " (MPa)";
             lblCelikDayanim.Text = Dil.ÇelikDayanımı + " (MPa)";
             lblSurtunme.Text += " (" + Dil.ZeminSürtAçısı + ")";
-            HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.C2vlP6okO9 = " ";
+            global::Istinat.Optim.Services.Units.Space = " ";
         }
         private void Kutu_Odaklandi(object sender, EventArgs e)
         {

@@ -5,7 +5,7 @@ namespace j9V55fe6gG2TPykq7l
     internal partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal override void ilj4LD8YT8(nDrawing.DrawingBase dwgbase,double scl)
+        internal override void DrenajCiz(nDrawing.DrawingBase dwgbase,double scl)
         
         
         {
@@ -29,7 +29,7 @@ namespace j9V55fe6gG2TPykq7l
             dwgbase.DimStyles.Last.ArrowStyle = nDrawing.DimStyle.ArrowStyles.Arrow;
 
 
-            if (!BbOoYXU6T.rAhrILLHif)
+            if (!Sonuclar.solved)
             {
                 dwgbase.Texts.Add(0d,0d,Istinat.Dil.İlkOlarakDuvarıAnalizEdin);
                 dwgbase.Texts.Last.RotationInRad = 0.5235987755982988;                
@@ -94,7 +94,7 @@ namespace j9V55fe6gG2TPykq7l
             
             dwgbase.Dimensions.AddRotated(v[2], v[1], 0.3);
 
-            if (!Bwfscnw5v())
+            if (!GetSirtVar())
             {
                 dwgbase.Lines.Add(v[2], v[14]);
                 dwgbase.Lines.Last.Layer = dline;
@@ -107,7 +107,7 @@ namespace j9V55fe6gG2TPykq7l
             }
 
             double Chart = dwgbase.FindFreeDistanceAtRightSide(-100d, 100d);
-            if (If5aMoiym4())
+            if (DVar())
             {
                 dwgbase.Dimensions.AddRotated(v[1], v[9], 0.3);
                 dwgbase.Dimensions.AddRotated(v[9], v[8], 0.3);

@@ -43,7 +43,7 @@ namespace j9V55fe6gG2TPykq7l
 			Brush gtavayi;
 			Layer ayerler_bu;
 			int tds;
-			WallResults.SL8ZGjBHGAbhvbh4mI tasiyicil;
+			WallResults.ResultData tasiyicil;
 			double yigittopla;
 			double pw;
 			double diyagramX;
@@ -98,7 +98,7 @@ namespace j9V55fe6gG2TPykq7l
 				}
 				d.Dimensions.AddRotated(g_[4].X, g_[5].Y, g_[3].X, g_[1].Y, 0.5);
 				d.Dimensions.AddRotated(g_[2], g_[1], 0.3);
-				if (this.If5aMoiym4())
+				if (this.DVar())
 				{
 					d.Dimensions.AddRotated(g_[1], g_[9], 0.3);
 					d.Dimensions.AddRotated(g_[9], g_[8], 0.3);
@@ -106,7 +106,7 @@ namespace j9V55fe6gG2TPykq7l
 					d.Lines.Add(g_[1], g_[7]);
 					d.Lines.Last.Linetype = Linetype.PenDot;
 				}
-				if (!this.Bwfscnw5v())
+				if (!this.GetSirtVar())
 				{
 					d.Lines.Add(g_[2], g_[14]);
 					d.Lines.Last.Linetype = Linetype.PenDot;
@@ -178,148 +178,148 @@ namespace j9V55fe6gG2TPykq7l
 					d.PoliLines.Last.Append(g_[tds]);
 				}
 				d.PoliLines.Last.Color = 8;
-				tasiyicil = BbOoYXU6T.kV4rkpLZX8;
+				tasiyicil = Sonuclar.data;
 				double[] degerler1 = new double[3]
 				{
-					tasiyicil.a47tYRd3CU.EqgrbEe2uC,
-					tasiyicil.IaYt1c0dhW.EqgrbEe2uC,
-					tasiyicil.tjstHfS7qv.EqgrbEe2uC
+					tasiyicil.PasI.V2,
+					tasiyicil.PasII.V2,
+					tasiyicil.PasIII.V2
 				};
 				yigittopla = MyM.Max(true, degerler1);
 				double toplam1 = yigittopla;
 				double[] degerler2 = new double[3]
 				{
-					tasiyicil.f19tr1PHYG.EqgrbEe2uC,
-					tasiyicil.mdgtdAFFkA.EqgrbEe2uC,
-					tasiyicil.jf7tpPFGJ6.EqgrbEe2uC
+					tasiyicil.QasI.V2,
+					tasiyicil.QasII.V2,
+					tasiyicil.QasIII.V2
 				};
 				yigittopla = toplam1 + MyM.Max(true, degerler2);
 				double toplam2 = yigittopla;
 				double[] degerler3 = new double[3]
 				{
-					tasiyicil.e1xt3yR2Nb.aElru3CxTb,
-					tasiyicil.VUOtOFcrOc.aElru3CxTb,
-					tasiyicil.VUOtOFcrOc.EqgrbEe2uC
+					tasiyicil.PadIIa.V1,
+					tasiyicil.PadIIb.V1,
+					tasiyicil.PadIIb.V2
 				};
 				yigittopla = toplam2 + MyM.Max(true, degerler3);
 				double toplam3 = yigittopla;
 				double[] degerler4 = new double[3]
 				{
-					tasiyicil.n3StqFEA2O.aElru3CxTb,
-					tasiyicil.vdHtNt8pVF.aElru3CxTb,
-					tasiyicil.lj1tcSv0dN.aElru3CxTb
+					tasiyicil.QadI.V1,
+					tasiyicil.QadII.V1,
+					tasiyicil.QadIII.V1
 				};
 				yigittopla = toplam3 + MyM.Max(true, degerler4);
-				if (yigittopla < tasiyicil.JFKtwS885A.EqgrbEe2uC)
+				if (yigittopla < tasiyicil.PpsMoiYuk1.V2)
 				{
-					yigittopla = tasiyicil.JFKtwS885A.EqgrbEe2uC;
+					yigittopla = tasiyicil.PpsMoiYuk1.V2;
 				}
 				pw = (g_[3].X - g_[9].X) / yigittopla;
 				diyagramX = d.FindFreeDistanceAtLeftSide(-100.0, 100.0) + 0.3;
-				if (tasiyicil.a47tYRd3CU.QkoreudKRC())
+				if (tasiyicil.PasI.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.a47tYRd3CU.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.a47tYRd3CU.aElru3CxTb, tasiyicil.a47tYRd3CU.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.a47tYRd3CU.EqgrbEe2uC, tasiyicil.a47tYRd3CU.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.a47tYRd3CU.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasI.V1, tasiyicil.PasI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasI.V2, tasiyicil.PasI.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasI.X2));
 					d.PoliLines.Last.Brush = enitavayi;
 				}
-				if (tasiyicil.IaYt1c0dhW.QkoreudKRC())
+				if (tasiyicil.PasII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.IaYt1c0dhW.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.IaYt1c0dhW.aElru3CxTb, tasiyicil.IaYt1c0dhW.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.IaYt1c0dhW.EqgrbEe2uC, tasiyicil.IaYt1c0dhW.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.IaYt1c0dhW.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasII.V1, tasiyicil.PasII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasII.V2, tasiyicil.PasII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasII.X2));
 					d.PoliLines.Last.Brush = enitavayi;
 				}
-				if (tasiyicil.tjstHfS7qv.QkoreudKRC())
+				if (tasiyicil.PasIII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.tjstHfS7qv.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.tjstHfS7qv.aElru3CxTb, tasiyicil.tjstHfS7qv.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.tjstHfS7qv.EqgrbEe2uC, tasiyicil.tjstHfS7qv.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.tjstHfS7qv.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasIII.V1, tasiyicil.PasIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PasIII.V2, tasiyicil.PasIII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PasIII.X2));
 					d.PoliLines.Last.Brush = enitavayi;
 				}
 				diyagramX = d.FindFreeDistanceAtLeftSide(-100.0, 100.0) + 0.3;
-				if (tasiyicil.f19tr1PHYG.QkoreudKRC())
+				if (tasiyicil.QasI.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.f19tr1PHYG.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.f19tr1PHYG.aElru3CxTb, tasiyicil.f19tr1PHYG.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.f19tr1PHYG.EqgrbEe2uC, tasiyicil.f19tr1PHYG.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.f19tr1PHYG.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasI.V1, tasiyicil.QasI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasI.V2, tasiyicil.QasI.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasI.X2));
 					d.PoliLines.Last.Brush = tavaylu;
 				}
-				if (tasiyicil.mdgtdAFFkA.QkoreudKRC())
+				if (tasiyicil.QasII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.mdgtdAFFkA.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.mdgtdAFFkA.aElru3CxTb, tasiyicil.mdgtdAFFkA.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.mdgtdAFFkA.EqgrbEe2uC, tasiyicil.mdgtdAFFkA.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.mdgtdAFFkA.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasII.V1, tasiyicil.QasII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasII.V2, tasiyicil.QasII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasII.X2));
 					d.PoliLines.Last.Brush = tavaylu;
 				}
-				if (tasiyicil.jf7tpPFGJ6.QkoreudKRC())
+				if (tasiyicil.QasIII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.jf7tpPFGJ6.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.jf7tpPFGJ6.aElru3CxTb, tasiyicil.jf7tpPFGJ6.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.jf7tpPFGJ6.EqgrbEe2uC, tasiyicil.jf7tpPFGJ6.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.jf7tpPFGJ6.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasIII.V1, tasiyicil.QasIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QasIII.V2, tasiyicil.QasIII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QasIII.X2));
 					d.PoliLines.Last.Brush = tavaylu;
 				}
 				diyagramX = d.FindFreeDistanceAtLeftSide(-100.0, 100.0) + 0.3;
-				if (BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.QkoreudKRC())
+				if (Sonuclar.data.PadI.IsActive())
 				{
-					epada = Intg.S1Deger(0.0, (0.0 - (BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.WRHrBSDYeN)) / BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.EqgrbEe2uC, 10, BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.EqgrbEe2uC, true);
+					epada = Intg.S1Deger(0.0, (0.0 - (Sonuclar.data.PadI.X1 - Sonuclar.data.PadI.X2)) / Sonuclar.data.PadI.V2, 10, Sonuclar.data.PadI.V2, true);
 					nmasmdam = new double[epada.Length];
-					yandan = (BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.WRHrBSDYeN) / (double)(epada.Length - 1);
+					yandan = (Sonuclar.data.PadI.X1 - Sonuclar.data.PadI.X2) / (double)(epada.Length - 1);
 					for (rerv = 0; rerv < epada.Length; rerv++)
 					{
-						nmasmdam[rerv] = BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.Ph6rED96ht - (double)rerv * yandan;
+						nmasmdam[rerv] = Sonuclar.data.PadI.X1 - (double)rerv * yandan;
 					}
 					d.PoliLines.Add(true);
 					d.PoliLines.Last.Brush = seytavayi;
-					cantinop = pw * BbOoYXU6T.kV4rkpLZX8.Q5JtTYEXSE.aElru3CxTb;
+					cantinop = pw * Sonuclar.data.PadI.V1;
 					for (asomoak = 0; asomoak < epada.Length; asomoak++)
 					{
 						d.PoliLines.Last.Append(diyagramX + epada[asomoak] * cantinop, nmasmdam[asomoak]);
 					}
 					d.PoliLines.Last.Append(diyagramX, nmasmdam[epada.Length - 1]);
 				}
-				if (tasiyicil.e1xt3yR2Nb.QkoreudKRC())
+				if (tasiyicil.PadIIa.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.e1xt3yR2Nb.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.e1xt3yR2Nb.aElru3CxTb, tasiyicil.e1xt3yR2Nb.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.e1xt3yR2Nb.EqgrbEe2uC, tasiyicil.e1xt3yR2Nb.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.e1xt3yR2Nb.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PadIIa.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PadIIa.V1, tasiyicil.PadIIa.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PadIIa.V2, tasiyicil.PadIIa.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PadIIa.X2));
 					d.PoliLines.Last.Brush = seytavayi;
 				}
-				if (tasiyicil.VUOtOFcrOc.QkoreudKRC())
+				if (tasiyicil.PadIIb.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.VUOtOFcrOc.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.VUOtOFcrOc.aElru3CxTb, tasiyicil.VUOtOFcrOc.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.VUOtOFcrOc.EqgrbEe2uC, tasiyicil.VUOtOFcrOc.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.VUOtOFcrOc.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PadIIb.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PadIIb.V1, tasiyicil.PadIIb.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PadIIb.V2, tasiyicil.PadIIb.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PadIIb.X2));
 					d.PoliLines.Last.Brush = seytavayi;
 				}
-				if (BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.QkoreudKRC())
+				if (Sonuclar.data.PadIII.IsActive())
 				{
-					double[] xanadu = Intg.S1Deger(0.0, (0.0 - (BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.WRHrBSDYeN)) / BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.EqgrbEe2uC, 10, BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.EqgrbEe2uC, true);
+					double[] xanadu = Intg.S1Deger(0.0, (0.0 - (Sonuclar.data.PadIII.X1 - Sonuclar.data.PadIII.X2)) / Sonuclar.data.PadIII.V2, 10, Sonuclar.data.PadIII.V2, true);
 					double[] fmasmdam = new double[xanadu.Length];
-					double temulaina = (BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.WRHrBSDYeN) / (double)(xanadu.Length - 1);
+					double temulaina = (Sonuclar.data.PadIII.X1 - Sonuclar.data.PadIII.X2) / (double)(xanadu.Length - 1);
 					for (stade = 0; stade < xanadu.Length; stade++)
 					{
-						fmasmdam[stade] = BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.Ph6rED96ht - (double)stade * temulaina;
+						fmasmdam[stade] = Sonuclar.data.PadIII.X1 - (double)stade * temulaina;
 					}
 					d.PoliLines.Add(true);
 					d.PoliLines.Last.Brush = seytavayi;
-					double yantoya = pw * BbOoYXU6T.kV4rkpLZX8.ae1ttMHayQ.aElru3CxTb;
+					double yantoya = pw * Sonuclar.data.PadIII.V1;
 					for (int levent = 0; levent < xanadu.Length; levent++)
 					{
 						d.PoliLines.Last.Append(diyagramX + xanadu[levent] * yantoya, fmasmdam[levent]);
@@ -327,47 +327,47 @@ namespace j9V55fe6gG2TPykq7l
 					d.PoliLines.Last.Append(diyagramX, fmasmdam[xanadu.Length - 1]);
 				}
 				diyagramX = d.FindFreeDistanceAtLeftSide(-100.0, 100.0) + 0.3;
-				if (tasiyicil.n3StqFEA2O.QkoreudKRC())
+				if (tasiyicil.QadI.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.n3StqFEA2O.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.n3StqFEA2O.aElru3CxTb, tasiyicil.n3StqFEA2O.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.n3StqFEA2O.EqgrbEe2uC, tasiyicil.n3StqFEA2O.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.n3StqFEA2O.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadI.V1, tasiyicil.QadI.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadI.V2, tasiyicil.QadI.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadI.X2));
 					d.PoliLines.Last.Brush = telestavayi;
 				}
-				if (tasiyicil.vdHtNt8pVF.QkoreudKRC())
+				if (tasiyicil.QadII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.vdHtNt8pVF.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.vdHtNt8pVF.aElru3CxTb, tasiyicil.vdHtNt8pVF.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.vdHtNt8pVF.EqgrbEe2uC, tasiyicil.vdHtNt8pVF.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.vdHtNt8pVF.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadII.V1, tasiyicil.QadII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadII.V2, tasiyicil.QadII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadII.X2));
 					d.PoliLines.Last.Brush = telestavayi;
 				}
-				if (tasiyicil.lj1tcSv0dN.QkoreudKRC())
+				if (tasiyicil.QadIII.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.lj1tcSv0dN.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.lj1tcSv0dN.aElru3CxTb, tasiyicil.lj1tcSv0dN.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.lj1tcSv0dN.EqgrbEe2uC, tasiyicil.lj1tcSv0dN.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.lj1tcSv0dN.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadIII.V1, tasiyicil.QadIII.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.QadIII.V2, tasiyicil.QadIII.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.QadIII.X2));
 					d.PoliLines.Last.Brush = telestavayi;
 				}
 				diyagramX = d.FindFreeDistanceAtRightSide(-100.0, 100.0) - 0.3;
-				if (tasiyicil.JFKtwS885A.QkoreudKRC())
+				if (tasiyicil.PpsMoiYuk1.IsActive())
 				{
 					d.PoliLines.Add(true);
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.JFKtwS885A.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.JFKtwS885A.aElru3CxTb, tasiyicil.JFKtwS885A.Ph6rED96ht));
-					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.JFKtwS885A.EqgrbEe2uC, tasiyicil.JFKtwS885A.WRHrBSDYeN));
-					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.JFKtwS885A.WRHrBSDYeN));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PpsMoiYuk1.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PpsMoiYuk1.V1, tasiyicil.PpsMoiYuk1.X1));
+					d.PoliLines.Last.Append(new Vec2(diyagramX - pw * tasiyicil.PpsMoiYuk1.V2, tasiyicil.PpsMoiYuk1.X2));
+					d.PoliLines.Last.Append(new Vec2(diyagramX, tasiyicil.PpsMoiYuk1.X2));
 					d.PoliLines.Last.Brush = enitavayi;
 				}
-				_ = BbOoYXU6T.FCnrSR7pNJ.BJK3UG3HlG;
-				WallResults.Yeterlilik hassasSuper = BbOoYXU6T.FCnrSR7pNJ;
-				double sigmaSol = hassasSuper.xRG3DmBw0L.SigSol;
-				double sigmaSag = hassasSuper.xRG3DmBw0L.SigSag;
+				_ = Sonuclar.adequacy.OverturningFactorSeismic;
+				WallResults.Yeterlilik hassasSuper = Sonuclar.adequacy;
+				double sigmaSol = hassasSuper.SeismicStress.SigSol;
+				double sigmaSag = hassasSuper.SeismicStress.SigSag;
 				double olcek = 1.0 / MyM.Max(true, new double[] { sigmaSag, sigmaSol });
 				sigmaSag *= olcek;
 				sigmaSol *= olcek;
@@ -375,8 +375,8 @@ namespace j9V55fe6gG2TPykq7l
 				Vec2 tabanYon = tabanVektor.NormalisedVal();
 				Vec2 dik = tabanYon;
 				dik.RotatePIx3b2();
-				Vec2 korsesol = g_[9] + hassasSuper.xRG3DmBw0L.YerSol * tabanYon;
-				Vec2 korsesag = g_[9] + hassasSuper.xRG3DmBw0L.YerSag * tabanYon;
+				Vec2 korsesol = g_[9] + hassasSuper.SeismicStress.YerSol * tabanYon;
+				Vec2 korsesag = g_[9] + hassasSuper.SeismicStress.YerSag * tabanYon;
 				double baslangicSol = System.Math.Min(System.Math.Min(sigmaSol, sigmaSag), 0.0) - 0.1;
 				Vec2 basMin1 = korsesol - dik * baslangicSol;
 				Vec2 basMin2 = korsesag - dik * baslangicSol;
@@ -422,17 +422,17 @@ namespace j9V55fe6gG2TPykq7l
 					d.PoliLines.Last.Append(g_[idx]);
 				}
 				d.PoliLines.Last.Color = 8;
-				double yaricap = BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v;
-				double merkezX = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.X;
-				double merkezY = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.Y;
+				double yaricap = Sonuclar.data.ROverturn;
+				double merkezX = Sonuclar.data.TopGocMer.X;
+				double merkezY = Sonuclar.data.TopGocMer.Y;
 				double cizMerkezX = merkezX;
 				double cizMerkezY = merkezY;
 				double cizYaricap = yaricap;
-				if (BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q)
+				if (Sonuclar.data.ToptanGocMerUsrVar)
 				{
-					cizMerkezX = BbOoYXU6T.kV4rkpLZX8.PedOHxSDng.X;
-					cizMerkezY = BbOoYXU6T.kV4rkpLZX8.PedOHxSDng.Y;
-					cizYaricap = BbOoYXU6T.kV4rkpLZX8.tHtrzTHAr3;
+					cizMerkezX = Sonuclar.data.TopGocMerUsr.X;
+					cizMerkezY = Sonuclar.data.TopGocMerUsr.Y;
+					cizYaricap = Sonuclar.data.ROverturnUsr;
 				}
 				d.PoliLines.AddCross(new Vec2(merkezX, merkezY), 2.0 * yaricap + 2.0);
 				d.SetVisibleArea(graph);
@@ -441,16 +441,16 @@ namespace j9V55fe6gG2TPykq7l
 				graph.ResetTransform();
 				Vec2[] gorunur = d.Projection.VisibleClipBounds(graph);
 				graph.Restore(ayar);
-				double guvenlikSayisi = BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5;
+				double guvenlikSayisi = Sonuclar.adequacy.GlobalFactor;
 				List<double> acilar = new List<double>();
-				if (BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q)
+				if (Sonuclar.data.ToptanGocMerUsrVar)
 				{
-					acilar = BbOoYXU6T.kV4rkpLZX8.fIdOdZSFW9;
-					guvenlikSayisi = BbOoYXU6T.kV4rkpLZX8.DpTt6lNsBW;
+					acilar = Sonuclar.data.KritikAcilarUsr;
+					guvenlikSayisi = Sonuclar.data.TopGocFSafetyUsr;
 				}
 				else
 				{
-					acilar = BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd;
+					acilar = Sonuclar.data.KritikAcilar;
 				}
 				d.Circles.Add(cizMerkezX, cizMerkezY, cizYaricap);
 				d.TextStyles[0].Height = (float)((gorunur[1].Y - gorunur[0].Y) * 0.02);
@@ -466,8 +466,8 @@ namespace j9V55fe6gG2TPykq7l
 				d.Lines.Add(g_[5], kesisim);
 				d.Lines.Add(g_[10], new Vec2(gorunur[0].X - 1.0, g_[10].Y));
 				d.Circles.Add(cizMerkezX, cizMerkezY, 0.1);
-				d.Texts.Add(cizMerkezX + 0.2, cizMerkezY - d.TextStyles[0].Height, "C(" + Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.tCbaPEkaGL(cizMerkezX, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Uzunluk)) + "," + Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.tCbaPEkaGL(cizMerkezY, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Uzunluk)) + ")");
-				d.Texts.Add("R = " + Bir.Round4(HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.tCbaPEkaGL(cizYaricap, HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7.JHF026p9dRmTdiwh4b.Uzunluk)));
+				d.Texts.Add(cizMerkezX + 0.2, cizMerkezY - d.TextStyles[0].Height, "C(" + Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(cizMerkezX, global::Istinat.Optim.Services.Units.DimensionEnum.Length)) + "," + Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(cizMerkezY, global::Istinat.Optim.Services.Units.DimensionEnum.Length)) + ")");
+				d.Texts.Add("R = " + Bir.Round4(global::Istinat.Optim.Services.Units.FromSI(cizYaricap, global::Istinat.Optim.Services.Units.DimensionEnum.Length)));
 				d.Circles.Add(0.0, 0.0, 0.1);
 				d.Texts.Add(-0.2, 0.0, "C(0,0)");
 				d.Texts.Last.MoveByJustfy(nDrawing.Text.MoveJustfy.BottomRight);

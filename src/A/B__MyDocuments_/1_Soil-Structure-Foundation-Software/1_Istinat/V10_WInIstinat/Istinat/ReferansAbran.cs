@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Genel;
 using nDrawing;
-using UnitConv = HZ2BNMQbCKNQpkAY58.sdOFXUsQ74otYKQmw7;
+using UnitConv = global::Istinat.Optim.Services.Units;
 
 namespace j4PO4MoQFIvUkL6M1Y
 {
@@ -139,16 +139,16 @@ namespace j4PO4MoQFIvUkL6M1Y
                     tToRService = 0;
                     bToRService = 0;
                     Wedge = 0;
-                    if (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC())
-                        bToRService += Math.Abs(BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC);
-                    if (BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC())
-                        bToRService += Math.Abs(BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.EqgrbEe2uC);
-                    if (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC())
-                        bToRService += Math.Abs(BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.aElru3CxTb);
-                    if (BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC())
-                        bToRService += Math.Abs(BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.aElru3CxTb);
-                    if (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QkoreudKRC())
-                        Wedge += Math.Abs(BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC);
+                    if (Sonuclar.data.PasMoiYuk1.IsActive())
+                        bToRService += Math.Abs(Sonuclar.data.PasMoiYuk1.V2);
+                    if (Sonuclar.data.QasMoiYuk.IsActive())
+                        bToRService += Math.Abs(Sonuclar.data.QasMoiYuk.V2);
+                    if (Sonuclar.data.PadMoiYuk.IsActive())
+                        bToRService += Math.Abs(Sonuclar.data.PadMoiYuk.V1);
+                    if (Sonuclar.data.QadMoiYuk.IsActive())
+                        bToRService += Math.Abs(Sonuclar.data.QadMoiYuk.V1);
+                    if (Sonuclar.data.PpsMoiYuk1.IsActive())
+                        Wedge += Math.Abs(Sonuclar.data.PpsMoiYuk1.V2);
                     tToRService = Wedge + bToRService;
 
 
@@ -263,35 +263,35 @@ namespace j4PO4MoQFIvUkL6M1Y
                     yuk = -Spacing;
                     sol = (float)kkEppkY2jp + Spacing;
 
-                    if (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.QkoreudKRC())
+                    if (Sonuclar.data.PasMoiYuk1.IsActive())
                     {
                         g.FillPolygon(hb1, Arayuz.CrtPntF(yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.aElru3CxTb),
-                            (float)BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC),
-                            (float)BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN,
+                            (float)Sonuclar.data.PasMoiYuk1.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.PasMoiYuk1.V1),
+                            (float)Sonuclar.data.PasMoiYuk1.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.PasMoiYuk1.V2),
+                            (float)Sonuclar.data.PasMoiYuk1.X2,
                             yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN));
-                        yuk -= (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC) + Spacing;
+                            (float)Sonuclar.data.PasMoiYuk1.X2));
+                        yuk -= (float)(MidDist * Sonuclar.data.PasMoiYuk1.V2) + Spacing;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.QkoreudKRC())
+                    if (Sonuclar.data.QasMoiYuk.IsActive())
                     {
                         g.FillPolygon(hb6, Arayuz.CrtPntF(yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb),
-                            (float)BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.EqgrbEe2uC),
-                            (float)BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.WRHrBSDYeN,
+                            (float)Sonuclar.data.QasMoiYuk.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.QasMoiYuk.V1),
+                            (float)Sonuclar.data.QasMoiYuk.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.QasMoiYuk.V2),
+                            (float)Sonuclar.data.QasMoiYuk.X2,
                             yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.WRHrBSDYeN));
-                        yuk -= (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.EqgrbEe2uC) + Spacing;
+                            (float)Sonuclar.data.QasMoiYuk.X2));
+                        yuk -= (float)(MidDist * Sonuclar.data.QasMoiYuk.V2) + Spacing;
                     }
 
-                    if (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.QkoreudKRC())
+                    if (Sonuclar.data.PadMoiYuk.IsActive())
                     {
-                        double[] Xip = Istinat.Intg.S1Deger(0, -(BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.WRHrBSDYeN) / BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.EqgrbEe2uC, 10, -BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.EqgrbEe2uC, true);
-                        double Xip2 = -MidDist * BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.aElru3CxTb;
+                        double[] Xip = Istinat.Intg.S1Deger(0, -(Sonuclar.data.PadMoiYuk.X1 - Sonuclar.data.PadMoiYuk.X2) / Sonuclar.data.PadMoiYuk.V2, 10, -Sonuclar.data.PadMoiYuk.V2, true);
+                        double Xip2 = -MidDist * Sonuclar.data.PadMoiYuk.V1;
                         for (int WM = 0; WM < Xip.Length; WM++)
                         {
                             Xip[WM] *= Xip2;
@@ -299,39 +299,39 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                         double[] Zip = new double[Xip.Length];
 
-                        double Zip2 = (BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.WRHrBSDYeN) / (Xip.Length - 1);
+                        double Zip2 = (Sonuclar.data.PadMoiYuk.X1 - Sonuclar.data.PadMoiYuk.X2) / (Xip.Length - 1);
 
 
                         for (int WM = 0; WM < Xip.Length; WM++)
                         {
-                            Zip[WM] = BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.Ph6rED96ht - WM * Zip2;
+                            Zip[WM] = Sonuclar.data.PadMoiYuk.X1 - WM * Zip2;
                         }
                         g.FillPolygon(hb8, Arayuz.CrtPntF(Xip, Zip));
                         g.FillPolygon(hb8, Arayuz.CrtPntF(Xip[0], Zip[0], Xip[Xip.Length - 1], Zip[Xip.Length - 1], Xip[0], Zip[Xip.Length - 1]));
-                        yuk -= (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.xGHtoCjf42.aElru3CxTb) + Spacing;
+                        yuk -= (float)(MidDist * Sonuclar.data.PadMoiYuk.V1) + Spacing;
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.QkoreudKRC())
+                    if (Sonuclar.data.QadMoiYuk.IsActive())
                     {
                         g.FillPolygon(hb10, Arayuz.CrtPntF(yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.aElru3CxTb),
-                            (float)BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.Ph6rED96ht,
-                            yuk - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.EqgrbEe2uC),
-                            (float)BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.WRHrBSDYeN,
+                            (float)Sonuclar.data.QadMoiYuk.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.QadMoiYuk.V1),
+                            (float)Sonuclar.data.QadMoiYuk.X1,
+                            yuk - (float)(MidDist * Sonuclar.data.QadMoiYuk.V2),
+                            (float)Sonuclar.data.QadMoiYuk.X2,
                             yuk,
-                            (float)BbOoYXU6T.kV4rkpLZX8.sXHtJXlY4t.WRHrBSDYeN));
+                            (float)Sonuclar.data.QadMoiYuk.X2));
                     }
-                    if (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.QkoreudKRC())
+                    if (Sonuclar.data.PpsMoiYuk1.IsActive())
                     {
                         g.FillPolygon(hb1, Arayuz.CrtPntF(sol,
-                            (float)BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht,
-                            sol - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.aElru3CxTb),
-                            (float)BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht,
-                            sol - (float)(MidDist * BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC),
-                            (float)BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN,
+                            (float)Sonuclar.data.PpsMoiYuk1.X1,
+                            sol - (float)(MidDist * Sonuclar.data.PpsMoiYuk1.V1),
+                            (float)Sonuclar.data.PpsMoiYuk1.X1,
+                            sol - (float)(MidDist * Sonuclar.data.PpsMoiYuk1.V2),
+                            (float)Sonuclar.data.PpsMoiYuk1.X2,
                             sol,
-                            (float)BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN));
-                        sol += (float)(-MidDist * BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC) + Spacing;
+                            (float)Sonuclar.data.PpsMoiYuk1.X2));
+                        sol += (float)(-MidDist * Sonuclar.data.PpsMoiYuk1.V2) + Spacing;
                     }
                     DrawLegend(g, Mode, fn, hb1,
                         hb2, hb3, hb6, hb7, hb8, hb9, hb10, hb11,
@@ -346,12 +346,12 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                 case umqbSE0geatZqEWZ7j.BGg4a0z7O1:
 
-                    double Radius = BbOoYXU6T.kV4rkpLZX8.vfqrfPP50v;
-                    double CenX = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.X;
-                    double CenY = BbOoYXU6T.kV4rkpLZX8.wVPOo7AhOO.Y;
+                    double Radius = Sonuclar.data.ROverturn;
+                    double CenX = Sonuclar.data.TopGocMer.X;
+                    double CenY = Sonuclar.data.TopGocMer.Y;
                     Width = 2 * Radius;
 
-                    var SlipPnts = BbOoYXU6T.kV4rkpLZX8.iOeOTKSKgQ;
+                    var SlipPnts = Sonuclar.data.DenenenNoktalar;
                     double TopY = SlipPnts[0].Y;
                     double BotY = SlipPnts[0].Y;
                     foreach (PointF item in SlipPnts)
@@ -401,11 +401,11 @@ namespace j4PO4MoQFIvUkL6M1Y
                     AdjGrStOut = g.Save();
 
                     double CX = CenX, CY = CenY, CR = Radius;
-                    if (BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q)
+                    if (Sonuclar.data.ToptanGocMerUsrVar)
                     {
-                        CX = BbOoYXU6T.kV4rkpLZX8.PedOHxSDng.X;
-                        CY = BbOoYXU6T.kV4rkpLZX8.PedOHxSDng.Y;
-                        CR = BbOoYXU6T.kV4rkpLZX8.tHtrzTHAr3;
+                        CX = Sonuclar.data.TopGocMerUsr.X;
+                        CY = Sonuclar.data.TopGocMerUsr.Y;
+                        CR = Sonuclar.data.ROverturnUsr;
                     }
 
                     PointF[] WallPnts = new PointF[10];
@@ -440,14 +440,14 @@ namespace j4PO4MoQFIvUkL6M1Y
                     g.DrawLine(Pens.Gray, LeftEnd, RefPnts[0]);
                     g.DrawLine(Pens.Gray, RightEnd, RefPnts[1]);
 
-                    string Lbl = "C(" + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(CX, UnitConv.JHF026p9dRmTdiwh4b.Length))
-                        + ";" + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(CY, UnitConv.JHF026p9dRmTdiwh4b.Length)) + ")";
+                    string Lbl = "C(" + Genel.Bir.Round4(UnitConv.FromSI(CX, UnitConv.DimensionEnum.Length))
+                        + ";" + Genel.Bir.Round4(UnitConv.FromSI(CY, UnitConv.DimensionEnum.Length)) + ")";
                     SizeF LblSize = g.MeasureString(Lbl, fn);
                     RefPnts[3].X -= LblSize.Width;
                     RefPnts[3].Y -= LblSize.Height;
                     g.DrawString(Lbl, fn, Brushes.Black, RefPnts[3]);
                     RefPnts[3].Y += LblSize.Height;
-                    g.DrawString("R = " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(CR, UnitConv.JHF026p9dRmTdiwh4b.Length)), fn, Brushes.Black, RefPnts[3]);
+                    g.DrawString("R = " + Genel.Bir.Round4(UnitConv.FromSI(CR, UnitConv.DimensionEnum.Length)), fn, Brushes.Black, RefPnts[3]);
 
                     Lbl = "O(0;0)";
                     LblSize = g.MeasureString(Lbl, fn);
@@ -457,15 +457,15 @@ namespace j4PO4MoQFIvUkL6M1Y
                     g.Restore(AdjGrStOut);
 
                     List<double> Angles;
-                    double SafetyFactor = BbOoYXU6T.FCnrSR7pNJ.m8P3m71eY5;
-                    if (BbOoYXU6T.kV4rkpLZX8.vlbtl6CC9Q)
+                    double SafetyFactor = Sonuclar.adequacy.GlobalFactor;
+                    if (Sonuclar.data.ToptanGocMerUsrVar)
                     {
-                        Angles = BbOoYXU6T.kV4rkpLZX8.fIdOdZSFW9;
-                        SafetyFactor = BbOoYXU6T.kV4rkpLZX8.DpTt6lNsBW;
+                        Angles = Sonuclar.data.KritikAcilarUsr;
+                        SafetyFactor = Sonuclar.data.TopGocFSafetyUsr;
                     }
                     else
                     {
-                        Angles = BbOoYXU6T.kV4rkpLZX8.P3IO1CLprd;
+                        Angles = Sonuclar.data.KritikAcilar;
                     }
 
                     if (SafetyFactor == 0)
@@ -557,16 +557,16 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                     DrawingBase MinD = new DrawingBase();
                     var MinP = MinD.PoliLines.Add();
-                    for (int I = 0; I <= FA4A9VqFW; I++)
+                    for (int I = 0; I <= GeomNoktaSayisi; I++)
                     {
                         MinP.Append(GeomPnts[I]);
                     }
                     List<PoliLine> Lstp = new List<PoliLine>();
 
-                    if (BbOoYXU6T.NstrvswQma[1].AWFOnoEvRi())
+                    if (Sonuclar.bars[1].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[1].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[1].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
@@ -574,13 +574,13 @@ namespace j4PO4MoQFIvUkL6M1Y
                         Vec2 Vcs = new Vec2(-1, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
 
-                        v[1 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[1].SHAOWNdRYm) + Vcs;
+                        v[1 + 10] = new Vec2(Sonuclar.bars[1].TextPos) + Vcs;
                     }
 
-                    if (BbOoYXU6T.NstrvswQma[11].AWFOnoEvRi())
+                    if (Sonuclar.bars[11].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[11].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[11].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
@@ -588,13 +588,13 @@ namespace j4PO4MoQFIvUkL6M1Y
                         Vec2 Vcs = new Vec2(-1.2, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
 
-                        v[11 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[11].SHAOWNdRYm) + Vcs;
+                        v[11 + 10] = new Vec2(Sonuclar.bars[11].TextPos) + Vcs;
                     }
 
-                    if (BbOoYXU6T.NstrvswQma[12].AWFOnoEvRi())
+                    if (Sonuclar.bars[12].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[12].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[12].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
@@ -602,46 +602,46 @@ namespace j4PO4MoQFIvUkL6M1Y
                         Vec2 Vcs = new Vec2(-1, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
 
-                        v[12 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[12].SHAOWNdRYm) + Vcs;
+                        v[12 + 10] = new Vec2(Sonuclar.bars[12].TextPos) + Vcs;
                     }
 
-                    if (BbOoYXU6T.NstrvswQma[4].AWFOnoEvRi())
+                    if (Sonuclar.bars[4].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[4].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[4].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
                         Vec2 Vcs = new Vec2(kkEppkY2jp + 0.5, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
-                        v[4 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[4].SHAOWNdRYm) + Vcs;
+                        v[4 + 10] = new Vec2(Sonuclar.bars[4].TextPos) + Vcs;
                     }
-                    if (BbOoYXU6T.NstrvswQma[13].AWFOnoEvRi())
+                    if (Sonuclar.bars[13].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[13].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[13].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
                         Vec2 Vcs = new Vec2(kkEppkY2jp + 0.4, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
-                        v[13 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[13].SHAOWNdRYm) + Vcs;
+                        v[13 + 10] = new Vec2(Sonuclar.bars[13].TextPos) + Vcs;
                     }
 
 
-                    if (BbOoYXU6T.NstrvswQma[15].AWFOnoEvRi())
+                    if (Sonuclar.bars[15].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[15].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[15].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
                         Vec2 Vcs = new Vec2(kkEppkY2jp + 0.5, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
-                        v[15 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[15].SHAOWNdRYm) + Vcs;
+                        v[15 + 10] = new Vec2(Sonuclar.bars[15].TextPos) + Vcs;
                     }
 
                     v[9] = Lstp[1].Bounds()[0];
@@ -649,10 +649,10 @@ namespace j4PO4MoQFIvUkL6M1Y
                     v[9].Y = v[10].Y;
 
 
-                    if (BbOoYXU6T.NstrvswQma[3].AWFOnoEvRi())
+                    if (Sonuclar.bars[3].HasSection())
                     {
                         Lstp.Add(MinD.PoliLines.Add());
-                        var pnts = BbOoYXU6T.NstrvswQma[3].hOBODNjR7j;
+                        var pnts = Sonuclar.bars[3].Points;
                         foreach (var item in pnts)
                         {
                             MinD.PoliLines.Last.Append(item);
@@ -661,15 +661,15 @@ namespace j4PO4MoQFIvUkL6M1Y
                         double frSpc = MinD.FindFreeDistanceAtRightSide(-100, 100);
                         Vec2 Vcs = new Vec2(frSpc - kkEppkY2jp - 0.1, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
-                        v[3 + 10] = new Vec2(BbOoYXU6T.NstrvswQma[3].SHAOWNdRYm) + Vcs;
+                        v[3 + 10] = new Vec2(Sonuclar.bars[3].TextPos) + Vcs;
                     }
 
                     for (int I = 1; I <= 10; I++)
                     {
-                        if (BbOoYXU6T.NstrvswQma[I].AWFOnoEvRi() && jbyYJspNsZ(I))
+                        if (Sonuclar.bars[I].HasSection() && IsLengthwiseBar(I))
                         {
-                            Vec2 Vcs = new Vec2(BbOoYXU6T.NstrvswQma[I].hOBODNjR7j[1]);
-                            if (I == 2) Vcs = new Vec2(BbOoYXU6T.NstrvswQma[I].hOBODNjR7j[2]);
+                            Vec2 Vcs = new Vec2(Sonuclar.bars[I].Points[1]);
+                            if (I == 2) Vcs = new Vec2(Sonuclar.bars[I].Points[2]);
 
                             v[I + 10] = Vcs;
                             v[I + 10].X += 0.2;
@@ -773,17 +773,17 @@ namespace j4PO4MoQFIvUkL6M1Y
                         }
                         kDi.PoliLines.Last.Closed = true;
 
-                        if (BbOoYXU6T.kV4rkpLZX8.KZCr8v06ct())
+                        if (Sonuclar.data.HasElasticLength())
                         {
 
-                            double Parti = BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA - BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw;
+                            double Parti = Sonuclar.data.LkYukEsit - Sonuclar.data.LElast;
                             double XMx = 0;
 
                             do
                             {
 
-                                XMx = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(1, BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA, Parti);
-                                double YTop = BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA - Parti;
+                                XMx = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(1, Sonuclar.data.LkYukEsit, Parti);
+                                double YTop = Sonuclar.data.LkYukEsit - Parti;
 
                                 kDi.PoliLines.Add();
                                 kDi.PoliLines.Last.Append(0, YTop);
@@ -796,19 +796,19 @@ namespace j4PO4MoQFIvUkL6M1Y
                                 kDi.Lines.Add(-XMx - 0.30, YTop, -0.30, YTop);
                                 Parti += 0.10;
 
-                            } while (Parti < BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA);
+                            } while (Parti < Sonuclar.data.LkYukEsit);
 
                             kDi.Texts.Add(-XMx / 2 - 0.5, 0.0, "Kr=Ko");
 
 
 
 
-                            int iter10 = (int)Math.Ceiling((BbOoYXU6T.kV4rkpLZX8.JBCO96rIf9 - BbOoYXU6T.kV4rkpLZX8.cHSOqU2kIe) / 0.1);
+                            int iter10 = (int)Math.Ceiling((Sonuclar.data.DusYayBit - Sonuclar.data.DusYayBas) / 0.1);
 
                             for (int LSolI = 0; LSolI < iter10; LSolI++)
                             {
                                 double Ks_dbl = LSolI / (double)iter10;
-                                double X_KsAt = Ks_dbl * BbOoYXU6T.kV4rkpLZX8.JBCO96rIf9 + (1 - Ks_dbl) * BbOoYXU6T.kV4rkpLZX8.cHSOqU2kIe;
+                                double X_KsAt = Ks_dbl * Sonuclar.data.DusYayBit + (1 - Ks_dbl) * Sonuclar.data.DusYayBas;
 
                                 kDi.PoliLines.Add();
                                 kDi.PoliLines.Last.Append(X_KsAt, 0);
@@ -821,28 +821,28 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                             //Deformasyon
 
-                            double Ux_pys = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw;
-                            double Dpy_dbl = Ux_pys / (BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.WRHrBSDYeN);
+                            double Ux_pys = Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.LElast;
+                            double Dpy_dbl = Ux_pys / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
 
-                            double UxsYL_dpy = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.EqgrbEe2uC * Dpy_dbl;
+                            double UxsYL_dpy = Sonuclar.data.PasMoiYuk1.V2 * Dpy_dbl;
 
 
-                            Ux_pys = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw;
-                            Dpy_dbl = Ux_pys / (BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.Ph6rED96ht - BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.WRHrBSDYeN);
+                            Ux_pys = Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.LElast;
+                            Dpy_dbl = Ux_pys / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
 
-                            double UxsPL_dpy = BbOoYXU6T.kV4rkpLZX8.JFKtwS885A.EqgrbEe2uC * Dpy_dbl;
+                            double UxsPL_dpy = Sonuclar.data.PpsMoiYuk1.V2 * Dpy_dbl;
 
                             double DplScale = kkEppkY2jp / Math.Max(Math.Abs(UxsYL_dpy), Math.Abs(UxsPL_dpy));
 
                             double AK = kkEppkY2jp / 5;
 
-                            double Yz_Dgns = BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw + 0.03;
+                            double Yz_Dgns = Sonuclar.data.LElast + 0.03;
 
                             kDi.PoliLines.Add();
 
-                            kDi.PoliLines.Last.Append(-AK, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht);
-                            kDi.PoliLines.Last.AppendDelta(-BbOoYXU6T.kV4rkpLZX8.PGct7qBLZW.aElru3CxTb * DplScale, 0);
-                            kDi.PoliLines.Last.AppendDelta(-UxsYL_dpy * DplScale, Yz_Dgns - BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht);
+                            kDi.PoliLines.Last.Append(-AK, Sonuclar.data.PasMoiYuk1.X1);
+                            kDi.PoliLines.Last.AppendDelta(-Sonuclar.data.QasMoiYuk.V1 * DplScale, 0);
+                            kDi.PoliLines.Last.AppendDelta(-UxsYL_dpy * DplScale, Yz_Dgns - Sonuclar.data.PasMoiYuk1.X1);
                             kDi.PoliLines.Last.Append(-AK, Yz_Dgns);
                             kDi.PoliLines.Last.Closed = true;
 
@@ -864,26 +864,26 @@ namespace j4PO4MoQFIvUkL6M1Y
                             double xDlt = 0, yDlt = kkEppkY2jp / 10;
                             double yy1 = kDi.FindFreeDistanceAtLeftSide(-1, 20) + AK;
 
-                            for (int ia = 0; ia < BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO.Length; ia++)
+                            for (int ia = 0; ia < Sonuclar.data.FEDispcts.Length; ia++)
                             {
-                                if (xDlt < BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].Length)
+                                if (xDlt < Sonuclar.data.FEDispcts[ia].Length)
                                 {
-                                    xDlt = BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].Length;
+                                    xDlt = Sonuclar.data.FEDispcts[ia].Length;
                                 }
                             }
 
-                            double[,] Arrxx = new double[BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6.Length, 4];
-                            for (int ia = 0; ia < BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6.Length; ia++)
+                            double[,] Arrxx = new double[Sonuclar.data.FEJoints.Length, 4];
+                            for (int ia = 0; ia < Sonuclar.data.FEJoints.Length; ia++)
                             {
-                                var rdlMsnt = new Genel.Vec2(BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].X + yy1, BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y);
+                                var rdlMsnt = new Genel.Vec2(Sonuclar.data.FEJoints[ia].X + yy1, Sonuclar.data.FEJoints[ia].Y);
                                 Arrxx[ia, 0] = rdlMsnt.X;
                                 Arrxx[ia, 1] = rdlMsnt.Y;
                                 Arrxx[ia, 2] = rdlMsnt.X;
                                 Arrxx[ia, 3] = rdlMsnt.Y;
                                 if (xDlt > 0)
                                 {
-                                    Arrxx[ia, 2] += yDlt / xDlt * BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].X;
-                                    Arrxx[ia, 3] += yDlt / xDlt * BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].Y;
+                                    Arrxx[ia, 2] += yDlt / xDlt * Sonuclar.data.FEDispcts[ia].X;
+                                    Arrxx[ia, 3] += yDlt / xDlt * Sonuclar.data.FEDispcts[ia].Y;
                                 }
                             }
 
@@ -891,19 +891,19 @@ namespace j4PO4MoQFIvUkL6M1Y
                             int LrFr = 0;
                             int End = 0;
 
-                            for (int ia = 0; ia < BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6.Length; ia++)
+                            for (int ia = 0; ia < Sonuclar.data.FEJoints.Length; ia++)
                             {
                                 kDi.Lines.Add(
                                     Arrxx[ia, 0],
                                     Arrxx[ia, 1],
                                     Arrxx[ia, 2],
                                     Arrxx[ia, 3]);
-                                if (BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].X == 0 && BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y < BbOoYXU6T.kV4rkpLZX8.me1ON0V5uw)
+                                if (Sonuclar.data.FEJoints[ia].X == 0 && Sonuclar.data.FEJoints[ia].Y < Sonuclar.data.LElast)
                                 {
                                     Strt = ia;
                                 }
 
-                                if (ia > 0 && BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y == 0)
+                                if (ia > 0 && Sonuclar.data.FEJoints[ia].Y == 0)
                                 {
                                     if (LrFr == 0)
                                     {
@@ -929,8 +929,8 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                             for (int ia = 0; ia < Strt; ia++)
                             {
-                                XDpl[ia] = BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].X;
-                                XDpl[ia] *= sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(Ko, BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA, BbOoYXU6T.kV4rkpLZX8.HrbOcnCZwA - BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y);
+                                XDpl[ia] = Sonuclar.data.FEDispcts[ia].X;
+                                XDpl[ia] *= sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(Ko, Sonuclar.data.LkYukEsit, Sonuclar.data.LkYukEsit - Sonuclar.data.FEJoints[ia].Y);
                                 XDpl[ia] *= DplScale;
                                 if (MxDpl < Math.Abs(XDpl[ia]))
                                 {
@@ -941,7 +941,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                             {
                                 int IIKs = ia - LrFr;
 
-                                YDpl[IIKs] = BbOoYXU6T.kV4rkpLZX8.VVGOkHy7YO[ia].Y;
+                                YDpl[IIKs] = Sonuclar.data.FEDispcts[ia].Y;
                                 YDpl[IIKs] *= Ko;
                                 YDpl[IIKs] *= DplScale;
                                 if (MxDpl < Math.Abs(YDpl[IIKs]))
@@ -954,7 +954,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                             for (int ia = 0; ia < Strt; ia++)
                             {
-                                var rdlMsnt = new Genel.Vec2(BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].X + kkEppkY2jp + AK, BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y);
+                                var rdlMsnt = new Genel.Vec2(Sonuclar.data.FEJoints[ia].X + kkEppkY2jp + AK, Sonuclar.data.FEJoints[ia].Y);
 
                                 if (XDpl[ia] != 0)
                                     kDi.PoliLines.AddArrow(rdlMsnt.X + XDpl[ia] * RDpl, rdlMsnt.Y, rdlMsnt.X, rdlMsnt.Y, 0.03, false);
@@ -965,17 +965,17 @@ namespace j4PO4MoQFIvUkL6M1Y
                                 int IIKs = ia - LrFr;
                                 if (YDpl[IIKs] < 0)
                                 {
-                                    var rdlMsnt = new Genel.Vec2(BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].X, BbOoYXU6T.kV4rkpLZX8.KEoOSDUZh6[ia].Y - AK);
+                                    var rdlMsnt = new Genel.Vec2(Sonuclar.data.FEJoints[ia].X, Sonuclar.data.FEJoints[ia].Y - AK);
                                     kDi.PoliLines.AddArrow(rdlMsnt.X, rdlMsnt.Y + YDpl[IIKs] * RDpl, rdlMsnt.X, rdlMsnt.Y, 0.03, false);
                                 }
                             }
 
 
 
-                            for (int ia = 0; ia < BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae.Length - 2; ia += 2)
+                            for (int ia = 0; ia < Sonuclar.data.FEMembers.Length - 2; ia += 2)
                             {
-                                var p1 = BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae[ia];
-                                var p2 = BbOoYXU6T.kV4rkpLZX8.Vh3OFuw7ae[ia + 1];
+                                var p1 = Sonuclar.data.FEMembers[ia];
+                                var p2 = Sonuclar.data.FEMembers[ia + 1];
                                 kDi.Lines.Add(Arrxx[p1, 2], Arrxx[p1, 3], Arrxx[p2, 2], Arrxx[p2, 3]);
                             }
 
@@ -993,7 +993,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                             var ep = kDi.FindFreeDistanceAtRightSide(-100, 100);
 
-                            kDi.Dimensions.AddRotated(ep, Yz_Dgns, ep, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht, ep - 0.5, 0, Math.PI / 2);
+                            kDi.Dimensions.AddRotated(ep, Yz_Dgns, ep, Sonuclar.data.PasMoiYuk1.X1, ep - 0.5, 0, Math.PI / 2);
                             kDi.Dimensions.Last.Text = Istinat.Dil.PlasticZone;
 
                             kDi.Dimensions.AddRotated(ep, GeomPnts[1].Y, ep, Yz_Dgns, ep - 0.5, 0, Math.PI / 2);
@@ -1007,29 +1007,29 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                            if (BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn != null)
+                            if (Sonuclar.data.KuvDenBasincDeg != null)
                             {
 
                                 kDi.Entities.Last.Linetype = Linetype.PenDashDot;
                                 kDi.PoliLines.Last.Color = 8;
 
-                                double[] X_axs = new double[BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn.Length];
+                                double[] X_axs = new double[Sonuclar.data.KuvDenBasincDeg.Length];
 
-                                Array.Copy(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn, X_axs, BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn.Length);
+                                Array.Copy(Sonuclar.data.KuvDenBasincDeg, X_axs, Sonuclar.data.KuvDenBasincDeg.Length);
 
-                                for (int axs_i = 0; axs_i < BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn.Length; axs_i++)
+                                for (int axs_i = 0; axs_i < Sonuclar.data.KuvDenBasincDeg.Length; axs_i++)
                                 {
-                                    X_axs[axs_i] *= 100 / BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[4];
+                                    X_axs[axs_i] *= 100 / Sonuclar.data.KuvDenBasincDeg[4];
                                     X_axs[axs_i] += 1;
                                     X_axs[axs_i] = Math.Sign(X_axs[axs_i]) * Math.Log(Math.Abs(X_axs[axs_i]));
                                 }
 
                                 double Xscale = 3 / X_axs[4];
 
-                                double psLenth = GeomPnts[3].Y - BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn;
+                                double psLenth = GeomPnts[3].Y - Sonuclar.data.ZKuvDenge;
                                 kDi.TextStyles[0].Height = (float)(psLenth / 15);
 
-                                double verRate = (psLenth - BbOoYXU6T.kV4rkpLZX8.G7fOI2SXn7) / psLenth;
+                                double verRate = (psLenth - Sonuclar.data.ZsMaxPasNok) / psLenth;
 
                                 X_axs[2] = X_axs[3] * verRate + X_axs[1] * (1 - verRate);
 
@@ -1044,14 +1044,14 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                                 double psAdd = 0.1;
 
-                                int points = (int)((BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht - GeomPnts[3].Y) / psAdd) + 1;
+                                int points = (int)((Sonuclar.data.PasMoiYuk1.X1 - GeomPnts[3].Y) / psAdd) + 1;
                                 int iter = points + 1;
 
                                 for (int i = 0; i < iter; i++)
                                 {
                                     double t = i * 1.0 / points;
                                     double x = X_axs[0] * (1 - t) + X_axs[1] * t;
-                                    double y = BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht * (1 - t) + GeomPnts[3].Y * t;
+                                    double y = Sonuclar.data.PasMoiYuk1.X1 * (1 - t) + GeomPnts[3].Y * t;
 
                                     x *= Xscale;
 
@@ -1062,7 +1062,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                                double Deg1 = BbOoYXU6T.kV4rkpLZX8.G7fOI2SXn7 + BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn;
+                                double Deg1 = Sonuclar.data.ZsMaxPasNok + Sonuclar.data.ZKuvDenge;
                                 points = (int)((GeomPnts[3].Y - Deg1) / psAdd) + 1;
                                 iter = points + 1;
 
@@ -1081,7 +1081,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                                double Deg2 = BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn;
+                                double Deg2 = Sonuclar.data.ZKuvDenge;
 
                                 points = (int)((Deg1 - Deg2) / psAdd) + 1;
                                 iter = points + 1;
@@ -1105,25 +1105,25 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
                                 kDi.Texts.Add(X_axs[0] * Xscale + 0.5, (double)P3[0].Y,
-                                    "P= " + Genel.Bir.Round4(UnitConv.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[0], UnitConv.JHF026p9dRmTdiwh4b.Force, UnitConv.JHF026p9dRmTdiwh4b.Length, -1)));
-                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(P3[0].Y, UnitConv.JHF026p9dRmTdiwh4b.Length)));
+                                    "P= " + Genel.Bir.Round4(UnitConv.FromSI(Sonuclar.data.KuvDenBasincDeg[0], UnitConv.DimensionEnum.Force, UnitConv.DimensionEnum.Length, -1)));
+                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.FromSI(P3[0].Y, UnitConv.DimensionEnum.Length)));
 
                                 kDi.Texts.Add(X_axs[1] * Xscale + 0.5, (double)GeomPnts[3].Y,
-                                    "P= " + Genel.Bir.Round4(UnitConv.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[1], UnitConv.JHF026p9dRmTdiwh4b.Force, UnitConv.JHF026p9dRmTdiwh4b.Length, -1)));
-                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(GeomPnts[3].Y, UnitConv.JHF026p9dRmTdiwh4b.Length)));
+                                    "P= " + Genel.Bir.Round4(UnitConv.FromSI(Sonuclar.data.KuvDenBasincDeg[1], UnitConv.DimensionEnum.Force, UnitConv.DimensionEnum.Length, -1)));
+                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.FromSI(GeomPnts[3].Y, UnitConv.DimensionEnum.Length)));
 
 
                                 kDi.Texts.Add(X_axs[2] * Xscale - 10 * kDi.TextStyles[0].Height, (double)Deg1,
-                                    "P= " + Genel.Bir.Round4(UnitConv.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[2], UnitConv.JHF026p9dRmTdiwh4b.Force, UnitConv.JHF026p9dRmTdiwh4b.Length, -1)));
-                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(Deg1, UnitConv.JHF026p9dRmTdiwh4b.Length)));
+                                    "P= " + Genel.Bir.Round4(UnitConv.FromSI(Sonuclar.data.KuvDenBasincDeg[2], UnitConv.DimensionEnum.Force, UnitConv.DimensionEnum.Length, -1)));
+                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.FromSI(Deg1, UnitConv.DimensionEnum.Length)));
 
                                 kDi.Texts.Add(X_axs[3] * Xscale - 10 * kDi.TextStyles[0].Height, (double)Deg2,
-                                    "P= " + Genel.Bir.Round4(UnitConv.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[3], UnitConv.JHF026p9dRmTdiwh4b.Force, UnitConv.JHF026p9dRmTdiwh4b.Length, -1)));
-                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(Deg2, UnitConv.JHF026p9dRmTdiwh4b.Length)));
+                                    "P= " + Genel.Bir.Round4(UnitConv.FromSI(Sonuclar.data.KuvDenBasincDeg[3], UnitConv.DimensionEnum.Force, UnitConv.DimensionEnum.Length, -1)));
+                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.FromSI(Deg2, UnitConv.DimensionEnum.Length)));
 
                                 kDi.Texts.Add(X_axs[4] * Xscale + 0.50, (double)Deg2,
-                                    "P= " + Genel.Bir.Round4(UnitConv.KVMansEiLx(BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn[4], UnitConv.JHF026p9dRmTdiwh4b.Force, UnitConv.JHF026p9dRmTdiwh4b.Length, -1)));
-                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.tCbaPEkaGL(Deg2, UnitConv.JHF026p9dRmTdiwh4b.Length)));
+                                    "P= " + Genel.Bir.Round4(UnitConv.FromSI(Sonuclar.data.KuvDenBasincDeg[4], UnitConv.DimensionEnum.Force, UnitConv.DimensionEnum.Length, -1)));
+                                kDi.Texts.Add("Z= " + Genel.Bir.Round4(UnitConv.FromSI(Deg2, UnitConv.DimensionEnum.Length)));
 
 
 
@@ -1133,17 +1133,17 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
                                 kDi.PoliLines.Add();
-                                kDi.PoliLines.Last.Append(0, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht);
-                                kDi.PoliLines.Last.Append(X_axs[0] * Xscale, BbOoYXU6T.kV4rkpLZX8.wKGtRIJgWI.Ph6rED96ht);
+                                kDi.PoliLines.Last.Append(0, Sonuclar.data.PasMoiYuk1.X1);
+                                kDi.PoliLines.Last.Append(X_axs[0] * Xscale, Sonuclar.data.PasMoiYuk1.X1);
                                 kDi.PoliLines.Last.Append(X_axs[1] * Xscale, (double)GeomPnts[3].Y);
                                 kDi.PoliLines.Last.Append(X_axs[2] * Xscale, (double)Deg1);
-                                kDi.PoliLines.Last.Append(X_axs[4] * Xscale, (double)BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn);
+                                kDi.PoliLines.Last.Append(X_axs[4] * Xscale, (double)Sonuclar.data.ZKuvDenge);
 
 
                                 kDi.PoliLines.Add();
                                 kDi.PoliLines.Last.Append(X_axs[2] * Xscale, (double)Deg1);
-                                kDi.PoliLines.Last.Append(X_axs[3] * Xscale, (double)BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn);
-                                kDi.PoliLines.Last.Append(X_axs[4] * Xscale, (double)BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn);
+                                kDi.PoliLines.Last.Append(X_axs[3] * Xscale, (double)Sonuclar.data.ZKuvDenge);
+                                kDi.PoliLines.Last.Append(X_axs[4] * Xscale, (double)Sonuclar.data.ZKuvDenge);
 
 
 
@@ -1161,13 +1161,13 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                        if (!BbOoYXU6T.kV4rkpLZX8.KZCr8v06ct() && Mode == 0 && BbOoYXU6T.kV4rkpLZX8.kkjOQBbkYn != null)
+                        if (!Sonuclar.data.HasElasticLength() && Mode == 0 && Sonuclar.data.KuvDenBasincDeg != null)
                         {
 
                             var stt = g.Save();
 
                             g.ResetTransform();
-                            g.DrawString(Istinat.Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-BbOoYXU6T.kV4rkpLZX8.pjJOVnPsBn + yS1pdVridb) + UnitConv.s6mlOWh1iY(), fn, Brushes.Black, 10f, g.VisibleClipBounds.Height - 25);
+                            g.DrawString(Istinat.Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + yS1pdVridb) + UnitConv.ElementInTxt, fn, Brushes.Black, 10f, g.VisibleClipBounds.Height - 25);
 
                             g.Restore(stt);
                         }
