@@ -2,7 +2,7 @@ using System;
 using Istinat;
 using System.Drawing;
 using Genel;
-using Genel.Arayuz;
+using static Genel.Arayuz;
 
 namespace j4PO4MoQFIvUkL6M1Y {
     internal partial class khouX0k8UDT6t1QRhD : WallGen {

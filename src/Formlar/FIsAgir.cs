@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 using Istinat.Properties;
 using j9V55fe6gG2TPykq7l;
 using nDrawing;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Genel;
-using Genel.Tools2D;
+using static Genel.Tools2D;
 
 namespace nDrawing;
 

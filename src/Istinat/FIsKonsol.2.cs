@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 
 namespace Istinat
 {

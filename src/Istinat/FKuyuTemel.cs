@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 using System.Drawing;
 using nDrawing;
 using OpenTK.Graphics.OpenGL;

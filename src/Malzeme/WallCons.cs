@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Runtime.CompilerServices;
 using Genel;
-using Genel.Arayuz;
+using static Genel.Arayuz;
 using Istinat.nDocument;
 using Karkas;
 using UnitConversion;

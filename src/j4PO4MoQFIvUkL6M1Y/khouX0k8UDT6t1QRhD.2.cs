@@ -1,4 +1,4 @@
-using Genel.Arayuz;
+using static Genel.Arayuz;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

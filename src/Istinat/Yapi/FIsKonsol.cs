@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 using Istinat.Optim.Services;
 
 namespace Istinat

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using OpenTK.Graphics.OpenGL;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 using Genel.Ofset;
 using nDrawing;
 using nDocument;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Genel.Arayuz;
+using static Genel.Arayuz;
 
 namespace nDrawing {
 

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 
 namespace nDrawing
 {

@@ -1,5 +1,5 @@
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 using nDrawing;
 using System;
 using System.Collections.Generic;

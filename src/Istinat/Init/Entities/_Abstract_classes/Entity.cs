@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Genel;
-using Genel.Tools3D;
+using static Genel.Tools3D;
 
 namespace nDrawing
 {
