@@ -11,6 +11,7 @@ using Genel;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Win32;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace nDocument
 {
@@ -695,7 +696,7 @@ namespace nDocument
             ondalik = half.ToString().Substring(1, 1);
             myLS = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
             ondalik2 = myLS + "   " + ondalik;
-            ondalik2 = VB6.GetSetting(DocViewSettings.QfQ22Bdb6wBMU4LyM6r.So00jRnwg2[0], DocViewSettings.QfQ22Bdb6wBMU4LyM6r.So00jRnwg2[1], "CSV", ondalik2);
+            ondalik2 = VB6.GetSetting(DocViewSettings.Ayarlar.Anahtarlar[0], DocViewSettings.Ayarlar.Anahtarlar[1], "CSV", ondalik2);
             string ReturnStr=Genel.DialogBox.InputBox(Arayuz.DilGenel.cl("Liste ayracını (genellikle \";\" veya \",\" kullanılır) ve ondalık ayracını seçiniz(genellikle \".\" veya \",\" kullanılır)",
                 "Specify list seperator(generally \";\" or \",\" used) and digit seperator(generally \".\" or \",\" used)"), "Excel CSV", "   " + ondalik2 + "   ");
             var parts = ReturnStr.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -703,7 +704,7 @@ namespace nDocument
             if (parts.Length > 1)
             {
                 ondalik = parts[1];
-                VB6.SaveSetting(DocViewSettings.QfQ22Bdb6wBMU4LyM6r.So00jRnwg2[0], DocViewSettings.QfQ22Bdb6wBMU4LyM6r.So00jRnwg2[1], "CSV", myLS+"   "+ondalik);
+                VB6.SaveSetting(DocViewSettings.Ayarlar.Anahtarlar[0], DocViewSettings.Ayarlar.Anahtarlar[1], "CSV", myLS+"   "+ondalik);
             }
             return new string[2] { myLS,ondalik};
         }
@@ -715,7 +716,7 @@ namespace nDocument
                 case 3:
                 case 4:
                 case 5:
-                        SaveFileDialog myDlg = new SaveFileDialog();
+                        System.Windows.Forms.SaveFileDialog myDlg = new System.Windows.Forms.SaveFileDialog();
                         myDlg.Filter = Format == 5 ? "Rich Text(*.rtf)|*.rtf" : Format == 4
                             ? "Excel(*.csv)|*.csv" : Format == 1 ? "StaEdit(*.gpr)|*.gpr" : "HTML(*.html)|*.html";
                         if (ownerform == null)
@@ -829,7 +830,7 @@ namespace nDocument
                     case ObjType.Heading2:
                     case ObjType.Heading3:
                         {
-                            string text = GprKarakter(Spcl.BtI01Gj1HL(Do1.o.ToString()));
+                            string text = GprKarakter(Spcl.StripFormatting(Do1.Text));
                             if (text.Length < GPRMaxSatUz)
                             {
                                 layout.TextCount += 1;
@@ -914,7 +915,7 @@ namespace nDocument
                         layout.NextLine();
                         } catch{
                         layout.TextCount = (short)(layout.TextCount + 1);
-                                        layout.Texts.Add(new GprText(layout.PageNo, Arayuz.DilGenel.cl("Resim oluşturulamadı:", "Can not generate picture:") + " " + Do1.o.ToString(), (short)(10 * layout.LeftCol), (short)(10 * layout.Row)));
+                                        layout.Texts.Add(new GprText(layout.PageNo, Arayuz.DilGenel.cl("Resim oluşturulamadı:", "Can not generate picture:") + " " + Do1.Text, (short)(10 * layout.LeftCol), (short)(10 * layout.Row)));
                         }
                         break;
                     case ObjType.Table:
@@ -931,7 +932,7 @@ namespace nDocument
                         {
                             Tablex = (DocObject.Table)Do1.o;
                         }
-                        Tablex.rqFFydIrAD();
+                        Tablex.PadRows();
                         bool hasHeader = Tablex.Baslik.Count > 0;
                         string[,] cells = Tablex.ToStrArr();
 
@@ -1194,7 +1195,7 @@ namespace nDocument
                     }
                     else
                     {
-                        Dizi[i - b, j] = Spcl.BtI01Gj1HL(a[i, j]);
+                        Dizi[i - b, j] = Spcl.StripFormatting(a[i, j]);
                     }
 
                 }
@@ -1203,7 +1204,7 @@ namespace nDocument
             {
                 for (int j = 0; j < md2; j++)
                 {
-                    Dizi[0, j] = Spcl.BtI01Gj1HL(a[0, j]);
+                    Dizi[0, j] = Spcl.StripFormatting(a[0, j]);
                 }
             }
             return md4 > 0 ? md3 : -1; 
@@ -1272,7 +1273,7 @@ namespace nDocument
                 {
                     case ObjType.Nothing:break;
                     case ObjType.Text:
-                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.BtI01Gj1HL(Do1.ToString())) + "<br>");
+                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.StripFormatting(Do1.ToString())) + "<br>");
                         break;
                     case ObjType.Picture:
                         DocObject.PictInfo pict = (DocObject.PictInfo)Do1.o;
@@ -1290,17 +1291,17 @@ namespace nDocument
 
                         myStrmWrt.WriteLine(imgTag);
                         if(pict.Aciklama!="")
-                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.BtI01Gj1HL(pict.Aciklama.ToString())) + "<br>");
+                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.StripFormatting(pict.Aciklama.ToString())) + "<br>");
                         break;
                     case ObjType.HorizRul:
                         myStrmWrt.WriteLine("<hr>");
                         break;
                     case ObjType.Table:
                         DocObject.Table Tablex = (DocObject.Table)Do1.o;
-                        Tablex.rqFFydIrAD();
+                        Tablex.PadRows();
                         myStrmWrt.WriteLine("<br>");
                         if(Tablex.Aciklama!="")
-                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.BtI01Gj1HL(Tablex.Aciklama)) + "<br>");
+                        myStrmWrt.WriteLine(HtmlKarakter(Spcl.StripFormatting(Tablex.Aciklama)) + "<br>");
                         myStrmWrt.WriteLine("<TABLE border=\"1\">");
 
                         foreach (string[] h in Tablex.Hepsi())
@@ -1309,7 +1310,7 @@ namespace nDocument
                             string rowHtml = "\t";
                             for (int k = 0; k < h.Length; k++)
                             {
-                                rowHtml = rowHtml + "<TD>" + HtmlKarakter(Spcl.BtI01Gj1HL(h[k])) + "</TD>";
+                                rowHtml = rowHtml + "<TD>" + HtmlKarakter(Spcl.StripFormatting(h[k])) + "</TD>";
                             }
                             myStrmWrt.WriteLine(rowHtml);
                             myStrmWrt.WriteLine("</TR>");
@@ -1320,16 +1321,16 @@ namespace nDocument
                         myStrmWrt.WriteLine("<br>");
                         break;
                     case ObjType.Heading1:
-                        myStrmWrt.WriteLine("<H1>" + HtmlKarakter(Spcl.BtI01Gj1HL(Do1.o.ToString())) + "</H1>");
+                        myStrmWrt.WriteLine("<H1>" + HtmlKarakter(Spcl.StripFormatting(Do1.Text)) + "</H1>");
                         break;
                     case ObjType.Heading2:
-                        myStrmWrt.WriteLine("<H2>" + HtmlKarakter(Spcl.BtI01Gj1HL(Do1.o.ToString())) + "</H2>");
+                        myStrmWrt.WriteLine("<H2>" + HtmlKarakter(Spcl.StripFormatting(Do1.Text)) + "</H2>");
                         break;
                     case ObjType.Heading3:
-                        myStrmWrt.WriteLine("<H3>" + HtmlKarakter(Spcl.BtI01Gj1HL(Do1.o.ToString())) + "</H3>");
+                        myStrmWrt.WriteLine("<H3>" + HtmlKarakter(Spcl.StripFormatting(Do1.Text)) + "</H3>");
                         break;
                     case ObjType.Heading4:
-                        myStrmWrt.WriteLine("<H4>" + HtmlKarakter(Spcl.BtI01Gj1HL(Do1.o.ToString())) + "</H4>");
+                        myStrmWrt.WriteLine("<H4>" + HtmlKarakter(Spcl.StripFormatting(Do1.Text)) + "</H4>");
                         break;
                     default:
                         break;
@@ -1391,7 +1392,7 @@ namespace nDocument
                 {
                     case ObjType.Nothing: break;
                     case ObjType.Text:
-                        Metin = Metin + Spcl.BtI01Gj1HL(Do1.ToString()) + System.Environment.NewLine;
+                        Metin = Metin + Spcl.StripFormatting(Do1.ToString()) + System.Environment.NewLine;
                         break;
                     case ObjType.Picture:
                         DocObject.PictInfo pict = (DocObject.PictInfo)Do1.o;
@@ -1402,7 +1403,7 @@ namespace nDocument
                         pict.Bitmap.Save(tmpname,System.Drawing.Imaging.ImageFormat.Jpeg);
                         rtf.addImage(tmpname);
                         if(pict.Aciklama!="")
-                        Metin = Metin + Spcl.BtI01Gj1HL(pict.Aciklama.ToString()) + System.Environment.NewLine;
+                        Metin = Metin + Spcl.StripFormatting(pict.Aciklama.ToString()) + System.Environment.NewLine;
                         break;
                     case ObjType.HorizRul:
                         Metin = Metin + ("------------------------------------------------------") + System.Environment.NewLine;
@@ -1449,7 +1450,7 @@ namespace nDocument
                                 par.DefaultCharFormat.FontSize = 10;
                                 if (cells[r, c] != null)
                                 {
-                                    par.Text = Spcl.BtI01Gj1HL(cells[r, c]);
+                                    par.Text = Spcl.StripFormatting(cells[r, c]);
                                 }
                                 else
                                 {
@@ -1473,18 +1474,18 @@ namespace nDocument
                         break;
                     case ObjType.Heading1:
                         ParagrafYaz(rtf, fnt, 0, ref IsAddNewPage, ref Metin);
-                        Metin = Spcl.BtI01Gj1HL(Do1.o.ToString());
+                        Metin = Spcl.StripFormatting(Do1.Text);
                         ParagrafYaz(rtf, fnt, 14, ref IsAddNewPage, ref Metin);
                         break;
                     case ObjType.Heading2:
                         ParagrafYaz(rtf, fnt, 0, ref IsAddNewPage, ref Metin);
-                        Metin = Spcl.BtI01Gj1HL(Do1.o.ToString());
+                        Metin = Spcl.StripFormatting(Do1.Text);
                         ParagrafYaz(rtf, fnt, 13, ref IsAddNewPage, ref Metin);
                         break;
                     case ObjType.Heading3:
                     case ObjType.Heading4:
                         ParagrafYaz(rtf, fnt, 0, ref IsAddNewPage, ref Metin);
-                        Metin = Spcl.BtI01Gj1HL(Do1.o.ToString());
+                        Metin = Spcl.StripFormatting(Do1.Text);
                         ParagrafYaz(rtf, fnt, 12, ref IsAddNewPage, ref Metin);
                         break;
                     default:
@@ -1494,6 +1495,91 @@ namespace nDocument
             ParagrafYaz(rtf, fnt,  0,ref  IsAddNewPage, ref Metin);
             rtf.save(FileName);
             DosyaAc(FileName, Open);
+        }
+        /// <summary>Word belgesi (Office otomasyonu); Page.DocumentSaveName'e kaydedilir</summary>
+        public void GenerateDoc()
+        {
+            Word.Application app = new Word.Application();
+            Word.Document wd = app.Documents.Add();
+            int count = Data.Count;
+            int lastPercent = -1;
+            for (int i = 0; i < count; i++)
+            {
+                DocObject Do1 = Data[i];
+                int percent = (int)Math.Floor((double)(100 * (i + 1) / count));
+                if (percent != lastPercent)
+                {
+                    lastPercent = percent;
+                    Converting?.Invoke(lastPercent, Do1);
+                }
+                Word.Paragraph par;
+                switch (Do1.ot)
+                {
+                    case ObjType.Text:
+                        par = wd.Paragraphs.Add();
+                        par.Range.Text = Spcl.StripFormatting(Do1.Text);
+                        par.Range.InsertParagraphAfter();
+                        break;
+                    case ObjType.Heading1:
+                    case ObjType.Heading2:
+                    case ObjType.Heading3:
+                    case ObjType.Heading4:
+                        par = wd.Paragraphs.Add();
+                        par.Range.Text = Spcl.StripFormatting(Do1.Text);
+                        par.Range.Font.Bold = 1;
+                        par.Range.Font.Size = Do1.ot == ObjType.Heading1 ? 14 : Do1.ot == ObjType.Heading2 ? 13 : 12;
+                        par.Range.InsertParagraphAfter();
+                        break;
+                    case ObjType.NewLine:
+                        wd.Paragraphs.Add().Range.InsertParagraphAfter();
+                        break;
+                    case ObjType.NewPage:
+                        wd.Paragraphs.Add().Range.InsertBreak(Word.WdBreakType.wdPageBreak);
+                        break;
+                    case ObjType.Picture:
+                        DocObject.PictInfo pict = (DocObject.PictInfo)Do1.o;
+                        if (pict.Bitmap == null) break;
+                        string tmpname = Path.Combine(Path.GetTempPath(), pict.Name.Replace("\\", "_") + ".png");
+                        pict.Bitmap.Save(tmpname, System.Drawing.Imaging.ImageFormat.Png);
+                        wd.Paragraphs.Add().Range.InlineShapes.AddPicture(tmpname);
+                        File.Delete(tmpname);
+                        if (pict.Aciklama != "")
+                        {
+                            par = wd.Paragraphs.Add();
+                            par.Range.Text = Spcl.StripFormatting(pict.Aciklama);
+                            par.Range.InsertParagraphAfter();
+                        }
+                        break;
+                    case ObjType.Table:
+                        DocObject.Table table = (DocObject.Table)Do1.o;
+                        table.PadRows();
+                        string[,] cells = table.ToStrArr();
+                        int rowCount = cells.GetLength(0);
+                        int colCount = cells.GetLength(1);
+                        if (rowCount == 0 || colCount == 0) break;
+                        Word.Table wt = wd.Tables.Add(wd.Paragraphs.Add().Range, rowCount, colCount);
+                        wt.Borders.Enable = 1;
+                        for (int r = 0; r < rowCount; r++)
+                        {
+                            for (int c = 0; c < colCount; c++)
+                                wt.Cell(r + 1, c + 1).Range.Text = Spcl.StripFormatting(cells[r, c]);
+                            if (WordTableColor && r < table.Baslik.Count)
+                                wt.Rows[r + 1].Shading.BackgroundPatternColor = Word.WdColor.wdColorGray15;
+                        }
+                        wd.Paragraphs.Add().Range.InsertParagraphAfter();
+                        break;
+                    default:
+                        break;
+                }
+            }
+            wd.SaveAs2(Page.DocumentSaveName);
+            if (WordDocFinishCheck)
+                app.Visible = true;
+            else
+            {
+                wd.Close();
+                app.Quit();
+            }
         }
         public bool GenerateExcelCSVDoc(string FileName, string[] seperators, bool Open, bool ErrorMsgBox)
         {
@@ -1531,14 +1617,14 @@ namespace nDocument
                             string text;
                             if (parts == null)
                             {
-                                text = Spcl.BtI01Gj1HL(Do1.o.ToString());
+                                text = Spcl.StripFormatting(Do1.Text);
                             }
                             else
                             {
                                 text = "";
                                 for (int n = parts.Length - 1; n >= 0; n--)
                                 {
-                                    text = text + Spcl.BtI01Gj1HL(parts[n]) + " ";
+                                    text = text + Spcl.StripFormatting(parts[n]) + " ";
                                 }
                             }
                             if (Do1.ot != ObjType.Text)
@@ -1553,15 +1639,15 @@ namespace nDocument
                             break;
                         case ObjType.Table:
                             DocObject.Table table = (DocObject.Table)Do1.o;
-                            table.rqFFydIrAD();
-                            writer.WriteLine(Spcl.BtI01Gj1HL(table.Aciklama));
+                            table.PadRows();
+                            writer.WriteLine(Spcl.StripFormatting(table.Aciklama));
                             foreach (string[] row in table.Hepsi())
                             {
                                 string line;
                                 line = "";
                                 for (int k = 0; k < row.Length; k++)
                                 {
-                                    string cell = Spcl.BtI01Gj1HL(row[k]);
+                                    string cell = Spcl.StripFormatting(row[k]);
                                     if (MyM.SayiMi(cell))
                                     {
                                         cell = cell.Replace(otherDecSep, decSep);
@@ -1645,7 +1731,7 @@ namespace nDocument
                     case ObjType.Heading2:
                     case ObjType.Heading3:
                     case ObjType.Heading4:
-                        return Spcl.BtI01Gj1HL(this.Data.Last.o.ToString());
+                        return Spcl.StripFormatting(this.Data.Last.Text);
                     default:
                         if (Arayuz.Debugging) throw new Exception();
                         return "ÇIKTI HATASI 76463134";

@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Word;
 
 namespace nDocument
 {

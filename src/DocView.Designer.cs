@@ -27,282 +27,282 @@ namespace nDocument {
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(nDocument.DocView));
-			this.B0qydHCLJp = new System.Windows.Forms.VScrollBar();
-			this.dZtyru4vsC = new System.Windows.Forms.TextBox();
-			this.sqTytHpHeR = new System.Windows.Forms.PictureBox();
-			this.LLcyOGlD4r = new System.Windows.Forms.PictureBox();
-			this.LBHy3ePIhh = new System.Windows.Forms.PictureBox();
-			this.iJYyTNaIOu = new System.Windows.Forms.TrackBar();
-			this.Plryclq5OA = new System.Windows.Forms.ListView();
-			this.VV2yNBnQRH = new System.Windows.Forms.PictureBox();
-			this.sq3yqUR0Zb = new System.Windows.Forms.PictureBox();
-			this.xOTy9FiLh4 = new System.Windows.Forms.PictureBox();
-			this.KV4yVfBCcy = new System.Windows.Forms.PictureBox();
-			this.hCFyI1DucT = new System.Windows.Forms.PictureBox();
-			this.YtsyQfmT11 = new System.Windows.Forms.ToolTip(this.components);
-			this.alVySeUZcr = new System.Windows.Forms.PictureBox();
-			this.faRykrxiE8 = new System.Windows.Forms.PictureBox();
-			this.sYoyF0ivnn = new System.Windows.Forms.Panel();
-			this.XJ8yv4QCFv = new System.Windows.Forms.ProgressBar();
-			this.sFRyJBDF2q = new System.Windows.Forms.Label();
-			((System.ComponentModel.ISupportInitialize)(this.sqTytHpHeR)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.LLcyOGlD4r)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.LBHy3ePIhh)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.iJYyTNaIOu)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.VV2yNBnQRH)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.sq3yqUR0Zb)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.xOTy9FiLh4)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.KV4yVfBCcy)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.hCFyI1DucT)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.alVySeUZcr)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.faRykrxiE8)).BeginInit();
-			this.sYoyF0ivnn.SuspendLayout();
+			this.pageScrollBar = new System.Windows.Forms.VScrollBar();
+			this.pageNumberBox = new System.Windows.Forms.TextBox();
+			this.settingsButton = new System.Windows.Forms.PictureBox();
+			this.printButton = new System.Windows.Forms.PictureBox();
+			this.pdfButton = new System.Windows.Forms.PictureBox();
+			this.zoomBar = new System.Windows.Forms.TrackBar();
+			this.pageListView = new System.Windows.Forms.ListView();
+			this.pageListButton = new System.Windows.Forms.PictureBox();
+			this.previousPageButton = new System.Windows.Forms.PictureBox();
+			this.nextPageButton = new System.Windows.Forms.PictureBox();
+			this.resetViewButton = new System.Windows.Forms.PictureBox();
+			this.docTypeButton = new System.Windows.Forms.PictureBox();
+			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+			this.fontButton = new System.Windows.Forms.PictureBox();
+			this.searchButton = new System.Windows.Forms.PictureBox();
+			this.statusPanel = new System.Windows.Forms.Panel();
+			this.statusProgress = new System.Windows.Forms.ProgressBar();
+			this.statusLabel = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.settingsButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.printButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pdfButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.zoomBar)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pageListButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.previousPageButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.nextPageButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.resetViewButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.docTypeButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.fontButton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.searchButton)).BeginInit();
+			this.statusPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// vScrool
 			// 
-			this.B0qydHCLJp.Location = new System.Drawing.Point(892, 26);
-			this.B0qydHCLJp.Name = "vScrool";
-			this.B0qydHCLJp.Size = new System.Drawing.Size(19, 540);
-			this.B0qydHCLJp.TabIndex = 0;
-			this.B0qydHCLJp.Scroll += new System.Windows.Forms.ScrollEventHandler(this.oeRG8dfj5Y);
-			this.B0qydHCLJp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
-			this.B0qydHCLJp.MouseEnter += new System.EventHandler(this.zXsw7e15qe);
+			this.pageScrollBar.Location = new System.Drawing.Point(892, 26);
+			this.pageScrollBar.Name = "vScrool";
+			this.pageScrollBar.Size = new System.Drawing.Size(19, 540);
+			this.pageScrollBar.TabIndex = 0;
+			this.pageScrollBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.PageScrollBar_Scroll);
+			this.pageScrollBar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
+			this.pageScrollBar.MouseEnter += new System.EventHandler(this.Toolbar_MouseEnter);
 			// 
 			// txtPage
 			// 
-			this.dZtyru4vsC.AcceptsReturn = true;
-			this.dZtyru4vsC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.dZtyru4vsC.Location = new System.Drawing.Point(819, 5);
-			this.dZtyru4vsC.Multiline = true;
-			this.dZtyru4vsC.Name = "txtPage";
-			this.dZtyru4vsC.Size = new System.Drawing.Size(70, 20);
-			this.dZtyru4vsC.TabIndex = 2;
-			this.dZtyru4vsC.TabStop = false;
-			this.dZtyru4vsC.TextChanged += new System.EventHandler(this.xVYGfRUNQb);
-			this.dZtyru4vsC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
+			this.pageNumberBox.AcceptsReturn = true;
+			this.pageNumberBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pageNumberBox.Location = new System.Drawing.Point(819, 5);
+			this.pageNumberBox.Multiline = true;
+			this.pageNumberBox.Name = "txtPage";
+			this.pageNumberBox.Size = new System.Drawing.Size(70, 20);
+			this.pageNumberBox.TabIndex = 2;
+			this.pageNumberBox.TabStop = false;
+			this.pageNumberBox.TextChanged += new System.EventHandler(this.PageNumberBox_TextChanged);
+			this.pageNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
 			// 
 			// picAyar
 			// 
-			this.sqTytHpHeR.BackColor = System.Drawing.Color.Transparent;
-			this.sqTytHpHeR.Image = ((System.Drawing.Image)(resources.GetObject("picAyar.Image")));
-			this.sqTytHpHeR.Location = new System.Drawing.Point(860, 440);
-			this.sqTytHpHeR.Name = "picAyar";
-			this.sqTytHpHeR.Size = new System.Drawing.Size(32, 32);
-			this.sqTytHpHeR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.sqTytHpHeR.TabIndex = 4;
-			this.sqTytHpHeR.TabStop = false;
-			this.sqTytHpHeR.Tag = "";
+			this.settingsButton.BackColor = System.Drawing.Color.Transparent;
+			this.settingsButton.Image = ((System.Drawing.Image)(resources.GetObject("picAyar.Image")));
+			this.settingsButton.Location = new System.Drawing.Point(860, 440);
+			this.settingsButton.Name = "picAyar";
+			this.settingsButton.Size = new System.Drawing.Size(32, 32);
+			this.settingsButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.settingsButton.TabIndex = 4;
+			this.settingsButton.TabStop = false;
+			this.settingsButton.Tag = "";
 			// 
 			// picYazdir
 			// 
-			this.LLcyOGlD4r.BackColor = System.Drawing.Color.Transparent;
-			this.LLcyOGlD4r.Image = ((System.Drawing.Image)(resources.GetObject("picYazdir.Image")));
-			this.LLcyOGlD4r.Location = new System.Drawing.Point(860, 362);
-			this.LLcyOGlD4r.Name = "picYazdir";
-			this.LLcyOGlD4r.Size = new System.Drawing.Size(32, 32);
-			this.LLcyOGlD4r.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.LLcyOGlD4r.TabIndex = 5;
-			this.LLcyOGlD4r.TabStop = false;
-			this.LLcyOGlD4r.Tag = "";
+			this.printButton.BackColor = System.Drawing.Color.Transparent;
+			this.printButton.Image = ((System.Drawing.Image)(resources.GetObject("picYazdir.Image")));
+			this.printButton.Location = new System.Drawing.Point(860, 362);
+			this.printButton.Name = "picYazdir";
+			this.printButton.Size = new System.Drawing.Size(32, 32);
+			this.printButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.printButton.TabIndex = 5;
+			this.printButton.TabStop = false;
+			this.printButton.Tag = "";
 			// 
 			// picPdf
 			// 
-			this.LBHy3ePIhh.BackColor = System.Drawing.Color.Transparent;
-			this.LBHy3ePIhh.Image = ((System.Drawing.Image)(resources.GetObject("picPdf.Image")));
-			this.LBHy3ePIhh.Location = new System.Drawing.Point(860, 324);
-			this.LBHy3ePIhh.Name = "picPdf";
-			this.LBHy3ePIhh.Size = new System.Drawing.Size(32, 32);
-			this.LBHy3ePIhh.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.LBHy3ePIhh.TabIndex = 6;
-			this.LBHy3ePIhh.TabStop = false;
-			this.LBHy3ePIhh.Tag = "";
+			this.pdfButton.BackColor = System.Drawing.Color.Transparent;
+			this.pdfButton.Image = ((System.Drawing.Image)(resources.GetObject("picPdf.Image")));
+			this.pdfButton.Location = new System.Drawing.Point(860, 324);
+			this.pdfButton.Name = "picPdf";
+			this.pdfButton.Size = new System.Drawing.Size(32, 32);
+			this.pdfButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.pdfButton.TabIndex = 6;
+			this.pdfButton.TabStop = false;
+			this.pdfButton.Tag = "";
 			// 
 			// trckZoom
 			// 
-			this.iJYyTNaIOu.BackColor = System.Drawing.Color.LightGray;
-			this.iJYyTNaIOu.LargeChange = 2;
-			this.iJYyTNaIOu.Location = new System.Drawing.Point(847, 53);
-			this.iJYyTNaIOu.Name = "trckZoom";
-			this.iJYyTNaIOu.Orientation = System.Windows.Forms.Orientation.Vertical;
-			this.iJYyTNaIOu.Size = new System.Drawing.Size(45, 104);
-			this.iJYyTNaIOu.TabIndex = 7;
-			this.iJYyTNaIOu.TabStop = false;
-			this.iJYyTNaIOu.Scroll += new System.EventHandler(this.GR2wRR5tjL);
-			this.iJYyTNaIOu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
-			this.iJYyTNaIOu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.g6ywMNT89s);
-			this.iJYyTNaIOu.MouseUp += new System.Windows.Forms.MouseEventHandler(this.VIZwlBWLWJ);
+			this.zoomBar.BackColor = System.Drawing.Color.LightGray;
+			this.zoomBar.LargeChange = 2;
+			this.zoomBar.Location = new System.Drawing.Point(847, 53);
+			this.zoomBar.Name = "trckZoom";
+			this.zoomBar.Orientation = System.Windows.Forms.Orientation.Vertical;
+			this.zoomBar.Size = new System.Drawing.Size(45, 104);
+			this.zoomBar.TabIndex = 7;
+			this.zoomBar.TabStop = false;
+			this.zoomBar.Scroll += new System.EventHandler(this.ZoomBar_ValueChanged);
+			this.zoomBar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
+			this.zoomBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ScrollBar_MouseMove);
+			this.zoomBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Control_MouseDown);
 			// 
 			// listOut
 			// 
-			this.Plryclq5OA.Location = new System.Drawing.Point(503, 207);
-			this.Plryclq5OA.Name = "listOut";
-			this.Plryclq5OA.Size = new System.Drawing.Size(354, 264);
-			this.Plryclq5OA.TabIndex = 8;
-			this.Plryclq5OA.UseCompatibleStateImageBehavior = false;
-			this.Plryclq5OA.View = System.Windows.Forms.View.Details;
-			this.Plryclq5OA.Visible = false;
-			this.Plryclq5OA.SelectedIndexChanged += new System.EventHandler(this.U4gwioFQqG);
-			this.Plryclq5OA.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
-			this.Plryclq5OA.MouseMove += new System.Windows.Forms.MouseEventHandler(this.g6ywMNT89s);
+			this.pageListView.Location = new System.Drawing.Point(503, 207);
+			this.pageListView.Name = "listOut";
+			this.pageListView.Size = new System.Drawing.Size(354, 264);
+			this.pageListView.TabIndex = 8;
+			this.pageListView.UseCompatibleStateImageBehavior = false;
+			this.pageListView.View = System.Windows.Forms.View.Details;
+			this.pageListView.Visible = false;
+			this.pageListView.SelectedIndexChanged += new System.EventHandler(this.PageList_Click);
+			this.pageListView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
+			this.pageListView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ScrollBar_MouseMove);
 			// 
 			// picIndex
 			// 
-			this.VV2yNBnQRH.BackColor = System.Drawing.Color.Transparent;
-			this.VV2yNBnQRH.Image = ((System.Drawing.Image)(resources.GetObject("picIndex.Image")));
-			this.VV2yNBnQRH.Location = new System.Drawing.Point(860, 244);
-			this.VV2yNBnQRH.Name = "picIndex";
-			this.VV2yNBnQRH.Size = new System.Drawing.Size(32, 32);
-			this.VV2yNBnQRH.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.VV2yNBnQRH.TabIndex = 9;
-			this.VV2yNBnQRH.TabStop = false;
-			this.VV2yNBnQRH.Tag = "";
+			this.pageListButton.BackColor = System.Drawing.Color.Transparent;
+			this.pageListButton.Image = ((System.Drawing.Image)(resources.GetObject("picIndex.Image")));
+			this.pageListButton.Location = new System.Drawing.Point(860, 244);
+			this.pageListButton.Name = "picIndex";
+			this.pageListButton.Size = new System.Drawing.Size(32, 32);
+			this.pageListButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.pageListButton.TabIndex = 9;
+			this.pageListButton.TabStop = false;
+			this.pageListButton.Tag = "";
 			// 
 			// picPageNeg
 			// 
-			this.sq3yqUR0Zb.BackColor = System.Drawing.Color.Transparent;
-			this.sq3yqUR0Zb.Image = ((System.Drawing.Image)(resources.GetObject("picPageNeg.Image")));
-			this.sq3yqUR0Zb.Location = new System.Drawing.Point(838, 26);
-			this.sq3yqUR0Zb.Name = "picPageNeg";
-			this.sq3yqUR0Zb.Size = new System.Drawing.Size(24, 24);
-			this.sq3yqUR0Zb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.sq3yqUR0Zb.TabIndex = 10;
-			this.sq3yqUR0Zb.TabStop = false;
-			this.sq3yqUR0Zb.Tag = "";
-			this.sq3yqUR0Zb.MouseMove += new System.Windows.Forms.MouseEventHandler(EvRGzOmQbw);
-			this.sq3yqUR0Zb.MouseUp += new System.Windows.Forms.MouseEventHandler(KU4wKqc7md);
+			this.previousPageButton.BackColor = System.Drawing.Color.Transparent;
+			this.previousPageButton.Image = ((System.Drawing.Image)(resources.GetObject("picPageNeg.Image")));
+			this.previousPageButton.Location = new System.Drawing.Point(838, 26);
+			this.previousPageButton.Name = "picPageNeg";
+			this.previousPageButton.Size = new System.Drawing.Size(24, 24);
+			this.previousPageButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.previousPageButton.TabIndex = 10;
+			this.previousPageButton.TabStop = false;
+			this.previousPageButton.Tag = "";
+			this.previousPageButton.MouseMove += new System.Windows.Forms.MouseEventHandler(Toolbar_MouseMove);
+			this.previousPageButton.MouseUp += new System.Windows.Forms.MouseEventHandler(ToolButton_MouseClick);
 			// 
 			// picPagePos
 			// 
-			this.xOTy9FiLh4.BackColor = System.Drawing.Color.Transparent;
-			this.xOTy9FiLh4.Image = ((System.Drawing.Image)(resources.GetObject("picPagePos.Image")));
-			this.xOTy9FiLh4.Location = new System.Drawing.Point(865, 26);
-			this.xOTy9FiLh4.Name = "picPagePos";
-			this.xOTy9FiLh4.Size = new System.Drawing.Size(24, 24);
-			this.xOTy9FiLh4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.xOTy9FiLh4.TabIndex = 11;
-			this.xOTy9FiLh4.TabStop = false;
-			this.xOTy9FiLh4.Tag = "";
-			this.xOTy9FiLh4.MouseMove += new System.Windows.Forms.MouseEventHandler(EvRGzOmQbw);
-			this.xOTy9FiLh4.MouseUp += new System.Windows.Forms.MouseEventHandler(KU4wKqc7md);
+			this.nextPageButton.BackColor = System.Drawing.Color.Transparent;
+			this.nextPageButton.Image = ((System.Drawing.Image)(resources.GetObject("picPagePos.Image")));
+			this.nextPageButton.Location = new System.Drawing.Point(865, 26);
+			this.nextPageButton.Name = "picPagePos";
+			this.nextPageButton.Size = new System.Drawing.Size(24, 24);
+			this.nextPageButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.nextPageButton.TabIndex = 11;
+			this.nextPageButton.TabStop = false;
+			this.nextPageButton.Tag = "";
+			this.nextPageButton.MouseMove += new System.Windows.Forms.MouseEventHandler(Toolbar_MouseMove);
+			this.nextPageButton.MouseUp += new System.Windows.Forms.MouseEventHandler(ToolButton_MouseClick);
 			// 
 			// picZmAll
 			// 
-			this.KV4yVfBCcy.BackColor = System.Drawing.Color.Transparent;
-			this.KV4yVfBCcy.Image = ((System.Drawing.Image)(resources.GetObject("picZmAll.Image")));
-			this.KV4yVfBCcy.Location = new System.Drawing.Point(859, 160);
-			this.KV4yVfBCcy.Name = "picZmAll";
-			this.KV4yVfBCcy.Size = new System.Drawing.Size(32, 32);
-			this.KV4yVfBCcy.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.KV4yVfBCcy.TabIndex = 12;
-			this.KV4yVfBCcy.TabStop = false;
-			this.KV4yVfBCcy.Tag = "";
+			this.resetViewButton.BackColor = System.Drawing.Color.Transparent;
+			this.resetViewButton.Image = ((System.Drawing.Image)(resources.GetObject("picZmAll.Image")));
+			this.resetViewButton.Location = new System.Drawing.Point(859, 160);
+			this.resetViewButton.Name = "picZmAll";
+			this.resetViewButton.Size = new System.Drawing.Size(32, 32);
+			this.resetViewButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.resetViewButton.TabIndex = 12;
+			this.resetViewButton.TabStop = false;
+			this.resetViewButton.Tag = "";
 			// 
 			// picSaveUnknown
 			// 
-			this.hCFyI1DucT.BackColor = System.Drawing.Color.Transparent;
-			this.hCFyI1DucT.Image = ((System.Drawing.Image)(resources.GetObject("picSaveUnknown.Image")));
-			this.hCFyI1DucT.Location = new System.Drawing.Point(860, 284);
-			this.hCFyI1DucT.Name = "picSaveUnknown";
-			this.hCFyI1DucT.Size = new System.Drawing.Size(32, 32);
-			this.hCFyI1DucT.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.hCFyI1DucT.TabIndex = 13;
-			this.hCFyI1DucT.TabStop = false;
-			this.hCFyI1DucT.Tag = "";
+			this.docTypeButton.BackColor = System.Drawing.Color.Transparent;
+			this.docTypeButton.Image = ((System.Drawing.Image)(resources.GetObject("picSaveUnknown.Image")));
+			this.docTypeButton.Location = new System.Drawing.Point(860, 284);
+			this.docTypeButton.Name = "picSaveUnknown";
+			this.docTypeButton.Size = new System.Drawing.Size(32, 32);
+			this.docTypeButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.docTypeButton.TabIndex = 13;
+			this.docTypeButton.TabStop = false;
+			this.docTypeButton.Tag = "";
 			// 
 			// picFont
 			// 
-			this.alVySeUZcr.BackColor = System.Drawing.Color.Transparent;
-			this.alVySeUZcr.Image = ((System.Drawing.Image)(resources.GetObject("picFont.Image")));
-			this.alVySeUZcr.Location = new System.Drawing.Point(860, 400);
-			this.alVySeUZcr.Name = "picFont";
-			this.alVySeUZcr.Size = new System.Drawing.Size(32, 32);
-			this.alVySeUZcr.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.alVySeUZcr.TabIndex = 14;
-			this.alVySeUZcr.TabStop = false;
-			this.alVySeUZcr.Tag = "";
+			this.fontButton.BackColor = System.Drawing.Color.Transparent;
+			this.fontButton.Image = ((System.Drawing.Image)(resources.GetObject("picFont.Image")));
+			this.fontButton.Location = new System.Drawing.Point(860, 400);
+			this.fontButton.Name = "picFont";
+			this.fontButton.Size = new System.Drawing.Size(32, 32);
+			this.fontButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.fontButton.TabIndex = 14;
+			this.fontButton.TabStop = false;
+			this.fontButton.Tag = "";
 			// 
 			// picFind
 			// 
-			this.faRykrxiE8.BackColor = System.Drawing.Color.Transparent;
-			this.faRykrxiE8.Image = ((System.Drawing.Image)(resources.GetObject("picFind.Image")));
-			this.faRykrxiE8.Location = new System.Drawing.Point(858, 199);
-			this.faRykrxiE8.Name = "picFind";
-			this.faRykrxiE8.Size = new System.Drawing.Size(34, 34);
-			this.faRykrxiE8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-			this.faRykrxiE8.TabIndex = 15;
-			this.faRykrxiE8.TabStop = false;
-			this.faRykrxiE8.Tag = "";
+			this.searchButton.BackColor = System.Drawing.Color.Transparent;
+			this.searchButton.Image = ((System.Drawing.Image)(resources.GetObject("picFind.Image")));
+			this.searchButton.Location = new System.Drawing.Point(858, 199);
+			this.searchButton.Name = "picFind";
+			this.searchButton.Size = new System.Drawing.Size(34, 34);
+			this.searchButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.searchButton.TabIndex = 15;
+			this.searchButton.TabStop = false;
+			this.searchButton.Tag = "";
 			// 
 			// panDurum
 			// 
-			this.sYoyF0ivnn.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.sYoyF0ivnn.Controls.Add(this.XJ8yv4QCFv);
-			this.sYoyF0ivnn.Controls.Add(this.sFRyJBDF2q);
-			this.sYoyF0ivnn.Location = new System.Drawing.Point(122, 98);
-			this.sYoyF0ivnn.Name = "panDurum";
-			this.sYoyF0ivnn.Size = new System.Drawing.Size(271, 59);
-			this.sYoyF0ivnn.TabIndex = 16;
-			this.sYoyF0ivnn.Visible = false;
+			this.statusPanel.BackColor = System.Drawing.SystemColors.ButtonFace;
+			this.statusPanel.Controls.Add(this.statusProgress);
+			this.statusPanel.Controls.Add(this.statusLabel);
+			this.statusPanel.Location = new System.Drawing.Point(122, 98);
+			this.statusPanel.Name = "panDurum";
+			this.statusPanel.Size = new System.Drawing.Size(271, 59);
+			this.statusPanel.TabIndex = 16;
+			this.statusPanel.Visible = false;
 			// 
 			// progDurum
 			// 
-			this.XJ8yv4QCFv.Location = new System.Drawing.Point(4, 33);
-			this.XJ8yv4QCFv.Name = "progDurum";
-			this.XJ8yv4QCFv.Size = new System.Drawing.Size(264, 23);
-			this.XJ8yv4QCFv.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
-			this.XJ8yv4QCFv.TabIndex = 1;
+			this.statusProgress.Location = new System.Drawing.Point(4, 33);
+			this.statusProgress.Name = "progDurum";
+			this.statusProgress.Size = new System.Drawing.Size(264, 23);
+			this.statusProgress.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+			this.statusProgress.TabIndex = 1;
 			// 
 			// labBilgi
 			// 
-			this.sFRyJBDF2q.Location = new System.Drawing.Point(3, 4);
-			this.sFRyJBDF2q.Name = "labBilgi";
-			this.sFRyJBDF2q.Size = new System.Drawing.Size(265, 23);
-			this.sFRyJBDF2q.TabIndex = 0;
-			this.sFRyJBDF2q.Text = "-";
-			this.sFRyJBDF2q.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.statusLabel.Location = new System.Drawing.Point(3, 4);
+			this.statusLabel.Name = "labBilgi";
+			this.statusLabel.Size = new System.Drawing.Size(265, 23);
+			this.statusLabel.TabIndex = 0;
+			this.statusLabel.Text = "-";
+			this.statusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// DocView
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-			this.Controls.Add(this.sYoyF0ivnn);
-			this.Controls.Add(this.faRykrxiE8);
-			this.Controls.Add(this.alVySeUZcr);
-			this.Controls.Add(this.hCFyI1DucT);
-			this.Controls.Add(this.KV4yVfBCcy);
-			this.Controls.Add(this.xOTy9FiLh4);
-			this.Controls.Add(this.sq3yqUR0Zb);
-			this.Controls.Add(this.VV2yNBnQRH);
-			this.Controls.Add(this.iJYyTNaIOu);
-			this.Controls.Add(this.LBHy3ePIhh);
-			this.Controls.Add(this.LLcyOGlD4r);
-			this.Controls.Add(this.sqTytHpHeR);
-			this.Controls.Add(this.dZtyru4vsC);
-			this.Controls.Add(this.B0qydHCLJp);
-			this.Controls.Add(this.Plryclq5OA);
+			this.Controls.Add(this.statusPanel);
+			this.Controls.Add(this.searchButton);
+			this.Controls.Add(this.fontButton);
+			this.Controls.Add(this.docTypeButton);
+			this.Controls.Add(this.resetViewButton);
+			this.Controls.Add(this.nextPageButton);
+			this.Controls.Add(this.previousPageButton);
+			this.Controls.Add(this.pageListButton);
+			this.Controls.Add(this.zoomBar);
+			this.Controls.Add(this.pdfButton);
+			this.Controls.Add(this.printButton);
+			this.Controls.Add(this.settingsButton);
+			this.Controls.Add(this.pageNumberBox);
+			this.Controls.Add(this.pageScrollBar);
+			this.Controls.Add(this.pageListView);
 			this.Name = "DocView";
 			this.Size = new System.Drawing.Size(911, 586);
-			this.Load += new System.EventHandler(this.MVHG2hU90h);
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.HK4GnusFM9);
+			this.Load += new System.EventHandler(this.DocView_Load);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.DocView_Paint);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.RqIGhn6q3s);
-			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.GklG4VUBSM);
-			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.YxGGs6k0sl);
-			this.Resize += new System.EventHandler(this.QnjGLWu7Lm);
-			((System.ComponentModel.ISupportInitialize)(this.sqTytHpHeR)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.LLcyOGlD4r)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.LBHy3ePIhh)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.iJYyTNaIOu)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.VV2yNBnQRH)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.sq3yqUR0Zb)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.xOTy9FiLh4)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.KV4yVfBCcy)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.hCFyI1DucT)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.alVySeUZcr)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.faRykrxiE8)).EndInit();
-			this.sYoyF0ivnn.ResumeLayout(false);
+			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.View_MouseMove);
+			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.View_MouseUp);
+			this.Resize += new System.EventHandler(this.DocView_Resize);
+			((System.ComponentModel.ISupportInitialize)(this.settingsButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.printButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pdfButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.zoomBar)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pageListButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.previousPageButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.nextPageButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.resetViewButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.docTypeButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.fontButton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.searchButton)).EndInit();
+			this.statusPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

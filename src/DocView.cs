@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
-using nUtil;
-using nControl;
 
 
 namespace nDocument {
@@ -17,51 +15,48 @@ namespace nDocument {
 
 		#region draw
 
-		void DrawInvertedHighlight (i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J run, bool showArrow, int start, int length, f3TNEHdEokJbL4o9XFC cache) {
+		void DrawInvertedHighlight (i9MUn93j2Uy20I6xEn.DocItem run, bool showArrow, int start, int length, WordBox cache) {
 			float left; float top; float bottom; float right;
 			if (start == 0 && length == run.TEXT.Length) {
-				left = VULwIyFQ22 + run.w9xyZLfyFQ.X;
-				top = GppGBamVUA (run.dhByfqw6ed) + run.w9xyZLfyFQ.Y;
-				bottom = top + ASBwCAqbpy.Olg2HYwoOO.Height;
-				right = left + (cache != null ? cache.WbH07gPGBx : St0wHKS2FW (run.TEXT, ASBwCAqbpy.SQ02MeiylB, dmuw5x5mRQ).Width);
+				left = pageLeft + run.Location.X;
+				top = GppGBamVUA (run.Page) + run.Location.Y;
+				bottom = top + screenLayout.TitleFont.Height;
+				right = left + (cache != null ? cache.Width : MeasureTextSize (run.TEXT, screenLayout.NormalFont, viewGraphics).Width);
 			}
 			else {
 				string prefix = run.TEXT.Substring (0, start);
-				left = VULwIyFQ22 + run.w9xyZLfyFQ.X + St0wHKS2FW (prefix, ASBwCAqbpy.SQ02MeiylB, dmuw5x5mRQ).Width;
-				top = GppGBamVUA (run.dhByfqw6ed) + run.w9xyZLfyFQ.Y;
-				bottom = top + ASBwCAqbpy.Olg2HYwoOO.Height;
-				right = left + St0wHKS2FW (run.TEXT.Substring (start, length), ASBwCAqbpy.SQ02MeiylB, dmuw5x5mRQ).Width;
+				left = pageLeft + run.Location.X + MeasureTextSize (prefix, screenLayout.NormalFont, viewGraphics).Width;
+				top = GppGBamVUA (run.Page) + run.Location.Y;
+				bottom = top + screenLayout.TitleFont.Height;
+				right = left + MeasureTextSize (run.TEXT.Substring (start, length), screenLayout.NormalFont, viewGraphics).Width;
 			}
 			if (showArrow) {
 				float middle = (top + bottom) / 2;
-				dmuw5x5mRQ.DrawLine (new Pen (Brushes.Red, 3), 5, middle, ASBwCAqbpy.LfKCPCGhwt () - 5, middle);
+				viewGraphics.DrawLine (new Pen (Brushes.Red, 3), 5, middle, screenLayout.Left () - 5, middle);
 				Pen arrowPen;
 				(arrowPen = new Pen (Brushes.Red, 8)).EndCap = LineCap.ArrowAnchor;
-				dmuw5x5mRQ.DrawLine (arrowPen, ASBwCAqbpy.LfKCPCGhwt () - 5, middle, ASBwCAqbpy.LfKCPCGhwt (), middle);
-				dmuw5x5mRQ.DrawLine (arrowPen, ASBwCAqbpy.LfKCPCGhwt () - 15, middle, ASBwCAqbpy.LfKCPCGhwt () - 10, middle);
+				viewGraphics.DrawLine (arrowPen, screenLayout.Left () - 5, middle, screenLayout.Left (), middle);
+				viewGraphics.DrawLine (arrowPen, screenLayout.Left () - 15, middle, screenLayout.Left () - 10, middle);
 			}
 			Point[] corners = new Point[] {new Point ((int)left, (int)top), new Point ((int)right, (int)bottom)};
-			dmuw5x5mRQ.TransformPoints (CoordinateSpace.Page, CoordinateSpace.World, corners);
+			viewGraphics.TransformPoints (CoordinateSpace.Page, CoordinateSpace.World, corners);
 			int x1 = corners[0].X, x2 = corners[1].X, y1 = corners[0].Y, y2 = corners[1].Y;
-			Bitmap image = cache == null ? null : cache.fr90HkdjJF;
+			Bitmap image = cache == null ? null : cache.HighlightImage;
 			if (image == null) {
 				int width = x2 - x1;
 				int height = y2 - y1;
 				Color[,] colors = new Color[width, height];
-				IntPtr hdc = dmuw5x5mRQ.GetHdc ();
 				for (int row = y1; row < y2; row++) {
 					for (int col = x1; col < x2; col++) {
-						uint pixel = SjdGCR8Qlu (hdc, col, row);
-						int red = ((int)pixel) & 0xFF;
-						int green = (((int)pixel) >> 8) & 0xFF;
-						int blue = (((int)pixel) >> 16) & 0xFF;
+						Color pixel = col >= 0 && row >= 0 && col < backBuffer.Width && row < backBuffer.Height ? backBuffer.GetPixel (col, row) : Color.White;
+						int red = pixel.R;
+						int green = pixel.G;
+						int blue = pixel.B;
 						blue = 255 - blue;
 						red = 255 - red;
 						colors[col - x1, row - y1] = Color.FromArgb (red, green, blue);
 					}
 				}
-				j43GyDVCf7 (IntPtr.Zero, hdc);
-				dmuw5x5mRQ.ReleaseHdc ();
 				image = new Bitmap (width, height);
 				Graphics imageGraphics = Graphics.FromImage (image);
 				for (int row = 0; row < height; row++) {
@@ -71,23 +66,23 @@ namespace nDocument {
 				}
 				imageGraphics.Dispose ();
 				if (cache != null) {
-					cache.fr90HkdjJF = image;
+					cache.HighlightImage = image;
 				}
 			}
-			GraphicsState state = dmuw5x5mRQ.Save ();
-			dmuw5x5mRQ.ResetTransform ();
-			dmuw5x5mRQ.DrawImage (image, x1, y1);
-			dmuw5x5mRQ.Restore (state);
+			GraphicsState state = viewGraphics.Save ();
+			viewGraphics.ResetTransform ();
+			viewGraphics.DrawImage (image, x1, y1);
+			viewGraphics.Restore (state);
 		}
 
 		internal partial class i9MUn93j2Uy20I6xEn {
-			internal List<KUh5lwITDIaTJaQJ6J> Runs = new List<KUh5lwITDIaTJaQJ6J> ();
+			internal List<DocItem> Runs = new List<DocItem> ();
 			internal Point Origin;
 
 			static float[] cachedValues;
 
 			[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			internal i9MUn93j2Uy20I6xEn (DocObject document, Graphics graphics, rB85c0dsBOcdKG9Dgj8 settings, Y42U9Ygd8KkJgngOVW options) {
+			internal i9MUn93j2Uy20I6xEn (DocObject document, Graphics graphics, PageLayout settings, PageLocation options) {
 				aTyyebFHim (settings, graphics, document, options);
 			}
 		}
@@ -302,13 +297,13 @@ namespace nDocument {
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ShortcutPress (Keys KeyCode, Keys Modifiers) {
 			if (KeyCode == Keys.F3) {
-				iDwwAAwdeG (MouseButtons.Right, true);
+				StartSearch (MouseButtons.Right, true);
 			}
 			else if (KeyCode == Keys.F2) {
-				iDwwAAwdeG (MouseButtons.Right, false);
+				StartSearch (MouseButtons.Right, false);
 			}
 			else if (KeyCode == Keys.F && Modifiers == Keys.Control) {
-				iDwwAAwdeG (MouseButtons.Left, true);
+				StartSearch (MouseButtons.Left, true);
 			}
 		}
 

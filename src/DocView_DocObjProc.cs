@@ -11,40 +11,40 @@ namespace nDocument
         internal partial class i9MUn93j2Uy20I6xEn
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void aTyyebFHim(rB85c0dsBOcdKG9Dgj8 docViewParameters, Graphics graphics, DocObject docObj, Y42U9Ygd8KkJgngOVW konum)
+            internal void aTyyebFHim(PageLayout docViewParameters, Graphics graphics, DocObject docObj, PageLocation konum)
             {
-                Y42U9Ygd8KkJgngOVW ywarz;
+                PageLocation ywarz;
                 while (true)
                 {
-                    if ((docObj.Flag & DocObject.Flags.VerticalSpaceUntilAutoExtraSpaceEnd) != 0 && docViewParameters.kQL2NusbKn.CA9ysYVP5n == konum.CA9ysYVP5n &&
-                        konum.Pvhy8M21HV < docViewParameters.kQL2NusbKn.Pvhy8M21HV)
-                        konum.Pvhy8M21HV = docViewParameters.kQL2NusbKn.Pvhy8M21HV + 1;
+                    if ((docObj.Flag & DocObject.Flags.VerticalSpaceUntilAutoExtraSpaceEnd) != 0 && docViewParameters.LastPosition.Page == konum.Page &&
+                        konum.LocY < docViewParameters.LastPosition.LocY)
+                        konum.LocY = docViewParameters.LastPosition.LocY + 1;
 
-                    if (docViewParameters.kQL2NusbKn.CA9ysYVP5n != -1)
+                    if (docViewParameters.LastPosition.Page != -1)
                     {
-                        if (docViewParameters.kQL2NusbKn.CA9ysYVP5n != konum.CA9ysYVP5n || docViewParameters.kQL2NusbKn.Pvhy8M21HV < konum.Pvhy8M21HV)
+                        if (docViewParameters.LastPosition.Page != konum.Page || docViewParameters.LastPosition.LocY < konum.LocY)
                         {
-                            NnUyjGllKF(0, docViewParameters);
-                            docViewParameters.kQL2NusbKn.CA9ysYVP5n = -1;
+                            ApplyShift(0, docViewParameters);
+                            docViewParameters.LastPosition.Page = -1;
                         }
                     }
 
-                    if (docViewParameters.osq2cmQeQ9 != "" && docObj.ot != ObjType.GizliAlan)
+                    if (docViewParameters.HeaderText != "" && docObj.ot != ObjType.GizliAlan)
                     {
-                        var haricTutAnl = docViewParameters.HLpCsNc60W.snewmarxqw;
-                        var qqq = docViewParameters.osq2cmQeQ9;
+                        var haricTutAnl = docViewParameters.View.openSections;
+                        var qqq = docViewParameters.HeaderText;
                         var www = haricTutAnl.Contains(qqq);
                         if (!www)
                             return;
                     }
 
-                    lrfyhhpBrr.X = konum.CA9ysYVP5n;
-                    ywarz = konum.KBjyxij6DW();
+                    Origin.X = konum.Page;
+                    ywarz = konum.Clone();
 
-                    if (docObj.ot != ObjType.VerticalSpaceUntilAutoExtraSpaceEnd || docViewParameters.kQL2NusbKn.CA9ysYVP5n == -1)
+                    if (docObj.ot != ObjType.VerticalSpaceUntilAutoExtraSpaceEnd || docViewParameters.LastPosition.Page == -1)
                         break;
 
-                    konum.Pvhy8M21HV = docViewParameters.kQL2NusbKn.Pvhy8M21HV + 1;
+                    konum.LocY = docViewParameters.LastPosition.LocY + 1;
                 }
 
                 switch (docObj.ot)
@@ -57,7 +57,7 @@ namespace nDocument
                         }
                     case ObjType.NewLine:
                         {
-                            konum.Pvhy8M21HV += docViewParameters.TBB2ODoAZx;
+                            konum.LocY += docViewParameters.LineHeight;
                             break;
                         }
                     case ObjType.NewPage:
@@ -72,7 +72,7 @@ namespace nDocument
                                 break;
 
                             List<List<Vec2f>>[] zzzAzzz;
-                            var lll = Fi2yDFvtTv(strAlayim, true, graphics, docViewParameters, out zzzAzzz);
+                            var lll = LayoutRuns(strAlayim, true, graphics, docViewParameters, out zzzAzzz);
                             var nq = 0;
                             foreach (var zz in lll)
                             {
@@ -81,18 +81,18 @@ namespace nDocument
 
                                 for (var zqrzqrzq = 0; zqrzqrzq < nnn; zqrzqrzq++)
                                 {
-                                    var D1 = zz[zqrzqrzq].S5tCUx0gdB + docViewParameters.LfKCPCGhwt();
-                                    if (zz[zqrzqrzq].fcMCGrhpcc())
-                                        jyYy2q5nck(zz[zqrzqrzq].nEMC2nYBwJ, konum, D1, docViewParameters, zqrzqrzq == nnnnn);
+                                    var D1 = zz[zqrzqrzq].PositionX + docViewParameters.Left();
+                                    if (zz[zqrzqrzq].IsPlain())
+                                        jyYy2q5nck(zz[zqrzqrzq].Text, konum, D1, docViewParameters, zqrzqrzq == nnnnn);
                                     else
                                         RQuy0gfpak(zz[zqrzqrzq], konum, D1, docViewParameters, zqrzqrzq == nnnnn);
                                 }
 
                                 for (var u = 0; u < 2; u++)
                                 {
-                                    var xxx1 = konum.Pvhy8M21HV - docViewParameters.TBB2ODoAZx * Go0y5n1SCq[u];
+                                    var xxx1 = konum.LocY - docViewParameters.LineHeight * cachedValues[u];
                                     foreach (var zzzC in zzzAzzz[u][nq])
-                                        TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(zzzC.X + docViewParameters.LfKCPCGhwt(), xxx1, zzzC.Y + docViewParameters.LfKCPCGhwt(), xxx1, konum.CA9ysYVP5n, IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.Duz));
+                                        Runs.Add(new MarkerItem(zzzC.X + docViewParameters.Left(), xxx1, zzzC.Y + docViewParameters.Left(), xxx1, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.Duz));
                                 }
                                 nq++;
                             }
@@ -103,16 +103,16 @@ namespace nDocument
                         {
                             var linkInfo = (DocObject.LinkInfo)docObj.o;
                             var sayGEC = linkInfo.LinkText.Length;
-                            var grgrgrg = docViewParameters.LfKCPCGhwt();
+                            var grgrgrg = docViewParameters.Left();
 
-                            if (docViewParameters.zUh2ldhtjk)
+                            if (docViewParameters.ForPrinting)
                             {
-                                if (linkInfo.S4sFx1p2ju == 0)
+                                if (linkInfo.VisibleInPrint == 0)
                                 {
-                                    f5FyywtKiu(linkInfo, -1, grgrgrg, konum, 0, docViewParameters, true, ivy0oIOasL6acxVLjP.khvRYwzkd2SIRssKdQ.C);
+                                    f5FyywtKiu(linkInfo, -1, grgrgrg, konum, 0, docViewParameters, true, LinkItem.khvRYwzkd2SIRssKdQ.C);
                                     break;
                                 }
-                                else if (linkInfo.S4sFx1p2ju == 1)
+                                else if (linkInfo.VisibleInPrint == 1)
                                 {
                                     if (sayGEC > 1)
                                         sayGEC = 1;
@@ -128,13 +128,13 @@ namespace nDocument
                                 if (linkText.StartsWith("~b"))
                                 {
                                     linkText = linkText.Substring("~b".Length, linkText.Length - "~b".Length);
-                                    linkWidth = St0wHKS2FW(linkText, docViewParameters.hu82tBlA3y, graphics).Width;
+                                    linkWidth = MeasureTextSize(linkText, docViewParameters.UnderlineFont, graphics).Width;
                                     jyYy2q5nck(linkText, konum, grgrgrg, docViewParameters, i == vn);
                                 }
                                 else
                                 {
-                                    linkWidth = St0wHKS2FW(linkText, docViewParameters.hu82tBlA3y, graphics).Width;
-                                    f5FyywtKiu(linkInfo, i, grgrgrg, konum, linkWidth, docViewParameters, i == vn, ivy0oIOasL6acxVLjP.khvRYwzkd2SIRssKdQ.C);
+                                    linkWidth = MeasureTextSize(linkText, docViewParameters.UnderlineFont, graphics).Width;
+                                    f5FyywtKiu(linkInfo, i, grgrgrg, konum, linkWidth, docViewParameters, i == vn, LinkItem.khvRYwzkd2SIRssKdQ.C);
                                 }
                                 grgrgrg += linkWidth + 10;
                             }
@@ -144,12 +144,12 @@ namespace nDocument
                     case ObjType.Table:
                         {
                             var tableF = (DocObject.Table)docObj.o;
-                            tableF.rqFFydIrAD();
+                            tableF.PadRows();
 
                             DocObject.Table table;
                             if (
                                 ((tableF.Flag & DocObject.Table.Flags.CiftStun) == 0) ||
-                                tableF.iymFCJ68f0.Count > 0
+                                tableF.Links.Count > 0
                                 )
                             {
                                 table = tableF;
@@ -161,7 +161,7 @@ namespace nDocument
                                 var wwke = qke + qqke;
 
                                 table = new DocObject.Table();
-                                tableF.iK3FwZ83bE(table);
+                                tableF.CopyFormatTo(table);
 
                                 foreach (var heads in tableF.Baslik)
                                 {
@@ -206,8 +206,8 @@ namespace nDocument
                                 break;
 
                             var ad = table.Aciklama;
-                            var zz = new rB85c0dsBOcdKG9Dgj8.G1FyYbdQQ0akGOUDjIF(ad == "" ? yy : yy + 1);
-                            docViewParameters.MDo26u6WUE.Add(zz);
+                            var zz = new PageLayout.TableInfo(ad == "" ? yy : yy + 1);
+                            docViewParameters.Tables.Add(zz);
 
                             var xxx = new SizeF[yy, say];
                             var xx = new float[say];
@@ -221,11 +221,11 @@ namespace nDocument
                                 {
                                     var strRow = z[c];
                                     if (strRow.StartsWith("~b") || strRow.StartsWith("~q") || strRow.StartsWith("~w"))
-                                        xxx[rr, c] = St0wHKS2FW(Spcl.BtI01Gj1HL(strRow), docViewParameters.au12pjebG6, graphics);
+                                        xxx[rr, c] = MeasureTextSize(Spcl.StripFormatting(strRow), docViewParameters.BoldFont, graphics);
                                     else if (strRow.StartsWith("~m") || strRow.StartsWith("~r"))
-                                        xxx[rr, c] = St0wHKS2FW(Spcl.BtI01Gj1HL(strRow), docViewParameters.SQ02MeiylB, graphics);
+                                        xxx[rr, c] = MeasureTextSize(Spcl.StripFormatting(strRow), docViewParameters.NormalFont, graphics);
                                     else
-                                        xxx[rr, c] = St0wHKS2FW(Spcl.BtI01Gj1HL(strRow), docViewParameters.SQ02MeiylB, graphics);
+                                        xxx[rr, c] = MeasureTextSize(Spcl.StripFormatting(strRow), docViewParameters.NormalFont, graphics);
 
                                     if (xx[c] < xxx[rr, c].Width)
                                         xx[c] = xxx[rr, c].Width;
@@ -252,9 +252,9 @@ namespace nDocument
                             if (maxsutun < minMaxSutun)
                                 maxsutun = minMaxSutun;
 
-                            var satirEkstraSpaceHeight = docViewParameters.TBB2ODoAZx;
-                            var ekSayfaYuksekligi = docViewParameters.hZ9ChAm95G();
-                            var docViewWidth = docViewParameters.z9DCEoFXjj();
+                            var satirEkstraSpaceHeight = docViewParameters.LineHeight;
+                            var ekSayfaYuksekligi = docViewParameters.Bottom();
+                            var docViewWidth = docViewParameters.Width();
                             var fr = docViewWidth - width;
 
                             var seffaflikWeight = Math.Min(fr / (say - 1), maxsutun);
@@ -265,15 +265,15 @@ namespace nDocument
 
 
                             if ((table.Flag & DocObject.Table.Flags.TableNoExtraSpace) == 0)
-                                konum.Pvhy8M21HV += satirEkstraSpaceHeight * 0.5f;
+                                konum.LocY += satirEkstraSpaceHeight * 0.5f;
 
                             List<List<Vec2f>>[] dummVars;
-                            var ek = ad != "" ? Fi2yDFvtTv(Spcl._BLD(Arayuz.DilGenel.cl("Tablo:", "Table:")) + ad, true, graphics, docViewParameters, out dummVars) : null;
+                            var ek = ad != "" ? LayoutRuns(Spcl._BLD(Arayuz.DilGenel.cl("Tablo:", "Table:")) + ad, true, graphics, docViewParameters, out dummVars) : null;
 
-                            var tabloMaxX = ekSayfaYuksekligi - konum.Pvhy8M21HV - (ek == null ? 0f : (ek.Count + 0.5f) * satirEkstraSpaceHeight);
+                            var tabloMaxX = ekSayfaYuksekligi - konum.LocY - (ek == null ? 0f : (ek.Count + 0.5f) * satirEkstraSpaceHeight);
 
                             var tabloYukseklikX = new float[say+1];
-                            tabloYukseklikX[0] = docViewParameters.LfKCPCGhwt();
+                            tabloYukseklikX[0] = docViewParameters.Left();
 
                             for (var i = 1; i < say; i++)
                                 tabloYukseklikX[i] = tabloYukseklikX[i - 1] + xx[i - 1] + seffaflikWeight;
@@ -282,10 +282,10 @@ namespace nDocument
                             if (fr - (seffaflikWeight * (say - 1))> minMaxSutun)
                                 tabloYukseklikX[say] += 10;
 
-                            zz.wkL2SK7MdV = tabloYukseklikX;
+                            zz.ColumnWidths = tabloYukseklikX;
 
                             
-                            if (tabloMaxX < docViewParameters.m6PC8Qv5Kh.Y / 5f && tabloMaxX < height)
+                            if (tabloMaxX < docViewParameters.PaperSize.Y / 5f && tabloMaxX < height)
                                 fURyX6n6jk(docViewParameters, konum);
 
 
@@ -298,10 +298,10 @@ namespace nDocument
 
                                     for (var i = 0; i < who; i++)
                                     {
-                                        var D1 = rowBuker[i].S5tCUx0gdB + docViewParameters.LfKCPCGhwt();
-                                        if (rowBuker[i].fcMCGrhpcc())
+                                        var D1 = rowBuker[i].PositionX + docViewParameters.Left();
+                                        if (rowBuker[i].IsPlain())
                                         {
-                                            jyYy2q5nck(rowBuker[i].nEMC2nYBwJ, konum, D1, docViewParameters, i==why);
+                                            jyYy2q5nck(rowBuker[i].Text, konum, D1, docViewParameters, i==why);
                                         }
                                         else
                                         {
@@ -309,7 +309,7 @@ namespace nDocument
                                         }
                                     }
                                 }
-                                konum.Pvhy8M21HV += 0.5f * satirEkstraSpaceHeight;
+                                konum.LocY += 0.5f * satirEkstraSpaceHeight;
                             }
 
 
@@ -317,10 +317,10 @@ namespace nDocument
 
                             if (cizgiModu > 1)
                             {
-                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                             }
 
-                            var tabloYYY = konum.Pvhy8M21HV;
+                            var tabloYYY = konum.LocY;
                             var baslikSayisi = table.Baslik.Count;
 
 
@@ -350,12 +350,12 @@ namespace nDocument
                                 kopyalaBaslik = baslikSayisi;
                             }
 
-                            zz.JpQ2kujqgq = table.Baslik;
+                            zz.Rows = table.Baslik;
 
                             var linkInfos = new Dictionary<int, Dictionary<int, DocObject.LinkInfo>>();
-                            foreach (var linkInfoRow in table.iymFCJ68f0)
+                            foreach (var linkInfoRow in table.Links)
                             {
-                                var sp = linkInfoRow.F2oF4LHL7J.Split('_');
+                                var sp = linkInfoRow.Name.Split('_');
                                 var spp = int.Parse(sp[0]) + baslikSayisi;
                                 var sppp = int.Parse(sp[1]);
 
@@ -379,7 +379,7 @@ namespace nDocument
                                     var mod = i % dop;
                                     if (mod == 0)
                                     {
-                                        if (konum.Pvhy8M21HV + satirEkstraSpaceHeight * (dop + 0.2f) > ekSayfaYuksekligi)
+                                        if (konum.LocY + satirEkstraSpaceHeight * (dop + 0.2f) > ekSayfaYuksekligi)
                                             sayfaKes = true;
                                         else
                                             sayfaKes = false;
@@ -388,41 +388,41 @@ namespace nDocument
 
                                 if (sayfaKes == null)
                                 {
-                                    if (konum.Pvhy8M21HV + satirEkstraSpaceHeight > ekSayfaYuksekligi)
+                                    if (konum.LocY + satirEkstraSpaceHeight > ekSayfaYuksekligi)
                                         sayfaKes = true;
                                     else
                                         sayfaKes = false;
                                 }
 
                                 if (i == 0)
-                                    zz.QaZ2IcFANI = konum.KBjyxij6DW();
+                                    zz.Start = konum.Clone();
                                 if (sayfaKes == true)
                                 {
                                     if (cizgiModu > 1)
                                     {
                                         for (var j = 0; j <= say; j++)
-                                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[j], tabloYYY, tabloYukseklikX[j], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                            Runs.Add(new MarkerItem(tabloYukseklikX[j], tabloYYY, tabloYukseklikX[j], konum.LocY, konum.Page));
                                     }
                                     fURyX6n6jk(docViewParameters, konum);
-                                    tabloYYY = konum.Pvhy8M21HV;
+                                    tabloYYY = konum.LocY;
                                     if (cizgiModu > 1)
-                                        TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                        Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                                     for (var j = 0; j < baslikSayisi; j++)
                                     {
                                         for (var cf = table.Baslik[j].Length - 1; cf >= 0; cf--)
                                             jW4ynF2tJh(table.Baslik[j][cf], xxx[j, cf], tabloYukseklikX[cf], tabloYukseklikX[cf + 1], konum, docViewParameters, graphics);
 
-                                        konum.Pvhy8M21HV += satirEkstraSpaceHeight;
+                                        konum.LocY += satirEkstraSpaceHeight;
 
                                         if (cizgiModu != 0)
                                             if (j + 1 == baslikSayisi)
                                             {
-                                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n, IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.EE));
-                                                konum.Pvhy8M21HV += IlOuxQdd1R30SATKY2F.V1UCpNJ2fQ;
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.EE));
+                                                konum.LocY += MarkerItem.HoverRadius;
                                             }
                                             else
                                             {
-                                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n, baslikSayisi == kopyalaBaslik ? IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.C0uC1C : IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.Duz));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, baslikSayisi == kopyalaBaslik ? MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C : MarkerItem.sgLWC2dxBoN6LkRDyin.Duz));
                                             }
                                     }
                                 }
@@ -434,8 +434,8 @@ namespace nDocument
                                     {
                                         if (linkInfos[i].ContainsKey(j))
                                         {
-                                            var sizef = St0wHKS2FW(linkInfos[i][j].LinkText[0], docViewParameters.hu82tBlA3y, graphics);
-                                            f5FyywtKiu(linkInfos[i][j], 0, tabloYukseklikX[j], konum, sizef.Width, docViewParameters, false, ivy0oIOasL6acxVLjP.khvRYwzkd2SIRssKdQ.S);
+                                            var sizef = MeasureTextSize(linkInfos[i][j].LinkText[0], docViewParameters.UnderlineFont, graphics);
+                                            f5FyywtKiu(linkInfos[i][j], 0, tabloYukseklikX[j], konum, sizef.Width, docViewParameters, false, LinkItem.khvRYwzkd2SIRssKdQ.S);
                                         }
                                         else
                                         {
@@ -447,13 +447,13 @@ namespace nDocument
                                     for (var j = rowA.Length - 1; j >= 0; j--)
                                         jW4ynF2tJh(rowA[j], xxx[i, j], tabloYukseklikX[j], tabloYukseklikX[j + 1], konum, docViewParameters, graphics);
 
-                                konum.Pvhy8M21HV += satirEkstraSpaceHeight;
+                                konum.LocY += satirEkstraSpaceHeight;
 
                                 if (cizgiModu > 0)
                                     if (i + 1 == baslikSayisi)
                                     {
-                                        TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n, IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.EE));
-                                        konum.Pvhy8M21HV += IlOuxQdd1R30SATKY2F.V1UCpNJ2fQ;
+                                        Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.EE));
+                                        konum.LocY += MarkerItem.HoverRadius;
                                     }
                                     else
                                     {
@@ -464,49 +464,49 @@ namespace nDocument
                                                 mod += kopyalaBaslik;
 
                                             if (mod < kopyalaBaslik - 1)
-                                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n, IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.C0uC1C));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C));
                                             else
-                                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                                         }
                                         else
-                                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[0], konum.Pvhy8M21HV, tabloYukseklikX[say], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                            Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                                     }
                             }
 
                             if (cizgiModu > 1)
                             {
                                 for (var i = 0; i <= say; i++)
-                                    TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(tabloYukseklikX[i], tabloYYY, tabloYukseklikX[i], konum.Pvhy8M21HV, konum.CA9ysYVP5n));
+                                    Runs.Add(new MarkerItem(tabloYukseklikX[i], tabloYYY, tabloYukseklikX[i], konum.LocY, konum.Page));
 
-                                konum.Pvhy8M21HV += satirEkstraSpaceHeight * 0.5f;
+                                konum.LocY += satirEkstraSpaceHeight * 0.5f;
                             }
 
-                            zz.OjK2QtptZ9 = konum.KBjyxij6DW();
+                            zz.End = konum.Clone();
 
                             break;
                         }
                     case ObjType.Heading1:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading1, docViewParameters.LfKCPCGhwt() + 30, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading1, docViewParameters.Left() + 30, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading2:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading2, docViewParameters.LfKCPCGhwt() + 10, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading2, docViewParameters.Left() + 10, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading3:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading3, docViewParameters.LfKCPCGhwt() + 5, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading3, docViewParameters.Left() + 5, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading4:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading4, docViewParameters.LfKCPCGhwt() + 2, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left() + 2, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Picture:
@@ -517,52 +517,52 @@ namespace nDocument
                                 break;
 
                             if (picInfo.AdditionalPosY != 0)
-                                konum.Pvhy8M21HV += picInfo.AdditionalPosY;
+                                konum.LocY += picInfo.AdditionalPosY;
 
-                            var scale = RX84Ujdhj9JwNNawLep.nOGConevIU(docViewParameters.z9DCEoFXjj(), picInfo.SizeMultip, bitmap);
+                            var scale = ImageItem.GetScale(docViewParameters.Width(), picInfo.SizeMultip, bitmap);
                             var width = scale * bitmap.Width;
-                            var height = konum.Pvhy8M21HV;
+                            var height = konum.LocY;
 
                             var sol = (docObj.Flag & DocObject.Flags.PicRight) != DocObject.Flags.PicRight ?
                                 (docObj.Flag & DocObject.Flags.PicCent) != DocObject.Flags.PicCent ?
-                                docViewParameters.LfKCPCGhwt() + 2 :
-                                docViewParameters.LfKCPCGhwt() + ((docViewParameters.z9DCEoFXjj() - width) / 2) :
-                                docViewParameters.vYyCeSCARS() - width - 2f;
+                                docViewParameters.Left() + 2 :
+                                docViewParameters.Left() + ((docViewParameters.Width() - width) / 2) :
+                                docViewParameters.Right() - width - 2f;
 
                             HDTym7FxHJ(bitmap, sol, konum, docViewParameters, true, picInfo.SizeMultip);
 
                             if (picInfo.Aciklama != null && picInfo.Aciklama != "")
                             {
-                                docViewParameters.AI62ik7SkW += 1;
-                                var kk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold, u7ibBqdXoJFCdBACgkb.DQ1CnVuqMM, "" +
-                                    Arayuz.DilGenel.cl("Şekil ", "Figure ") + docViewParameters.AI62ik7SkW + ":", docViewParameters);
+                                docViewParameters.Index += 1;
+                                var kk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold, u7ibBqdXoJFCdBACgkb.DefaultColorIndex, "" +
+                                    Arayuz.DilGenel.cl("Şekil ", "Figure ") + docViewParameters.Index + ":", docViewParameters);
 
-                                var kkk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Normal, u7ibBqdXoJFCdBACgkb.DQ1CnVuqMM,
+                                var kkk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None, u7ibBqdXoJFCdBACgkb.DefaultColorIndex,
                                    (picInfo.Aciklama.EndsWith(".") ? picInfo.Aciklama : picInfo.Aciklama + "."), docViewParameters);
 
-                                kk.MmECmuYqyU = jWqyLaeF3L(graphics, kk.nEMC2nYBwJ, kk.A2nCkchRRs(docViewParameters)).Right;
-                                kkk.MmECmuYqyU = jWqyLaeF3L(graphics, kkk.nEMC2nYBwJ, kkk.A2nCkchRRs(docViewParameters)).Right;
-                                var yesyes = sol + (width - kk.MmECmuYqyU - kkk.MmECmuYqyU) / 2;
+                                kk.Width = jWqyLaeF3L(graphics, kk.Text, kk.GetFont(docViewParameters)).Right;
+                                kkk.Width = jWqyLaeF3L(graphics, kkk.Text, kkk.GetFont(docViewParameters)).Right;
+                                var yesyes = sol + (width - kk.Width - kkk.Width) / 2;
 
                                 RQuy0gfpak(kk, konum, yesyes, docViewParameters, false);
-                                RQuy0gfpak(kkk, konum, yesyes + kk.MmECmuYqyU + 2, docViewParameters, true);
+                                RQuy0gfpak(kkk, konum, yesyes + kk.Width + 2, docViewParameters, true);
                             }
 
                             if ((docObj.Flag & DocObject.Flags.AutoExtraSpace) == DocObject.Flags.AutoExtraSpace)
                             {
-                                var zyx = docViewParameters.lTL2TNXfUN + width + 5;
+                                var zyx = docViewParameters.ExtraRight + width + 5;
                                 if ((docObj.Flag & DocObject.Flags.PicRight) == DocObject.Flags.PicRight)
                                 {
-                                    if (zyx > docViewParameters.lTL2TNXfUN)
-                                        NnUyjGllKF(-zyx, docViewParameters);
+                                    if (zyx > docViewParameters.ExtraRight)
+                                        ApplyShift(-zyx, docViewParameters);
                                 }
                                 else
                                 {
-                                    if (zyx > docViewParameters.GYg231NfKe)
-                                        NnUyjGllKF(zyx, docViewParameters);
+                                    if (zyx > docViewParameters.ExtraLeft)
+                                        ApplyShift(zyx, docViewParameters);
                                 }
 
-                                docViewParameters.kQL2NusbKn = new Y42U9Ygd8KkJgngOVW(konum.CA9ysYVP5n, height + scale * picInfo.Bitmap.Height);
+                                docViewParameters.LastPosition = new PageLocation(konum.Page, height + scale * picInfo.Bitmap.Height);
                             }
                             break;
                         }
@@ -579,18 +579,18 @@ namespace nDocument
 
                                 if (grms.AlignHor < 100)
                                 {
-                                    var zyx = min.X - docViewParameters.LfKCPCGhwt();
-                                    if (zyx > docViewParameters.GYg231NfKe)
-                                        NnUyjGllKF(min.X - docViewParameters.LfKCPCGhwt(), docViewParameters);
+                                    var zyx = min.X - docViewParameters.Left();
+                                    if (zyx > docViewParameters.ExtraLeft)
+                                        ApplyShift(min.X - docViewParameters.Left(), docViewParameters);
                                 }
                                 else
                                 {
-                                    var zyx = docViewParameters.vYyCeSCARS() - max.X;
-                                    if (zyx > docViewParameters.lTL2TNXfUN)
-                                        NnUyjGllKF(-zyx, docViewParameters);
+                                    var zyx = docViewParameters.Right() - max.X;
+                                    if (zyx > docViewParameters.ExtraRight)
+                                        ApplyShift(-zyx, docViewParameters);
                                 }
 
-                                docViewParameters.kQL2NusbKn = new Y42U9Ygd8KkJgngOVW(konum.CA9ysYVP5n, max.Y);
+                                docViewParameters.LastPosition = new PageLocation(konum.Page, max.Y);
                             }
                             break;
                         }
@@ -600,43 +600,43 @@ namespace nDocument
 
                             if (yoyo == "")
                             {
-                                if (docViewParameters.osq2cmQeQ9 == "" && Arayuz.Debugging)
+                                if (docViewParameters.HeaderText == "" && Arayuz.Debugging)
                                     RQuy0gfpak(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold,
-                                        1, "Gizli alan açılmadan bitirme komutu verildi.", docViewParameters), konum, docViewParameters.LfKCPCGhwt(),
+                                        1, "Gizli alan açılmadan bitirme komutu verildi.", docViewParameters), konum, docViewParameters.Left(),
                                         docViewParameters, true);
 
-                                docViewParameters.osq2cmQeQ9 = "";
+                                docViewParameters.HeaderText = "";
                                 break;
                             }
                             else
                             {
-                                if (docViewParameters.osq2cmQeQ9 != "" && Arayuz.Debugging)
+                                if (docViewParameters.HeaderText != "" && Arayuz.Debugging)
                                     RQuy0gfpak(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold,
-                                        1, docViewParameters.osq2cmQeQ9 + " alanı açıkken " + yoyo + " açılması komutu verildi.", docViewParameters), konum, docViewParameters.LfKCPCGhwt(),
+                                        1, docViewParameters.HeaderText + " alanı açıkken " + yoyo + " açılması komutu verildi.", docViewParameters), konum, docViewParameters.Left(),
                                         docViewParameters, true);
                             }
 
-                            docViewParameters.osq2cmQeQ9 = UT1yu9OkR9(yoyo);
+                            docViewParameters.HeaderText = UT1yu9OkR9(yoyo);
 
 
-                            if (docViewParameters.zUh2ldhtjk)
+                            if (docViewParameters.ForPrinting)
                             {
-                                if (docViewParameters.HLpCsNc60W.snewmarxqw.Contains(docViewParameters.osq2cmQeQ9))
-                                    HM4yw0P1SG(yoyo.Split('_')[0], t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading4, docViewParameters.LfKCPCGhwt(), konum, docViewParameters, false);
+                                if (docViewParameters.View.openSections.Contains(docViewParameters.HeaderText))
+                                    HM4yw0P1SG(yoyo.Split('_')[0], TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
                                 else
-                                    HM4yw0P1SG("", t1I48tAnADcI6AobOB.URQTb47CqgB4pigbrq.Heading4, docViewParameters.LfKCPCGhwt(), konum, docViewParameters, false);
+                                    HM4yw0P1SG("", TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
 
                                 break;
                             }
 
-                            var ds = !docViewParameters.HLpCsNc60W.snewmarxqw.Contains(docViewParameters.osq2cmQeQ9) ? "<<<<  " + yoyo.Split('_')[0] + "  >>>>" : ">>>>  " + yoyo.Split('_')[0] + "  <<<<";
+                            var ds = !docViewParameters.View.openSections.Contains(docViewParameters.HeaderText) ? "<<<<  " + yoyo.Split('_')[0] + "  >>>>" : ">>>>  " + yoyo.Split('_')[0] + "  <<<<";
 
 
 
-                            var DS = St0wHKS2FW(ds, docViewParameters.hu82tBlA3y, graphics);
+                            var DS = MeasureTextSize(ds, docViewParameters.UnderlineFont, graphics);
 
-                            f5FyywtKiu(new DocObject.LinkInfo(docViewParameters.osq2cmQeQ9, 0, new string[] { ds }, null), 0,
-                                docViewParameters.LfKCPCGhwt(), konum, DS.Width, docViewParameters, true, ivy0oIOasL6acxVLjP.khvRYwzkd2SIRssKdQ.S);
+                            f5FyywtKiu(new DocObject.LinkInfo(docViewParameters.HeaderText, 0, new string[] { ds }, null), 0,
+                                docViewParameters.Left(), konum, DS.Width, docViewParameters, true, LinkItem.khvRYwzkd2SIRssKdQ.S);
                             break;
                         }
                     case ObjType.HorizRul:
@@ -646,28 +646,28 @@ namespace nDocument
                         }
                     case ObjType.ExtraSpace:
                         {
-                            NnUyjGllKF(float.Parse(docObj.o.ToString()), docViewParameters);
+                            ApplyShift(float.Parse(docObj.o.ToString()), docViewParameters);
                             break;
                         }
                     case ObjType.Equation:
                         {
                             var main = (DocObject.EquationSystem.Main)docObj.o;
 
-                            var ala = new Dictionary<DocObject.EquationSystem.Assambly, DocObject.EquationSystem.Assambly.CmHId9GXLVJCm6sG55>();
+                            var ala = new Dictionary<DocObject.EquationSystem.Assambly, DocObject.EquationSystem.Assambly.Boyut>();
 
-                            var assambly = main.uDC4oq7Vlv(docViewParameters, graphics, ala);
+                            var assambly = main.Measure(docViewParameters, graphics, ala);
 
-                            var rrr = assambly.wmvF0CNbW4();
-                            if (konum.Pvhy8M21HV + rrr > docViewParameters.hZ9ChAm95G())
+                            var rrr = assambly.Height();
+                            if (konum.LocY + rrr > docViewParameters.Bottom())
                                 fURyX6n6jk(docViewParameters, konum);
 
-                            var eee = konum.Pvhy8M21HV + assambly.ak5FXxJLjd;
-                            var sol = docViewParameters.LfKCPCGhwt();
+                            var eee = konum.LocY + assambly.Ascent;
+                            var sol = docViewParameters.Left();
 
                             if (main.RefNo == "")
                             {
                                 if ((docObj.Flag & DocObject.Flags.PicCent) == DocObject.Flags.PicCent)
-                                    sol += (docViewParameters.z9DCEoFXjj() - assambly.jjoFgseNOi) * 0.5f;
+                                    sol += (docViewParameters.Width() - assambly.Width) * 0.5f;
                             }
                             else
                             {
@@ -682,35 +682,35 @@ namespace nDocument
                                     yesyes = 0;
 
                                 var zzC = DocObject.EquationSystem.Main.ShowRef(ref ref2);
-                                var refLinkBuRA = jWqyLaeF3L(graphics, zzC, docViewParameters.c4r2AgtgSJ);
+                                var refLinkBuRA = jWqyLaeF3L(graphics, zzC, docViewParameters.MathFont);
 
                                 var linkInfo = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.RefLink, 0, zzC, docViewParameters);
 
-                                TgTybrR27I.Add(new R45T2nT94M8bUOaILb(linkInfo, docViewParameters.vYyCeSCARS() - refLinkBuRA.Right - yesyes, eee - (refLinkBuRA.Height / 2) - 1, konum.CA9ysYVP5n));
+                                Runs.Add(new FieldItem(linkInfo, docViewParameters.Right() - refLinkBuRA.Right - yesyes, eee - (refLinkBuRA.Height / 2) - 1, konum.Page));
 
 
                                 if ((docObj.Flag & DocObject.Flags.PicCent) == DocObject.Flags.PicCent)
                                 {
-                                    sol += (docViewParameters.z9DCEoFXjj() - assambly.jjoFgseNOi - refLinkBuRA.Right - yesyes) * 0.5f;
+                                    sol += (docViewParameters.Width() - assambly.Width - refLinkBuRA.Right - yesyes) * 0.5f;
                                 }
                             }
 
-                            Xa3yECsded(main, ala, docViewParameters, graphics, konum, ref eee, ref eee, ref sol);
+                            LayoutAssembly(main, ala, docViewParameters, graphics, konum, ref eee, ref eee, ref sol);
 
-                            konum.Pvhy8M21HV += rrr;
+                            konum.LocY += rrr;
                             break;
                         }
                 }
 
                 if ((docObj.Flag & DocObject.Flags.KeepPosition) > 0)
                 {
-                    if (konum.CA9ysYVP5n == ywarz.CA9ysYVP5n)
-                        konum.Pvhy8M21HV = ywarz.Pvhy8M21HV;
+                    if (konum.Page == ywarz.Page)
+                        konum.LocY = ywarz.LocY;
                     else
-                        konum.Pvhy8M21HV = docViewParameters.CuuCZ6D4qQ.Y;
+                        konum.LocY = docViewParameters.MarginLeftTop.Y;
                 }
 
-                lrfyhhpBrr.Y = konum.CA9ysYVP5n;
+                Origin.Y = konum.Page;
             }
         }
     }

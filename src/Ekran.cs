@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DocObject.EquationSystem;
+using static nDocument.DocObject.EquationSystem;
 
 namespace nDocument
 {
@@ -13,38 +13,37 @@ namespace nDocument
         {
             static i9MUn93j2Uy20I6xEn()
             {
-            nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
-            Go0y5n1SCq = new float[] { 0.1f, 0.9f };
+            cachedValues = new float[] { 0.1f, 0.9f };
             }
             [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
-            private static void ApplyShift(float offset, rB85c0dsBOcdKG9Dgj8 setting)
+            private static void ApplyShift(float offset, PageLayout setting)
             {
             if (offset == 0)
             {
-            setting.GYg231NfKe = 0;
-            setting.lTL2TNXfUN = 0;
+            setting.ExtraLeft = 0;
+            setting.ExtraRight = 0;
             }
             else if (offset > 0)
             {
-            setting.GYg231NfKe = offset;
-            if (setting.z9DCEoFXjj() < 100)
+            setting.ExtraLeft = offset;
+            if (setting.Width() < 100)
             {
-                setting.GYg231NfKe = 0;
+                setting.ExtraLeft = 0;
             }
             }
             else
             {
-            setting.lTL2TNXfUN = -offset;
-            if (setting.z9DCEoFXjj() < 100)
+            setting.ExtraRight = -offset;
+            if (setting.Width() < 100)
             {
-                setting.lTL2TNXfUN = 0;
+                setting.ExtraRight = 0;
             }
             }
             }
             [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
-            private void LayoutAssembly(Assambly assembly, Dictionary<Assambly, Assambly.CmHId9GXLVJCm6sG55> AssmSizes, rB85c0dsBOcdKG9Dgj8 setting, System.Drawing.Graphics graphics, Y42U9Ygd8KkJgngOVW layout, ref float y, ref float lineY, ref float x)
+            private void LayoutAssembly(Assambly assembly, Dictionary<Assambly, Assambly.Boyut> AssmSizes, PageLayout setting, System.Drawing.Graphics graphics, PageLocation layout, ref float y, ref float lineY, ref float x)
             {
-            Assambly.CmHId9GXLVJCm6sG55 AssmSize = AssmSizes[assembly];
+            Assambly.Boyut AssmSize = AssmSizes[assembly];
             DocObject.EquationSystem.String Chr = assembly as DocObject.EquationSystem.String;
             if (Chr != null)
             {
@@ -63,21 +62,21 @@ namespace nDocument
             }
             else
             {
-                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Regular, 0, Chr.s, setting);
+                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None, 0, Chr.s, setting);
             }
-            TgTybrR27I.Add(new R45T2nT94M8bUOaILb(FontSet, x, y - AssmSize.ak5FXxJLjd - 1, layout.CA9ysYVP5n));
+            Runs.Add(new FieldItem(FontSet, x, y - AssmSize.Ascent - 1, layout.Page));
             }
             else
             {
             Sup Sup = assembly as Sup;
             if (Sup != null)
             {
-                Assambly.CmHId9GXLVJCm6sG55 AssmSizeNorm = AssmSizes[Sup.Norm];
-                Assambly.CmHId9GXLVJCm6sG55 AssmSizeUst = AssmSizes[Sup.Ust];
+                Assambly.Boyut AssmSizeNorm = AssmSizes[Sup.Norm];
+                Assambly.Boyut AssmSizeUst = AssmSizes[Sup.Ust];
                 float childX = x;
                 LayoutAssembly(Sup.Norm, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
-                float childY = y - AssmSizeNorm.ak5FXxJLjd + AssmSizeUst.ak5FXxJLjd - DocObject.EquationSystem.Sup.htOF5KwkT8(AssmSizeNorm, AssmSizeUst);
-                childX += Sub.TAGFbZXFLj;
+                float childY = y - AssmSizeNorm.Ascent + AssmSizeUst.Ascent - DocObject.EquationSystem.Sup.Raise(AssmSizeNorm, AssmSizeUst);
+                childX += Sub.Gap;
                 LayoutAssembly(Sup.Ust, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref childX);
             }
             else
@@ -85,19 +84,19 @@ namespace nDocument
                 SubSup SubSup = assembly as SubSup;
                 if (SubSup != null)
                 {
-                Assambly.CmHId9GXLVJCm6sG55 AssmSizeNorm = AssmSizes[SubSup.Norm];
-                Assambly.CmHId9GXLVJCm6sG55 AssmSizeUst = AssmSizes[SubSup.Ust];
-                Assambly.CmHId9GXLVJCm6sG55 AssmSizeAlt = AssmSizes[SubSup.Alt];
+                Assambly.Boyut AssmSizeNorm = AssmSizes[SubSup.Norm];
+                Assambly.Boyut AssmSizeUst = AssmSizes[SubSup.Ust];
+                Assambly.Boyut AssmSizeAlt = AssmSizes[SubSup.Alt];
 
                 float childX = x;
                 LayoutAssembly(SubSup.Norm, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
 
-                float childY = y - AssmSizeNorm.ak5FXxJLjd + AssmSizeUst.ak5FXxJLjd - DocObject.EquationSystem.Sup.htOF5KwkT8(AssmSizeNorm, AssmSizeUst);
-                float upperX = childX + Sub.TAGFbZXFLj;
+                float childY = y - AssmSizeNorm.Ascent + AssmSizeUst.Ascent - DocObject.EquationSystem.Sup.Raise(AssmSizeNorm, AssmSizeUst);
+                float upperX = childX + Sub.Gap;
                 LayoutAssembly(SubSup.Ust, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref upperX);
 
-                childY = y + AssmSizeNorm.SlyFURvq9J - AssmSizeAlt.SlyFURvq9J + Sub.IaDFhJ6PHt;
-                childX += Sub.TAGFbZXFLj;
+                childY = y + AssmSizeNorm.Descent - AssmSizeAlt.Descent + Sub.Drop;
+                childX += Sub.Gap;
                 LayoutAssembly(SubSup.Alt, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref childX);
                 }
                 else
@@ -105,15 +104,15 @@ namespace nDocument
                 Sub Sub = assembly as Sub;
                 if (Sub != null)
                 {
-                    Assambly.CmHId9GXLVJCm6sG55 AssmSizeNorm = AssmSizes[Sub.Norm];
-                    Assambly.CmHId9GXLVJCm6sG55 AssmSizeAlt = AssmSizes[Sub.Alt];
+                    Assambly.Boyut AssmSizeNorm = AssmSizes[Sub.Norm];
+                    Assambly.Boyut AssmSizeAlt = AssmSizes[Sub.Alt];
 
                     float childX = x;
 
                     LayoutAssembly(Sub.Norm, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
 
-                    float childY = y + AssmSizeNorm.SlyFURvq9J - AssmSizeAlt.SlyFURvq9J + Sub.IaDFhJ6PHt;
-                    childX += Sub.TAGFbZXFLj;
+                    float childY = y + AssmSizeNorm.Descent - AssmSizeAlt.Descent + Sub.Drop;
+                    childX += Sub.Gap;
                     LayoutAssembly(Sub.Alt, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref childX);
                 }
                 else
@@ -121,22 +120,22 @@ namespace nDocument
                     Division Div = assembly as Division;
                     if (Div != null)
                     {
-                    Assambly.CmHId9GXLVJCm6sG55 AssmSizeUst = AssmSizes[Div.Ust];
-                    Assambly.CmHId9GXLVJCm6sG55 AssmSizeAlt = AssmSizes[Div.Alt];
+                    Assambly.Boyut AssmSizeUst = AssmSizes[Div.Ust];
+                    Assambly.Boyut AssmSizeAlt = AssmSizes[Div.Alt];
 
-                    float childX = x + (AssmSize.jjoFgseNOi - AssmSizeUst.jjoFgseNOi) * 0.5f;
-                    float childY = y - AssmSizeUst.SlyFURvq9J;
+                    float childX = x + (AssmSize.Width - AssmSizeUst.Width) * 0.5f;
+                    float childY = y - AssmSizeUst.Descent;
                     LayoutAssembly(Div.Ust, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref childX);
 
-                    childX = x + (AssmSize.jjoFgseNOi - AssmSizeAlt.jjoFgseNOi) * 0.5f;
-                    childY = y + AssmSizeAlt.ak5FXxJLjd;
+                    childX = x + (AssmSize.Width - AssmSizeAlt.Width) * 0.5f;
+                    childY = y + AssmSizeAlt.Ascent;
                     LayoutAssembly(Div.Alt, AssmSizes, setting, graphics, layout, ref childY, ref lineY, ref childX);
 
-                    TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(x, y, x + AssmSize.jjoFgseNOi, y, layout.CA9ysYVP5n));
+                    Runs.Add(new MarkerItem(x, y, x + AssmSize.Width, y, layout.Page));
 
                     if (y == lineY)
                     {
-                        TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(x, y + 0.5f, x + AssmSize.jjoFgseNOi, y + 0.5f, layout.CA9ysYVP5n));
+                        Runs.Add(new MarkerItem(x, y + 0.5f, x + AssmSize.Width, y + 0.5f, layout.Page));
                     }
                     }
                     else
@@ -147,9 +146,9 @@ namespace nDocument
                         float childX = x;
                         foreach (Assambly AssmTamsayi in Ser.Assms)
                         {
-                            Assambly.CmHId9GXLVJCm6sG55 AssmSize2 = AssmSizes[AssmTamsayi];
+                            Assambly.Boyut AssmSize2 = AssmSizes[AssmTamsayi];
                             LayoutAssembly(AssmTamsayi, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
-                            childX += Serial.XZaFm10qgJ;
+                            childX += Serial.Gap;
                         }
                     }
                     else
@@ -157,43 +156,43 @@ namespace nDocument
                         Parantez Pr = assembly as Parantez;
                         if (Pr != null)
                         {
-                        Assambly.CmHId9GXLVJCm6sG55 AssmSize2 = AssmSizes[Pr];
-                        float Sol = x + Parantez.dqdFLCUtCT;
-                        float Sag = x + AssmSize2.jjoFgseNOi - Parantez.dqdFLCUtCT;
-                        float SolUstGoturu = AssmSize2.ak5FXxJLjd - Parantez.dqdFLCUtCT;
-                        float SolAltGoturu = AssmSize2.SlyFURvq9J - Parantez.dqdFLCUtCT;
-                        float SolCenter = Sol + Parantez.FPFFDf3HFx;
-                        float SagCenter = Sag - Parantez.FPFFDf3HFx;
+                        Assambly.Boyut AssmSize2 = AssmSizes[Pr];
+                        float Sol = x + Parantez.Margin;
+                        float Sag = x + AssmSize2.Width - Parantez.Margin;
+                        float SolUstGoturu = AssmSize2.Ascent - Parantez.Margin;
+                        float SolAltGoturu = AssmSize2.Descent - Parantez.Margin;
+                        float SolCenter = Sol + Parantez.Curve;
+                        float SagCenter = Sag - Parantez.Curve;
                         if (Pr.Koseli)
                         {
                             float c1=y-SolUstGoturu,c2=y+SolAltGoturu;
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sol,c1,Sol,c2, layout.CA9ysYVP5n));
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sol,c1,SolCenter,c1, layout.CA9ysYVP5n));
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sol,c2,SolCenter,c2, layout.CA9ysYVP5n));
+                            Runs.Add(new MarkerItem(Sol,c1,Sol,c2, layout.Page));
+                            Runs.Add(new MarkerItem(Sol,c1,SolCenter,c1, layout.Page));
+                            Runs.Add(new MarkerItem(Sol,c2,SolCenter,c2, layout.Page));
 
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sag,c1,Sag,c2, layout.CA9ysYVP5n));
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sag,c1,SagCenter,c1, layout.CA9ysYVP5n));
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sag,c2,SagCenter,c2, layout.CA9ysYVP5n));
+                            Runs.Add(new MarkerItem(Sag,c1,Sag,c2, layout.Page));
+                            Runs.Add(new MarkerItem(Sag,c1,SagCenter,c1, layout.Page));
+                            Runs.Add(new MarkerItem(Sag,c2,SagCenter,c2, layout.Page));
                         }
                         else if (Pr.Abs)
                         {
                             float c1=y-SolUstGoturu,c2=y+SolAltGoturu;
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sol,c1,Sol,c2, layout.CA9ysYVP5n));
-                            TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(Sag,c1,Sag,c2, layout.CA9ysYVP5n));
+                            Runs.Add(new MarkerItem(Sol,c1,Sol,c2, layout.Page));
+                            Runs.Add(new MarkerItem(Sag,c1,Sag,c2, layout.Page));
                         }
                         else
                         {
-                            Genel.Vec2f[] v2t = {new Genel.Vec2f(Parantez.FPFFDf3HFx, 0),new Genel.Vec2f(0, 0.2f*SolUstGoturu),new Genel.Vec2f(0, 0.4f*SolUstGoturu),new Genel.Vec2f(0, 0.6f*SolUstGoturu),new Genel.Vec2f(0, 0.8f*SolUstGoturu),new Genel.Vec2f(0, SolUstGoturu)};
-                            Genel.Vec2f[] v2l = {new Genel.Vec2f(Parantez.FPFFDf3HFx, 0),new Genel.Vec2f(0, 0.2f*SolAltGoturu),new Genel.Vec2f(0, 0.4f*SolAltGoturu),new Genel.Vec2f(0, 0.6f*SolAltGoturu),new Genel.Vec2f(0, 0.8f*SolAltGoturu),new Genel.Vec2f(0, SolAltGoturu)};
+                            Genel.Vec2f[] v2t = {new Genel.Vec2f(Parantez.Curve, 0),new Genel.Vec2f(0, 0.2f*SolUstGoturu),new Genel.Vec2f(0, 0.4f*SolUstGoturu),new Genel.Vec2f(0, 0.6f*SolUstGoturu),new Genel.Vec2f(0, 0.8f*SolUstGoturu),new Genel.Vec2f(0, SolUstGoturu)};
+                            Genel.Vec2f[] v2l = {new Genel.Vec2f(Parantez.Curve, 0),new Genel.Vec2f(0, 0.2f*SolAltGoturu),new Genel.Vec2f(0, 0.4f*SolAltGoturu),new Genel.Vec2f(0, 0.6f*SolAltGoturu),new Genel.Vec2f(0, 0.8f*SolAltGoturu),new Genel.Vec2f(0, SolAltGoturu)};
 
                             for (int i = v2t.Length - 2; i > 0; i--)
                             {
                                 v2t[i].X = v2t[i].Y / SolUstGoturu;
                                 v2t[i].X = v2t[i].X * v2t[i].X;
-                                v2t[i].X =(float) Math.Sqrt(1 - v2t[i].X) * Parantez.FPFFDf3HFx;
+                                v2t[i].X =(float) Math.Sqrt(1 - v2t[i].X) * Parantez.Curve;
                                 v2l[i].X = v2l[i].Y / SolAltGoturu;
                                 v2l[i].X = v2l[i].X * v2l[i].X;
-                                v2l[i].X =(float) Math.Sqrt(1 - v2l[i].X) * Parantez.FPFFDf3HFx;
+                                v2l[i].X =(float) Math.Sqrt(1 - v2l[i].X) * Parantez.Curve;
                             }
 
                             for (int i = v2t.Length - 1; i > 0; i--)
@@ -205,14 +204,14 @@ namespace nDocument
                                 x3=y+v2l[i1].Y,
                                 x4=y+v2l[i].Y;
 
-                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(SolCenter-v2t[i1].X,x1,SolCenter-v2t[i].X,x2, layout.CA9ysYVP5n));
-                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(SolCenter-v2l[i1].X,x3,SolCenter-v2l[i].X,x4, layout.CA9ysYVP5n));
+                                Runs.Add(new MarkerItem(SolCenter-v2t[i1].X,x1,SolCenter-v2t[i].X,x2, layout.Page));
+                                Runs.Add(new MarkerItem(SolCenter-v2l[i1].X,x3,SolCenter-v2l[i].X,x4, layout.Page));
 
-                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(SagCenter+v2t[i1].X,x1,SagCenter+v2t[i].X,x2, layout.CA9ysYVP5n));
-                                TgTybrR27I.Add(new IlOuxQdd1R30SATKY2F(SagCenter+v2l[i1].X,x3,SagCenter+v2l[i].X,x4, layout.CA9ysYVP5n));
+                                Runs.Add(new MarkerItem(SagCenter+v2t[i1].X,x1,SagCenter+v2t[i].X,x2, layout.Page));
+                                Runs.Add(new MarkerItem(SagCenter+v2l[i1].X,x3,SagCenter+v2l[i].X,x4, layout.Page));
                             }
                         }
-                        float childX = x + Parantez.dqdFLCUtCT + Parantez.dqdFLCUtCT;
+                        float childX = x + Parantez.Margin + Parantez.Margin;
                         LayoutAssembly(Pr.Ic, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
                         }
                         else
@@ -220,10 +219,10 @@ namespace nDocument
                         LineSup XLineS = assembly as LineSup;
                         if (XLineS != null)
                         {
-                            Assambly.CmHId9GXLVJCm6sG55 AssmSize2 = AssmSizes[XLineS];
-                            float childY = y - AssmSize2.ak5FXxJLjd + Root.tPdFEhGyTv;
-                            IlOuxQdd1R30SATKY2F DusLine = new IlOuxQdd1R30SATKY2F(x, childY, x + AssmSize2.jjoFgseNOi - 1, childY, layout.CA9ysYVP5n);
-                            TgTybrR27I.Add(DusLine);
+                            Assambly.Boyut AssmSize2 = AssmSizes[XLineS];
+                            float childY = y - AssmSize2.Ascent + Root.TopGap;
+                            MarkerItem DusLine = new MarkerItem(x, childY, x + AssmSize2.Width - 1, childY, layout.Page);
+                            Runs.Add(DusLine);
                             float childX = x;
                             LayoutAssembly(XLineS.Ic, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
                         }
@@ -232,19 +231,19 @@ namespace nDocument
                             DocObject.EquationSystem.Root Rt = assembly as DocObject.EquationSystem.Root;
                             if (Rt != null)
                             {
-                            Assambly.CmHId9GXLVJCm6sG55 AssmSize2 = AssmSizes[Rt];
+                            Assambly.Boyut AssmSize2 = AssmSizes[Rt];
 
-                            IlOuxQdd1R30SATKY2F r1 = new IlOuxQdd1R30SATKY2F(x, y, x + Root.YckFef5UQY, y + AssmSize2.SlyFURvq9J, layout.CA9ysYVP5n);
-                            IlOuxQdd1R30SATKY2F r4 = new IlOuxQdd1R30SATKY2F(r1.R3ZCd1g5Hd.X, r1.R3ZCd1g5Hd.Y, r1.R3ZCd1g5Hd.X + Root.YckFef5UQY, y - AssmSize2.ak5FXxJLjd + Root.tPdFEhGyTv, layout.CA9ysYVP5n);
-                            IlOuxQdd1R30SATKY2F r5 = new IlOuxQdd1R30SATKY2F(r4.R3ZCd1g5Hd.X, r4.R3ZCd1g5Hd.Y, x + AssmSize2.jjoFgseNOi - 1, r4.R3ZCd1g5Hd.Y, layout.CA9ysYVP5n);
-                            IlOuxQdd1R30SATKY2F r6 = new IlOuxQdd1R30SATKY2F(r5.R3ZCd1g5Hd.X, r5.R3ZCd1g5Hd.Y, r5.R3ZCd1g5Hd.X + 1, r5.R3ZCd1g5Hd.Y + 2 * Root.Mu4FjfMkkY, layout.CA9ysYVP5n);
+                            MarkerItem r1 = new MarkerItem(x, y, x + Root.Step, y + AssmSize2.Descent, layout.Page);
+                            MarkerItem r4 = new MarkerItem(r1.Location2.X, r1.Location2.Y, r1.Location2.X + Root.Step, y - AssmSize2.Ascent + Root.TopGap, layout.Page);
+                            MarkerItem r5 = new MarkerItem(r4.Location2.X, r4.Location2.Y, x + AssmSize2.Width - 1, r4.Location2.Y, layout.Page);
+                            MarkerItem r6 = new MarkerItem(r5.Location2.X, r5.Location2.Y, r5.Location2.X + 1, r5.Location2.Y + 2 * Root.Tick, layout.Page);
 
-                            TgTybrR27I.Add(r1);
-                            TgTybrR27I.Add(r4);
-                            TgTybrR27I.Add(r5);
-                            TgTybrR27I.Add(r6);
+                            Runs.Add(r1);
+                            Runs.Add(r4);
+                            Runs.Add(r5);
+                            Runs.Add(r6);
 
-                            float childX = x + 3 * Root.YckFef5UQY;
+                            float childX = x + 3 * Root.Step;
                             LayoutAssembly(Rt.Ic, AssmSizes, setting, graphics, layout, ref y, ref lineY, ref childX);
                             }
                             else
@@ -262,78 +261,78 @@ namespace nDocument
                 }
                 }
                 }
-                x += AssmSize.jjoFgseNOi;
+                x += AssmSize.Width;
             }
             [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
-            internal void VVTyBeKHp9(rB85c0dsBOcdKG9Dgj8 setting, DocViewSettings.QfQ22Bdb6wBMU4LyM6r viewSettings, System.Drawing.Graphics graphics, int index, float offsetX, float offsetY, List<f3TNEHdEokJbL4o9XFC> VisibleWords)
+            internal void VVTyBeKHp9(PageLayout setting, DocViewSettings.Ayarlar viewSettings, System.Drawing.Graphics graphics, int index, float offsetX, float offsetY, List<WordBox> VisibleWords)
             {
-            foreach (KUh5lwITDIaTJaQJ6J item in TgTybrR27I)
+            foreach (DocItem item in Runs)
             {
-                if (index == item.dhByfqw6ed)
+                if (index == item.Page)
                 {
                 switch (item.Type)
                 {
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Picture:
+                    case DocItem.td7lHk2UYOBKnOOUM8.Image:
                     {
                     SmoothingMode smoothing = graphics.SmoothingMode;
                     graphics.SmoothingMode = SmoothingMode.Default;
-                    RX84Ujdhj9JwNNawLep Img = (RX84Ujdhj9JwNNawLep)item;
+                    ImageItem Img = (ImageItem)item;
                     RectangleF Rect;
-                    if(Img.vt8CYm0S0j==1f)
+                    if(Img.Scale==1f)
                     {
-                        Rect = new RectangleF(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, Img.jUICHldOm1.Width, Img.jUICHldOm1.Height);    
+                        Rect = new RectangleF(item.Location.X + offsetX, item.Location.Y + offsetY, Img.Image.Width, Img.Image.Height);    
                     }
                     else
                     {
-                        Rect = new RectangleF(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, Img.jUICHldOm1.Width * Img.vt8CYm0S0j, Img.jUICHldOm1.Height * Img.vt8CYm0S0j);
+                        Rect = new RectangleF(item.Location.X + offsetX, item.Location.Y + offsetY, Img.Image.Width * Img.Scale, Img.Image.Height * Img.Scale);
                     }
-                    if (viewSettings.lyJ0bL33q2 != 0 && !setting.zUh2ldhtjk)
+                    if (viewSettings.BackGround != 0 && !setting.ForPrinting)
                     {
-                        if (Img.MAhC1jhUYo == null)
+                        if (Img.CachedImage == null)
                         {
                         int start = Environment.TickCount;
-                        Bitmap ImgTmp = (Bitmap)Img.jUICHldOm1.Clone();
+                        Bitmap ImgTmp = (Bitmap)Img.Image.Clone();
                         ImgTmp.MakeTransparent(Color.White);
                         start = Environment.TickCount - start;
                         if (start > 50)
                         {
-                            Img.MAhC1jhUYo = ImgTmp;
+                            Img.CachedImage = ImgTmp;
                         }
                         graphics.DrawImage(ImgTmp, Rect);
                         }
                         else
                         {
-                        graphics.DrawImage(Img.MAhC1jhUYo, Rect);
+                        graphics.DrawImage(Img.CachedImage, Rect);
                         }
                         }
                         else
                         {
-                        graphics.DrawImage(Img.jUICHldOm1, Rect);
+                        graphics.DrawImage(Img.Image, Rect);
                         }
                     graphics.SmoothingMode = smoothing;
                     }
                     break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Word:
+                    case DocItem.td7lHk2UYOBKnOOUM8.Text:
                     {
-                        f3TNEHdEokJbL4o9XFC wordItem = new f3TNEHdEokJbL4o9XFC(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, ((MjuWkSnhpmmf5WDyR2)item).q1vyzTnw9i, item);
-                        graphics.DrawString(wordItem.fjN0ATyROA, setting.SQ02MeiylB, System.Drawing.Brushes.Black, wordItem.kBM0isj0oW, wordItem.SlM0KWRC6l);
+                        WordBox wordItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, ((TextItem)item).Content, item);
+                        graphics.DrawString(wordItem.Text, setting.NormalFont, System.Drawing.Brushes.Black, wordItem.Left, wordItem.Top);
                         if (VisibleWords != null)
                         {
                         VisibleWords.Add(wordItem);
                         }
                     }
                     break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.StyledText:
+                    case DocItem.td7lHk2UYOBKnOOUM8.Field:
                     {
-                    u7ibBqdXoJFCdBACgkb fontSet = ((R45T2nT94M8bUOaILb)item).QrpCakCwc9;
-                    f3TNEHdEokJbL4o9XFC styledItem = new f3TNEHdEokJbL4o9XFC(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, fontSet.nEMC2nYBwJ, item);
-                        if (fontSet.fXfCX7RRNV == u7ibBqdXoJFCdBACgkb.DQ1CnVuqMM)
+                    u7ibBqdXoJFCdBACgkb fontSet = ((FieldItem)item).Field;
+                    WordBox styledItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, fontSet.Text, item);
+                        if (fontSet.ColorIndex == u7ibBqdXoJFCdBACgkb.DefaultColorIndex)
                         {
-                        graphics.DrawString(styledItem.fjN0ATyROA, fontSet.A2nCkchRRs(setting), System.Drawing.Brushes.Black, styledItem.kBM0isj0oW, styledItem.SlM0KWRC6l);
+                        graphics.DrawString(styledItem.Text, fontSet.GetFont(setting), System.Drawing.Brushes.Black, styledItem.Left, styledItem.Top);
                         }
                         else
                         {
-                        graphics.DrawString(styledItem.fjN0ATyROA, fontSet.A2nCkchRRs(setting), new System.Drawing.SolidBrush(fontSet.TVKCy5mNSq()), styledItem.kBM0isj0oW, styledItem.SlM0KWRC6l);
+                        graphics.DrawString(styledItem.Text, fontSet.GetFont(setting), new System.Drawing.SolidBrush(fontSet.GetColor()), styledItem.Left, styledItem.Top);
                         }
                         if (VisibleWords != null)
                         {
@@ -341,73 +340,73 @@ namespace nDocument
                         }
                     }
                     break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Line:
+                    case DocItem.td7lHk2UYOBKnOOUM8.Marker:
                     {
-                    IlOuxQdd1R30SATKY2F line = (IlOuxQdd1R30SATKY2F)item;
-                    PointF end = line.R3ZCd1g5Hd;
-                    Pen pen = (line.av8CrQi02V & IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.Dimmed) == 0 ? Pens.Black : Pens.LightGray;
-                    graphics.DrawLine(pen, item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, end.X + offsetX, end.Y + offsetY);
-                    if ((line.av8CrQi02V & IlOuxQdd1R30SATKY2F.sgLWC2dxBoN6LkRDyin.Doubled) > 0)
+                    MarkerItem line = (MarkerItem)item;
+                    PointF end = line.Location2;
+                    Pen pen = (line.MarkerKind & MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C) == 0 ? Pens.Black : Pens.LightGray;
+                    graphics.DrawLine(pen, item.Location.X + offsetX, item.Location.Y + offsetY, end.X + offsetX, end.Y + offsetY);
+                    if ((line.MarkerKind & MarkerItem.sgLWC2dxBoN6LkRDyin.EE) > 0)
                         {
-                        graphics.DrawLine(pen, item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY + IlOuxQdd1R30SATKY2F.V1UCpNJ2fQ, end.X + offsetX, end.Y + offsetY + IlOuxQdd1R30SATKY2F.V1UCpNJ2fQ);
+                        graphics.DrawLine(pen, item.Location.X + offsetX, item.Location.Y + offsetY + MarkerItem.HoverRadius, end.X + offsetX, end.Y + offsetY + MarkerItem.HoverRadius);
                         }
                     }
                         break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Mark:
-                    ((LtX00ldZjvhf2iI40HC)item).ToGraphics(graphics, offsetX, offsetY);
+                    case DocItem.td7lHk2UYOBKnOOUM8.Draw:
+                    ((DrawItem)item).ToGraphics(graphics, offsetX, offsetY);
                     break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Symbol:
-                    t1I48tAnADcI6AobOB symbol = (t1I48tAnADcI6AobOB)item;
-                    f3TNEHdEokJbL4o9XFC symbolItem = new f3TNEHdEokJbL4o9XFC(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, symbol.q1vyzTnw9i, item);
-                    if ((symbol.QGrC6IOAvC & t1I48tAnADcI6AobOB.Test.LessOrEqual) > 0)
+                    case DocItem.td7lHk2UYOBKnOOUM8.Textbox:
+                    TextboxItem symbol = (TextboxItem)item;
+                    WordBox symbolItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, symbol.Content, item);
+                    if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading1) > 0)
                     {
-                        graphics.DrawString(symbolItem.fjN0ATyROA, setting.Olg2HYwoOO, System.Drawing.Brushes.Black, symbolItem.kBM0isj0oW, symbolItem.SlM0KWRC6l);
+                        graphics.DrawString(symbolItem.Text, setting.TitleFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.QGrC6IOAvC & t1I48tAnADcI6AobOB.Test.GreaterOrEqual) > 0)
+                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading2) > 0)
                     {
-                        graphics.DrawString(symbolItem.fjN0ATyROA, setting.d4L21QZYC6, System.Drawing.Brushes.Black, symbolItem.kBM0isj0oW, symbolItem.SlM0KWRC6l);
+                        graphics.DrawString(symbolItem.Text, setting.HeadingFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.QGrC6IOAvC & t1I48tAnADcI6AobOB.Test.SmallOmega) > 0)
+                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading3) > 0)
                     {
-                        graphics.DrawString(symbolItem.fjN0ATyROA, setting.A6j2YWeDQK, System.Drawing.Brushes.Black, symbolItem.kBM0isj0oW, symbolItem.SlM0KWRC6l);
+                        graphics.DrawString(symbolItem.Text, setting.SubHeadingFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.QGrC6IOAvC & t1I48tAnADcI6AobOB.Test.CapitalOmega) > 0)
+                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.baslik) > 0)
                     {
-                        graphics.DrawString(symbolItem.fjN0ATyROA, setting.au12pjebG6, System.Drawing.Brushes.Black, symbolItem.kBM0isj0oW, symbolItem.SlM0KWRC6l);
+                        graphics.DrawString(symbolItem.Text, setting.BoldFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
                     else
                     {
-                        graphics.DrawString(symbolItem.fjN0ATyROA, setting.SQ02MeiylB, System.Drawing.Brushes.Black, symbolItem.kBM0isj0oW, symbolItem.SlM0KWRC6l);
+                        graphics.DrawString(symbolItem.Text, setting.NormalFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
                     if (VisibleWords != null)
                     {
                         VisibleWords.Add(symbolItem);
                     }
                     break;
-                    case KUh5lwITDIaTJaQJ6J.td7lHk2UYOBKnOOUM8.Field:
+                    case DocItem.td7lHk2UYOBKnOOUM8.Link:
                     {
-                    ivy0oIOasL6acxVLjP field = (ivy0oIOasL6acxVLjP)item;
-                    f3TNEHdEokJbL4o9XFC fieldItem = new f3TNEHdEokJbL4o9XFC(item.w9xyZLfyFQ.X + offsetX, item.w9xyZLfyFQ.Y + offsetY, field.quFClxeoMG(), item);
-                    field.SBACA62awO = new PointF(fieldItem.kBM0isj0oW, fieldItem.SlM0KWRC6l);
-                    if (setting.zUh2ldhtjk)
+                    LinkItem field = (LinkItem)item;
+                    WordBox fieldItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, field.GetLinkText(), item);
+                    field.Anchor = new PointF(fieldItem.Left, fieldItem.Top);
+                    if (setting.ForPrinting)
                     {
-                        if (field.idMC7Al7xe == 0)
+                        if (field.LinkKind == 0)
                         {
-                        graphics.DrawString(fieldItem.fjN0ATyROA, setting.SQ02MeiylB, System.Drawing.Brushes.Black, field.SBACA62awO);
+                        graphics.DrawString(fieldItem.Text, setting.NormalFont, System.Drawing.Brushes.Black, field.Anchor);
                         }
                         else
                         {
-                        graphics.DrawString(fieldItem.fjN0ATyROA, setting.hu82tBlA3y, System.Drawing.Brushes.Black, field.SBACA62awO);
+                        graphics.DrawString(fieldItem.Text, setting.UnderlineFont, System.Drawing.Brushes.Black, field.Anchor);
                         }
                     }
                     else
                     {
-                        SizeF sqSize = St0wHKS2FW(fieldItem.fjN0ATyROA, setting.hu82tBlA3y, graphics);
+                        SizeF sqSize = MeasureTextSize(fieldItem.Text, setting.UnderlineFont, graphics);
 
-                        RectangleF lastRectangle = new RectangleF(field.SBACA62awO.X, field.SBACA62awO.Y, sqSize.Width, sqSize.Height);
+                        RectangleF lastRectangle = new RectangleF(field.Anchor.X, field.Anchor.Y, sqSize.Width, sqSize.Height);
                         graphics.FillRectangle(new SolidBrush(Color.FromArgb(150, Color.Yellow)), lastRectangle);
 
-                        graphics.DrawString(fieldItem.fjN0ATyROA, setting.hu82tBlA3y, System.Drawing.Brushes.Blue, field.SBACA62awO);
+                        graphics.DrawString(fieldItem.Text, setting.UnderlineFont, System.Drawing.Brushes.Blue, field.Anchor);
                     }
                     if (VisibleWords != null)
                     {

@@ -501,7 +501,7 @@ namespace nDrawing
                 ge = Math.Min(doluUzunluk, Math.Min(WdHg.X, WdHg.Y)) * 0.000001;
             else ge = doluUzunluk * 0.000001;
             #region İlgili listede icinde geçiyor mu
-            var Entities = d.Entities.Tarihce;
+            var Entities = d.Entities.CollectEntity;
             for (int ie = Entities.Count - 1; ie >= EntityStart; ie--)
             {
                 #region Gerekirse texti atla
@@ -631,9 +631,9 @@ namespace nDrawing
                             var pnda = p3 + alkldfjlk;
                             var pndc = p4 + alkldfjlk;
                             var tempadds = pnda + alkldfjlk; var ttempadds = pndc + alkldfjlk;
-                            d.Lines.Add(pnda, pndc).LineWeight = 30;
-                            d.Lines.Add(ttempadds, p4).LineWeight = 30;
-                            d.Lines.Add(p3, tempadds).LineWeight = 30;
+                            d.Lines.Add(pnda, pndc).LineWidth = 30;
+                            d.Lines.Add(ttempadds, p4).LineWidth = 30;
+                            d.Lines.Add(p3, tempadds).LineWidth = 30;
                         }
                     }
                 }

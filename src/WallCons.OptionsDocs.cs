@@ -30,7 +30,7 @@ namespace Istinat
 
 				Grafik.ResetTransform();
 				
-				Grafik.DrawString(Dil.Mark + " " + IstinatTSBD.bars[Sira].Code, Yazi, System.Drawing.Brushes.Black, Nokta[0]);
+				Grafik.DrawString(Dil.Mark + " " + Sonuclar.bars[Sira].Code, Yazi, System.Drawing.Brushes.Black, Nokta[0]);
 
 				   
 				Grafik.Restore(AdjGrStOut2);

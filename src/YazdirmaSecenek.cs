@@ -131,7 +131,7 @@ namespace nDocument {
                 labYazMod.Top = labYazici.Top;
             }
             
-            radAraYaz.Enabled = !DocViewSettings.QfQ22Bdb6wBMU4LyM6r.W8r0DmsOg9(false).t9R0hR6xpj;
+            radAraYaz.Enabled = !DocViewSettings.Ayarlar.Yukle(false).EnableRenderForPrint;
             txtRange.Enabled = radAraYaz.Enabled;
             labNot.Visible = !txtRange.Enabled;
             if (!labNot.Visible)

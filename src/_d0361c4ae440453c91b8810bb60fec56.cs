@@ -14,62 +14,64 @@ namespace Istinat
 {
     public partial class FIsKonsol : Form
     {
+        bool TadYapılıyor;
+        string TipIsmi = "";
         //-------------------------------------------------------------------------------------------------------------------------
         internal void WallKoordinatDegisti2(bool deg, bool wallAnaliz)
         {
             if (deg)
             {
-                M.WallGeomChanged += new EventHandler(WallKoordinatDegisti);
+                DuvarVeri.WallGeomChanged += new EventHandler(Geometri_Degisti);
                 RaporAyarTazele2();
-                RaporTazele2();
-                RaporBaslikTazele2();
-                textBoxFirmİsm.Text = M.Rapor.FirmIsm;
-                textBoxFirmSahibi.Text = M.Rapor.FirmWorkTitle;
+                FillControls();
+                BuildModel();
+                txtFirm.Text = DuvarVeri.Rapor.FirmIsm;
+                txtWorkTitle.Text = DuvarVeri.Rapor.FirmWorkTitle;
                 if (wallAnaliz)
-                    M.Analiz(null);
+                    DuvarVeri.Analiz(null);
                 Trend2();
             }
             else
             {
-                M.WallGeomChanged -= new EventHandler(WallKoordinatDegisti);
+                DuvarVeri.WallGeomChanged -= new EventHandler(Geometri_Degisti);
             }
         }
         //-------------------------------------------------------------------------------------------------------------------------
         void Trend2()
         {
-            if (M.Sonuclar.WVIrVyQ9jZ())
+            if (DuvarVeri.Sonuclar.IsAdequate())
             {
-                listBoxTrend.Items.Clear();
-                listBoxTrend.BackColor = Color.White;
+                listWarn.Items.Clear();
+                listWarn.BackColor = Color.White;
             }
             else
             {
-                listBoxTrend.Items.Clear();
-                var list = M.Sonuclar.Ucgr978OQY();
+                listWarn.Items.Clear();
+                var list = DuvarVeri.Sonuclar.GetMessages();
                 foreach (var item in list)
                     if (item != "")
-                        listBoxTrend.Items.Add(item);
-                listBoxTrend.BackColor = Color.Coral;
+                        listWarn.Items.Add(item);
+                listWarn.BackColor = Color.Coral;
             }
 
             {
-                var Maliyet = M.IsMiktari.TopDemAgir() * Metraj.FiyatDemirKg + M.IsMiktari.Beton * Metraj.FiyatBetonM3 + M.IsMiktari.Kalip * Metraj.FiyatKalipM2;
+                var Maliyet = DuvarVeri.IsMiktari.TopDemAgir() * Metraj.FiyatDemirKg + DuvarVeri.IsMiktari.Beton * Metraj.FiyatBetonM3 + DuvarVeri.IsMiktari.Kalip * Metraj.FiyatKalipM2;
                 Maliyet = Math.Round(Maliyet);
-                labelM.Text = Dil.Reinf + ": " + M.IsMiktari.TopDemAgirStr() + "kg  " + Dil.Conc + ": " + M.IsMiktari.Beton +
-                    "m³  " + Dil.Formw + ": " + M.IsMiktari.Kalip + "m²  " + Dil.Cost + ": " + Maliyet + " " +Metraj.Doviz;
+                labMetraj.Text = Dil.Reinf + ": " + DuvarVeri.IsMiktari.TopDemAgirStr() + "kg  " + Dil.Conc + ": " + DuvarVeri.IsMiktari.Beton +
+                    "m³  " + Dil.Formw + ": " + DuvarVeri.IsMiktari.Kalip + "m²  " + Dil.Cost + ": " + Maliyet + " " +Metraj.Doviz;
             }
         }
         //-------------------------------------------------------------------------------------------------------------------------
         void DC_Init2(object s, EventArgs a)
         {
-            var hv3 = P[2].Y - P[3].Y;
+            var hv3 = DuvarVeri.GeomPnts[2].Y - DuvarVeri.GeomPnts[3].Y;
             float EskiHb = 2.1f;
             PointF pb1 = new PointF(0, .8f);
             PointF pHy2 = new PointF(0, 1.4f);
 
             double Wzoom;
             double Hzoom;
-            var graphics = dc.g;
+            var graphics = DataInpWin.g;
             //-------------
             graphics.ResetTransform();
             graphics.Clear(Color.Azure);
@@ -78,7 +80,7 @@ namespace Istinat
             Brush oldWall = new TextureBrush(Istinat.Properties.Resources.Troy);
             Brush newWallText = new TextureBrush(Istinat.Properties.Resources.concface450kck);
             Brush fillD = new TextureBrush(Istinat.Properties.Resources.Hb45_heatyblk);
-            var lGB = new LinearGradientBrush(new PointF(0, 0), new PointF(0, (float)graphics.VisibleClipBounds.Height), FAyarlar.l0cRTDGGFr(), FAyarlar.JlQRO64x47());
+            var lGB = new LinearGradientBrush(new PointF(0, 0), new PointF(0, (float)graphics.VisibleClipBounds.Height), FAyarlar.AcikMaviRenk(), FAyarlar.BisqueRenk());
             var penB = new Pen(bw, 6f);
             var penBTxt = new Pen(newWallText, 8f);
 
@@ -86,8 +88,8 @@ namespace Istinat
 
             double wid0;
             double hei0;
-            wid0 = P[6].X - P[1].X;
-            hei0 = -P[3].Y + P[17].Y;
+            wid0 = DuvarVeri.GeomPnts[6].X - DuvarVeri.GeomPnts[1].X;
+            hei0 = -DuvarVeri.GeomPnts[3].Y + DuvarVeri.GeomPnts[17].Y;
 
             var q = (graphics.VisibleClipBounds.Width - 90) / wid0;
             var q2 = graphics.VisibleClipBounds.Height / hei0;
@@ -116,8 +118,8 @@ namespace Istinat
             var height = graphics.VisibleClipBounds.Height;
 
             PointF[] PWorld = {
-                                  P[9],P[10],P[11],P[18],pb1,pHy2, 
-                                  P[8], P[7],P[6],P[5],P[4], P[24],P[25] };
+                                  DuvarVeri.GeomPnts[9],DuvarVeri.GeomPnts[10],DuvarVeri.GeomPnts[11],DuvarVeri.GeomPnts[18],pb1,pHy2, 
+                                  DuvarVeri.GeomPnts[8], DuvarVeri.GeomPnts[7],DuvarVeri.GeomPnts[6],DuvarVeri.GeomPnts[5],DuvarVeri.GeomPnts[4], DuvarVeri.GeomPnts[24],DuvarVeri.GeomPnts[25] };
             {
                 graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
                                           System.Drawing.Drawing2D.CoordinateSpace.World,
@@ -156,7 +158,7 @@ namespace Istinat
                     PointF qg9 = new PointF(0, PWorld[olay + 10].Y + 1);
                     PointF qg10 = new PointF(1, PWorld[olay + 10].Y + 1);
 
-                    if (pHy2.Y > P[9].Y)
+                    if (pHy2.Y > DuvarVeri.GeomPnts[9].Y)
                     {
                         if (Genel.MyM.KesisimLL(0, PWorld[5].Y, width, PWorld[5].Y,
                             TD[0].X, TD[0].Y, TD[1].X, TD[1].Y, ref x, ref y, true))
@@ -165,7 +167,7 @@ namespace Istinat
                             qg10 = new PointF(width + 1, (float)y);
                         }
                     }
-                    else if (pHy2.Y > P[8].Y)
+                    else if (pHy2.Y > DuvarVeri.GeomPnts[8].Y)
                     {
                         if (Genel.MyM.KesisimLL(0, PWorld[5].Y, width, PWorld[5].Y,
                           PWorld[olay + 6].X, PWorld[olay + 6].Y, PWorld[olay + 0].X, PWorld[olay + 0].Y,
@@ -176,7 +178,7 @@ namespace Istinat
                         }
 
                     }
-                    else if (pHy2.Y > P[6].Y)
+                    else if (pHy2.Y > DuvarVeri.GeomPnts[6].Y)
                     {
                         if (Genel.MyM.KesisimLL(0, PWorld[5].Y, width, PWorld[5].Y,
                             PWorld[olay + 7].X, PWorld[olay + 7].Y, PWorld[olay + 8].X, PWorld[olay + 8].Y,
@@ -186,7 +188,7 @@ namespace Istinat
                             qg10 = new PointF(width + 1, (float)y);
                         }
                     }
-                    else if (pHy2.Y > P[4].Y)
+                    else if (pHy2.Y > DuvarVeri.GeomPnts[4].Y)
                     {
                         if (Genel.MyM.KesisimLL(0, PWorld[5].Y, width, PWorld[5].Y,
                             PWorld[8].X, PWorld[8].Y, PWorld[10].X, PWorld[10].Y,
@@ -267,8 +269,8 @@ namespace Istinat
                 graphics.Restore(gsw);
             }
             //----------------------xxxxxxxxxxxxxxxxxx
-            PointF[] PW = { P[1], P[2], P[3],
-                              P[4], P[5], P[6], P[7], P[8], P[9], P[10], P[11], P[12] };
+            PointF[] PW = { DuvarVeri.GeomPnts[1], DuvarVeri.GeomPnts[2], DuvarVeri.GeomPnts[3],
+                              DuvarVeri.GeomPnts[4], DuvarVeri.GeomPnts[5], DuvarVeri.GeomPnts[6], DuvarVeri.GeomPnts[7], DuvarVeri.GeomPnts[8], DuvarVeri.GeomPnts[9], DuvarVeri.GeomPnts[10], DuvarVeri.GeomPnts[11], DuvarVeri.GeomPnts[12] };
 
 
             graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
@@ -286,63 +288,63 @@ namespace Istinat
             List<PointF> PPP = new List<PointF>();
             List<string> PPPStr = new List<string>();
 
-            PP.Add(P[12]); PP.Add(P[13]);
+            PP.Add(DuvarVeri.GeomPnts[12]); PP.Add(DuvarVeri.GeomPnts[13]);
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("a1");
 
-            PP.Add(P[13]); PP.Add(P[16]);
+            PP.Add(DuvarVeri.GeomPnts[13]); PP.Add(DuvarVeri.GeomPnts[16]);
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("dp2");
 
-            PP.Add(Genel.MyM.OrtaNokta(P[1], P[12])); PP.Add(Genel.MyM.OrtaNokta(P[6], P[7]));
-            PPP.Add(new PointF((P[1].X + P[6].X * 2) / 3, (P[1].Y + P[12].Y) / 2));
+            PP.Add(Genel.MyM.OrtaNokta(DuvarVeri.GeomPnts[1], DuvarVeri.GeomPnts[12])); PP.Add(Genel.MyM.OrtaNokta(DuvarVeri.GeomPnts[6], DuvarVeri.GeomPnts[7]));
+            PPP.Add(new PointF((DuvarVeri.GeomPnts[1].X + DuvarVeri.GeomPnts[6].X * 2) / 3, (DuvarVeri.GeomPnts[1].Y + DuvarVeri.GeomPnts[12].Y) / 2));
             PPPStr.Add("lt");
 
-            PP.Add(P[1]); PP.Add(P[2]);
+            PP.Add(DuvarVeri.GeomPnts[1]); PP.Add(DuvarVeri.GeomPnts[2]);
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("a4");
 
-            PP.Add(Genel.MyM.OrtaNokta(P[2], P[3])); PP.Add(Genel.MyM.OrtaNokta(P[4], P[5]));
+            PP.Add(Genel.MyM.OrtaNokta(DuvarVeri.GeomPnts[2], DuvarVeri.GeomPnts[3])); PP.Add(Genel.MyM.OrtaNokta(DuvarVeri.GeomPnts[4], DuvarVeri.GeomPnts[5]));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("dd");
 
-            PP.Add(new PointF(P[6].X + .4f, P[6].Y)); PP.Add(new PointF(P[7].X + .4f, P[7].Y));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[6].X + .4f, DuvarVeri.GeomPnts[6].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[7].X + .4f, DuvarVeri.GeomPnts[7].Y));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("dt");
 
-            PP.Add(new PointF(P[9].X + .4f, P[9].Y)); PP.Add(new PointF(P[9].X + .4f, P[24].Y));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[9].X + .4f, DuvarVeri.GeomPnts[9].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[9].X + .4f, DuvarVeri.GeomPnts[24].Y));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("hz");
 
-            PP.Add(new PointF(P[6].X + .4f, P[4].Y)); PP.Add(new PointF(P[7].X + .4f, P[6].Y));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[6].X + .4f, DuvarVeri.GeomPnts[4].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[7].X + .4f, DuvarVeri.GeomPnts[6].Y));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("hd");
 
-            PP.Add(new PointF(P[8].X + .5f, P[8].Y)); PP.Add(new PointF(P[8].X + .5f, P[7].Y));
-            PPP.Add(new PointF(P[8].X + .5f, (P[8].Y + P[7].Y) / 2f));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[8].X + .5f, DuvarVeri.GeomPnts[8].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[8].X + .5f, DuvarVeri.GeomPnts[7].Y));
+            PPP.Add(new PointF(DuvarVeri.GeomPnts[8].X + .5f, (DuvarVeri.GeomPnts[8].Y + DuvarVeri.GeomPnts[7].Y) / 2f));
             PPPStr.Add("ho");
 
-            PP.Add(new PointF(P[6].X + .4f, P[9].Y)); PP.Add(new PointF(P[7].X + .4f, P[7].Y));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[6].X + .4f, DuvarVeri.GeomPnts[9].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[7].X + .4f, DuvarVeri.GeomPnts[7].Y));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("ht");
             //-----------------------------
-            PP.Add(new PointF(P[12].X, P[10].Y)); PP.Add(P[10]);
+            PP.Add(new PointF(DuvarVeri.GeomPnts[12].X, DuvarVeri.GeomPnts[10].Y)); PP.Add(DuvarVeri.GeomPnts[10]);
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("a3");
 
-            PP.Add(P[10]); PP.Add(P[9]);
-            PPP.Add(new PointF(P[9].X, P[9].Y + 3 / 10f));
+            PP.Add(DuvarVeri.GeomPnts[10]); PP.Add(DuvarVeri.GeomPnts[9]);
+            PPP.Add(new PointF(DuvarVeri.GeomPnts[9].X, DuvarVeri.GeomPnts[9].Y + 3 / 10f));
             PPPStr.Add("dp1");
 
-            PP.Add(new PointF(P[1].X - .4f, P[1].Y)); PP.Add(new PointF(P[18].X - .4f, P[18].Y));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[1].X - .4f, DuvarVeri.GeomPnts[1].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[18].X - .4f, DuvarVeri.GeomPnts[18].Y));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2]));
             PPPStr.Add("ht2");
 
-            PP.Add(new PointF(P[6].X - .4f, P[4].Y)); PP.Add(new PointF(P[6].X - .4f, P[4].Y + EskiHb));
+            PP.Add(new PointF(DuvarVeri.GeomPnts[6].X - .4f, DuvarVeri.GeomPnts[4].Y)); PP.Add(new PointF(DuvarVeri.GeomPnts[6].X - .4f, DuvarVeri.GeomPnts[4].Y + EskiHb));
             PPP.Add(Genel.MyM.OrtaNokta(PP[PP.Count - 1], PP[PP.Count - 2], .7f));
             PPPStr.Add("wl");
 
-            PPP.Add(new PointF(P[24].X + .4f, P[24].Y - 3 / 10f));
+            PPP.Add(new PointF(DuvarVeri.GeomPnts[24].X + .4f, DuvarVeri.GeomPnts[24].Y - 3 / 10f));
             PPPStr.Add("sang");
 
             int drr;
@@ -367,7 +369,7 @@ namespace Istinat
             gsw = graphics.Save();
             graphics.ResetTransform();
 
-            bool tadTam = TBList.Count == PDim.Length;
+            bool tadTam = Adr.Count == PDim.Length;
 
             for (int i = 0; i < PDim.Length; i++)
             {
@@ -383,7 +385,7 @@ namespace Istinat
                     guna.BackColor = Color.LightSteelBlue;
                     guna.TextAlign = HorizontalAlignment.Center;
 
-                    dc.Controls.Add(guna);
+                    DataInpWin.Controls.Add(guna);
 
                     guna.Tag = PPPStr[i];
                     guna.Text = PPPStr[i];
@@ -391,17 +393,17 @@ namespace Istinat
                     guna.Enter += new EventHandler(TBText_Enter);
                     guna.MouseUp += new MouseEventHandler(tB_MouseUp);
 
-                    TBList.Add(guna);
+                    Adr.Add(guna);
                 }
                 else
-                    guna = TBList[i];
+                    guna = Adr[i];
 
                 guna.Left = (int)(PDim[i].X - guna.Width / 2);
                 guna.Top = (int)(PDim[i].Y - guna.Height / 2);
             }
             graphics.Restore(gsw);
 
-            dc.Invalidate();
+            DataInpWin.Invalidate();
         }
         //-------------------------------------------------------------------------------------------------------------------------
         void tB_MouseUp(object s, MouseEventArgs e)
@@ -425,15 +427,15 @@ namespace Istinat
         //-------------------------------------------------------------------------------------------------------------------------
         void Ht1_Ht2_İnceligi_Ayarla()
         {
-            double a3 = M.A1 + M.DP2 - M.DP1;
+            double a3 = DuvarVeri.A1 + DuvarVeri.DP2 - DuvarVeri.DP1;
             if (a3 < 0) return;
             TadYapılıyor = true;
-            M.A3 = a3;
+            DuvarVeri.A3 = a3;
 
-            foreach (var g in TBList)
+            foreach (var g in Adr)
                 if (g.Tag.ToString() == "a3")
                 {
-                    g.Text = M.A3.ToString();
+                    g.Text = DuvarVeri.A3.ToString();
                     TadYapılıyor = false;
                     return;
                 }
@@ -450,52 +452,52 @@ namespace Istinat
             switch (gt)
             {
                 case "duvargen":
-                    M.DUVARGEN = d;
+                    DuvarVeri.DUVARGEN = d;
                     break;
                 case "a1":
-                    M.A1 = d; Ht1_Ht2_İnceligi_Ayarla();
+                    DuvarVeri.A1 = d; Ht1_Ht2_İnceligi_Ayarla();
                     break;
                 case "dp2":
-                    M.DP2 = d; Ht1_Ht2_İnceligi_Ayarla();
+                    DuvarVeri.DP2 = d; Ht1_Ht2_İnceligi_Ayarla();
                     break;
                 case "lt":
-                    M.LT = d;
+                    DuvarVeri.LT = d;
                     break;
                 case "a4":
-                    M.A4 = d;
+                    DuvarVeri.A4 = d;
                     break;
                 case "dd":
-                    M.DD = d;
+                    DuvarVeri.DD = d;
                     break;
                 case "dt":
-                    M.DT = d;
+                    DuvarVeri.DT = d;
                     break;
                 case "hd":
-                    M.HD = d;
+                    DuvarVeri.HD = d;
                     break;
                 case "ho":
-                    M.HO = d;
+                    DuvarVeri.HO = d;
                     break;
                 case "ht":
-                    M.HT = d;
+                    DuvarVeri.HT = d;
                     break;
                 case "a3":
-                    M.A3 = d;
+                    DuvarVeri.A3 = d;
                     break;
                 case "dp1":
-                    M.DP1 = d; Ht1_Ht2_İnceligi_Ayarla();
+                    DuvarVeri.DP1 = d; Ht1_Ht2_İnceligi_Ayarla();
                     break;
                 case "ht2":
-                    M.HT2 = d;
+                    DuvarVeri.HT2 = d;
                     break;
                 case "wl":
-                    M.WL = d;
+                    DuvarVeri.WL = d;
                     break;
                 case "sang":
-                    M.SANG = d;
+                    DuvarVeri.SANG = d;
                     break;
                 case "hz":
-                    M.HZ = d;
+                    DuvarVeri.HZ = d;
                     break;
                 default:
                     throw new ArgumentException();
@@ -505,56 +507,56 @@ namespace Istinat
         private void RaporAyarTazele2()
         {
             TadYapılıyor = true;
-            tBduvargen.Text = M.DUVARGEN.ToString();
-            foreach (var g in TBList)
+            tWallWdth.Text = DuvarVeri.DUVARGEN.ToString();
+            foreach (var g in Adr)
             {
                 var gt = g.Tag.ToString();
                 switch (gt)
                 {
                     case "a1":
-                        g.Text = M.A1.ToString();
+                        g.Text = DuvarVeri.A1.ToString();
                         break;
                     case "dp2":
-                        g.Text = M.DP2.ToString();
+                        g.Text = DuvarVeri.DP2.ToString();
                         break;
                     case "lt":
-                        g.Text = M.LT.ToString();
+                        g.Text = DuvarVeri.LT.ToString();
                         break;
                     case "a4":
-                        g.Text = M.A4.ToString();
+                        g.Text = DuvarVeri.A4.ToString();
                         break;
                     case "dd":
-                        g.Text = M.DD.ToString();
+                        g.Text = DuvarVeri.DD.ToString();
                         break;
                     case "dt":
-                        g.Text = M.DT.ToString();
+                        g.Text = DuvarVeri.DT.ToString();
                         break;
                     case "hd":
-                        g.Text = M.HD.ToString();
+                        g.Text = DuvarVeri.HD.ToString();
                         break;
                     case "ho":
-                        g.Text = M.HO.ToString();
+                        g.Text = DuvarVeri.HO.ToString();
                         break;
                     case "ht":
-                        g.Text = M.HT.ToString();
+                        g.Text = DuvarVeri.HT.ToString();
                         break;
                     case "a3":
-                        g.Text = M.A3.ToString();
+                        g.Text = DuvarVeri.A3.ToString();
                         break;
                     case "dp1":
-                        g.Text = M.DP1.ToString();
+                        g.Text = DuvarVeri.DP1.ToString();
                         break;
                     case "ht2":
-                        g.Text = M.HT2.ToString();
+                        g.Text = DuvarVeri.HT2.ToString();
                         break;
                     case "wl":
-                        g.Text = M.WL.ToString();
+                        g.Text = DuvarVeri.WL.ToString();
                         break;
                     case "sang":
-                        g.Text = M.SANG.ToString();
+                        g.Text = DuvarVeri.SANG.ToString();
                         break;
                     case "hz":
-                        g.Text = M.HZ.ToString();
+                        g.Text = DuvarVeri.HZ.ToString();
                         break;
                     default:
                         throw new ArgumentException();
@@ -566,7 +568,7 @@ namespace Istinat
         //-------------------------------------------------------------------------------------------------------------------------
         void ToolStripDrawing_Click(object s, EventArgs a)
         {
-            try1_buildingElements(((ToolStripButton)s).Name);        
+            HandleToolCommand(((ToolStripButton)s).Name);        
         }       
     }
 }

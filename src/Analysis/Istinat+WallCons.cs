@@ -6,12 +6,12 @@ namespace Istinat
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using Genel;
-    using Units;
+    using Istinat.Optim.Services;
 
     public partial class WallCons : WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Vec2[] DrawView(Graphics graphics, WallGen.ViewType viewType, ref object labels, int target)
+        private Vec2[] DrawView(Graphics graphics, WallGen.umqbSE0geatZqEWZ7j viewType, ref object labels, int target)
         {
             Font font = new Font("Arial", 12f);
             double width = 0.0;
@@ -36,7 +36,7 @@ namespace Istinat
             Pen outlinePen;
             switch (viewType)
             {
-                case WallGen.ViewType.Geometry:
+                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
                     width = Lt + 3.0 * DT;
                     height = -GeomPnts[3].Y + Math.Max(GeomPnts[25].Y, GeomPnts[9].Y) + 2.0 * DT;
                     double minHeight = -GeomPnts[3].Y + GeomPnts[9].Y + 3.0 * DT;
@@ -111,7 +111,7 @@ namespace Istinat
                         graphics.FillPolygon(Brushes.Black, zeroMark);
                         levelMark[1].Y -= 1.5f * font.Height;
                         zeroMark[1].Y -= 1.5f * font.Height;
-                        string levelText = Bir.Round4(UnitConverter.ToDisplay(GeomPnts[20].Y, UnitConverter.Quantity.Length)).ToString();
+                        string levelText = Bir.Round4(Units.FromSI(GeomPnts[20].Y, Units.DimensionEnum.Length)).ToString();
                         graphics.DrawString(levelText, font, Brushes.Black, levelMark[1]);
                         graphics.DrawString("0", font, Brushes.Black, zeroMark[1]);
                         graphics.DrawLine(Pens.Black, levelMark[0].X, levelMark[0].Y, levelMark[0].X, levelMark[1].Y + font.Height);
@@ -122,62 +122,62 @@ namespace Istinat
                     graphics.DrawLine(linePen, GeomPnts[18], GeomPnts[19]);
                     PointF dimStart = new PointF(GeomPnts[1].X - 1.5f * offset, GeomPnts[1].Y);
                     PointF dimEnd = new PointF(GeomPnts[1].X - 1.5f * offset, GeomPnts[18].Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(HT2, UnitConverter.Quantity.Length).ToString(), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(HT2, Units.DimensionEnum.Length).ToString(), font);
                     dimStart = new PointF(GeomPnts[6].X + offset, GeomPnts[6].Y);
                     dimEnd = new PointF(GeomPnts[6].X + offset, GeomPnts[7].Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(DT, UnitConverter.Quantity.Length).ToString(), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(DT, Units.DimensionEnum.Length).ToString(), font);
                     dimStart = new PointF(GeomPnts[7].X + offset, GeomPnts[7].Y);
                     dimEnd = new PointF(GeomPnts[7].X + offset, GeomPnts[24].Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Bir.Round4(UnitConverter.ToDisplay(GeomPnts[24].Y - GeomPnts[7].Y, UnitConverter.Quantity.Length)), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Bir.Round4(Units.FromSI(GeomPnts[24].Y - GeomPnts[7].Y, Units.DimensionEnum.Length)), font);
                     if (GeomPnts[24].Y != GeomPnts[9].Y)
                     {
                         dimStart = new PointF(GeomPnts[7].X + offset, GeomPnts[24].Y);
                         dimEnd = new PointF(GeomPnts[7].X + offset, GeomPnts[9].Y);
-                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Bir.Round4(UnitConverter.ToDisplay(GeomPnts[9].Y - GeomPnts[24].Y, UnitConverter.Quantity.Length)), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Bir.Round4(Units.FromSI(GeomPnts[9].Y - GeomPnts[24].Y, Units.DimensionEnum.Length)), font);
                     }
                     if (GeomPnts[11].Y - GeomPnts[13].Y > 0f)
                     {
                         dimStart = new PointF(GeomPnts[11].X + offset / 3f, GeomPnts[11].Y);
                         dimEnd = new PointF(GeomPnts[11].X + offset / 3f, GeomPnts[13].Y);
-                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(HO, UnitConverter.Quantity.Length).ToString(), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(HO, Units.DimensionEnum.Length).ToString(), font);
                     }
                     if (DisVar)
                     {
                         dimStart = new PointF(GeomPnts[1].X - 1.5f * offset, GeomPnts[1].Y);
                         dimEnd = new PointF(GeomPnts[1].X - 1.5f * offset, GeomPnts[3].Y);
-                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(HD, UnitConverter.Quantity.Length).ToString(), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(HD, Units.DimensionEnum.Length).ToString(), font);
                         PointF keyStart = new PointF(GeomPnts[3].X, (GeomPnts[2].Y + GeomPnts[3].Y) / 2f);
                         PointF keyEnd = new PointF(GeomPnts[4].X, keyStart.Y);
-                        EskiGenel.DrawDimLine(graphics, linePen, keyStart, keyEnd, tick, 1, UnitConverter.ToDisplay(DD, UnitConverter.Quantity.Length).ToString(), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, keyStart, keyEnd, tick, 1, Units.FromSI(DD, Units.DimensionEnum.Length).ToString(), font);
                         if (A4 > 0.0)
                         {
                             dimStart = new PointF(GeomPnts[1].X, keyStart.Y);
                             dimEnd = new PointF(GeomPnts[2].X, keyStart.Y);
-                            EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(A4, UnitConverter.Quantity.Length).ToString(), font);
+                            EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(A4, Units.DimensionEnum.Length).ToString(), font);
                         }
                     }
                     if (A1 > 0.0)
                     {
                         dimStart = new PointF(GeomPnts[1].X, (GeomPnts[RealPoints].Y + GeomPnts[1].Y * 2f) / 3f);
                         dimEnd = new PointF(GeomPnts[11].X, dimStart.Y);
-                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(A1, UnitConverter.Quantity.Length).ToString(), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(A1, Units.DimensionEnum.Length).ToString(), font);
                         dimStart.X = GeomPnts[11].X;
                         dimEnd.X = GeomPnts[8].X;
-                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(DP2, UnitConverter.Quantity.Length).ToString(), font);
+                        EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(DP2, Units.DimensionEnum.Length).ToString(), font);
                     }
                     dimStart = new PointF(GeomPnts[1].X, GeomPnts[3].Y - 1.3f * tick);
                     dimEnd = new PointF(GeomPnts[6].X, dimStart.Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(LT, UnitConverter.Quantity.Length).ToString(), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(LT, Units.DimensionEnum.Length).ToString(), font);
                     PointF baseStart = new PointF(GeomPnts[1].X, Math.Max(GeomPnts[9].Y, GeomPnts[25].Y) + tick);
                     if (baseStart.Y < GeomPnts[9].Y + offset)
                     {
                         baseStart.Y = GeomPnts[9].Y + offset;
                     }
                     dimEnd = new PointF(GeomPnts[10].X, baseStart.Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, baseStart, dimEnd, tick, 1, UnitConverter.ToDisplay(A3, UnitConverter.Quantity.Length).ToString(), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, baseStart, dimEnd, tick, 1, Units.FromSI(A3, Units.DimensionEnum.Length).ToString(), font);
                     dimStart = new PointF(GeomPnts[10].X, baseStart.Y);
                     dimEnd = new PointF(GeomPnts[9].X, baseStart.Y);
-                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, UnitConverter.ToDisplay(DP1, UnitConverter.Quantity.Length).ToString(), font);
+                    EskiGenel.DrawDimLine(graphics, linePen, dimStart, dimEnd, tick, 1, Units.FromSI(DP1, Units.DimensionEnum.Length).ToString(), font);
                     if (SANG > 0.0 && GeomPnts[9].X + offset < GeomPnts[7].X)
                     {
                         PointF[] anglePoint = new PointF[1]
@@ -187,8 +187,8 @@ namespace Istinat
                         graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, anglePoint);
                         AdjGrStOut = graphics.Save();
                         graphics.ResetTransform();
-                        string angleText = Bir.Round4(UnitConverter.ToDisplay(sAng, UnitConverter.Quantity.Angle)).ToString();
-                        if (UnitConverter.AngleUnit == UnitConverter.AngleUnitKind.Degree)
+                        string angleText = Bir.Round4(Units.FromSI(sAng, Units.DimensionEnum.Angle)).ToString();
+                        if (Units.angle == Units.AngleEnum.degree)
                         {
                             angleText += "°";
                         }
@@ -196,7 +196,7 @@ namespace Istinat
                         graphics.Restore(AdjGrStOut);
                     }
                     break;
-                case WallGen.ViewType.Pressure:
+                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
                     nDrawing.DrawingBase drawing = new nDrawing.DrawingBase();
                     nDrawing.Layer layer = drawing.Layers.Add("Siyah");
                     layer.Color = 0;
@@ -210,10 +210,10 @@ namespace Istinat
                     drawing.PoliLines.Last.Closed = true;
                     drawing.PoliLines.Last.Brush = wallBrush;
                     double margin = 0.07 * (GeomPnts[10].Y - GeomPnts[1].Y);
-                    double maxValue = Math.Abs(Design.Results.LeftPressure1.BottomValue);
-                    maxValue = Math.Max(maxValue, Math.Abs(Design.Results.LeftPressure4.BottomValue));
-                    maxValue = Math.Max(maxValue, Math.Abs(Design.Results.RightPressure1.BottomValue));
-                    maxValue = Math.Max(maxValue, Math.Abs(Design.Results.RightPressure4.BottomValue));
+                    double maxValue = Math.Abs(Sonuclar.data.PpsMoiYuk1.V2);
+                    maxValue = Math.Max(maxValue, Math.Abs(Sonuclar.data.PpsWatYuk.V2));
+                    maxValue = Math.Max(maxValue, Math.Abs(Sonuclar.data.PasMoiYuk1.V2));
+                    maxValue = Math.Max(maxValue, Math.Abs(Sonuclar.data.PasWatYuk.V2));
                     if (!(maxValue <= 0.0))
                     {
                         double valueScale = -0.8 * (GeomPnts[6].X - GeomPnts[1].X) / maxValue;
@@ -256,130 +256,130 @@ namespace Istinat
                         drawing.Lines.Add(-margin, 0.0, GeomPnts[6].X + margin, 0.0);
                         drawing.Lines.Last.Linetype = nDrawing.Linetype.None;
                         double baseX = 0.0;
-                        if (Design.Results.LeftPressure1.IsActive())
+                        if (Sonuclar.data.PpsMoiYuk1.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.LeftPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure1.TopValue, Design.Results.LeftPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure1.BottomValue, Design.Results.LeftPressure1.BottomY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure2.TopValue, Design.Results.LeftPressure2.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure2.BottomValue, Design.Results.LeftPressure2.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.LeftPressure2.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PpsMoiYuk1.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsMoiYuk1.V1, Sonuclar.data.PpsMoiYuk1.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsMoiYuk1.V2, Sonuclar.data.PpsMoiYuk1.X2);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsMoiYuk2.V1, Sonuclar.data.PpsMoiYuk2.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsMoiYuk2.V2, Sonuclar.data.PpsMoiYuk2.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PpsMoiYuk2.X2);
                         }
-                        if (Design.Results.RightPressure1.IsActive())
+                        if (Sonuclar.data.PasMoiYuk1.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtRightSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.RightPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure1.TopValue, Design.Results.RightPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure1.BottomValue, Design.Results.RightPressure1.BottomY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure2.TopValue, Design.Results.RightPressure2.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure2.BottomValue, Design.Results.RightPressure2.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.RightPressure2.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PasMoiYuk1.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasMoiYuk1.V1, Sonuclar.data.PasMoiYuk1.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasMoiYuk1.V2, Sonuclar.data.PasMoiYuk1.X2);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasMoiYuk2.V1, Sonuclar.data.PasMoiYuk2.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasMoiYuk2.V2, Sonuclar.data.PasMoiYuk2.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PasMoiYuk2.X2);
                         }
-                        if (Design.Results.LeftPressure3.IsActive())
+                        if (Sonuclar.data.PpsBouYuk.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush2;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.LeftPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure3.TopValue, Design.Results.LeftPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure3.BottomValue, Design.Results.LeftPressure3.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.LeftPressure3.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PpsBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsBouYuk.V1, Sonuclar.data.PpsBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsBouYuk.V2, Sonuclar.data.PpsBouYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PpsBouYuk.X2);
                         }
-                        if (Design.Results.RightPressure3.IsActive())
+                        if (Sonuclar.data.PasBouYuk.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtRightSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush2;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.RightPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure3.TopValue, Design.Results.RightPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure3.BottomValue, Design.Results.RightPressure3.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.RightPressure3.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PasBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasBouYuk.V1, Sonuclar.data.PasBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasBouYuk.V2, Sonuclar.data.PasBouYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PasBouYuk.X2);
                         }
-                        if (Design.Results.LeftPressure4.IsActive())
+                        if (Sonuclar.data.PpsWatYuk.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush3;
-                            drawing.PoliLines.Last.Append(baseX - valueScale * Design.Results.LeftPressure3.BottomValue, Design.Results.LeftPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * (Design.Results.LeftPressure4.TopValue - Design.Results.LeftPressure3.BottomValue), Design.Results.LeftPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.LeftPressure4.BottomValue, Design.Results.LeftPressure4.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.LeftPressure4.BottomY);
+                            drawing.PoliLines.Last.Append(baseX - valueScale * Sonuclar.data.PpsBouYuk.V2, Sonuclar.data.PpsWatYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * (Sonuclar.data.PpsWatYuk.V1 - Sonuclar.data.PpsBouYuk.V2), Sonuclar.data.PpsWatYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PpsWatYuk.V2, Sonuclar.data.PpsWatYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PpsWatYuk.X2);
                         }
-                        if (Design.Results.RightPressure4.IsActive())
+                        if (Sonuclar.data.PasWatYuk.IsActive())
                         {
                             baseX = drawing.FindFreeDistanceAtRightSide(-100.0, 100.0);
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = earthBrush3;
-                            drawing.PoliLines.Last.Append(baseX - valueScale * Design.Results.RightPressure3.BottomValue, Design.Results.RightPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * (Design.Results.RightPressure4.TopValue - Design.Results.RightPressure3.BottomValue), Design.Results.RightPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.RightPressure4.BottomValue, Design.Results.RightPressure4.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.RightPressure4.BottomY);
+                            drawing.PoliLines.Last.Append(baseX - valueScale * Sonuclar.data.PasBouYuk.V2, Sonuclar.data.PasWatYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * (Sonuclar.data.PasWatYuk.V1 - Sonuclar.data.PasBouYuk.V2), Sonuclar.data.PasWatYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.PasWatYuk.V2, Sonuclar.data.PasWatYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.PasWatYuk.X2);
                         }
                         baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0) + margin;
-                        if (Design.Results.ExtraPressure1.IsActive())
+                        if (Sonuclar.data.QasMoiYuk.IsActive())
                         {
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = loadBrush;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure1.TopValue, Design.Results.ExtraPressure1.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure1.BottomValue, Design.Results.ExtraPressure1.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure1.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QasMoiYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QasMoiYuk.V1, Sonuclar.data.QasMoiYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QasMoiYuk.V2, Sonuclar.data.QasMoiYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QasMoiYuk.X2);
                         }
-                        if (Design.Results.ExtraPressure2.IsActive())
+                        if (Sonuclar.data.QasBouYuk.IsActive())
                         {
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = loadBrush2;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure2.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure2.TopValue, Design.Results.ExtraPressure2.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure2.BottomValue, Design.Results.ExtraPressure2.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure2.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QasBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QasBouYuk.V1, Sonuclar.data.QasBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QasBouYuk.V2, Sonuclar.data.QasBouYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QasBouYuk.X2);
                         }
                         baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0) + margin;
-                        if (Design.Results.CurvedPressure1.IsActive())
+                        if (Sonuclar.data.PadMoiYuk.IsActive())
                         {
-                            double[] curveValues = Intg.S1Deger(0.0, -(Design.Results.CurvedPressure1.TopY - Design.Results.CurvedPressure1.BottomY) / Design.Results.CurvedPressure1.BottomValue, 10, -Design.Results.CurvedPressure1.BottomValue, true);
+                            double[] curveValues = Intg.S1Deger(0.0, -(Sonuclar.data.PadMoiYuk.X1 - Sonuclar.data.PadMoiYuk.X2) / Sonuclar.data.PadMoiYuk.V2, 10, -Sonuclar.data.PadMoiYuk.V2, true);
                             double[] curveLevels = new double[curveValues.Length];
-                            double curveStep = (Design.Results.CurvedPressure1.TopY - Design.Results.CurvedPressure1.BottomY) / (curveValues.Length - 1);
+                            double curveStep = (Sonuclar.data.PadMoiYuk.X1 - Sonuclar.data.PadMoiYuk.X2) / (curveValues.Length - 1);
                             for (int levelIndex = 0; levelIndex < curveValues.Length; levelIndex++)
                             {
-                                curveLevels[levelIndex] = Design.Results.CurvedPressure1.TopY - levelIndex * curveStep;
+                                curveLevels[levelIndex] = Sonuclar.data.PadMoiYuk.X1 - levelIndex * curveStep;
                             }
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = curveBrush;
-                            double curveFactor = valueScale * Design.Results.CurvedPressure1.TopValue;
+                            double curveFactor = valueScale * Sonuclar.data.PadMoiYuk.V1;
                             for (int valueIndex = 0; valueIndex < curveValues.Length; valueIndex++)
                             {
                                 drawing.PoliLines.Last.Append(baseX + curveValues[valueIndex] * curveFactor, curveLevels[valueIndex]);
                             }
                             drawing.PoliLines.Last.Append(baseX, curveLevels[curveValues.Length - 1]);
                         }
-                        if (Design.Results.CurvedPressure2.IsActive())
+                        if (Sonuclar.data.PadBouYuk.IsActive())
                         {
-                            double[] curveValues2 = Intg.S1Deger(0.0, -(Design.Results.CurvedPressure2.TopY - Design.Results.CurvedPressure2.BottomY) / Design.Results.CurvedPressure2.BottomValue, 10, -Design.Results.CurvedPressure2.BottomValue, true);
+                            double[] curveValues2 = Intg.S1Deger(0.0, -(Sonuclar.data.PadBouYuk.X1 - Sonuclar.data.PadBouYuk.X2) / Sonuclar.data.PadBouYuk.V2, 10, -Sonuclar.data.PadBouYuk.V2, true);
                             double[] curveLevels2 = new double[curveValues2.Length];
-                            double curveStep2 = (Design.Results.CurvedPressure2.TopY - Design.Results.CurvedPressure2.BottomY) / (curveValues2.Length - 1);
+                            double curveStep2 = (Sonuclar.data.PadBouYuk.X1 - Sonuclar.data.PadBouYuk.X2) / (curveValues2.Length - 1);
                             for (int levelIndex2 = 0; levelIndex2 < curveValues2.Length; levelIndex2++)
                             {
-                                curveLevels2[levelIndex2] = Design.Results.CurvedPressure2.TopY - levelIndex2 * curveStep2;
+                                curveLevels2[levelIndex2] = Sonuclar.data.PadBouYuk.X1 - levelIndex2 * curveStep2;
                             }
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = curveBrush2;
-                            double curveFactor2 = valueScale * Design.Results.CurvedPressure2.TopValue;
+                            double curveFactor2 = valueScale * Sonuclar.data.PadBouYuk.V1;
                             for (int valueIndex2 = 0; valueIndex2 < curveValues2.Length; valueIndex2++)
                             {
                                 drawing.PoliLines.Last.Append(baseX + curveValues2[valueIndex2] * curveFactor2, curveLevels2[valueIndex2]);
@@ -387,36 +387,36 @@ namespace Istinat
                             drawing.PoliLines.Last.Append(baseX, curveLevels2[curveValues2.Length - 1]);
                         }
                         baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0) + margin;
-                        if (Design.Results.ExtraPressure3.IsActive())
+                        if (Sonuclar.data.QadMoiYuk.IsActive())
                         {
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = extraBrush;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure3.TopValue, Design.Results.ExtraPressure3.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure3.BottomValue, Design.Results.ExtraPressure3.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure3.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QadMoiYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QadMoiYuk.V1, Sonuclar.data.QadMoiYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QadMoiYuk.V2, Sonuclar.data.QadMoiYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QadMoiYuk.X2);
                         }
-                        if (Design.Results.ExtraPressure4.IsActive())
+                        if (Sonuclar.data.QadBouYuk.IsActive())
                         {
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = extraBrush2;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure4.TopValue, Design.Results.ExtraPressure4.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure4.BottomValue, Design.Results.ExtraPressure4.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure4.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QadBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QadBouYuk.V1, Sonuclar.data.QadBouYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.QadBouYuk.V2, Sonuclar.data.QadBouYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.QadBouYuk.X2);
                         }
                         baseX = drawing.FindFreeDistanceAtLeftSide(-100.0, 100.0) + margin;
-                        if (Design.Results.ExtraPressure5.IsActive())
+                        if (Sonuclar.data.ChYuk.IsActive())
                         {
                             drawing.PoliLines.Add();
                             drawing.PoliLines.Last.Linetype = nDrawing.Linetype.None;
                             drawing.PoliLines.Last.Brush = lastBrush;
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure5.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure5.TopValue, Design.Results.ExtraPressure5.TopY);
-                            drawing.PoliLines.Last.Append(baseX + valueScale * Design.Results.ExtraPressure5.BottomValue, Design.Results.ExtraPressure5.BottomY);
-                            drawing.PoliLines.Last.Append(baseX, Design.Results.ExtraPressure5.BottomY);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.ChYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.ChYuk.V1, Sonuclar.data.ChYuk.X1);
+                            drawing.PoliLines.Last.Append(baseX + valueScale * Sonuclar.data.ChYuk.V2, Sonuclar.data.ChYuk.X2);
+                            drawing.PoliLines.Last.Append(baseX, Sonuclar.data.ChYuk.X2);
                         }
                         drawing.SetVisibleArea(graphics);
                         if (target != 1 && wl > 0.0)
@@ -431,16 +431,16 @@ namespace Istinat
                         DrawLegend(graphics, target, font, earthBrush, earthBrush2, earthBrush3, loadBrush, loadBrush2, curveBrush, curveBrush2, extraBrush, extraBrush2, lastBrush, valueScale, scale);
                     }
                     break;
-                case WallGen.ViewType.SlipCircle:
-                    double radius = Design.Results.CriticalRadius;
-                    double centerX = Design.Results.CriticalCenter.X;
-                    double centerY = Design.Results.CriticalCenter.Y;
+                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                    double radius = Sonuclar.data.ROverturn;
+                    double centerX = Sonuclar.data.TopGocMer.X;
+                    double centerY = Sonuclar.data.TopGocMer.Y;
                     width = 2.0 * radius;
-                    PointF searchPoint = Design.Results.SearchPoints[0];
+                    PointF searchPoint = Sonuclar.data.DenenenNoktalar[0];
                     double topY = searchPoint.Y;
-                    searchPoint = Design.Results.SearchPoints[0];
+                    searchPoint = Sonuclar.data.DenenenNoktalar[0];
                     double bottomY = searchPoint.Y;
-                    foreach (PointF point in Design.Results.SearchPoints)
+                    foreach (PointF point in Sonuclar.data.DenenenNoktalar)
                     {
                         if (topY < point.Y)
                         {
@@ -475,10 +475,10 @@ namespace Istinat
                     graphics.TranslateTransform((float)offsetX, (float)offsetY);
                     if (Genel.Arayuz.Debugging && target != 1)
                     {
-                        int shadeWidth = (Design.Results.SearchPoints.Count + 1) / 9;
-                        for (int searchIndex = 0; searchIndex < Design.Results.SearchPoints.Count; searchIndex += 9)
+                        int shadeWidth = (Sonuclar.data.DenenenNoktalar.Count + 1) / 9;
+                        for (int searchIndex = 0; searchIndex < Sonuclar.data.DenenenNoktalar.Count; searchIndex += 9)
                         {
-                            int shade = 50 * (searchIndex + 1) / Design.Results.SearchPoints.Count;
+                            int shade = 50 * (searchIndex + 1) / Sonuclar.data.DenenenNoktalar.Count;
                             shade = 250 - shade;
                             if (shade > 250)
                             {
@@ -489,16 +489,16 @@ namespace Istinat
                                 shade = 5;
                             }
                             Pen shadePen = new Pen(Color.FromArgb(shade, shade, shade), (float)(shadeWidth / scale));
-                            searchPoint = Design.Results.SearchPoints[searchIndex];
+                            searchPoint = Sonuclar.data.DenenenNoktalar[searchIndex];
                             float ellipseX = searchPoint.X;
                             float ellipseY = searchPoint.Y;
-                            searchPoint = Design.Results.SearchPoints[searchIndex + 8];
+                            searchPoint = Sonuclar.data.DenenenNoktalar[searchIndex + 8];
                             float ellipseSize = searchPoint.X - ellipseX;
                             graphics.DrawEllipse(shadePen, ellipseX, ellipseY, ellipseSize, ellipseSize);
                             shadeWidth--;
                             if (searchIndex > 0)
                             {
-                                graphics.DrawLine(circlePen, Design.Results.SearchPoints[searchIndex - 5], Design.Results.SearchPoints[searchIndex + 4]);
+                                graphics.DrawLine(circlePen, Sonuclar.data.DenenenNoktalar[searchIndex - 5], Sonuclar.data.DenenenNoktalar[searchIndex + 4]);
                             }
                         }
                     }
@@ -506,11 +506,11 @@ namespace Istinat
                     double circleX = centerX;
                     double circleY = centerY;
                     double circleRadius = radius;
-                    if (Design.Results.UserCircleSelected)
+                    if (Sonuclar.data.ToptanGocMerUsrVar)
                     {
-                        circleX = Design.Results.UserCenter.X;
-                        circleY = Design.Results.UserCenter.Y;
-                        circleRadius = Design.Results.UserRadius;
+                        circleX = Sonuclar.data.TopGocMerUsr.X;
+                        circleY = Sonuclar.data.TopGocMerUsr.Y;
+                        circleRadius = Sonuclar.data.ROverturnUsr;
                     }
                     PointF[] wallOutline = new PointF[RealPoints];
                     wallOutline[0] = GeomPnts[1];
@@ -557,28 +557,28 @@ namespace Istinat
                     groundRight.Y = (float)startY;
                     graphics.DrawLine(Pens.Gray, groundLeft, keyPoints[1]);
                     graphics.DrawLine(Pens.Gray, groundRight, keyPoints[0]);
-                    string centerText = "C(" + Bir.Round4(UnitConverter.ToDisplay(circleX, UnitConverter.Quantity.Length)) + ";" + Bir.Round4(UnitConverter.ToDisplay(circleY, UnitConverter.Quantity.Length)) + ")";
+                    string centerText = "C(" + Bir.Round4(Units.FromSI(circleX, Units.DimensionEnum.Length)) + ";" + Bir.Round4(Units.FromSI(circleY, Units.DimensionEnum.Length)) + ")";
                     SizeF textSize = graphics.MeasureString(centerText, font);
                     keyPoints[3].X -= textSize.Width;
                     keyPoints[3].Y -= textSize.Height;
                     graphics.DrawString(centerText, font, Brushes.Black, keyPoints[3]);
                     keyPoints[3].Y += textSize.Height;
-                    graphics.DrawString("R = " + Bir.Round4(UnitConverter.ToDisplay(circleRadius, UnitConverter.Quantity.Length)), font, Brushes.Black, keyPoints[3]);
+                    graphics.DrawString("R = " + Bir.Round4(Units.FromSI(circleRadius, Units.DimensionEnum.Length)), font, Brushes.Black, keyPoints[3]);
                     centerText = "O(0;0)";
                     textSize = graphics.MeasureString(centerText, font);
                     keyPoints[2].X -= textSize.Width;
                     graphics.DrawString(centerText, font, Brushes.Black, keyPoints[2]);
                     graphics.Restore(AdjGrStOut);
                     List<double> sliceAngles = new List<double>();
-                    double safetyFactor = Design.Stability.SafetyFactor;
-                    if (Design.Results.UserCircleSelected)
+                    double safetyFactor = Sonuclar.adequacy.GlobalFactor;
+                    if (Sonuclar.data.ToptanGocMerUsrVar)
                     {
-                        sliceAngles = Design.Results.UserSliceAngles;
-                        safetyFactor = Design.Results.UserSafetyFactor;
+                        sliceAngles = Sonuclar.data.KritikAcilarUsr;
+                        safetyFactor = Sonuclar.data.TopGocFSafetyUsr;
                     }
                     else
                     {
-                        sliceAngles = Design.Results.CriticalSliceAngles;
+                        sliceAngles = Sonuclar.data.KritikAcilar;
                     }
                     if (safetyFactor == 0.0)
                     {
@@ -633,7 +633,7 @@ namespace Istinat
                     }
                     if (Genel.Arayuz.Debugging && target != 1)
                     {
-                        foreach (PointF debugPoint in Design.Results.SearchPoints)
+                        foreach (PointF debugPoint in Sonuclar.data.DenenenNoktalar)
                         {
                             graphics.FillEllipse(Brushes.DarkSlateGray, debugPoint.X - (float)(2.0 / scale), debugPoint.Y - (float)(2.0 / scale), (float)(4.0 / scale), (float)(4.0 / scale));
                         }
@@ -655,7 +655,7 @@ namespace Istinat
                         graphics.Restore(AdjGrStOut);
                     }
                     break;
-                case WallGen.ViewType.Reinforcement:
+                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
                     width = Lt;
                     height = Ht + 3.0 * dt + 3.0 * Hd;
                     if (areaWidth / width < areaHeight / height)
@@ -697,43 +697,43 @@ namespace Istinat
                     graphics.Restore(AdjGrStOut);
                     PointF[] staticPoints = StaticPoints(GeomPnts);
                     System.Windows.Forms.Label[] barLabels = (System.Windows.Forms.Label[])labels;
-                    PointF[] labelPoints = new PointF[Design.Bars.Length];
-                    for (int barIndex = 0; barIndex < Design.Bars.Length; barIndex++)
+                    PointF[] labelPoints = new PointF[Sonuclar.bars.Length];
+                    for (int barIndex = 0; barIndex < Sonuclar.bars.Length; barIndex++)
                     {
-                        labelPoints[barIndex].X = Design.Bars[barIndex].LabelPoint.X;
-                        labelPoints[barIndex].Y = Design.Bars[barIndex].LabelPoint.Y;
+                        labelPoints[barIndex].X = Sonuclar.bars[barIndex].TextPos.X;
+                        labelPoints[barIndex].Y = Sonuclar.bars[barIndex].TextPos.Y;
                     }
                     float anchorLength;
                     float hookLength;
-                    SolvingOpt.DonKis.KenetKancaBoy(Design.Bars[1].Rebar.Diameter, out anchorLength, out hookLength);
-                    Design.DrawDonati(barPen, graphics, 1);
-                    if (Detailing.FootingBarLayers > 1)
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[1].Section.Diameter, out anchorLength, out hookLength);
+                    Sonuclar.DrawDonati(barPen, graphics, 1);
+                    if (EkAyar.KonsCekDonAdet > 1)
                     {
-                        Design.DrawDonati(barPen, graphics, 11);
+                        Sonuclar.DrawDonati(barPen, graphics, 11);
                     }
-                    if (Detailing.FootingBarLayers == 3)
+                    if (EkAyar.KonsCekDonAdet == 3)
                     {
-                        Design.DrawDonati(barPen, graphics, RealPoints);
+                        Sonuclar.DrawDonati(barPen, graphics, RealPoints);
                     }
                     AdjGrStOut = graphics.Save();
                     graphics.TranslateTransform(anchorLength + 0.5f, (float)(GeomPnts[8].Y - GeomPnts[1].Y + 15.0 / scale) + 0.1f);
-                    Design.DrawDonati(barPen, graphics, 1);
-                    DrawBarLabel(graphics, font, barLabels, labelPoints, 1);
-                    if (Detailing.FootingBarLayers > 1)
+                    Sonuclar.DrawDonati(barPen, graphics, 1);
+                    DrawMark(graphics, font, barLabels, labelPoints, 1);
+                    if (EkAyar.KonsCekDonAdet > 1)
                     {
                         graphics.TranslateTransform(hookLength, hookLength);
-                        Design.DrawDonati(barPen, graphics, 11);
-                        DrawBarLabel(graphics, font, barLabels, labelPoints, 11);
+                        Sonuclar.DrawDonati(barPen, graphics, 11);
+                        DrawMark(graphics, font, barLabels, labelPoints, 11);
                     }
-                    if (Detailing.FootingBarLayers == 3)
+                    if (EkAyar.KonsCekDonAdet == 3)
                     {
                         graphics.TranslateTransform(-2f * hookLength, hookLength);
-                        Design.DrawDonati(barPen, graphics, RealPoints);
-                        DrawBarLabel(graphics, font, barLabels, labelPoints, RealPoints);
+                        Sonuclar.DrawDonati(barPen, graphics, RealPoints);
+                        DrawMark(graphics, font, barLabels, labelPoints, RealPoints);
                     }
                     graphics.Restore(AdjGrStOut);
-                    SolvingOpt.DonKis.KenetKancaBoy(Design.Bars[2].Rebar.Diameter, out anchorLength, out hookLength);
-                    Design.DrawDonati(barPen, graphics, 2);
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[2].Section.Diameter, out anchorLength, out hookLength);
+                    Sonuclar.DrawDonati(barPen, graphics, 2);
                     AdjGrStOut = graphics.Save();
                     if (staticPoints[5].X > (GeomPnts[6].X - GeomPnts[1].X) / 2f)
                     {
@@ -743,11 +743,11 @@ namespace Istinat
                     {
                         graphics.TranslateTransform((float)((GeomPnts[6].X - GeomPnts[1].X) / 2f), (float)(-Hd - (3.0 * SolvingOpt.DonKis.PasPayi + hookLength)));
                     }
-                    Design.DrawDonati(barPen, graphics, 2);
-                    DrawBarLabel(graphics, font, barLabels, labelPoints, 2);
+                    Sonuclar.DrawDonati(barPen, graphics, 2);
+                    DrawMark(graphics, font, barLabels, labelPoints, 2);
                     graphics.Restore(AdjGrStOut);
-                    SolvingOpt.DonKis.KenetKancaBoy(Design.Bars[3].Rebar.Diameter, out anchorLength, out hookLength);
-                    Design.DrawDonati(barPen, graphics, 3);
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[3].Section.Diameter, out anchorLength, out hookLength);
+                    Sonuclar.DrawDonati(barPen, graphics, 3);
                     AdjGrStOut = graphics.Save();
                     if (staticPoints[1].X > (GeomPnts[6].X - GeomPnts[1].X) / 2f)
                     {
@@ -757,30 +757,30 @@ namespace Istinat
                     {
                         graphics.TranslateTransform((float)((GeomPnts[6].X - GeomPnts[1].X) / 2f), 2f * hookLength);
                     }
-                    Design.DrawDonati(barPen, graphics, 3);
-                    DrawBarLabel(graphics, font, barLabels, labelPoints, 3);
+                    Sonuclar.DrawDonati(barPen, graphics, 3);
+                    DrawMark(graphics, font, barLabels, labelPoints, 3);
                     graphics.Restore(AdjGrStOut);
-                    SolvingOpt.DonKis.KenetKancaBoy(Design.Bars[4].Rebar.Diameter, out anchorLength, out hookLength);
-                    Design.DrawDonati(barPen, graphics, 4);
-                    if (Detailing.StemBarLayers > 1)
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out anchorLength, out hookLength);
+                    Sonuclar.DrawDonati(barPen, graphics, 4);
+                    if (EkAyar.KonsBasDonAdet > 1)
                     {
-                        Design.DrawDonati(barPen, graphics, 13);
+                        Sonuclar.DrawDonati(barPen, graphics, 13);
                     }
                     AdjGrStOut = graphics.Save();
                     graphics.TranslateTransform(-anchorLength - 0.5f, (float)(GeomPnts[8].Y - GeomPnts[1].Y + 15.0 / scale + 0.10000000149011612));
-                    Design.DrawDonati(barPen, graphics, 4);
-                    DrawBarLabel(graphics, font, barLabels, labelPoints, 4);
-                    if (Detailing.StemBarLayers > 1)
+                    Sonuclar.DrawDonati(barPen, graphics, 4);
+                    DrawMark(graphics, font, barLabels, labelPoints, 4);
+                    if (EkAyar.KonsBasDonAdet > 1)
                     {
                         graphics.TranslateTransform(-hookLength, hookLength);
-                        Design.DrawDonati(barPen, graphics, 13);
-                        DrawBarLabel(graphics, font, barLabels, labelPoints, 13);
+                        Sonuclar.DrawDonati(barPen, graphics, 13);
+                        DrawMark(graphics, font, barLabels, labelPoints, 13);
                     }
                     graphics.Restore(AdjGrStOut);
                     if (DisVar)
                     {
-                        SolvingOpt.DonKis.KenetKancaBoy(Design.Bars[5].Rebar.Diameter, out anchorLength, out hookLength);
-                        Design.DrawDonati(barPen, graphics, 5);
+                        SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[5].Section.Diameter, out anchorLength, out hookLength);
+                        Sonuclar.DrawDonati(barPen, graphics, 5);
                         AdjGrStOut = graphics.Save();
                         if (staticPoints[5].X > (GeomPnts[6].X - GeomPnts[1].X) / 2f)
                         {
@@ -790,17 +790,17 @@ namespace Istinat
                         {
                             graphics.TranslateTransform((float)(-(GeomPnts[6].X - GeomPnts[1].X) / 2f), (float)(-Hd - (3.0 * SolvingOpt.DonKis.PasPayi + hookLength)));
                         }
-                        Design.DrawDonati(barPen, graphics, 5);
-                        DrawBarLabel(graphics, font, barLabels, labelPoints, 5);
+                        Sonuclar.DrawDonati(barPen, graphics, 5);
+                        DrawMark(graphics, font, barLabels, labelPoints, 5);
                         graphics.Restore(AdjGrStOut);
                     }
                     if (target == 0)
                     {
-                        int markCount = Quantities.DemirAyrinti.Count;
+                        int markCount = IsMiktari.DemirAyrinti.Count;
                         int[] order = new int[markCount];
                         for (int markIndex = 0; markIndex < markCount; markIndex++)
                         {
-                            order[markIndex] = (int)MyM.SayiYap(Quantities.DemirAyrinti[markIndex].Poz);
+                            order[markIndex] = (int)MyM.SayiYap(IsMiktari.DemirAyrinti[markIndex].Poz);
                         }
                         order = MyM.ArraySort(order);
                         AdjGrStOut = graphics.Save();
@@ -808,20 +808,20 @@ namespace Istinat
                         SizeF lineSize = graphics.MeasureString("I", font);
                         PointF totalPoint = new PointF(lineSize.Height, graphics.VisibleClipBounds.Bottom - 2f * lineSize.Height);
                         PointF rowPoint = new PointF(totalPoint.X, totalPoint.Y - lineSize.Height);
-                        for (int row = Quantities.DemirAyrinti.Count - 1; row > -1; row--)
+                        for (int row = IsMiktari.DemirAyrinti.Count - 1; row > -1; row--)
                         {
                             int mark = order[row];
-                            graphics.DrawString(Quantities.DemirAyrinti[mark].Poz, font, Brushes.SteelBlue, rowPoint);
-                            int count = Quantities.DemirAyrinti[mark].Adet;
+                            graphics.DrawString(IsMiktari.DemirAyrinti[mark].Poz, font, Brushes.SteelBlue, rowPoint);
+                            int count = IsMiktari.DemirAyrinti[mark].Adet;
                             graphics.DrawString(count.ToString(), font, Brushes.SteelBlue, rowPoint.X + 50f, rowPoint.Y);
-                            byte diameter = Quantities.DemirAyrinti[mark].Cap;
+                            byte diameter = IsMiktari.DemirAyrinti[mark].Cap;
                             graphics.DrawString(diameter.ToString(), font, Brushes.SteelBlue, rowPoint.X + 100f, rowPoint.Y);
-                            double length = Quantities.DemirAyrinti[mark].Boy;
+                            double length = IsMiktari.DemirAyrinti[mark].Boy;
                             graphics.DrawString(length.ToString(), font, Brushes.SteelBlue, rowPoint.X + 150f, rowPoint.Y);
-                            graphics.DrawString(Quantities.DemirAyrinti[mark].AgirlikStr(), font, Brushes.SteelBlue, rowPoint.X + 200f, rowPoint.Y);
+                            graphics.DrawString(IsMiktari.DemirAyrinti[mark].AgirlikStr(), font, Brushes.SteelBlue, rowPoint.X + 200f, rowPoint.Y);
                             rowPoint.Y -= lineSize.Height;
                         }
-                        graphics.DrawString(Quantities.TopDemAgirStr(), font, Brushes.SteelBlue, totalPoint.X + 200f, totalPoint.Y);
+                        graphics.DrawString(IsMiktari.TopDemAgirStr(), font, Brushes.SteelBlue, totalPoint.X + 200f, totalPoint.Y);
                         graphics.DrawString(Dil.Mark, font, Brushes.SteelBlue, rowPoint);
                         graphics.DrawString(Dil.Numb_, font, Brushes.SteelBlue, rowPoint.X + 50f, rowPoint.Y);
                         graphics.DrawString(Dil.Diam_, font, Brushes.SteelBlue, rowPoint.X + 100f, rowPoint.Y);
@@ -829,8 +829,8 @@ namespace Istinat
                         graphics.DrawString(Dil.Weig_, font, Brushes.SteelBlue, rowPoint.X + 200f, rowPoint.Y);
                         rowPoint.Y -= lineSize.Height;
                         rowPoint.Y -= lineSize.Height;
-                        graphics.DrawString(Dil.Conc + ": " + Quantities.Beton.ToString(), font, Brushes.SteelBlue, rowPoint);
-                        graphics.DrawString(Dil.Formw + ": " + Quantities.Kalip.ToString(), font, Brushes.SteelBlue, rowPoint.X + 200f, rowPoint.Y);
+                        graphics.DrawString(Dil.Conc + ": " + IsMiktari.Beton.ToString(), font, Brushes.SteelBlue, rowPoint);
+                        graphics.DrawString(Dil.Formw + ": " + IsMiktari.Kalip.ToString(), font, Brushes.SteelBlue, rowPoint.X + 200f, rowPoint.Y);
                         graphics.Restore(AdjGrStOut);
                     }
                     break;

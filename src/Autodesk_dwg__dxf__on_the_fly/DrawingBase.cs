@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Globalization;
-using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 
@@ -23,28 +22,28 @@ namespace nDrawing
     public int SelectPixel
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return WVSSQegFAl; }
+      get { return varsayilanBoyut; }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
-        if (value > 0) { WVSSQegFAl = value; }
+        if (value > 0) { varsayilanBoyut = value; }
       }
     }
 
     public int BackColor
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return NVuSVZxTGF.R + 256 * NVuSVZxTGF.G + 65536 * NVuSVZxTGF.B; }
+      get { return varsayilanRenk.R + 256 * varsayilanRenk.G + 65536 * varsayilanRenk.B; }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
         if (value >= 0 && value <= 255 && value != 7)
         {
-          NVuSVZxTGF = Color.FromArgb(AciColorTable[value]);
-          RZUSIRLrml = new SolidBrush(NVuSVZxTGF);
-          AciColorRgb[7, 0] = (byte)(255 - NVuSVZxTGF.R);
-          AciColorRgb[7, 1] = (byte)(255 - NVuSVZxTGF.G);
-          AciColorRgb[7, 2] = (byte)(255 - NVuSVZxTGF.B);
+          varsayilanRenk = ColorIndexCol[value];
+          varsayilanBrush = new SolidBrush(varsayilanRenk);
+          ColorIndexRgb[7, 0] = (byte)(255 - varsayilanRenk.R);
+          ColorIndexRgb[7, 1] = (byte)(255 - varsayilanRenk.G);
+          ColorIndexRgb[7, 2] = (byte)(255 - varsayilanRenk.B);
           FillOneColorInfo(7);
         }
       }
@@ -58,12 +57,12 @@ namespace nDrawing
     {
       Bitmap bmp = new Bitmap(w, h);
       Graphics g = Graphics.FromImage(bmp);
-      double[] oldcoord = FSizelerimiYazdir_mmSeyreltmeli_Y_degil.Save();
+      double[] oldcoord = DrawMatrix.Save();
       SetVisibleArea(g);
       g.Clear(Color.White);
       ToGraphics(g, false, false);
       g.Dispose();
-      FSizelerimiYazdir_mmSeyreltmeli_Y_degil.Restore(oldcoord);
+      DrawMatrix.Restore(oldcoord);
       return bmp;
     }
 
@@ -155,10 +154,10 @@ namespace nDrawing
           g.FillRectangle(ArkaBrush, -1, -1, g.VisibleClipBounds.Width + 2, g.VisibleClipBounds.Height + 2);
           g.Restore(oldgs);
         }
-        else { g.Clear(NVuSVZxTGF); }
+        else { g.Clear(varsayilanRenk); }
       }
 
-      Entities.Draw(g, SelectedOnly);
+      Entities.Plot(g, SelectedOnly);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -170,7 +169,7 @@ namespace nDrawing
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool Select(double X, double Y,bool Select)//ok2.05
     {
-      double d = WVSSQegFAl * CizOran;
+      double d = varsayilanBoyut * CizOran;
       return this.Select(X + d, Y - d, X - d, Y + d, Select);
     }
 
@@ -300,13 +299,13 @@ namespace nDrawing
     {
       if (Arayuz.Debugging)
       {
-        LoadDxfFile_Dwg(DosyaYol, Result);
+        ReadDxf(DosyaYol, Result);
       }
       else
       {
         try
         {
-          LoadDxfFile_Dwg(DosyaYol, Result);
+          ReadDxf(DosyaYol, Result);
         }
         catch (Exception ex)
         {

@@ -5,14 +5,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Genel;
-using Genel.Analiz;
-using DocObject;
 
-using DocObject.Templates;
-using nTemplates.PdfTemplates.Simple;
 
-using nTemplates;
 using nDrawing;
+using Point = System.Drawing.Point;
 
 namespace nDocument
 {
@@ -47,18 +43,18 @@ namespace nDocument
 					aa[17]="Proje";
 					aa[18]="Sayfa";
 					aa[19]="Firma";
-					view.YtsyQfmT11.SetToolTip(view.dZtyru4vsC, "Sayfa No / Toplam Sayfa");
-					view.YtsyQfmT11.SetToolTip(view.sq3yqUR0Zb, "Önceki sayfa");
-					view.YtsyQfmT11.SetToolTip(view.xOTy9FiLh4, "Sonraki sayfa");
-					view.YtsyQfmT11.SetToolTip(view.iJYyTNaIOu, "Yakınlaştır");
-					view.YtsyQfmT11.SetToolTip(view.KV4yVfBCcy, "Tüm sayfa");
-					view.YtsyQfmT11.SetToolTip(view.faRykrxiE8, "Bul");
-					view.YtsyQfmT11.SetToolTip(view.VV2yNBnQRH, "İçindekiler");
-					view.YtsyQfmT11.SetToolTip(view.hCFyI1DucT, "Farklı kaydet");
-					view.YtsyQfmT11.SetToolTip(view.LBHy3ePIhh, "Pdf oluştur");
-					view.YtsyQfmT11.SetToolTip(view.LLcyOGlD4r, "Yazdır");
-					view.YtsyQfmT11.SetToolTip(view.alVySeUZcr, "Yazı tipi");
-					view.YtsyQfmT11.SetToolTip(view.sqTytHpHeR, "Ayarlar");
+					view.toolTip.SetToolTip(view.pageNumberBox, "Sayfa No / Toplam Sayfa");
+					view.toolTip.SetToolTip(view.previousPageButton, "Önceki sayfa");
+					view.toolTip.SetToolTip(view.nextPageButton, "Sonraki sayfa");
+					view.toolTip.SetToolTip(view.zoomBar, "Yakınlaştır");
+					view.toolTip.SetToolTip(view.resetViewButton, "Tüm sayfa");
+					view.toolTip.SetToolTip(view.searchButton, "Bul");
+					view.toolTip.SetToolTip(view.pageListButton, "İçindekiler");
+					view.toolTip.SetToolTip(view.docTypeButton, "Farklı kaydet");
+					view.toolTip.SetToolTip(view.pdfButton, "Pdf oluştur");
+					view.toolTip.SetToolTip(view.printButton, "Yazdır");
+					view.toolTip.SetToolTip(view.fontButton, "Yazı tipi");
+					view.toolTip.SetToolTip(view.settingsButton, "Ayarlar");
 					return;
 				}
                 aa[0] = "This version does not generate output.";
@@ -81,18 +77,18 @@ namespace nDocument
 				aa[17]="Project";
 				aa[18]="Page";
 				aa[19]="Firm";
-				view.YtsyQfmT11.SetToolTip(view.dZtyru4vsC, "Page No / Total Pages");
-				view.YtsyQfmT11.SetToolTip(view.sq3yqUR0Zb, "Previous page");
-				view.YtsyQfmT11.SetToolTip(view.xOTy9FiLh4, "Next page");
-				view.YtsyQfmT11.SetToolTip(view.iJYyTNaIOu, "Zoom");
-				view.YtsyQfmT11.SetToolTip(view.KV4yVfBCcy, "Zoom all");
-				view.YtsyQfmT11.SetToolTip(view.faRykrxiE8, "Find");
-				view.YtsyQfmT11.SetToolTip(view.VV2yNBnQRH, "Index");
-				view.YtsyQfmT11.SetToolTip(view.hCFyI1DucT, "Save as");
-				view.YtsyQfmT11.SetToolTip(view.LBHy3ePIhh, "Convert to pdf");
-				view.YtsyQfmT11.SetToolTip(view.LLcyOGlD4r, "Print");
-				view.YtsyQfmT11.SetToolTip(view.alVySeUZcr, "Select Font");
-				view.YtsyQfmT11.SetToolTip(view.sqTytHpHeR, "Settings");
+				view.toolTip.SetToolTip(view.pageNumberBox, "Page No / Total Pages");
+				view.toolTip.SetToolTip(view.previousPageButton, "Previous page");
+				view.toolTip.SetToolTip(view.nextPageButton, "Next page");
+				view.toolTip.SetToolTip(view.zoomBar, "Zoom");
+				view.toolTip.SetToolTip(view.resetViewButton, "Zoom all");
+				view.toolTip.SetToolTip(view.searchButton, "Find");
+				view.toolTip.SetToolTip(view.pageListButton, "Index");
+				view.toolTip.SetToolTip(view.docTypeButton, "Save as");
+				view.toolTip.SetToolTip(view.pdfButton, "Convert to pdf");
+				view.toolTip.SetToolTip(view.printButton, "Print");
+				view.toolTip.SetToolTip(view.fontButton, "Select Font");
+				view.toolTip.SetToolTip(view.settingsButton, "Settings");
 			}
 			internal string OutputRestricted()
 			{
@@ -192,8 +188,8 @@ namespace nDocument
 		{
 			internal class TableInfo
 			{
-                internal i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW Start;
-				internal i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW End;
+                internal i9MUn93j2Uy20I6xEn.PageLocation Start;
+				internal i9MUn93j2Uy20I6xEn.PageLocation End;
 				internal float[] ColumnWidths;
 				internal List<string[]> Rows;
 				internal int ColumnCount;
@@ -229,7 +225,7 @@ namespace nDocument
 			internal float ExtraLeft;
 			internal float ExtraRight;
 			internal string HeaderText;
-			internal i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW LastPosition;
+			internal i9MUn93j2Uy20I6xEn.PageLocation LastPosition;
 			internal System.Drawing.Drawing2D.GraphicsPath[] Paths;
 			internal System.Drawing.Drawing2D.GraphicsPath Path;
 			internal System.Drawing.Drawing2D.GraphicsPath DemoPath;
@@ -244,7 +240,7 @@ namespace nDocument
 				Scale = 1f;
 				LineHeight = -1f;
 				HeaderText = "";
-				LastPosition = new i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW(-1, -1f);
+				LastPosition = new i9MUn93j2Uy20I6xEn.PageLocation(-1, -1f);
 				ForPrinting = forPrinting;
 				View = view;
 			}
@@ -272,6 +268,13 @@ namespace nDocument
             {
                 return MarginLeftTop.Y;
             }
+            internal bool IsReady
+            {
+                get
+                {
+                    return View.document != null;
+                }
+            }
             internal void LoadFonts(Fonts fonts, Arayuz.DilGenel language)
             {
                 fonts.CreateFonts(out NormalFont, out TitleFont, out HeadingFont, out SubHeadingFont, out BoldFont, out ItalicFont, out UnderlineFont, out SmallFont, out MathFont, out MathBoldFont, out MathItalicFont);
@@ -280,7 +283,7 @@ namespace nDocument
             }
             internal void Measure(Graphics g)
             {
-                LineHeight = DocView.St0wHKS2FW("Ij", NormalFont, g).Height;
+                LineHeight = DocView.MeasureTextSize("Ij", NormalFont, g).Height;
                 ExtraLeft = 0f;
                 ExtraRight = 0f;
             }
@@ -332,13 +335,13 @@ namespace nDocument
 		#region About Single Text
 		internal partial class i9MUn93j2Uy20I6xEn
 		{
-			internal partial class lmCkIddfTw24QgIYKFH : LtX00ldZjvhf2iI40HC
+			internal partial class TextDrawItem : DrawItem
 			{
 				internal override string TEXT
 				{
 					get
 					{
-						return SvJC9roB34;
+						return text;
 					}
 				}
 			}
@@ -412,7 +415,7 @@ namespace nDocument
 					{
 						if ((GetStyle() & wWPmQmdexsqrN49rheq.Italic) != 0)
 						{
-							return new Font(layout.View.nVcwhlVkMl.FontName, layout.View.nVcwhlVkMl.FontSize, FontStyle.Bold | FontStyle.Italic);
+							return new Font(layout.View.fontSettings.FontName, layout.View.fontSettings.FontSize, FontStyle.Bold | FontStyle.Italic);
 						}
 						return layout.BoldFont;
 					}
@@ -444,10 +447,10 @@ namespace nDocument
 		}
 		#endregion
 		#region About TOC Link
-		private class PageLink : LinkInfo.IAutoRun
+		private class PageLink : DocObject.LinkInfo.IAutoRun
         {
             internal int pageIndex;
-            public void RunCommand(LinkInfo link, int index, DocBase doc, DocView view, Form form)
+            public void RunCommand(DocObject.LinkInfo link, int index, DocBase doc, DocView view, Form form)
             {
                 view.GotoPage(pageIndex + 1);
             }

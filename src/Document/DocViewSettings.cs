@@ -75,13 +75,13 @@ namespace nDocument
                 switch (a)
                 {
                     case 1:
-                        return (new TextureBrush(Document.Properties.Resources.n2XXHXy0ar()));
+                        return (new TextureBrush(Document.Properties.Resources.Kareli()));
                     case 2:
-                        return (new TextureBrush(Document.Properties.Resources.flIXtkopUQ()));
+                        return (new TextureBrush(Document.Properties.Resources.Cizgili()));
                     case 3:
-                        return (new TextureBrush(Document.Properties.Resources.pK8XYBG7NL()));
+                        return (new TextureBrush(Document.Properties.Resources.Buruk1()));
                     case 4:
-                        return (new TextureBrush(Document.Properties.Resources.aJhXdoPK3L()));
+                        return (new TextureBrush(Document.Properties.Resources.Buruk2()));
                     case 0:
                     default:
                         return Brushes.White;
@@ -467,7 +467,7 @@ namespace nDocument
             // chkKagSat
             // 
             this.chkKagSat.Appearance = System.Windows.Forms.Appearance.Button;
-            this.chkKagSat.Image = global::Document.Properties.Resources.flIXtkopUQ();
+            this.chkKagSat.Image = global::Document.Properties.Resources.Cizgili();
             this.chkKagSat.Location = new System.Drawing.Point(146, 19);
             this.chkKagSat.Name = "chkKagSat";
             this.chkKagSat.Size = new System.Drawing.Size(64, 64);
@@ -481,7 +481,7 @@ namespace nDocument
             // chkKagBur2
             // 
             this.chkKagBur2.Appearance = System.Windows.Forms.Appearance.Button;
-            this.chkKagBur2.Image = global::Document.Properties.Resources.aJhXdoPK3L();
+            this.chkKagBur2.Image = global::Document.Properties.Resources.Buruk2();
             this.chkKagBur2.Location = new System.Drawing.Point(286, 19);
             this.chkKagBur2.Name = "chkKagBur2";
             this.chkKagBur2.Size = new System.Drawing.Size(64, 64);
@@ -495,7 +495,7 @@ namespace nDocument
             // chkKagBur1
             // 
             this.chkKagBur1.Appearance = System.Windows.Forms.Appearance.Button;
-            this.chkKagBur1.Image = global::Document.Properties.Resources.pK8XYBG7NL();
+            this.chkKagBur1.Image = global::Document.Properties.Resources.Buruk1();
             this.chkKagBur1.Location = new System.Drawing.Point(216, 19);
             this.chkKagBur1.Name = "chkKagBur1";
             this.chkKagBur1.Size = new System.Drawing.Size(64, 64);
@@ -511,7 +511,7 @@ namespace nDocument
             this.chkKagKare.Appearance = System.Windows.Forms.Appearance.Button;
             this.chkKagKare.Checked = true;
             this.chkKagKare.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkKagKare.Image = global::Document.Properties.Resources.n2XXHXy0ar();
+            this.chkKagKare.Image = global::Document.Properties.Resources.Kareli();
             this.chkKagKare.Location = new System.Drawing.Point(76, 19);
             this.chkKagKare.Name = "chkKagKare";
             this.chkKagKare.Size = new System.Drawing.Size(64, 64);

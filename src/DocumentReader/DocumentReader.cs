@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop;
 
 namespace nDocument
 {

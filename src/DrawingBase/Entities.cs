@@ -103,21 +103,21 @@ namespace nDrawing
             _comparer(d, Blocks);
             #region Entitiesleri Ekle
             if (Points.Count > 0)
-                d.Points.AddCOPY(Points, d.Entities.InnerList);
+                d.Points.CopyFromTempDrawing(Points, d.Entities.CollectEntity);
             if (Lines.Count > 0)
-                d.Lines.AddCOPY(Lines, d.Entities.InnerList);
+                d.Lines.CopyFromTempDrawing(Lines, d.Entities.CollectEntity);
             if (PoliLines.Count > 0)
-                d.PoliLines.AddCOPY(PoliLines, d.Entities.InnerList);
+                d.PoliLines.CopyFromTempDrawing(PoliLines, d.Entities.CollectEntity);
             if (Circles.Count > 0)
-                d.Circles.AddCOPY(Circles, d.Entities.InnerList);
+                d.Circles.InternalCopy(Circles, d.Entities.CollectEntity);
             if (Arcs.Count > 0)
-                d.Arcs.AddCOPY(Arcs, d.Entities.InnerList);
+                d.Arcs.InternalCopy(Arcs, d.Entities.CollectEntity);
             if (Texts.Count > 0)
-                d.Texts.AddCOPY(Texts, d.Entities.InnerList);
+                d.Texts.InternalCopy(Texts, d.Entities.CollectEntity);
             if (Dimensions.Count > 0)
-                d.Dimensions.AddCOPY(Dimensions, d.Entities.InnerList);
+                d.Dimensions.InternalCopy(Dimensions, d.Entities.CollectEntity);
             if (Inserts.Count > 0)
-                d.Inserts.AddCOPY(Inserts, d.Entities.InnerList);
+                d.Inserts.InternalCopy(Inserts, d.Entities.CollectEntity);
             #endregion
             return d;
         }
@@ -142,14 +142,14 @@ namespace nDrawing
         {
             switch (ekle.MyType)
             {
-                case DrwngEnts.Point: ekleDrw.Points.Add((Point)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Line: ekleDrw.Lines.Add((Line)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.PLine: ekleDrw.PoliLines.Add((PoliLine)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Circle: ekleDrw.Circles.Add((Circle)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Arc: ekleDrw.Arcs.Add((Arc)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Text: ekleDrw.Texts.Add((Text)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Dimension: ekleDrw.Dimensions.Add((Dimension)ekle, ekleDrw.Entities); break;
-                case DrwngEnts.Insert: ekleDrw.Inserts.Add((Insert)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Point: ekleDrw.Points.AddExisting((Point)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Line: ekleDrw.Lines.AddExisting((Line)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.PLine: ekleDrw.PoliLines.AddExisting((PoliLine)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Circle: ekleDrw.Circles.AddSpecialEntity((Circle)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Arc: ekleDrw.Arcs.AddSpecialEntity((Arc)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Text: ekleDrw.Texts.AddSpecialEntity((Text)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Dimension: ekleDrw.Dimensions.AddSpecialEntity((Dimension)ekle, ekleDrw.Entities); break;
+                case DrwngEnts.Insert: ekleDrw.Inserts.AddSpecialEntity((Insert)ekle, ekleDrw.Entities); break;
                 default:
                     if (Arayuz.DebugStop1)
                         throw new NotImplementedException();

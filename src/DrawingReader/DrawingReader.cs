@@ -41,6 +41,8 @@ namespace nDrawing
         //2000 Ver3
         DXF2000v3,
         DWG2004,
+        //written as DXF 2000
+        AutoCAD2007_2010,
     }
 
     #region Layers

@@ -166,7 +166,7 @@ namespace Istinat
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnSectionPaint(object sender, EventArgs e)
+		private void DataInpWin_NeedReDraw(object sender, EventArgs e)
 		{
 			if (vyPMKDXbj4)
 			{
@@ -232,26 +232,26 @@ namespace Istinat
 			_ = drawingBase.Dimensions.Count;
 			DrawingGeneratorTools.OtomatikOlcu(autoPoints[2], (autoPoints[0] - autoPoints[2]).NormalisedVal(), 0.4, autoPoints, 0.001, drawingBase.AEC);
 			Dimension dimensionD = drawingBase.Dimensions[1];
-			drawingBase.Dimensions[0].Text = Math.Round(H0lK5pb2yn.H4, 2).ToString();
+			drawingBase.Dimensions[0].Text = Math.Round(wall.H4, 2).ToString();
 			dimensionD.Text = " ";
 			drawingBase.Dimensions.AddRotated(outline.Koord[0], outline.Koord[7], 0.4);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.D, 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.D, 2).ToString();
 			Dimension dimensionBase = drawingBase.Dimensions.AddRotated(Vec2.Vec0, new Vec2(0.0, 1.3), 0.3);
 			dimensionBase.Text = " ";
 			drawingBase.Dimensions.AddRotated(new Vec2(0.0, outline.Koord[5].Y), outline.Koord[5], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.H5, 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.H5, 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[5], outline.Koord[4], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.n2haAksmSN(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.n2haAksmSN(), 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[4], new Vec2(outline.Koord[3].X, outline.Koord[4].Y), 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.PFaaHPjerp(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.PFaaHPjerp(), 2).ToString();
 			Dimension dimensionK = drawingBase.Dimensions.AddRotated(new Vec2(outline.Koord[3].X, outline.Koord[4].Y), outline.Koord[5], 0.3);
 			dimensionK.Text = " ";
 			drawingBase.Dimensions.AddRotated(new Vec2(outline.Koord[3].X, outline.Koord[4].Y), outline.Koord[3], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.PFaaHPjerp(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.PFaaHPjerp(), 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[3], outline.Koord[2], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.H3, 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.H3, 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[2], new Vec2(outline.Koord[3].X, 0.0), 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(H0lK5pb2yn.H2, 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.H2, 2).ToString();
 			Dimension dimensionH = drawingBase.Dimensions.AddRotated(new Vec2(outline.Koord[3].X, outline.Koord[4].Y), new Vec2(outline.Koord[3].X, 0.0), 0.5);
 			dimensionH.Text = " ";
 			drawingBase.SetVisibleArea(g);
@@ -264,7 +264,7 @@ namespace Istinat
 			drawingBase.ToGraphics(g);
 			MatGDI projection = drawingBase.Projection;
 			g.ResetTransform();
-			if (H0lK5pb2yn.EFxfAqbYQ())
+			if (wall.EFxfAqbYQ())
 			{
 				projection.DrawLinePoli(g, Pens.Gray, _closed: true, wallLine.Koord, 3f);
 			}
@@ -314,45 +314,45 @@ namespace Istinat
 		{
 			if (bind)
 			{
-				H0lK5pb2yn.WallGeomChanged += OnWallGeomChanged;
+				wall.WallGeomChanged += OnWallGeomChanged;
 				UpdateControls();
 				if (analyse)
 				{
-					H0lK5pb2yn.Analiz(null);
+					wall.Analiz(null);
 				}
-				D9xiht2oBG();
+				Build3DModel();
 				EC6M0vcT40.ForceReDraw();
-				if (H0lK5pb2yn.Rapor.FirmIsm == "")
+				if (wall.Rapor.FirmIsm == "")
 				{
 					veHAcHeoP5.Text = Arayuz.KilitIsim;
 				}
 				else
 				{
-					veHAcHeoP5.Text = H0lK5pb2yn.Rapor.FirmIsm;
+					veHAcHeoP5.Text = wall.Rapor.FirmIsm;
 				}
-				oYhA34CsoO.Text = H0lK5pb2yn.Rapor.FirmWorkTitle;
+				oYhA34CsoO.Text = wall.Rapor.FirmWorkTitle;
 				UpdateWarningList();
 			}
 			else
 			{
-				H0lK5pb2yn.WallGeomChanged -= OnWallGeomChanged;
+				wall.WallGeomChanged -= OnWallGeomChanged;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnWallGeomChanged(object sender, EventArgs e)
 		{
-			cvEMgXmgGO.Visible = !H0lK5pb2yn.CheckWallPoints();
+			cvEMgXmgGO.Visible = !wall.CheckWallPoints();
 			bool animZoom = nRDMU8jQvS.AnimZoom;
 			nRDMU8jQvS.AnimZoom = false;
-			D9xiht2oBG();
+			Build3DModel();
 			nRDMU8jQvS.AnimZoom = animZoom;
 			UpdateControls();
 			UpdateWarningList();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnToolButtonClick(object sender, EventArgs e)
+		private void ToolParameters(object sender, EventArgs e)
 		{
 			if (tlY7iAQUEH.Equals(sender))
 			{
@@ -374,7 +374,7 @@ namespace Istinat
 					string fileName = saveFileDialog.FileName;
 					if (fileName != "")
 					{
-						FBaslangic.PIyRbmfR2T(fileName, H0lK5pb2yn, true);
+						FBaslangic.SaveWall(fileName, wall, true);
 						Xl9MpvCMi2 = Environment.TickCount;
 					}
 					return;
@@ -389,19 +389,19 @@ namespace Istinat
 				string openFileName = openFileDialog.FileName;
 				if (openFileName != "")
 				{
-					if (FBaslangic.gvuRe0QZHS(openFileName) != "KuyuTem")
+					if (FBaslangic.GetFileProgram(openFileName) != "AgirDuv")
 					{
 						FBaslangic.OpenPath = openFileName;
 						Close();
 						return;
 					}
 					Arayuz.DosyaOkumaSonucu _sonuc;
-					WallGen wallGen = FBaslangic.Uo5RuXpaIj(openFileName, out _sonuc);
+					WallGen wallGen = FBaslangic.OpenWall(openFileName, out _sonuc);
 					_sonuc.HataUyariBildir(FBaslangic.OpenPath);
 					if (wallGen != null)
 					{
-						H0lK5pb2yn = (XoVwkFXSdTp38FfZ3L)wallGen;
-						BindWall(true, !H0lK5pb2yn.Sonuclar.solved);
+						wall = (XoVwkFXSdTp38FfZ3L)wallGen;
+						BindWall(true, !wall.Sonuclar.solved);
 						Text = openFileName + " - " + FnPKxe70Ye;
 					}
 					Xl9MpvCMi2 = Environment.TickCount;
@@ -410,11 +410,11 @@ namespace Istinat
 			}
 			if (TK177vhljx.Equals(sender))
 			{
-				FOptions optionsForm = new FOptions(H0lK5pb2yn);
+				FOptions optionsForm = new FOptions(wall);
 				optionsForm.ShowDialog(this);
 				TKNKdiKRRk(_zemindegis: true);
-				H0lK5pb2yn.Analiz(null);
-				D9xiht2oBG();
+				wall.Analiz(null);
+				Build3DModel();
 				UpdateWarningList();
 				return;
 			}
@@ -423,82 +423,82 @@ namespace Istinat
 				return;
 			}
 			int attempts = 0;
-			double originalK = H0lK5pb2yn.K;
-			if (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
+			double originalK = wall.K;
+			if (wall.Sonuclar.WVIrVyQ9jZ())
 			{
 				do
 				{
-					H0lK5pb2yn.K -= 0.1;
+					wall.K -= 0.1;
 					attempts++;
 					j84M2OBvKG.Refresh();
 					if (attempts > 50)
 					{
-						H0lK5pb2yn.K = originalK;
+						wall.K = originalK;
 						return;
 					}
 				}
-				while (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ());
-				while (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
+				while (wall.Sonuclar.WVIrVyQ9jZ());
+				while (!wall.Sonuclar.WVIrVyQ9jZ())
 				{
-					H0lK5pb2yn.K += 0.01;
+					wall.K += 0.01;
 					attempts++;
 					j84M2OBvKG.Refresh();
 					if (attempts > 50)
 					{
-						H0lK5pb2yn.K = originalK;
+						wall.K = originalK;
 						return;
 					}
 				}
 			}
 			else
 			{
-				while (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
+				while (!wall.Sonuclar.WVIrVyQ9jZ())
 				{
-					H0lK5pb2yn.K += 0.1;
+					wall.K += 0.1;
 					attempts++;
 					j84M2OBvKG.Refresh();
 					if (attempts > 50)
 					{
-						H0lK5pb2yn.K = originalK;
+						wall.K = originalK;
 						return;
 					}
-					if (!H0lK5pb2yn.CheckWallPoints())
+					if (!wall.CheckWallPoints())
 					{
-						H0lK5pb2yn.K = originalK;
+						wall.K = originalK;
 						return;
 					}
 				}
 				do
 				{
-					H0lK5pb2yn.K -= 0.01;
+					wall.K -= 0.01;
 					attempts++;
 					j84M2OBvKG.Refresh();
 					if (attempts > 50)
 					{
-						H0lK5pb2yn.K = originalK;
+						wall.K = originalK;
 						return;
 					}
 				}
-				while (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ());
-				H0lK5pb2yn.K += 0.01;
+				while (wall.Sonuclar.WVIrVyQ9jZ());
+				wall.K += 0.01;
 			}
-			if (!H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
+			if (!wall.Sonuclar.WVIrVyQ9jZ())
 			{
-				H0lK5pb2yn.K = originalK;
+				wall.K = originalK;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateWarningList()
 		{
-			if (H0lK5pb2yn.Sonuclar.WVIrVyQ9jZ())
+			if (wall.Sonuclar.WVIrVyQ9jZ())
 			{
 				j84M2OBvKG.Items.Clear();
 				j84M2OBvKG.BackColor = Color.White;
 				return;
 			}
 			j84M2OBvKG.Items.Clear();
-			List<string> messages = H0lK5pb2yn.Sonuclar.Ucgr978OQY();
+			List<string> messages = wall.Sonuclar.Ucgr978OQY();
 			foreach (string message in messages)
 			{
 				if (message != "")
@@ -515,11 +515,11 @@ namespace Istinat
 			vyPMKDXbj4 = true;
 			if (lfCMYdZ4ch != TBjAYZ0EPA)
 			{
-				TBjAYZ0EPA.Checked = H0lK5pb2yn.EFxfAqbYQ();
+				TBjAYZ0EPA.Checked = wall.EFxfAqbYQ();
 			}
 			if (lfCMYdZ4ch != QfSA179U9j)
 			{
-				QfSA179U9j.Checked = !H0lK5pb2yn.EFxfAqbYQ();
+				QfSA179U9j.Checked = !wall.EFxfAqbYQ();
 			}
 			switch (R1dMNyqCTB)
 			{
@@ -527,14 +527,14 @@ namespace Istinat
 				ulPibADf8S(_yeni: true);
 				break;
 			case 1:
-				if (!H0lK5pb2yn.EFxfAqbYQ())
+				if (!wall.EFxfAqbYQ())
 				{
 					ulPibADf8S(_yeni: false);
 					ulPibADf8S(_yeni: true);
 				}
 				break;
 			case 2:
-				if (H0lK5pb2yn.EFxfAqbYQ())
+				if (wall.EFxfAqbYQ())
 				{
 					ulPibADf8S(_yeni: false);
 					ulPibADf8S(_yeni: true);
@@ -545,96 +545,96 @@ namespace Istinat
 			}
 			if (lfCMYdZ4ch != aW273iMZIB)
 			{
-				aW273iMZIB.Text = H0lK5pb2yn.D.ToString();
+				aW273iMZIB.Text = wall.D.ToString();
 			}
 			if (lfCMYdZ4ch != kdj7qhHsgr)
 			{
-				kdj7qhHsgr.Text = H0lK5pb2yn.H.ToString();
+				kdj7qhHsgr.Text = wall.H.ToString();
 			}
 			if (lfCMYdZ4ch != KU17TRh78F)
 			{
-				KU17TRh78F.Text = H0lK5pb2yn.vVq5SOEJi().ToString();
+				KU17TRh78F.Text = wall.vVq5SOEJi().ToString();
 			}
 			if (lfCMYdZ4ch != cNx7cpBtbt)
 			{
-				cNx7cpBtbt.Text = H0lK5pb2yn.K.ToString();
+				cNx7cpBtbt.Text = wall.K.ToString();
 			}
 			if (lfCMYdZ4ch != jXD79jNsK7)
 			{
-				jXD79jNsK7.Text = H0lK5pb2yn.DUVARGEN.ToString();
+				jXD79jNsK7.Text = wall.DUVARGEN.ToString();
 			}
 			if (lfCMYdZ4ch != Y6eMLGLvrs)
 			{
-				Y6eMLGLvrs.Text = H0lK5pb2yn.AO.ToString();
+				Y6eMLGLvrs.Text = wall.AO.ToString();
 			}
 			if (lfCMYdZ4ch != Pp3MPiX532)
 			{
-				Pp3MPiX532.Text = H0lK5pb2yn.II.ToString();
+				Pp3MPiX532.Text = wall.II.ToString();
 			}
 			if (lfCMYdZ4ch != ngGMEE2oZ6)
 			{
-				ngGMEE2oZ6.Text = H0lK5pb2yn.Q.ToString();
+				ngGMEE2oZ6.Text = wall.Q.ToString();
 			}
 			if (lfCMYdZ4ch != zXbMedJQAu)
 			{
-				zXbMedJQAu.Text = H0lK5pb2yn.BETONYOG.ToString();
+				zXbMedJQAu.Text = wall.BETONYOG.ToString();
 			}
 			if (lfCMYdZ4ch != OdCMxSiua1)
 			{
-				OdCMxSiua1.Text = H0lK5pb2yn.COHESION.ToString();
+				OdCMxSiua1.Text = wall.COHESION.ToString();
 			}
 			if (lfCMYdZ4ch != rMg7liyMt3)
 			{
-				rMg7liyMt3.Text = H0lK5pb2yn.DELTADRY.ToString();
+				rMg7liyMt3.Text = wall.DELTADRY.ToString();
 			}
 			if (lfCMYdZ4ch != VHrM8TEP4n)
 			{
-				VHrM8TEP4n.Text = H0lK5pb2yn.DENMOIST.ToString();
+				VHrM8TEP4n.Text = wall.DENMOIST.ToString();
 			}
 			if (lfCMYdZ4ch != oUfMz8PPX7)
 			{
-				oUfMz8PPX7.Text = H0lK5pb2yn.PHIDRY.ToString();
+				oUfMz8PPX7.Text = wall.PHIDRY.ToString();
 			}
 			if (lfCMYdZ4ch != Vei7aKGRjG)
 			{
-				Vei7aKGRjG.Text = H0lK5pb2yn.MU.ToString();
+				Vei7aKGRjG.Text = wall.MU.ToString();
 			}
 			if (lfCMYdZ4ch != xvRMfaJQZ0)
 			{
-				xvRMfaJQZ0.Text = H0lK5pb2yn.FZD.ToString();
+				xvRMfaJQZ0.Text = wall.FZD.ToString();
 			}
 			if (lfCMYdZ4ch != ufWAMmnNnj)
 			{
-				ufWAMmnNnj.Text = H0lK5pb2yn.SANG.ToString();
+				ufWAMmnNnj.Text = wall.SANG.ToString();
 			}
 			if (lfCMYdZ4ch != kxnAiQq08C)
 			{
-				kxnAiQq08C.Text = "S=" + H0lK5pb2yn.ECodeS;
+				kxnAiQq08C.Text = "S=" + wall.ECodeS;
 			}
 			if (lfCMYdZ4ch != A8xAl85qmE)
 			{
-				A8xAl85qmE.Checked = H0lK5pb2yn.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6;
+				A8xAl85qmE.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6;
 			}
 			if (lfCMYdZ4ch != EfQAaR57Gg)
 			{
-				EfQAaR57Gg.Checked = H0lK5pb2yn.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
+				EfQAaR57Gg.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
 			}
 			if (lfCMYdZ4ch != DmTARJYWRe)
 			{
-				DmTARJYWRe.Checked = H0lK5pb2yn.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
+				DmTARJYWRe.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
 			}
 			if (lfCMYdZ4ch != jVLAA4oomY)
 			{
-				jVLAA4oomY.Checked = H0lK5pb2yn.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
+				jVLAA4oomY.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
 			}
 			kxnAiQq08C.Enabled = DmTARJYWRe.Checked;
-			if (XgQ7OqtnZf.Checked != H0lK5pb2yn.GetSirtVar())
+			if (XgQ7OqtnZf.Checked != wall.GetSirtVar())
 			{
-				XgQ7OqtnZf.Checked = H0lK5pb2yn.GetSirtVar();
+				XgQ7OqtnZf.Checked = wall.GetSirtVar();
 			}
-			if (RFO7NJvCqd.Checked != H0lK5pb2yn.D > 0.0)
+			if (RFO7NJvCqd.Checked != wall.D > 0.0)
 			{
-				RFO7NJvCqd.Checked = H0lK5pb2yn.D > 0.0;
+				RFO7NJvCqd.Checked = wall.D > 0.0;
 			}
 			if (lfCMYdZ4ch != A3SMXZGsR2)
 			{
@@ -646,23 +646,178 @@ namespace Istinat
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnInputChanged(object sender, EventArgs e)
+		private void Analiz(object sender, EventArgs e)
 		{
 			lfCMYdZ4ch = (Control)sender;
 			TKNKdiKRRk(_zemindegis: false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnInputKeyUp(object sender, KeyEventArgs e)
+		private void comSoilASMult_KeyUp(object sender, KeyEventArgs e)
 		{
 			lfCMYdZ4ch = (Control)sender;
 			TKNKdiKRRk(_zemindegis: false);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ToolStripAnaliz_Click(object sender, EventArgs e)
+		{
+			Arayuz.List2<ResInfo> list = new Arayuz.List2<ResInfo>();
+			if (!wall.SolvingOpt.CheckValues())
+			{
+				MessageBox.Show(Dil.BazıAyarlarGeçersiz);
+				return;
+			}
+			wall.Analiz(list);
+			richTextBox1.Clear();
+			richTextBox1.BackColor = Color.White;
+			foreach (ResInfo item in list)
+			{
+				switch (item.Flag)
+				{
+				case ResInfo.InfoTip.Hata:
+					richTextBox1.SelectionBackColor = Color.Red;
+					break;
+				case ResInfo.InfoTip.Uyari:
+					richTextBox1.SelectionColor = Color.Red;
+					richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
+					break;
+				case ResInfo.InfoTip.Baslik:
+					richTextBox1.SelectionColor = Color.Blue;
+					richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
+					break;
+				case ResInfo.InfoTip.Vurgu:
+					richTextBox1.SelectionColor = Color.Olive;
+					richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
+					break;
+				case ResInfo.InfoTip.Bilgi:
+					richTextBox1.SelectionColor = Color.Orange;
+					break;
+				}
+				if (item.Flag == ResInfo.InfoTip.Normal)
+				{
+					richTextBox1.AppendText("   " + item.Comment + "\n");
+				}
+				else
+				{
+					richTextBox1.SelectionFont = new Font("Verdana", 10f, FontStyle.Bold);
+					richTextBox1.AppendText(item.Comment + "\n");
+				}
+			}
+			wall.RaporluAnalizYapildi = true;
+			Build3DModel();
+			UpdateWarningList();
+			panHesap.Visible = true;
+			panOutCiz.Visible = false;
+			tabControl.SelectedIndex = 1;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BtnClick(object sender, EventArgs e)
+		{
+			bool showPanel = false;
+			if (sender.Equals(butSonuc))
+			{
+				showPanel = true;
+			}
+			else if (sender.Equals(butLoad))
+			{
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi;
+				RaporDiliGunle(e != null);
+			}
+			else if (sender.Equals(butDims))
+			{
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu;
+				RaporDiliGunle(e != null);
+			}
+			else if (sender.Equals(butOvrtrn))
+			{
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz;
+				RaporDiliGunle(e != null);
+			}
+			else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
+			{
+				if (wall.RaporluAnalizYapildi)
+				{
+					tabControl.SelectedIndex = 3;
+					drawing = new DrawingBase();
+					wall.ilj4LD8YT8(drawing, MyM.SayiYap(txtDrain));
+					VbIK9nfmIy();
+				}
+				else
+				{
+					MessageBox.Show(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				return;
+			}
+			else if (sender.Equals(butRep))
+			{
+				if (wall.RaporluAnalizYapildi)
+				{
+					tabControl.SelectedIndex = 2;
+				}
+				else
+				{
+					MessageBox.Show(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				return;
+			}
+			else if (sender.Equals(butRet))
+			{
+				tabControl.SelectedIndex = 0;
+				return;
+			}
+			else if (sender.Equals(butSaveDrw))
+			{
+				if (ModifierKeys == Keys.Control)
+				{
+					OpenFileDialog openDialog = new OpenFileDialog();
+					openDialog.Filter = "AutoCAD DXF (*.dxf)|*.dxf|All files (*.*)|*.*";
+					openDialog.ShowDialog(this);
+					if (openDialog.FileName != "")
+					{
+						drawing = new DrawingBase();
+						DrawingBase.LoadDXF(openDialog.FileName, drawing);
+						ButtonCad_Click(butZmAll, null);
+						return;
+					}
+				}
+				if (Arayuz.DemoWarning())
+				{
+					return;
+				}
+				SaveFileDialog saveDialog = new SaveFileDialog();
+				saveDialog.Filter = "AutoCAD 2000 DXF (*.dxf)|*.dxf|AutoCAD R12 DXF (*.dxf)|*.dxf|All files (*.*)|*.*";
+				saveDialog.FilterIndex = Settings.Default.LastDxfVerSaved == 12 ? 2 : 1;
+				saveDialog.ShowDialog(this);
+				string path = saveDialog.FileName;
+				if (path != "")
+				{
+					if (saveDialog.FilterIndex == 2)
+					{
+						DrawingBase.DXFSaveVer = SupportedDxfSave.DXF12;
+						Settings.Default.LastDxfVerSaved = 12;
+					}
+					else
+					{
+						DrawingBase.DXFSaveVer = SupportedDxfSave.DXF2000v3;
+						Settings.Default.LastDxfVerSaved = 2000;
+					}
+					if (!drawing.SaveCAD(path))
+					{
+						DialogBox.MessageBox("Could not save file: " + path);
+					}
+				}
+				return;
+			}
+			panHesap.Visible = showPanel;
+			panOutCiz.Visible = !showPanel;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnViewChanged(object sender, EventArgs e)
 		{
-			if (H0lK5pb2yn != null && COIKZPrclj != null)
+			if (wall != null && COIKZPrclj != null)
 			{
 				BmVKMUu8X0(false);
 			}

@@ -13,37 +13,37 @@ namespace nDocument
                   System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenderDocument(DocBase doc)
         {
-            if (JOhwF4c4To != null)
-                JOhwF4c4To(vX4wxZYDR5, doc);
+            if (ChangingDocument != null)
+                ChangingDocument(document, doc);
 
-            v0ewgJKYjO = new List<string>();
-            snewmarxqw = new List<string>();
-            nVcwhlVkMl.LeB2v6G7io();
-            dMGwnXtFc5 = 1;
+            hiddenSections = new List<string>();
+            openSections = new List<string>();
+            fontSettings.Reset();
+            firstPageNo = 1;
 
             if (doc == null)
-                kfaw2PKgGY.DDYCzRZGJY = new List<i9MUn93j2Uy20I6xEn>();
+                activeLayout.Texts = new List<i9MUn93j2Uy20I6xEn>();
             else
             {
                 if (doc.Page.PreferredBckGrnd >= 0)
-                    VFXwXiVWF0.PqO05aSDaJ = DocViewSettings.QfQ22Bdb6wBMU4LyM6r.a3C0PP7mqc(doc.Page.PreferredBckGrnd);
-                nVcwhlVkMl.jQ42yCxOnD = doc.Page.PreferredFontName;
+                    viewSettings.BackBrush = DocViewSettings.Ayarlar.ArkaFonFircasi(doc.Page.PreferredBckGrnd);
+                fontSettings.FontName = doc.Page.PreferredFontName;
                 if (doc.Page.PreferredFontHght > 0)
-                    nVcwhlVkMl.DZV2wrvBUZ = doc.Page.PreferredFontHght;
+                    fontSettings.FontSize = doc.Page.PreferredFontHght;
 
-                vX4wxZYDR5 = doc;
+                document = doc;
                 foreach (DocObject d in doc.Data)
                 {
                     if (d.ot == ObjType.GizliAlan && d.o.ToString() != "")
-                        v0ewgJKYjO.Add(i9MUn93j2Uy20I6xEn.UT1yu9OkR9(d.o.ToString()));
+                        hiddenSections.Add(i9MUn93j2Uy20I6xEn.UT1yu9OkR9(d.o.ToString()));
                 }
-                LayoutDocument(dmuw5x5mRQ);
+                LayoutDocument(viewGraphics);
             }
 
-            D0Ywetflld = true;
-            B0qydHCLJp.Value = B0qydHCLJp.Minimum;
-            oeRG8dfj5Y(null, null);
-            D0Ywetflld = false;
+            suspendZoomUpdate = true;
+            pageScrollBar.Value = pageScrollBar.Minimum;
+            PageScrollBar_Scroll(null, null);
+            suspendZoomUpdate = false;
 
             CohGuwmflr();
             {
@@ -58,8 +58,8 @@ namespace nDocument
                           System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshSlideBar(object sender, EventArgs e)
         {
-            iJYyTNaIOu.Height += 1;
-            iJYyTNaIOu.Height -= 1;
+            zoomBar.Height += 1;
+            zoomBar.Height -= 1;
             ((Timer)sender).Enabled = false;
             ((Timer)sender).Tick -= RefreshSlideBar;
         }
@@ -69,56 +69,56 @@ namespace nDocument
         private void LayoutDocument(Graphics cGrph)
         {
             int lstIdx;
-            i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW sctx;
+            i9MUn93j2Uy20I6xEn.PageLocation sctx;
             List<i9MUn93j2Uy20I6xEn> dt;
 
-            DocBase.PageSettings.PageFormats pf = vX4wxZYDR5.Page.PageFormat;
+            DocBase.PageSettings.PageFormats pf = document.Page.PageFormat;
             switch (pf)
             {
                 case DocBase.PageSettings.PageFormats.PageNoOnly:
                 case DocBase.PageSettings.PageFormats.StaDefault:
-                    kfaw2PKgGY.CuuCZ6D4qQ = new PointF(60.0f, 60.0f);
-                    kfaw2PKgGY.j7YCf2K1AB = new PointF(20.0f, 20.0f);
+                    activeLayout.MarginLeftTop = new PointF(60.0f, 60.0f);
+                    activeLayout.MarginRightBottom = new PointF(20.0f, 20.0f);
                     goto case DocBase.PageSettings.PageFormats.None;
-                case DocBase.PageSettings.PageFormats.LantaViav13:
-                    kfaw2PKgGY.CuuCZ6D4qQ = new PointF(60.0f, 25.0f + 60.0f);
-                    kfaw2PKgGY.j7YCf2K1AB = new PointF(20.0f, 20.0f);
+                case DocBase.PageSettings.PageFormats.Sta4CADv13:
+                    activeLayout.MarginLeftTop = new PointF(60.0f, 25.0f + 60.0f);
+                    activeLayout.MarginRightBottom = new PointF(20.0f, 20.0f);
                     goto case DocBase.PageSettings.PageFormats.None;
 
                 case DocBase.PageSettings.PageFormats.None:
                     lstIdx = 0;
-                    kfaw2PKgGY.AI62ik7SkW = 0;
-                    sctx = new i9MUn93j2Uy20I6xEn.Y42U9Ygd8KkJgngOVW(0,
-                        kfaw2PKgGY.CuuCZ6D4qQ.Y);
-                    dt = new List<i9MUn93j2Uy20I6xEn>(vX4wxZYDR5.Data.Count);
-                    kfaw2PKgGY.DDYCzRZGJY = dt;
-                    kfaw2PKgGY.MDo26u6WUE.Clear();
+                    activeLayout.Index = 0;
+                    sctx = new i9MUn93j2Uy20I6xEn.PageLocation(0,
+                        activeLayout.MarginLeftTop.Y);
+                    dt = new List<i9MUn93j2Uy20I6xEn>(document.Data.Count);
+                    activeLayout.Texts = dt;
+                    activeLayout.Tables.Clear();
 
-                    kfaw2PKgGY.rHwCLjmVgD(nVcwhlVkMl, JnAwUsiaDM);
+                    activeLayout.LoadFonts(fontSettings, DocViewText);
 
-                    if (kfaw2PKgGY.zUh2ldhtjk && !VFXwXiVWF0.t9R0hR6xpj)
+                    if (activeLayout.ForPrinting && !viewSettings.EnableRenderForPrint)
                     {
-                        kfaw2PKgGY.DDYCzRZGJY = ASBwCAqbpy.DDYCzRZGJY;
-                        kfaw2PKgGY.mCH2RMjBlM = ASBwCAqbpy.mCH2RMjBlM;
+                        activeLayout.Texts = screenLayout.Texts;
+                        activeLayout.PageCount = screenLayout.PageCount;
                         return;
                     }
-                    kfaw2PKgGY.i8ECDSY9oD(cGrph);
+                    activeLayout.Measure(cGrph);
 
-                    if (!kfaw2PKgGY.zUh2ldhtjk)
+                    if (!activeLayout.ForPrinting)
                     {
-                        Plryclq5OA.Clear();
-                        Plryclq5OA.Columns.Add(JnAwUsiaDM.c("Başlık", "Heading"));
-                        Plryclq5OA.Columns.Add(JnAwUsiaDM.c("Sayfa", "Page"));
-                        Plryclq5OA.Columns[1].Width = 50;
-                        Plryclq5OA.Columns[0].Width = Plryclq5OA.Width - (int)(Plryclq5OA.Columns[1].Width * 1.2);
-                        Plryclq5OA.FullRowSelect = true;
+                        pageListView.Clear();
+                        pageListView.Columns.Add(DocViewText.c("Başlık", "Heading"));
+                        pageListView.Columns.Add(DocViewText.c("Sayfa", "Page"));
+                        pageListView.Columns[1].Width = 50;
+                        pageListView.Columns[0].Width = pageListView.Width - (int)(pageListView.Columns[1].Width * 1.2);
+                        pageListView.FullRowSelect = true;
                     }
-                    JKSGDUj95D(0, vX4wxZYDR5.Data.Count);
+                    PrepareRange(0, document.Data.Count);
 
                     int startTick = Environment.TickCount;
                     List<object[]> headings = new List<object[]>();
                     int topLevel = int.MaxValue;
-                    foreach (DocObject o in vX4wxZYDR5.Data)
+                    foreach (DocObject o in document.Data)
                     {
                         switch (o.ot)
                         {
@@ -134,10 +134,10 @@ namespace nDocument
                         }
                     }
 
-                    if (vX4wxZYDR5.Page.AutoAddNumbersForHeadings)
+                    if (document.Page.AutoAddNumbersForHeadings)
                     {
                         int[] headingNo = new int[3];
-                        foreach (DocObject o in vX4wxZYDR5.Data)
+                        foreach (DocObject o in document.Data)
                         {
                             switch (o.ot)
                             {
@@ -172,7 +172,7 @@ namespace nDocument
                     }
                     else
                     {
-                        foreach (DocObject o in vX4wxZYDR5.Data)
+                        foreach (DocObject o in document.Data)
                         {
                             switch (o.ot)
                             {
@@ -186,62 +186,62 @@ namespace nDocument
                         }
                     }
 
-                    foreach (DocObject o in vX4wxZYDR5.Data)
+                    foreach (DocObject o in document.Data)
                     {
-                        dt.Add(new i9MUn93j2Uy20I6xEn(o, cGrph, kfaw2PKgGY, sctx));
+                        dt.Add(new i9MUn93j2Uy20I6xEn(o, cGrph, activeLayout, sctx));
                         if (o.ot == ObjType.Heading1)
                         {
                             string[] txt = (string[])o.o;
-                            if (!kfaw2PKgGY.zUh2ldhtjk)
+                            if (!activeLayout.ForPrinting)
                             {
                                 ListViewItem cm = new ListViewItem(
                                     txt[1] + txt[0]);
-                                cm.SubItems.Add("" + (sctx.CA9ysYVP5n + 1));
-                                Plryclq5OA.Items.Add(cm);
+                                cm.SubItems.Add("" + (sctx.Page + 1));
+                                pageListView.Items.Add(cm);
                             }
-                            headings.Add(new object[] { txt[1] + txt[0], sctx.CA9ysYVP5n });
+                            headings.Add(new object[] { txt[1] + txt[0], sctx.Page });
                         }
                         else if (o.ot == ObjType.Heading2)
                         {
                             string[] txt = (string[])o.o;
-                            if (!kfaw2PKgGY.zUh2ldhtjk)
+                            if (!activeLayout.ForPrinting)
                             {
                                 ListViewItem cm = new ListViewItem(
                                     "   " + txt[1] + txt[0]);
-                                cm.SubItems.Add("" + (sctx.CA9ysYVP5n + 1));
-                                Plryclq5OA.Items.Add(cm);
+                                cm.SubItems.Add("" + (sctx.Page + 1));
+                                pageListView.Items.Add(cm);
                             }
-                            headings.Add(new object[] { ".." + txt[1] + txt[0], sctx.CA9ysYVP5n });
+                            headings.Add(new object[] { ".." + txt[1] + txt[0], sctx.Page });
                         }
                         else if (o.ot == ObjType.Heading3)
                         {
                             string[] txt = (string[])o.o;
-                            if (!kfaw2PKgGY.zUh2ldhtjk)
+                            if (!activeLayout.ForPrinting)
                             {
                                 ListViewItem cm = new ListViewItem(
                                     "     " + txt[1] + txt[0]);
-                                cm.SubItems.Add("" + (sctx.CA9ysYVP5n + 1));
-                                Plryclq5OA.Items.Add(cm);
+                                cm.SubItems.Add("" + (sctx.Page + 1));
+                                pageListView.Items.Add(cm);
                             }
-                            headings.Add(new object[] { "......" + txt[1] + txt[0], sctx.CA9ysYVP5n });
+                            headings.Add(new object[] { "......" + txt[1] + txt[0], sctx.Page });
                         }
 
-                        if (lstIdx != sctx.CA9ysYVP5n)
+                        if (lstIdx != sctx.Page)
                         {
-                            lstIdx = sctx.CA9ysYVP5n;
+                            lstIdx = sctx.Page;
                             if (Environment.TickCount - startTick > 2000)
-                                z1yGPnAHmD(JnAwUsiaDM.gGG24Ptao1() + "(" + (sctx.CA9ysYVP5n + 1) + ")", dt.Count);
+                                ShowStatus(DocViewText.RenderingPages() + "(" + (sctx.Page + 1) + ")", dt.Count);
                         }
                     }
 
-                    MsBwbrIrc2 = -1;
-                    int tocMode = vX4wxZYDR5.Page.AutoAddIndexOnRender;
-                    if (tocMode == 0 && tHWwwjjC6G == vX4wxZYDR5.DOCID)
+                    targetPage = -1;
+                    int tocMode = document.Page.AutoAddIndexOnRender;
+                    if (tocMode == 0 && layoutDocId == document.DOCID)
                         tocMode = 1;
 
                     if (tocMode != 0 && headings.Count > 0)
                     {
-                        z1yGPnAHmD("Sayfa oluşturma(" + JnAwUsiaDM.vLk25C8C8R() + ")", -1);
+                        ShowStatus("Sayfa oluşturma(" + DocViewText.TableOfContents() + ")", -1);
                         foreach (object[] h in headings)
                         {
                             string txt = h[0].ToString();
@@ -258,106 +258,106 @@ namespace nDocument
 
                         int tocStart = dt.Count;
                         List2 tocItems = new List2();
-                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(ObjType.NewPage), cGrph, kfaw2PKgGY, sctx)));
-                        int tocPage = sctx.CA9ysYVP5n;
+                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(ObjType.NewPage), cGrph, activeLayout, sctx)));
+                        int tocPage = sctx.Page;
                         switch (topLevel)
                         {
                             case 1:
                             case 2:
                             case 3:
                                 dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(
-                                    new DocObject((byte)topLevel, JnAwUsiaDM.vLk25C8C8R()), cGrph, kfaw2PKgGY, sctx)));
+                                    new DocObject((byte)topLevel, DocViewText.TableOfContents()), cGrph, activeLayout, sctx)));
                                 break;
                             default:
                                 if (Genel.Arayuz.Debugging && Genel.Arayuz.DebugHelp == "")
                                     throw new Exception();
                                 dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(
-                                    new DocObject(Spcl._BLD(JnAwUsiaDM.vLk25C8C8R())), cGrph, kfaw2PKgGY, sctx)));
+                                    new DocObject(Spcl._BLD(DocViewText.TableOfContents())), cGrph, activeLayout, sctx)));
                                 break;
                         }
 
-                        DocObject.Table toc = new DocObject.Table(DocObject.Table.Flags.NoBorders,
-                            new string[] { "", JnAwUsiaDM.c("Sayfa", "Page") });
+                        DocObject.Table toc = new DocObject.Table(DocObject.Table.Flags.CizgiYok,
+                            new string[] { "", DocViewText.c("Sayfa", "Page") });
                         if (tocMode == 1)
-                            headings.Insert(0, new object[] { JnAwUsiaDM.vLk25C8C8R(), -1 });
+                            headings.Insert(0, new object[] { DocViewText.TableOfContents(), -1 });
                         else
-                            headings.Add(new object[] { JnAwUsiaDM.vLk25C8C8R(), tocPage + 1 });
+                            headings.Add(new object[] { DocViewText.TableOfContents(), tocPage + 1 });
 
                         string mark = tocMode == 1 ? "_" : "";
                         foreach (object[] h in headings)
                         {
                             string txt = h[0].ToString();
                             int page = (int)h[1];
-                            toc.Add(new object[] { "   " + txt + mark, page + dMGwnXtFc5 });
-                            toc.ConvToLink(0, new o7nKhhdtO6rvXVf2vn8(page));
-                            toc.ConvToLink(1, new o7nKhhdtO6rvXVf2vn8(page));
+                            toc.Add(new object[] { "   " + txt + mark, page + firstPageNo });
+                            toc.ConvToLink(0, new PageLink(page));
+                            toc.ConvToLink(1, new PageLink(page));
                         }
-                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(toc), cGrph, kfaw2PKgGY, sctx)));
+                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(toc), cGrph, activeLayout, sctx)));
 
                         if (tocMode == 1)
                         {
-                            int shift = sctx.CA9ysYVP5n - tocPage + 1;
+                            int shift = sctx.Page - tocPage + 1;
                             dt.RemoveRange(tocStart, tocItems.Count);
                             foreach (i9MUn93j2Uy20I6xEn item in dt)
                             {
-                                item.lrfyhhpBrr.X += shift;
-                                item.lrfyhhpBrr.Y += shift;
-                                foreach (i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J part in item.TgTybrR27I)
-                                    part.dhByfqw6ed += shift;
+                                item.Origin.X += shift;
+                                item.Origin.Y += shift;
+                                foreach (i9MUn93j2Uy20I6xEn.DocItem part in item.Runs)
+                                    part.Page += shift;
                             }
-                            foreach (rB85c0dsBOcdKG9Dgj8.G1FyYbdQQ0akGOUDjIF link in kfaw2PKgGY.MDo26u6WUE)
+                            foreach (PageLayout.TableInfo link in activeLayout.Tables)
                             {
-                                link.QaZ2IcFANI.CA9ysYVP5n += shift;
-                                link.OjK2QtptZ9.CA9ysYVP5n += shift;
+                                link.Start.Page += shift;
+                                link.End.Page += shift;
                             }
-                            if (!kfaw2PKgGY.zUh2ldhtjk)
+                            if (!activeLayout.ForPrinting)
                             {
-                                foreach (ListViewItem cm in Plryclq5OA.Items)
+                                foreach (ListViewItem cm in pageListView.Items)
                                     cm.SubItems[1].Text = (int.Parse(cm.SubItems[1].Text) + shift).ToString();
                             }
 
                             tocItems.RemoveAt(0);
-                            List<i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP> fixedLinks =
-                                new List<i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP>();
+                            List<i9MUn93j2Uy20I6xEn.LinkItem> fixedLinks =
+                                new List<i9MUn93j2Uy20I6xEn.LinkItem>();
                             foreach (i9MUn93j2Uy20I6xEn item in tocItems)
                             {
-                                item.lrfyhhpBrr.X -= tocPage;
-                                item.lrfyhhpBrr.Y -= tocPage;
-                                foreach (i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J part in item.TgTybrR27I)
+                                item.Origin.X -= tocPage;
+                                item.Origin.Y -= tocPage;
+                                foreach (i9MUn93j2Uy20I6xEn.DocItem part in item.Runs)
                                 {
-                                    part.dhByfqw6ed -= tocPage;
-                                    i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP pageLink =
-                                        part as i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP;
+                                    part.Page -= tocPage;
+                                    i9MUn93j2Uy20I6xEn.LinkItem pageLink =
+                                        part as i9MUn93j2Uy20I6xEn.LinkItem;
                                     if (pageLink == null)
                                         continue;
 
-                                    if (pageLink.Cl4Ci2baXv.LinkText.Length != 1
+                                    if (pageLink.Link.LinkText.Length != 1
                                         && Genel.Arayuz.Debugging && Genel.Arayuz.DebugHelp == "")
                                         throw new Exception("İçindekiler tablosu hatalı(9845314354)");
 
-                                    if (!pageLink.quFClxeoMG().EndsWith(mark) && !fixedLinks.Contains(pageLink))
+                                    if (!pageLink.GetLinkText().EndsWith(mark) && !fixedLinks.Contains(pageLink))
                                     {
-                                        int oldPage = int.Parse(pageLink.quFClxeoMG()) - dMGwnXtFc5;
+                                        int oldPage = int.Parse(pageLink.GetLinkText()) - firstPageNo;
                                         int newPage = oldPage < 0 ? 0 : oldPage + shift;
-                                        pageLink.Cl4Ci2baXv.LinkText[0] = (newPage + dMGwnXtFc5).ToString();
-                                        ((o7nKhhdtO6rvXVf2vn8)pageLink.Cl4Ci2baXv.P3UFsRD0wP).heG0RKbghg = newPage;
+                                        pageLink.Link.LinkText[0] = (newPage + firstPageNo).ToString();
+                                        ((PageLink)pageLink.Link.AutoRun).pageIndex = newPage;
                                         fixedLinks.Add(pageLink);
 
-                                        foreach (i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J other in item.TgTybrR27I)
+                                        foreach (i9MUn93j2Uy20I6xEn.DocItem other in item.Runs)
                                         {
-                                            i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP textLink =
-                                                other as i9MUn93j2Uy20I6xEn.ivy0oIOasL6acxVLjP;
-                                            if (textLink != null && textLink.quFClxeoMG().EndsWith(mark)
+                                            i9MUn93j2Uy20I6xEn.LinkItem textLink =
+                                                other as i9MUn93j2Uy20I6xEn.LinkItem;
+                                            if (textLink != null && textLink.GetLinkText().EndsWith(mark)
                                                 && !fixedLinks.Contains(textLink))
                                             {
-                                                o7nKhhdtO6rvXVf2vn8 target =
-                                                    (o7nKhhdtO6rvXVf2vn8)textLink.Cl4Ci2baXv.P3UFsRD0wP;
-                                                if (target.heG0RKbghg == oldPage)
+                                                PageLink target =
+                                                    (PageLink)textLink.Link.AutoRun;
+                                                if (target.pageIndex == oldPage)
                                                 {
-                                                    string linkTxt = textLink.Cl4Ci2baXv.LinkText[0];
-                                                    textLink.Cl4Ci2baXv.LinkText[0] =
+                                                    string linkTxt = textLink.Link.LinkText[0];
+                                                    textLink.Link.LinkText[0] =
                                                         linkTxt.Substring(0, linkTxt.Length - mark.Length);
-                                                    target.heG0RKbghg = newPage;
+                                                    target.pageIndex = newPage;
                                                     fixedLinks.Add(textLink);
                                                 }
                                             }
@@ -366,28 +366,28 @@ namespace nDocument
                                 }
                             }
                             dt.InsertRange(0, tocItems);
-                            MsBwbrIrc2 = 1;
+                            targetPage = 1;
                         }
                         else
-                            MsBwbrIrc2 = tocPage + 1;
+                            targetPage = tocPage + 1;
 
-                        if (!kfaw2PKgGY.zUh2ldhtjk)
+                        if (!activeLayout.ForPrinting)
                         {
-                            ListViewItem cm = new ListViewItem(JnAwUsiaDM.vLk25C8C8R());
-                            cm.SubItems.Add(MsBwbrIrc2.ToString());
-                            Plryclq5OA.Items.Insert(0, cm);
+                            ListViewItem cm = new ListViewItem(DocViewText.TableOfContents());
+                            cm.SubItems.Add(targetPage.ToString());
+                            pageListView.Items.Insert(0, cm);
                         }
                     }
 
-                    z1yGPnAHmD("", -1);
-                    kfaw2PKgGY.mCH2RMjBlM = sctx.CA9ysYVP5n + 1;
-                    if (!kfaw2PKgGY.zUh2ldhtjk)
+                    ShowStatus("", -1);
+                    activeLayout.PageCount = sctx.Page + 1;
+                    if (!activeLayout.ForPrinting)
                     {
-                        B0qydHCLJp.Minimum = 100;
-                        B0qydHCLJp.Maximum = 100 * (kfaw2PKgGY.mCH2RMjBlM + 2);
-                        B0qydHCLJp.LargeChange = 100;
-                        ulEwDMWkAr = 0.0f;
-                        B0qydHCLJp.Value = B0qydHCLJp.Minimum;
+                        pageScrollBar.Minimum = 100;
+                        pageScrollBar.Maximum = 100 * (activeLayout.PageCount + 2);
+                        pageScrollBar.LargeChange = 100;
+                        pageOffsetY = 0.0f;
+                        pageScrollBar.Value = pageScrollBar.Minimum;
                     }
                     break;
 

@@ -12,6 +12,7 @@ namespace Genel
 		public static Vec2 VecY;
 		public double X;
 		public double Y;
+		public const double Dgr2Rad = Math.PI / 180.0;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Vec2()

@@ -637,6 +637,7 @@ namespace Istinat
                 }
                 }
                 #endregion
+                Genel.MatrixOper.SimetriDoldur(k, true);
                 bool indirgokmi = Genel.MatrixOper.Indirgeme(k, Yuk);
                 if (!indirgokmi)
                     Sonuc.Hata++;
@@ -644,7 +645,7 @@ namespace Istinat
                 if (indirgokmi)
                 {
                     Sonuc.Deplasman = new double[SerbDrcET, 1];
-                    DeplCözüm = MatrixOper.IndirgemeCozum(k, Yuk, -1, out Sonuc.Deplasman);
+                    DeplCözüm = MatrixOper.IndirgemeCozum(k, Yuk, -1, ref Sonuc.Deplasman);
                 }
                 if (!DeplCözüm)
                     Sonuc.Hata += 2;

@@ -78,7 +78,7 @@ public class Arc : Circle
 		{
 			foreach (Vec2 item in list)
 			{
-				DrawingUtulities.BoundAdd(array, item);
+				BoundAdd(array, item);
 			}
 			return array;
 		}
@@ -95,7 +95,7 @@ public class Arc : Circle
 		};
 		foreach (Vec2 item in list)
 		{
-			DrawingUtulities.BoundAdd(array, item % DirX, item % DirY);
+			BoundAdd(array, item % DirX, item % DirY);
 		}
 		return array;
 	}
@@ -103,7 +103,7 @@ public class Arc : Circle
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool ToGraphics(Graphics g)
 	{
-		if (!CanDraw(g))
+		if (!IsOnScreen(g))
 		{
 			return false;
 		}
@@ -121,14 +121,14 @@ public class Arc : Circle
 				{
 					Pen pen = new Pen(DrawBrush, (float)drawLineWidth * 0.3f);
 					pen.DashStyle = GetDashStyle();
-					AEC.Formats.View.DrawArc(g, pen, CenPnt, R, AngStInRad, num);
+					AEC.Formats.DrawMatrix.DrawArc(g, pen, CenPnt, R, AngStInRad, num);
 					return true;
 				}
 			}
-			AEC.Formats.View.DrawArc(g, DrawPen, CenPnt, R, AngStInRad, num);
+			AEC.Formats.DrawMatrix.DrawArc(g, DrawPen, CenPnt, R, AngStInRad, num);
 			return true;
 		}
-		PointF[] points = Vec2.ToPointFArr(AEC.Formats.View.ModelToScreen(LineRepresent()));
+		PointF[] points = Vec2.ToPointFArr(AEC.Formats.DrawMatrix.ModelToScreen(LineRepresent()));
 		g.FillPolygon(Brush, points);
 		return true;
 	}
@@ -243,7 +243,7 @@ public class Arc : Circle
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override int Select(Vec2[] SelectBounds, bool InsideSelectionWin, bool Select)
 	{
-		int num = SelectByBounds(SelectBounds, InsideSelectionWin, Select);
+		int num = SelectTest(SelectBounds, InsideSelectionWin, Select);
 		if (num == 0 || num == 2)
 		{
 			return num;
@@ -271,7 +271,7 @@ public class Arc : Circle
 				}
 			}
 		}
-		else if (!PoliLine.CrossesBounds(SelectBounds, list, false))
+		else if (!PoliLine.IntersectsWindow(SelectBounds, list, false))
 		{
 			return 0;
 		}

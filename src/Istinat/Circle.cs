@@ -55,7 +55,7 @@ public class Circle : Entity
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool ToGraphics(Graphics g)
 	{
-		if (!CanDraw(g))
+		if (!IsOnScreen(g))
 		{
 			return false;
 		}
@@ -68,14 +68,14 @@ public class Circle : Entity
 				{
 					Pen pen = new Pen(DrawBrush, (float)drawLineWidth * 0.3f);
 					pen.DashStyle = GetDashStyle();
-					AEC.Formats.View.DrawArc(g, pen, CenPnt, R);
+					AEC.Formats.DrawMatrix.DrawArc(g, pen, CenPnt, R);
 					return true;
 				}
 			}
-			AEC.Formats.View.DrawArc(g, DrawPen, CenPnt, R);
+			AEC.Formats.DrawMatrix.DrawArc(g, DrawPen, CenPnt, R);
 			return true;
 		}
-		PointF[] points = Vec2.ToPointFArr(AEC.Formats.View.ModelToScreen(LineRepresent()));
+		PointF[] points = Vec2.ToPointFArr(AEC.Formats.DrawMatrix.ModelToScreen(LineRepresent()));
 		g.FillPolygon(Brush, points);
 		return true;
 	}
@@ -194,12 +194,12 @@ public class Circle : Entity
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override int Select(Vec2[] Bounds, bool InsideSelectionWin, bool Select)
 	{
-		int num = SelectByBounds(Bounds, InsideSelectionWin, Select);
+		int num = SelectTest(Bounds, InsideSelectionWin, Select);
 		if (num == 0 || num == 2)
 		{
 			return num;
 		}
-		if (!InsideSelectionWin && SelectByBounds(Bounds, true, Select) != 1)
+		if (!InsideSelectionWin && SelectTest(Bounds, true, Select) != 1)
 		{
 			double io = 0.0;
 			double io2 = 0.0;

@@ -148,17 +148,17 @@ namespace nDrawing
         internal Dimension(AllEntityCollections d, DimStyle styleUse)
             : base(d)
         {
-            dm_StyleUsing = styleUse == null ? d.formats.ActiveDimStyle : styleUse;
+            dm_StyleUsing = styleUse == null ? d.ActiveDimStyle : styleUse;
             dm_StyleUsing.StyleChanged += dm_StyleChanged;
-            GroupChanged += Dimension_GroupChanged;
+            SelectedChanged += Dimension_GroupChanged;
             string createdName;
             bool nameUsed;
             do
             {
-                d.formats.BlckInsrtProp.CreatedNameCount++;
-                createdName = "*D" + d.formats.BlckInsrtProp.CreatedNameCount;
+                d.Formats.BlckInsrtProp.CreatedNameCount++;
+                createdName = "*D" + d.Formats.BlckInsrtProp.CreatedNameCount;
                 nameUsed = false;
-                foreach (Block blk in d.blocks)
+                foreach (Block blk in d.Blocks)
                     if (blk.Name == createdName)
                     {
                         nameUsed = true;
@@ -166,7 +166,7 @@ namespace nDrawing
                     }
             } while (nameUsed);
             insert = new Insert(this.AEC);
-            insert.Block = d.blocks.Add(createdName);
+            insert.Block = d.Blocks.Add(createdName);
             insert.Layer = Layer;
         }
 
@@ -186,8 +186,8 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vec2[] BoundsText4()
         {
-            var t = nDrawing.Text.BoundCorners(text, _textPosition, rad,
-                dm_StyleUsing.TextStyle.GetHeight(this), dm_StyleUsing.TextStyle.GetFont(this),
+            var t = nDrawing.Text.PointsAndBounds5(text, _textPosition, rad,
+                dm_StyleUsing.TextStyle.GetLFont(this), dm_StyleUsing.TextStyle.GetHeight(this),
                 dm_StyleUsing.TextStyle.WidthFactor, nDrawing.Text.Justify.BottomLeft);
             return t;
         }
@@ -202,9 +202,9 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vec2 TextWidthHeight()
         {
-            return nDrawing.Text.MeasureSize(
+            return nDrawing.Text.VectorHelp(
+            dm_StyleUsing.TextStyle.GetLFont(this),
             dm_StyleUsing.TextStyle.GetHeight(this),
-            dm_StyleUsing.TextStyle.GetFont(this),
             dm_StyleUsing.TextStyle.WidthFactor,
             text == "" ? "|" : text);
         }
@@ -305,8 +305,8 @@ namespace nDrawing
                 case DimTypes.dim_Rotated:
                     Vec2 DimYon = DimAngYon();
                     Vec2 RotYon = DimYon.RotatedPIb2Val();
-                    Vec2 TextLength = nDrawing.Text.MeasureSize(dm_StyleUsing.TextStyle.GetHeight(this),
-                            dm_StyleUsing.TextStyle.GetFont(this),
+                    Vec2 TextLength = nDrawing.Text.VectorHelp(dm_StyleUsing.TextStyle.GetLFont(this),
+                            dm_StyleUsing.TextStyle.GetHeight(this),
                             dm_StyleUsing.TextStyle.WidthFactor, this.text);
 
                     switch (NewLoc)
@@ -485,7 +485,7 @@ namespace nDrawing
                 case DimTypes.dim_Rotated:
 
                     var bnd4ofText = BoundsText4();
-                    var bnd = new Vec2[] { new Vec2(double.MaxValue, double.MaxValue), new Vec2(double.MinValue, double.MinValue) }; var bndPts = new[] { pnts[0], pnts[1], pnts[2], pnts[3], bnd4ofText[0], bnd4ofText[1], bnd4ofText[2], bnd4ofText[3] }; foreach (var pnt in bndPts) DrawingUtulities.ApplyMinMax(bnd, pnt.X, pnt.Y);
+                    var bnd = new Vec2[] { new Vec2(double.MaxValue, double.MaxValue), new Vec2(double.MinValue, double.MinValue) }; var bndPts = new[] { pnts[0], pnts[1], pnts[2], pnts[3], bnd4ofText[0], bnd4ofText[1], bnd4ofText[2], bnd4ofText[3] }; foreach (var pnt in bndPts) Tools2D.BoundAdd(bnd, pnt.X, pnt.Y);
                     return bnd;
                 case DimTypes.dim_Diameter:
                 case DimTypes.dim_Radial:
@@ -512,7 +512,7 @@ namespace nDrawing
                     var bnd = new Vec2[] { new Vec2(double.MaxValue, double.MaxValue), new Vec2(double.MinValue, double.MinValue) };
                     var boundPnts = new[] { pnts[0], pnts[1], pnts[2], pnts[3], bnd4ofText[0], bnd4ofText[1], bnd4ofText[2], bnd4ofText[3] };
                     foreach (var pnt in boundPnts)
-                        DrawingUtulities.ApplyMinMax(bnd, pnt % DirX, pnt % DirY);
+                        Tools2D.BoundAdd(bnd, pnt % DirX, pnt % DirY);
                     return bnd;
                 case DimTypes.dim_Diameter:
                 case DimTypes.dim_Radial:
@@ -617,7 +617,7 @@ namespace nDrawing
 
                     Vec2 DimwRad = Dimrad.RotatedPIb2Val();
                     Vec2 Dimr, Dimw;
-                    bool RotTers = DrawingUtulities.YaziTers(Dimrad);
+                    bool RotTers = Istinat.Betonarme.YaziYonDuzelt(Dimrad);
                     if (RotTers)
                     {
                         Dimr = -1 * Dimrad;
@@ -638,8 +638,8 @@ namespace nDrawing
                         clss = DimwRad;
                     else
                         clss.Normalise();
-                    Vec2 TextLength = nDrawing.Text.MeasureSize(dm_StyleUsing.TextStyle.GetHeight(this),
-                        dm_StyleUsing.TextStyle.GetFont(this),
+                    Vec2 TextLength = nDrawing.Text.VectorHelp(dm_StyleUsing.TextStyle.GetLFont(this),
+                        dm_StyleUsing.TextStyle.GetHeight(this),
                         dm_StyleUsing.TextStyle.WidthFactor, this.text);
                     if (double.IsNaN(TextLength.X) || double.IsInfinity(TextLength.X) || double.IsNaN(TextLength.Y) || double.IsInfinity(TextLength.Y))
                         if (Arayuz.Debugging && Arayuz.DebugHelp == "")
@@ -750,7 +750,7 @@ namespace nDrawing
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (DrawingUtulities.YaziTers(this.rad))
+                if (Istinat.Betonarme.YaziYonDuzelt(this.rad))
                     return this.rad - Math.PI;
                 return this.rad;
             }
@@ -903,7 +903,7 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int Select(Vec2[] Bounds, bool InsideSelectionWin, bool Select)
         {
-            int z = SelectByBounds(Bounds, InsideSelectionWin, Select);
+            int z = SelectTest(Bounds, InsideSelectionWin, Select);
             if (z == 0 || z == 2)
                 return z;
             switch (DimType)

@@ -8,16 +8,16 @@ namespace nDocument
 {
     public partial class DocView : System.Windows.Forms.UserControl
     {
-    internal partial class TextLayout
+    internal partial class i9MUn93j2Uy20I6xEn
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private List<List<TextRun>> LayoutRuns(String text,Boolean justify, Graphics graphics, TextSettings settings, out List<List<Vec2f>>[] decorations) {
+        private List<List<u7ibBqdXoJFCdBACgkb>> LayoutRuns(String text,Boolean justify, Graphics graphics, PageLayout settings, out List<List<Vec2f>>[] decorations) {
         if (text.Trim() == "") {
-            TextRun blankRun= new TextRun(TextRun.RunStyle.None,0," ",settings);
-            blankRun.X = 0; blankRun.Width = 10;
-            List<TextRun> blankLine = new List<TextRun>();
+            u7ibBqdXoJFCdBACgkb blankRun= new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None,0," ",settings);
+            blankRun.PositionX = 0; blankRun.Width = 10;
+            List<u7ibBqdXoJFCdBACgkb> blankLine = new List<u7ibBqdXoJFCdBACgkb>();
             blankLine.Add(blankRun);
-            List<List<TextRun>> blankLines = new List<List<TextRun>>();
+            List<List<u7ibBqdXoJFCdBACgkb>> blankLines = new List<List<u7ibBqdXoJFCdBACgkb>>();
             blankLines.Add(blankLine);
             decorations = new List<List<Vec2f>>[] { new List<List<Vec2f>>(),new List<List<Vec2f>>() };
             decorations[0].Add(new List<Vec2f>()); decorations[1].Add(new List<Vec2f>());
@@ -81,114 +81,114 @@ namespace nDocument
             }
         if (word != "") { tokens.Add(word); }
 
-        List<TextRun> runs = new List<TextRun>();
-        TextRun.RunStyle style = TextRun.RunStyle.None;
+        List<u7ibBqdXoJFCdBACgkb> runs = new List<u7ibBqdXoJFCdBACgkb>();
+        u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq style = u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None;
             int spaces = 0;
-        byte color = TextRun.DefaultColor;
+        byte color = u7ibBqdXoJFCdBACgkb.DefaultColorIndex;
         foreach (Object token in tokens) {
             if (token.GetType() == typeof(Int32)) {
                 int code = (int) token;
                 switch (code) {
                     case -100:
-                        color = TextRun.DefaultColor;
+                        color = u7ibBqdXoJFCdBACgkb.DefaultColorIndex;
                         break;
                     case 0:
                         spaces++;
                         break;
                     case 1:
-                        style |= TextRun.RunStyle.Bold;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold;
                         break;
                     case -1:
-                        if ((style & TextRun.RunStyle.Bold) == 0) { break; }
-                        style ^= TextRun.RunStyle.Bold;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold;
                         break;
                     case 2:
-                        style |= TextRun.RunStyle.Italic;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic;
                         break;
                     case -2:
-                        if ((style & TextRun.RunStyle.Italic) == 0) { break; }
-                        style ^= TextRun.RunStyle.Italic;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic;
                         break;
                     case 3:
-                        style |= TextRun.RunStyle.Underline;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline;
                         break;
                     case -3:
-                        if ((style & TextRun.RunStyle.Underline) == 0) { break; }
-                        style ^= TextRun.RunStyle.Underline;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline;
                         break;
                     case 4:
-                        style |= TextRun.RunStyle.Superscript;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript;
                         break;
                     case -4:
-                        if ((style & TextRun.RunStyle.Superscript) == 0) { break; }
-                        style ^= TextRun.RunStyle.Superscript;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript;
                         break;
                     case 5:
-                        style |= TextRun.RunStyle.Subscript;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript;
                         break;
                     case -5:
-                        if ((style & TextRun.RunStyle.Subscript) == 0) { break; }
-                        style ^= TextRun.RunStyle.Subscript;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript;
                         break;
                     case 6:
-                        style |= TextRun.RunStyle.Overline;
+                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
                         break;
                     case -6:
-                        if ((style & TextRun.RunStyle.Overline) == 0) { break; }
-                        style ^= TextRun.RunStyle.Overline;
+                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline) == 0) { break; }
+                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
                         break;
                     default:
                         if (code > 99 && code < 356) {
                             color = (byte)(code - 100);
                         } else if (code > 399 && code < 601) {
-                            runs.Add(new TextRun(TextRun.RunStyle.Spacer, (byte)(code - 400), "",settings));
+                            runs.Add(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer, (byte)(code - 400), "",settings));
                         } else {
                             throw new Exception();
                         }
                         break;
                 }
             } else {
-                if (spaces > 0) { runs.Add(new TextRun(TextRun.RunStyle.Spacer, 0, "", settings)); spaces = 0; }
-                runs.Add(new TextRun(style, color, token.ToString(),settings));
+                if (spaces > 0) { runs.Add(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer, 0, "", settings)); spaces = 0; }
+                runs.Add(new u7ibBqdXoJFCdBACgkb(style, color, token.ToString(),settings));
             }
         }
 
-        float lineWidth = settings.GetLineWidth();
-        float spaceWidth = settings.Style.Font.Size * 0.6f;
-        List<List<TextRun>> lines = new List<List<TextRun>>();
-        List<TextRun> line = new List<TextRun>();
+        float lineWidth = settings.Width();
+        float spaceWidth = settings.NormalFont.Size * 0.6f;
+        List<List<u7ibBqdXoJFCdBACgkb>> lines = new List<List<u7ibBqdXoJFCdBACgkb>>();
+        List<u7ibBqdXoJFCdBACgkb> line = new List<u7ibBqdXoJFCdBACgkb>();
         lines.Add(line);
         float x = 0;
         for (int count = runs.Count, idx = 0; idx < count; idx++) {
-            TextRun run = runs[idx];
-            if (run.GetStyle() == TextRun.RunStyle.Spacer) {
-                if (run.Size > 0) { x += run.Size * spaceWidth; } else {
+            u7ibBqdXoJFCdBACgkb run = runs[idx];
+            if (run.GetStyle() == u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer) {
+                if (run.ColorIndex > 0) { x += run.ColorIndex * spaceWidth; } else {
                     int next = idx + 1;
                     if (next != count) { runs[next].SetSpaceBefore(true); }
                 }
             } else {
-                if (((int)run.GetStyle() & (int)TextRun.RunStyle.SpaceBefore) >0) { x += spaceWidth; }
-                run.Width = MeasureRun(graphics, run.Text, run.GetFont(settings)).Right+1f;
+                if (((int)run.GetStyle() & (int)u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) >0) { x += spaceWidth; }
+                run.Width = jWqyLaeF3L(graphics, run.Text, run.GetFont(settings)).Right+1f;
                 float end = x + run.Width;
-                if (end > lineWidth) { x = 0; end = run.Width; if (line.Count > 0) { line = new List<TextRun>(); lines.Add(line); } run.SetSpaceBefore(false); }
-                run.X = x;
+                if (end > lineWidth) { x = 0; end = run.Width; if (line.Count > 0) { line = new List<u7ibBqdXoJFCdBACgkb>(); lines.Add(line); } run.SetSpaceBefore(false); }
+                run.PositionX = x;
                 line.Add(run);
                 x = end;
             }
         }
 
         	if (justify) {
-                List<TextRun> lastLine= lines[lines.Count - 1];
-                foreach (List<TextRun> current in lines) {
+                List<u7ibBqdXoJFCdBACgkb> lastLine= lines[lines.Count - 1];
+                foreach (List<u7ibBqdXoJFCdBACgkb> current in lines) {
 					int gapCount = 0;
-					foreach (TextRun r in current) { if (((int) r.GetStyle() & (int) TextRun.RunStyle.SpaceBefore) > 0) { gapCount++; } }
-					float used = current[current.Count - 1].X + current[current.Count - 1].Width;
+					foreach (u7ibBqdXoJFCdBACgkb r in current) { if (((int) r.GetStyle() & (int) u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) > 0) { gapCount++; } }
+					float used = current[current.Count - 1].PositionX + current[current.Count - 1].Width;
 					float free = lineWidth - used - 5;
 					if (free > 70 && current==lastLine) { continue; }
 					if (gapCount != 0) {
 						float step = free / gapCount;
 						int seen = 0;
-						foreach (TextRun r in current) { if (((int) r.GetStyle() & (int) TextRun.RunStyle.SpaceBefore) > 0) { seen++; } if (seen > 0) { r.X += seen * step; } }
+						foreach (u7ibBqdXoJFCdBACgkb r in current) { if (((int) r.GetStyle() & (int) u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) > 0) { seen++; } if (seen > 0) { r.PositionX += seen * step; } }
 					}
 				}
 			}
@@ -196,8 +196,8 @@ namespace nDocument
         decorations = new List<List<Vec2f>>[] { new List<List<Vec2f>>(lines.Count) ,new List<List<Vec2f>>(lines.Count) };
         for (int kind = 0; kind < 2; kind++) {
             List<List<Vec2f>> segmentsByLine = decorations[kind];
-            TextRun.RunStyle mask= kind== 0? TextRun.RunStyle.Underline: TextRun.RunStyle.Overline;
-            foreach (List<TextRun> current in lines) {
+            u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq mask= kind== 0? u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline: u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
+            foreach (List<u7ibBqdXoJFCdBACgkb> current in lines) {
                 bool open= false;
                 float start= 0;
                 List<Vec2f> segments= new List<Vec2f>();
@@ -205,16 +205,16 @@ namespace nDocument
                 int n = current.Count;
                 for (int k = 0; k < n;k++) {
                     var r =  current[k];
-                    if (open) { if ((r.GetStyle() & mask) ==0) { r =  current[k-1]; segments.Add(new Vec2f(start, r.X+r.Width)); open= false; }}
-                    else {if ((r.GetStyle() & mask) !=0) { start= r.X; open= true; }}
+                    if (open) { if ((r.GetStyle() & mask) ==0) { r =  current[k-1]; segments.Add(new Vec2f(start, r.PositionX+r.Width)); open= false; }}
+                    else {if ((r.GetStyle() & mask) !=0) { start= r.PositionX; open= true; }}
                 }
-                if (open) { var lastRun = current[n-1]; segments.Add(new Vec2f(start, lastRun.X+lastRun.Width)); }
+                if (open) { var lastRun = current[n-1]; segments.Add(new Vec2f(start, lastRun.PositionX+lastRun.Width)); }
             }
         }
         return lines;
         }
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	private List<string> WrapLines(String text, Graphics graphics, TextSettings settings) {
+	private List<string> WrapLines(String text, Graphics graphics, PageLayout settings) {
         List<string> result = new List<string>();
         int length = text.Length;
         if (length == 0) { text = " "; length = 1; }
@@ -228,7 +228,7 @@ namespace nDocument
                 if (s.StartsWith(" ")) { s = text.Substring(start + 1, len - 1); }
                 result.Add(s); start = i;
             } else if (s.EndsWith(" ")) { lastSpace = i; } else {
-                if (DocView.MeasureText(s, settings.Font, graphics).Width >= settings.GetLineWidth()) {
+                if (DocView.MeasureTextSize(s, settings.NormalFont, graphics).Width >= settings.Width()) {
                     int from, take;
                     if (lastSpace == start) { result.Add(text.Substring(start, len - 1)); } else {
                         if (text.Substring(start, 1) == " ") { from = start + 1; take = lastSpace- start; } else { from = start; take = lastSpace - start + 1; }
@@ -241,6 +241,22 @@ namespace nDocument
         }
         return result;
 
+	}
+	// Satırı, kelime aralarına boşluk ekleyerek satır genişliğine yaslar
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	private string FitLine(String line, PageLayout settings, Graphics graphics) {
+        string[] words = line.Trim().Split(' ');
+        if (words.Length < 2) { return line.Trim(); }
+        string[] gaps = new string[words.Length - 1];
+        for (int k = 0; k < gaps.Length; k++) { gaps[k] = " "; }
+        string fitted = line.Trim();
+        for (int k = 0; ; k = (k + 1) % gaps.Length) {
+            gaps[k] += " ";
+            string next = words[0];
+            for (int w = 1; w < words.Length; w++) { next += gaps[w - 1] + words[w]; }
+            if (DocView.MeasureTextSize(next, settings.NormalFont, graphics).Width >= settings.Width()) { return fitted; }
+            fitted = next;
+        }
 	}
     }
     }

@@ -6,11 +6,8 @@ using Genel;
 using nDrawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using nDrawing.Entities;
-using ExtensionsXml;
 using System.Text;
 using System.Diagnostics;
-using nLocating;
 
 
 namespace nDrawing
@@ -102,7 +99,7 @@ namespace nDrawing
 				if (value>=1)
 				{
 					cemberKalitesi = value;
-					rAOQGTL6Oj.CircQuality = cemberKalitesi;
+					DrawMatrix.CircQuality = cemberKalitesi;
 				}
 			}
 			get
@@ -159,19 +156,19 @@ namespace nDrawing
 
 		public DrawingBase(AllEntityCollections CopyFrom, bool StylesOnly) : this(4)
 		{
-			pxlQ01AHux.SetDrawingBase(CopyFrom.Formats.pxlQ01AHux.GetDrawingBase(0));
+			IdGen.SetNext(CopyFrom.Formats.IdGen.Reserve(0));
 			Layers.Clear();
 			TextStyles.Clear();
 			DimStyles.Clear();
 
 			foreach (Layer TempLayer in CopyFrom.Formats.Layers)
-				TempLayer.CopyTo(this);
+				TempLayer.CarbonCopyTo(this);
 
 			foreach (TextStyle TmpTxtStyle in CopyFrom.Formats.TextStyles)
-				TmpTxtStyle.CopyTo(this);
+				TmpTxtStyle.CarbonCopyTo(this);
 			
 			foreach (DimStyle TmpDimStyle in CopyFrom.Formats.DimStyles)
-				TmpDimStyle.CopyTo(this);
+				TmpDimStyle.CarbonCopyTo(this);
 			
 
 			if (StylesOnly)
@@ -182,19 +179,19 @@ namespace nDrawing
 
 		public DrawingBase(DrawingFormats CopyFrom) : this(4)
 		{	
-			pxlQ01AHux.SetDrawingBase(CopyFrom.pxlQ01AHux.GetDrawingBase(0));
+			IdGen.SetNext(CopyFrom.IdGen.Reserve(0));
 			Layers.Clear();
 			TextStyles.Clear();
 			DimStyles.Clear();
 
 			foreach (Layer TempLayer in CopyFrom.Layers)
-				TempLayer.CopyTo(this);
+				TempLayer.CarbonCopyTo(this);
 
 			foreach (TextStyle TmpTxtStyle in CopyFrom.TextStyles)
-				TmpTxtStyle.CopyTo(this);
+				TmpTxtStyle.CarbonCopyTo(this);
 			
 			foreach (DimStyle TmpDimStyle in CopyFrom.DimStyles)
-				TmpDimStyle.CopyTo(this);
+				TmpDimStyle.CarbonCopyTo(this);
 		}
 
 		public DrawingBase() : this(4)
@@ -206,19 +203,19 @@ namespace nDrawing
 			this.AEC = new AllEntityCollections(this, true);
 			CircQuality = ScreenQuality;
 
-			rAOQGTL6Oj.CircQuality = CircQuality;
+			DrawMatrix.CircQuality = CircQuality;
 			NewDrawing();
 
 		}
 
 		~DrawingBase()
 		{
-			if (PVvQCLkZUh != null)
-				if (PVvQCLkZUh[0] != null)
+			if (ColorIndexBrush != null)
+				if (ColorIndexBrush[0] != null)
 					for (int a = 0 ; a < 256-1 ; a++)
 					{
-						PVvQCLkZUh[a].Dispose();
-						YLXQ2nkZhk[a].Dispose();
+						ColorIndexBrush[a].Dispose();
+						ColorIndexPen[a].Dispose();
 					}
 		}
 
@@ -226,7 +223,7 @@ namespace nDrawing
 		{
 
 			foreach (Block TmpBlock in AEC.Blocks)
-				TmpBlock.CopyTo(this);
+				TmpBlock.CopyToDrawing(this);
 
 			foreach (Entity TmpEntity in AEC.Entities)
 				TmpEntity.CarbonCopy(this);
@@ -249,7 +246,7 @@ namespace nDrawing
 			get
 			{
 				Genel.MatGDI Sonuc = new Genel.MatGDI();
-				Sonuc.Restore(rAOQGTL6Oj.Save());
+				Sonuc.Restore(DrawMatrix.Save());
 				return Sonuc;
 			}
 		}
@@ -259,7 +256,7 @@ namespace nDrawing
 		// Layer ları, entityleri vs boşaltır. Yani çizimi siler
 		public void NewDrawing()
 		{
-			ClearAll(AEC);
+			ResetFormats(AEC);
 
 			Entities.Clear();
 			Blocks.Clear();
@@ -296,11 +293,11 @@ namespace nDrawing
 
 		public double FindFreeDistanceAtLeftSide(double YBut, double YTop)
 		{
-			return FindFreeDistanceAtLeftSide(Entities.g7tk3SmfYK, YBut, YTop, 0);
+			return FindFreeDistanceAtLeftSide(Entities.CollectEntity, YBut, YTop, 0);
 		}
 		public double FindFreeDistanceAtLeftSide(double YBut, double YTop, int StartFrom)
 		{
-			return FindFreeDistanceAtLeftSide(Entities.g7tk3SmfYK, YBut, YTop, StartFrom);
+			return FindFreeDistanceAtLeftSide(Entities.CollectEntity, YBut, YTop, StartFrom);
 		}
 
 		public double FindFreeDistanceAtLeftSide(List<Entity> SearchIn, double YBut, double YTop)
@@ -336,12 +333,12 @@ namespace nDrawing
 
 		public double FindFreeDistanceAtRightSide(double YBut, double YTop)
 		{
-			return FindFreeDistanceAtRightSide(Entities.g7tk3SmfYK, YBut, YTop, 0);
+			return FindFreeDistanceAtRightSide(Entities.CollectEntity, YBut, YTop, 0);
 		}
 
 		public double FindFreeDistanceAtRightSide(double YBut, double YTop, int StartFrom)
 		{
-			return FindFreeDistanceAtRightSide(Entities.g7tk3SmfYK, YBut, YTop, StartFrom);
+			return FindFreeDistanceAtRightSide(Entities.CollectEntity, YBut, YTop, StartFrom);
 		}
 
 		public double FindFreeDistanceAtRightSide(List<Entity> SearchIn, double YBut, double YTop)
@@ -378,12 +375,12 @@ namespace nDrawing
 
 		public double FindFreeDistanceAtTopSide(double XLeft, double XRight)
 		{
-			return FindFreeDistanceAtTopSide(Entities.g7tk3SmfYK, XLeft, XRight, 0);
+			return FindFreeDistanceAtTopSide(Entities.CollectEntity, XLeft, XRight, 0);
 		}
 
 		public double FindFreeDistanceAtTopSide(double XLeft, double XRight, int StartFrom)
 		{
-			return FindFreeDistanceAtTopSide(Entities.g7tk3SmfYK, XLeft, XRight, StartFrom);
+			return FindFreeDistanceAtTopSide(Entities.CollectEntity, XLeft, XRight, StartFrom);
 		}
 
 		public double FindFreeDistanceAtTopSide(List<Entity> SearchIn, double XLeft, double XRight)
@@ -420,12 +417,12 @@ namespace nDrawing
 
 		public double FindFreeDistanceAtBottomSide(double XLeft, double XRight)
 		{
-			return FindFreeDistanceAtBottomSide(Entities.g7tk3SmfYK, XLeft, XRight, 0);
+			return FindFreeDistanceAtBottomSide(Entities.CollectEntity, XLeft, XRight, 0);
 		}
 
 		public double FindFreeDistanceAtBottomSide(double XLeft, double XRight, int StartFrom)
 		{
-			return FindFreeDistanceAtBottomSide(Entities.g7tk3SmfYK, XLeft, XRight, StartFrom);
+			return FindFreeDistanceAtBottomSide(Entities.CollectEntity, XLeft, XRight, StartFrom);
 		}
 
 		public double FindFreeDistanceAtBottomSide(List<Entity> SearchIn, double XLeft, double XRight)
@@ -475,8 +472,8 @@ namespace nDrawing
 		{
 			
 			if (ToScreen)
-				return rAOQGTL6Oj.ModelToScreen(Point);
-			return rAOQGTL6Oj.ScreenToModel(Point);
+				return DrawMatrix.ModelToScreen(Point);
+			return DrawMatrix.ScreenToModel(Point);
 		}
 
 
@@ -485,7 +482,7 @@ namespace nDrawing
 			return Cad2Screen(new Vec2(Point), ToScreen).ToPointF;
 		}
 
-		public PointF Cad2Screen(Point Point, bool ToScreen)
+		public PointF Cad2Screen(System.Drawing.Point Point, bool ToScreen)
 		{
 			return Cad2Screen(new Vec2((PointF)Point), ToScreen).ToPointF;
 		}
@@ -527,8 +524,8 @@ namespace nDrawing
 		private void SINIRLARI_HESAPLA(Graphics g)
 		{
 			g.ResetTransform();
-			ekranSinirlari = rAOQGTL6Oj.VisibleClipBounds(g);
-			g.Transform = rAOQGTL6Oj.ToGDIMatrix;
+			ekranSinirlari = DrawMatrix.VisibleClipBounds(g);
+			g.Transform = DrawMatrix.ToGDIMatrix;
 		}
 		
 		public void HandleEvents(Genel.DrawingCtl dctl)
@@ -571,7 +568,7 @@ namespace nDrawing
 			if (dctl == null)
 				return;
 
-			fareBasmaNoktasi = rAOQGTL6Oj.ScreenToModel(e.X, e.Y).ToPointF;
+			fareBasmaNoktasi = DrawMatrix.ScreenToModel(e.X, e.Y).ToPointF;
             if (ZoomStateChanged != null) ZoomStateChanged();
 			
 		}
@@ -598,7 +595,7 @@ namespace nDrawing
 		{
 			SetVisibleArea(g, -kaydirmaFarki.X, -kaydirmaFarki.Y);
 
-			Vec2 TmpXY = rAOQGTL6Oj.ScreenToModel(e.X, e.Y);
+			Vec2 TmpXY = DrawMatrix.ScreenToModel(e.X, e.Y);
 			kaydirmaFarki.X = (float)TmpXY.X - MouseDwn.X;
 			kaydirmaFarki.Y = (float)TmpXY.Y - MouseDwn.Y;
 
@@ -613,10 +610,10 @@ namespace nDrawing
 			else
 				YeniOran /= 1.3F;
 			
-			Vec2 TmpXY = rAOQGTL6Oj.ScreenToModel(e.X, e.Y);
+			Vec2 TmpXY = DrawMatrix.ScreenToModel(e.X, e.Y);
 			SetVisibleArea(g, TmpXY.ToPointF, YeniOran);
 
-			Vec2 TmpXY2 = rAOQGTL6Oj.ScreenToModel(e.X, e.Y);
+			Vec2 TmpXY2 = DrawMatrix.ScreenToModel(e.X, e.Y);
 			SetVisibleArea(g, (float)(TmpXY2.X - TmpXY.X), (float)(TmpXY2.Y - TmpXY.Y));
 		}
 
@@ -697,7 +694,7 @@ namespace nDrawing
 		// Verilen xy lere göre çizimi kaydırır.
 		public void SetVisibleArea(Graphics g, float dX, float dY)
 		{
-			rAOQGTL6Oj.Translate(dX, dY);
+			DrawMatrix.Translate(dX, dY);
 			SINIRLARI_HESAPLA(g);
 		}
 		public void SetVisibleArea(Graphics g, double Left, double Bottom, double Width, double Height)
@@ -711,7 +708,7 @@ namespace nDrawing
 			// clip değerlerini geri al.
 			g.ResetClip();
 			g.ResetTransform();
-			rAOQGTL6Oj.ResetTransform();
+			DrawMatrix.ResetTransform();
 
 			float Enn, Ann;
 			Enn = g.VisibleClipBounds.Width;
@@ -736,11 +733,11 @@ namespace nDrawing
 				CizOran = 0.00000001F; // Bu sağlanmazsa çok çizim büyütülmesinden dolayı ev olanaksız sayılar olunca windows form u bunu algılayamıyo.
 			
 			// Resmi ortala
-			rAOQGTL6Oj.Scale(1 / CizOran, -1 / CizOran);
+			DrawMatrix.Scale(1 / CizOran, -1 / CizOran);
 			float X, Y;
 			X = -(EkranmOrtaX - Enn * CizOran / 2);
 			Y = -(Ann * CizOran) - (EkranmOrtaY - Ann * CizOran / 2);
-			rAOQGTL6Oj.Translate(X, Y);
+			DrawMatrix.Translate(X, Y);
 
             for (int i = 0; i < 255; i++)
                 FillOneColorInfo(i);

@@ -181,7 +181,10 @@ namespace Istinat
 				StringBuilder VolumeNameBuffer = new StringBuilder(256);
 				StringBuilder FileSystemNameBuffer = new StringBuilder(256);
 
-				bool Result = GetVolumeInformation("C:\\", VolumeNameBuffer, Convert.ToUInt32(VolumeNameBuffer.Capacity) - 1, out uint VolumeSerialNumber, out uint MaximumComponentLength, out uint FileSystemFlags, FileSystemNameBuffer, Convert.ToUInt32(FileSystemNameBuffer.Capacity) - 1);
+				bool Result = false;
+				uint VolumeSerialNumber = 0;
+				try { Result = GetVolumeInformation("C:\\", VolumeNameBuffer, Convert.ToUInt32(VolumeNameBuffer.Capacity) - 1, out VolumeSerialNumber, out uint MaximumComponentLength, out uint FileSystemFlags, FileSystemNameBuffer, Convert.ToUInt32(FileSystemNameBuffer.Capacity) - 1); }
+				catch (TypeLoadException) { }
 				if (Result)
 				{
 					if (VolumeSerialNumber > int.MaxValue) VolumeSerialNumber = uint.MaxValue - VolumeSerialNumber;

@@ -102,7 +102,7 @@ namespace Istinat
 
         private void FBaslangic_FormClosing(object a, FormClosingEventArgs b)
         {
-            Genel.DegiskenlerBs.ProgNo = 0;
+            Program.SecilenProgram = 0;
             if (this.pressedButton == null)
             {
                 return;
@@ -114,17 +114,17 @@ namespace Istinat
 
             if (this.pressedButton.Equals(this.butRetWall))
             {
-                Genel.DegiskenlerBs.ProgNo = ProgNoKonIst;
+                Program.SecilenProgram = ProgNoKonIst;
                 OpenPath = "";
             }
             else if (this.pressedButton.Equals(this.butPitWall))
             {
-                Genel.DegiskenlerBs.ProgNo = ProgNoKuyuTem;
+                Program.SecilenProgram = ProgNoKuyuTem;
                 OpenPath = "";
             }
             else if (this.pressedButton.Equals(this.butGravWall))
             {
-                Genel.DegiskenlerBs.ProgNo = ProgNoAgirDuv;
+                Program.SecilenProgram = ProgNoAgirDuv;
                 OpenPath = "";
             }
             else if (this.pressedButton.Equals(this.butOpen))
@@ -132,13 +132,13 @@ namespace Istinat
                 switch (this.program)
                 {
                     case "Konsol":
-                        Genel.DegiskenlerBs.ProgNo = ProgNoKonIst;
+                        Program.SecilenProgram = ProgNoKonIst;
                         return;
                     case "KuyuTem":
-                        Genel.DegiskenlerBs.ProgNo = ProgNoKuyuTem;
+                        Program.SecilenProgram = ProgNoKuyuTem;
                         return;
                     case "AgirDuv":
-                        Genel.DegiskenlerBs.ProgNo = ProgNoAgirDuv;
+                        Program.SecilenProgram = ProgNoAgirDuv;
                         return;
                     default:
                         throw new InvalidOperationException();
@@ -256,10 +256,10 @@ namespace Istinat
                     wall = new WallCons(lines, out d);
                     break;
                 case "KuyuTem":
-                    wall = new KuyuT.KuyuTem(lines, out d);
+                    wall = new j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD(lines, out d);
                     break;
                 case "AgirDuv":
-                    wall = new AgirlikliIstDuv.AgirlikliDuvar(lines, out d);
+                    wall = new j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L(lines, out d);
                     break;
                 default:
                     break;
@@ -479,7 +479,7 @@ namespace Istinat
             Graphics g = BackCol.g;
 
 
-            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new PointF(0, 0), new PointF(0, g.VisibleClipBounds.Height), FAyarlar.GradientTopColor(), FAyarlar.GradientBottomColor());
+            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new PointF(0, 0), new PointF(0, g.VisibleClipBounds.Height), FAyarlar.AcikMaviRenk(), FAyarlar.BisqueRenk());
 
             g.FillRectangle(brush, -1, -1, g.VisibleClipBounds.Width + 2, g.VisibleClipBounds.Height + 2);
 
@@ -703,7 +703,7 @@ namespace Istinat
             // Resim8
             // 
             this.Resim8.BackColor = System.Drawing.Color.Transparent;
-            this.Resim8.Image = global::Istinat.Properties.Resources.AgirDuv;
+            this.Resim8.Image = global::Istinat.Properties.Resources.agirlikli;
             this.Resim8.Location = new System.Drawing.Point(12, 68);
             this.Resim8.Name = "Resim8";
             this.Resim8.Size = new System.Drawing.Size(86, 50);
@@ -714,7 +714,7 @@ namespace Istinat
             // Resim5
             // 
             this.Resim5.BackColor = System.Drawing.Color.Transparent;
-            this.Resim5.Image = global::Istinat.Properties.Resources.Yardim;
+            this.Resim5.Image = global::Istinat.Properties.Resources.book;
             this.Resim5.Location = new System.Drawing.Point(12, 180);
             this.Resim5.Name = "Resim5";
             this.Resim5.Size = new System.Drawing.Size(86, 50);
@@ -736,7 +736,7 @@ namespace Istinat
             // Resim7
             // 
             this.Resim7.BackColor = System.Drawing.Color.Transparent;
-            this.Resim7.Image = global::Istinat.Properties.Resources.Cikis;
+            this.Resim7.Image = global::Istinat.Properties.Resources.exit;
             this.Resim7.Location = new System.Drawing.Point(235, 180);
             this.Resim7.Name = "Resim7";
             this.Resim7.Size = new System.Drawing.Size(86, 50);
@@ -769,7 +769,7 @@ namespace Istinat
             // Resim2
             // 
             this.Resim2.BackColor = System.Drawing.Color.Transparent;
-            this.Resim2.Image = global::Istinat.Properties.Resources.KuyuTem;
+            this.Resim2.Image = global::Istinat.Properties.Resources.Kuyu;
             this.Resim2.Location = new System.Drawing.Point(236, 12);
             this.Resim2.Name = "Resim2";
             this.Resim2.Size = new System.Drawing.Size(86, 50);

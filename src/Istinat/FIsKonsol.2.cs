@@ -9,6 +9,17 @@ namespace Istinat
 {
 	public partial class FIsKonsol : Form
 	{
+		internal enum x1WMmOq0ewDFErlnhT
+		{
+			Nothing,
+			Beginning,
+			Select,
+			Move,
+			MoveDone
+		}
+
+		private BufferSet glTampon;
+
 		private struct BufferSet
 		{
 			internal List<GLBuff3> firstBuff3List;

@@ -6,60 +6,60 @@ namespace Istinat
     {
         private void kEvcRdAtpX(bool skipIfUnchanged)
         {
-            if (aLBNm1lTiA.SelectedTab != O31NLeIRuv) { return; };
+            if (tabControl.SelectedTab != tabPage2) { return; };
 
-            if ((skipIfUnchanged == true) && (tBkN3XXPAO == FOVNTGqhRZ)) { return; };
-            tBkN3XXPAO = FOVNTGqhRZ;
+            if ((skipIfUnchanged == true) && (varsayilanTur == aktifTur)) { return; };
+            varsayilanTur = aktifTur;
 
-            switch (FOVNTGqhRZ)
+            switch (aktifTur)
             {
-                case WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik:
-                    FbUNS2T9Um = oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik);
+                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
+                    yardimciNoktalar = DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Pressure);
                     break;
 
-                case WallGen.umqbSE0geatZqEWZ7j.Nemalanma:
-                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
+                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
 
-                    if (oUCNH9aefb.Sonuclar.solved)
+                    if (DuvarVeri.Sonuclar.solved)
                     {
-                        oE6NZe9NNc.Clear();
+                        listOut.Clear();
 
-                        oE6NZe9NNc.Width = 326;
-                        oE6NZe9NNc.Columns.Add(Dil.Dilim);
-                        oE6NZe9NNc.Columns.Add(Dil.Angle + " 1");
-                        oE6NZe9NNc.Columns.Add(Dil.Angle + " 2");
-                        oE6NZe9NNc.Columns.Add("Wt");
-                        oE6NZe9NNc.Columns.Add("Tan(PHI)");
-                        oE6NZe9NNc.Columns.Add("Wt Sin(A2)");
-                        oE6NZe9NNc.Columns.Add("Wt Cos(A2) Tan(PHI)");
+                        listOut.Width = 326;
+                        listOut.Columns.Add(Dil.Dilim);
+                        listOut.Columns.Add(Dil.Angle + " 1");
+                        listOut.Columns.Add(Dil.Angle + " 2");
+                        listOut.Columns.Add("Wt");
+                        listOut.Columns.Add("Tan(PHI)");
+                        listOut.Columns.Add("Wt Sin(A2)");
+                        listOut.Columns.Add("Wt Cos(A2) Tan(PHI)");
 
-                        oE6NZe9NNc.Columns[oE6NZe9NNc.Columns.Count - 1].Width *= 2;
-                        double tanPhiDry = Math.Tan(oUCNH9aefb.PhiDry);
-                        double tanPhiWet = Math.Tan(oUCNH9aefb.PhiWet);
+                        listOut.Columns[listOut.Columns.Count - 1].Width *= 2;
+                        double tanPhiDry = Math.Tan(DuvarVeri.PhiDry);
+                        double tanPhiWet = Math.Tan(DuvarVeri.PhiWet);
                         double resisting;
                         double driving;
                         double totalResisting = 0;
                         double totalDriving = 0;
 
-                        for (int i = 0; i < oUCNH9aefb.Sonuclar.data.SliceWeights.Count; i++)
+                        for (int i = 0; i < DuvarVeri.Sonuclar.data.SliceWeights.Count; i++)
                         {
                             System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem((i + 1).ToString());
-                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.KritikAcilar[i]).ToString());
+                            item.SubItems.Add(Genel.Bir.Round4(DuvarVeri.Sonuclar.data.KritikAcilar[i]).ToString());
 
-                            if (oUCNH9aefb.Sonuclar.data.SliceAngles[i] > Math.PI)
+                            if (DuvarVeri.Sonuclar.data.SliceAngles[i] > Math.PI)
                             {
-                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceAngles[i] - 2 * Math.PI).ToString());
+                                item.SubItems.Add(Genel.Bir.Round4(DuvarVeri.Sonuclar.data.SliceAngles[i] - 2 * Math.PI).ToString());
                             }
                             else
                             {
-                                item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceAngles[i]).ToString());
+                                item.SubItems.Add(Genel.Bir.Round4(DuvarVeri.Sonuclar.data.SliceAngles[i]).ToString());
                             }
 
-                            item.SubItems.Add(Genel.Bir.Round4(oUCNH9aefb.Sonuclar.data.SliceWeights[i]).ToString());
-                            resisting = oUCNH9aefb.Sonuclar.data.SliceWeights[i] * Math.Cos(oUCNH9aefb.Sonuclar.data.SliceAngles[i]);
-                            driving = oUCNH9aefb.Sonuclar.data.SliceWeights[i] * Math.Sin(oUCNH9aefb.Sonuclar.data.SliceAngles[i]);
+                            item.SubItems.Add(Genel.Bir.Round4(DuvarVeri.Sonuclar.data.SliceWeights[i]).ToString());
+                            resisting = DuvarVeri.Sonuclar.data.SliceWeights[i] * Math.Cos(DuvarVeri.Sonuclar.data.SliceAngles[i]);
+                            driving = DuvarVeri.Sonuclar.data.SliceWeights[i] * Math.Sin(DuvarVeri.Sonuclar.data.SliceAngles[i]);
 
-                            if (oUCNH9aefb.Sonuclar.data.UnderWL[i] == true)
+                            if (DuvarVeri.Sonuclar.data.UnderWL[i] == true)
                             {
                                 item.SubItems.Add(Genel.Bir.Round4(tanPhiWet).ToString());
                                 resisting *= tanPhiWet;
@@ -76,7 +76,7 @@ namespace Istinat
                             item.SubItems.Add(Genel.Bir.Round4(driving).ToString());
                             item.SubItems.Add(Genel.Bir.Round4(resisting).ToString());
 
-                            oE6NZe9NNc.Items.Add(item);
+                            listOut.Items.Add(item);
                         }
 
                         System.Windows.Forms.ListViewItem totalItem = new System.Windows.Forms.ListViewItem("");
@@ -86,37 +86,37 @@ namespace Istinat
                         totalItem.SubItems.Add(Dil.Toplam);
                         totalItem.SubItems.Add(Genel.Bir.Round4(totalDriving).ToString());
                         totalItem.SubItems.Add(Genel.Bir.Round4(totalResisting).ToString());
-                        oE6NZe9NNc.Items.Add(totalItem);
+                        listOut.Items.Add(totalItem);
 
-                        if (oE6NZe9NNc.Visible == false)
+                        if (listOut.Visible == false)
                         {
-                            oE6NZe9NNc.Visible = true;
+                            listOut.Visible = true;
                         }
                     }
                     else
                     {
-                        if (oE6NZe9NNc.Visible == true)
+                        if (listOut.Visible == true)
                         {
-                            oE6NZe9NNc.Visible = false;
+                            listOut.Visible = false;
                         };
                     };
 
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Demir:
+                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
 
-                    object labels = xQjNAibDLp;
-                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Demir, ref labels);
+                    object labels = TepNokEtiketi;
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Reinforcement, ref labels);
 
-                    for (int i = 0; i < xQjNAibDLp.Length; i++)
+                    for (int i = 0; i < TepNokEtiketi.Length; i++)
                     {
-                        xQjNAibDLp[i].Visible = false;
+                        TepNokEtiketi[i].Visible = false;
                     };
 
                     int[] hiddenIndices = new int[] { 6, 7, 8, 9, 10, 14, 15 };
 
-                    for (int i = 0; i < oUCNH9aefb.Sonuclar.bars.Length; i++)
+                    for (int i = 0; i < DuvarVeri.Sonuclar.bars.Length; i++)
                     {
-                        if (oUCNH9aefb.Sonuclar.bars[i].Section != null)
+                        if (DuvarVeri.Sonuclar.bars[i].Section != null)
                         {
                             int n = 0;
 
@@ -132,39 +132,39 @@ namespace Istinat
                             {
                                 HfTcKWy76V(i);
 
-                                if (xQjNAibDLp[i].Left < 0) { xQjNAibDLp[i].Left = 0; }
-                                if (xQjNAibDLp[i].Top < 0) { xQjNAibDLp[i].Top = 0; }
+                                if (TepNokEtiketi[i].Left < 0) { TepNokEtiketi[i].Left = 0; }
+                                if (TepNokEtiketi[i].Top < 0) { TepNokEtiketi[i].Top = 0; }
 
-                                if (xQjNAibDLp[i].Right > QC7qKK6l4K.Width)
+                                if (TepNokEtiketi[i].Right > drawOut.Width)
                                 {
-                                    xQjNAibDLp[i].Left = QC7qKK6l4K.Width - xQjNAibDLp[i].Width;
+                                    TepNokEtiketi[i].Left = drawOut.Width - TepNokEtiketi[i].Width;
                                 }
 
-                                if (xQjNAibDLp[i].Bottom > QC7qKK6l4K.Height)
+                                if (TepNokEtiketi[i].Bottom > drawOut.Height)
                                 {
-                                    xQjNAibDLp[i].Top = QC7qKK6l4K.Height - xQjNAibDLp[i].Height;
+                                    TepNokEtiketi[i].Top = drawOut.Height - TepNokEtiketi[i].Height;
                                 }
 
-                                xQjNAibDLp[i].Visible = true;
+                                TepNokEtiketi[i].Visible = true;
                             }
                         }
                     };
 
-                    var anchorPoints = new System.Drawing.PointF[] { oUCNH9aefb.GeomPnts[25],
-                        new System.Drawing.PointF(oUCNH9aefb.GeomPnts[12].X,oUCNH9aefb.GeomPnts[10].Y)};
-                    QC7qKK6l4K.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
+                    var anchorPoints = new System.Drawing.PointF[] { DuvarVeri.GeomPnts[25],
+                        new System.Drawing.PointF(DuvarVeri.GeomPnts[12].X,DuvarVeri.GeomPnts[10].Y)};
+                    drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
                         System.Drawing.Drawing2D.CoordinateSpace.World, anchorPoints);
 
-                    hVJqdC9LbX.Left = (int)anchorPoints[0].X + 120;
-                    hVJqdC9LbX.Top = (int)anchorPoints[0].Y - hVJqdC9LbX.Height / 2;
+                    groupBarNum1.Left = (int)anchorPoints[0].X + 120;
+                    groupBarNum1.Top = (int)anchorPoints[0].Y - groupBarNum1.Height / 2;
 
-                    oKDq3Lqc0G.Left = (int)anchorPoints[1].X - 120 - oKDq3Lqc0G.Width;
-                    oKDq3Lqc0G.Top = (int)anchorPoints[1].Y - oKDq3Lqc0G.Height / 2;
+                    groupBarNum4.Left = (int)anchorPoints[1].X - 120 - groupBarNum4.Width;
+                    groupBarNum4.Top = (int)anchorPoints[1].Y - groupBarNum4.Height / 2;
 
                     break;
 
-                case WallGen.umqbSE0geatZqEWZ7j.Nothing:
-                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nothing);
+                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Geometry);
 
                     break;
 
@@ -173,32 +173,32 @@ namespace Istinat
             };
 
             MMSciPGn4r();
-            QC7qKK6l4K.Refresh();
+            drawOut.Refresh();
         }
         private void MMSciPGn4r()
         {
             byte[] flags = new byte[10];
-            if (oUCNH9aefb.Sonuclar.solved == true)
+            if (DuvarVeri.Sonuclar.solved == true)
             {
-                switch (FOVNTGqhRZ)
+                switch (aktifTur)
                 {
-                    case WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik:
+                    case WallGen.umqbSE0geatZqEWZ7j.Pressure:
+                        break;
+
+                    case WallGen.umqbSE0geatZqEWZ7j.Geometry:
+                        break;
+
+                    case WallGen.umqbSE0geatZqEWZ7j.Fem:
                         break;
 
                     case WallGen.umqbSE0geatZqEWZ7j.Nothing:
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.DemirYatay:
-                        break;
-
-                    case WallGen.umqbSE0geatZqEWZ7j.LRFDWallUltiLim:
-                        break;
-
-                    case WallGen.umqbSE0geatZqEWZ7j.Nemalanma:
+                    case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
                         flags[2] = 2;
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.Demir:
+                    case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
                         flags[0] = 1;
                         flags[3] = 1;
                         break;
@@ -208,57 +208,57 @@ namespace Istinat
                 };
             };
 
-            for (int i = 1; i < oUCNH9aefb.Sonuclar.bars.Length; i++)
+            for (int i = 1; i < DuvarVeri.Sonuclar.bars.Length; i++)
             {
-                if (oUCNH9aefb.Sonuclar.bars[i].Section == null)
+                if (DuvarVeri.Sonuclar.bars[i].Section == null)
                 {
-                    xQjNAibDLp[i].Visible = false;
+                    TepNokEtiketi[i].Visible = false;
                 }
                 else
                 {
-                    xQjNAibDLp[i].Visible = (flags[0] == 1);
+                    TepNokEtiketi[i].Visible = (flags[0] == 1);
                 }
             };
 
-            if (lAAqRHcQZf.Visible != (flags[1] == 1))
+            if (GridDemir.Visible != (flags[1] == 1))
             {
-                lAAqRHcQZf.Visible = (flags[1] == 1);
-                pJDqiiACie.Visible = lAAqRHcQZf.Visible;
+                GridDemir.Visible = (flags[1] == 1);
+                labKesGer.Visible = GridDemir.Visible;
             }
 
-            if (oE6NZe9NNc.Visible != (flags[2] == 1) && flags[2] != 2)
+            if (listOut.Visible != (flags[2] == 1) && flags[2] != 2)
             {
-                oE6NZe9NNc.Visible = (flags[2] == 1);
+                listOut.Visible = (flags[2] == 1);
             }
 
-            if (hVJqdC9LbX.Visible != (flags[3] == 1))
+            if (groupBarNum1.Visible != (flags[3] == 1))
             {
-                hVJqdC9LbX.Visible = (flags[3] == 1);
-                oKDq3Lqc0G.Visible = flags[3] == 1;
+                groupBarNum1.Visible = (flags[3] == 1);
+                groupBarNum4.Visible = flags[3] == 1;
             }
 
-            XFV90Ov6Zj.Visible = (FOVNTGqhRZ == WallGen.umqbSE0geatZqEWZ7j.Kesitsizlik);
-            if (XFV90Ov6Zj.Visible) { OVyc8XaSx5(); };
+            labCetvel.Visible = (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Pressure);
+            if (labCetvel.Visible) { OlcekYaz(); };
         }
         private void HfTcKWy76V(int index)
         {
-            string labelText = "ø" + oUCNH9aefb.Sonuclar.bars[index].Section.Diameter
-                + " / " + (oUCNH9aefb.Sonuclar.bars[index].Section.Spacing() * 100).ToString();
+            string labelText = "ø" + DuvarVeri.Sonuclar.bars[index].Section.Diameter
+                + " / " + (DuvarVeri.Sonuclar.bars[index].Section.Spacing() * 100).ToString();
 
-            var result = oUCNH9aefb.d07rlYnus3(index);
+            var result = DuvarVeri.CheckSectionReinf(index);
 
-            xQjNAibDLp[index].Text = labelText;
-            if (result == WallResults.SectionDesign.DesignError.Efdrs999gerxcd)
+            TepNokEtiketi[index].Text = labelText;
+            if (result == WallResults.SectionDesign.DesignError.No)
             {
-                xQjNAibDLp[index].BackColor = System.Drawing.Color.GreenYellow;
+                TepNokEtiketi[index].BackColor = System.Drawing.Color.GreenYellow;
             }
             else
             {
-                xQjNAibDLp[index].BackColor = System.Drawing.Color.Coral;
+                TepNokEtiketi[index].BackColor = System.Drawing.Color.Coral;
             }
 
-            xQjNAibDLp[index].Text = Dil.Mark + ":" + oUCNH9aefb.Sonuclar.bars[index].Code
-                + " --> " + xQjNAibDLp[index].Text;
+            TepNokEtiketi[index].Text = Dil.Mark + ":" + DuvarVeri.Sonuclar.bars[index].Code
+                + " --> " + TepNokEtiketi[index].Text;
         }
 
         #region main panel events
@@ -268,42 +268,42 @@ namespace Istinat
         }
         private void DDfc7KtT21(bool isLeftButton, float x, float y)
         {
-            if (FOVNTGqhRZ == WallGen.umqbSE0geatZqEWZ7j.Nemalanma)
+            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.SlipCircle)
             {
                 if (isLeftButton)
                 {
                     var clickedPoint = new System.Drawing.PointF[1] { new System.Drawing.PointF(x, y) };
-                    QC7qKK6l4K.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
+                    drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
                         System.Drawing.Drawing2D.CoordinateSpace.Page, clickedPoint);
-                    oUCNH9aefb.Sonuclar.data.TopGocMerUsr = clickedPoint[0];
+                    DuvarVeri.Sonuclar.data.TopGocMerUsr = clickedPoint[0];
 
-                    double stressLeft = oUCNH9aefb.Sonuclar.adequacy.StaticStress.SigSol2;
-                    double stressRight = oUCNH9aefb.Sonuclar.adequacy.StaticStress.SigSag2;
+                    double stressLeft = DuvarVeri.Sonuclar.adequacy.StaticStress.SigSol2;
+                    double stressRight = DuvarVeri.Sonuclar.adequacy.StaticStress.SigSag2;
 
-                    double safetyFactor = oUCNH9aefb.CallToptanGocme(oUCNH9aefb.GeomPnts, clickedPoint[0],
-                        ref oUCNH9aefb.Sonuclar.data.ROverturnUsr, stressLeft, stressRight,
-                        ref oUCNH9aefb.Sonuclar.data.KritikAcilarUsr, ref oUCNH9aefb.Sonuclar.data.SliceAnglesUsr,
-                        ref oUCNH9aefb.Sonuclar.data.SliceWeightsUsr, ref oUCNH9aefb.Sonuclar.data.CX9O3LEh9U);
+                    double safetyFactor = DuvarVeri.CallToptanGocme(DuvarVeri.GeomPnts, clickedPoint[0],
+                        ref DuvarVeri.Sonuclar.data.ROverturnUsr, stressLeft, stressRight,
+                        ref DuvarVeri.Sonuclar.data.KritikAcilarUsr, ref DuvarVeri.Sonuclar.data.SliceAnglesUsr,
+                        ref DuvarVeri.Sonuclar.data.SliceWeightsUsr, ref DuvarVeri.Sonuclar.data.UnderWLUsr);
 
-                    if (oE6NZe9NNc.Visible == true)
+                    if (listOut.Visible == true)
                     {
-                        oE6NZe9NNc.Visible = false;
+                        listOut.Visible = false;
                     }
 
-                    oUCNH9aefb.Sonuclar.data.TopGocFSafetyUsr = safetyFactor;
-                    oUCNH9aefb.Sonuclar.data.ToptanGocMerUsrVar = true;
-                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
-                    QC7qKK6l4K.Refresh();
+                    DuvarVeri.Sonuclar.data.TopGocFSafetyUsr = safetyFactor;
+                    DuvarVeri.Sonuclar.data.ToptanGocMerUsrVar = true;
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                    drawOut.Refresh();
                 }
                 else
                 {
-                    oUCNH9aefb.Sonuclar.data.ToptanGocMerUsrVar = false;
-                    if (oE6NZe9NNc.Visible == false)
+                    DuvarVeri.Sonuclar.data.ToptanGocMerUsrVar = false;
+                    if (listOut.Visible == false)
                     {
-                        oE6NZe9NNc.Visible = true;
+                        listOut.Visible = true;
                     }
-                    oUCNH9aefb.SekilCiz(QC7qKK6l4K.g, WallGen.umqbSE0geatZqEWZ7j.Nemalanma);
-                    QC7qKK6l4K.Refresh();
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                    drawOut.Refresh();
                 }
             }
         }
@@ -314,17 +314,17 @@ namespace Istinat
                 DDfc7KtT21(true, e.X, e.Y);
             }
 
-            xLvNcuYWEj = e.X;
-            ERPNNXvTeH = e.Y;
+            baslangicX = e.X;
+            baslangicY = e.Y;
 
             var worldPoint = new System.Drawing.PointF[1]
-                {new System.Drawing.PointF(xLvNcuYWEj, ERPNNXvTeH)};
-            QC7qKK6l4K.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
+                {new System.Drawing.PointF(baslangicX, baslangicY)};
+            drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
                 System.Drawing.Drawing2D.CoordinateSpace.Page, worldPoint);
 
-            VNpq1leThG.Text = "X: " + Genel.Bir.Round4(worldPoint[0].X) +
+            labXY.Text = "X: " + Genel.Bir.Round4(worldPoint[0].X) +
                 "   Y: " + Genel.Bir.Round4(worldPoint[0].Y);
-            VNpq1leThG.Refresh();
+            labXY.Refresh();
         }
 
         #endregion main panel events
@@ -335,23 +335,23 @@ namespace Istinat
         #region other events
         private void OCXcoupdtB(object sender, System.EventArgs e)
         {
-            BhQclrb3Uk();
+            DrawWall();
         }
 
         private void hRNcHJiHKy(object sender, System.EventArgs e)
         {
-            AT5Nv0bkiw = false;
-            TR2Ny7dk1H.Interval = 500;
-            TR2Ny7dk1H.Enabled = true;
+            listeUzerinde = false;
+            gizleZamanlayici.Interval = 500;
+            gizleZamanlayici.Enabled = true;
         }
 
         private void P0Nc1xxj8h(object sender, System.EventArgs e)
         {
-            AT5Nv0bkiw = true;
+            listeUzerinde = true;
             int i = 0;
-            for (; i < xQjNAibDLp.Length; i++)
+            for (; i < TepNokEtiketi.Length; i++)
             {
-                if (sender.Equals(xQjNAibDLp[i]))
+                if (sender.Equals(TepNokEtiketi[i]))
                 {
                     break;
                 }
@@ -362,14 +362,14 @@ namespace Istinat
 
         private void EE8cYBn5cn(int index)
         {
-            if (index == xQjNAibDLp.Length) { throw new NotImplementedException(); };
-            if (lAAqRHcQZf.Tag == null)
+            if (index == TepNokEtiketi.Length) { throw new NotImplementedException(); };
+            if (GridDemir.Tag == null)
             {
                 uXWc32UkgJ(index);
             }
             else
             {
-                if (((int)lAAqRHcQZf.Tag != index) || (lAAqRHcQZf.Visible == false))
+                if (((int)GridDemir.Tag != index) || (GridDemir.Visible == false))
                 {
                     uXWc32UkgJ(index);
                 };
@@ -377,38 +377,38 @@ namespace Istinat
         }
         private void yvdcpCFlnF(int index)
         {
-            var result = oUCNH9aefb.d07rlYnus3(index);
+            var result = DuvarVeri.CheckSectionReinf(index);
 
-            if ((result == WallResults.SectionDesign.DesignError.Efdrs999gerxcd)
-                && (oUCNH9aefb.Sonuclar.bars[index].Section.Notes ==
-                    WallReinforcement.INFRkDNPHF.POj28vCJMaNV))
+            if ((result == WallResults.SectionDesign.DesignError.No)
+                && (DuvarVeri.Sonuclar.bars[index].Section.Notes ==
+                    WallResults.SectionDesign.DesignNote.None))
             {
                 return;
             };
 
 
-            var warnings = oUCNH9aefb.Sonuclar.bars[index].Section.L22OZemYvm(result, oUCNH9aefb.SolvingOpt);
+            var warnings = DuvarVeri.Sonuclar.bars[index].Section.GetMessages(result, DuvarVeri.SolvingOpt);
 
-            oE6NZe9NNc.Clear();
+            listOut.Clear();
 
-            oE6NZe9NNc.Columns.Add(Dil.Demir);
-            oE6NZe9NNc.Columns[0].Width = 20;
-            oE6NZe9NNc.Columns.Add(Dil.Warning);
-            oE6NZe9NNc.Columns[1].Width = 250;
+            listOut.Columns.Add(Dil.Demir);
+            listOut.Columns[0].Width = 20;
+            listOut.Columns.Add(Dil.Warning);
+            listOut.Columns[1].Width = 250;
 
             for (int i = 0; i < warnings.Count; i++)
             {
                 var item = new System.Windows.Forms.ListViewItem(index.ToString());
                 item.SubItems.Add(warnings[i]);
-                oE6NZe9NNc.Items.Add(item);
+                listOut.Items.Add(item);
             };
 
-            oE6NZe9NNc.Visible = true;
+            listOut.Visible = true;
         }
 
         private bool MFmcdX8TvL(WallOptions options)
         {
-            lAAqRHcQZf.Columns.Clear();
+            GridDemir.Columns.Clear();
 
             for (int i = 0; i < options.IstDon.Boyuna.Count; i++)
             {
@@ -417,64 +417,64 @@ namespace Istinat
 
                 if (barType.CAP > 0)
                 {
-                    int columnIndex = lAAqRHcQZf.Columns.Add(options.IstDon.Boyuna[i].CAP.ToString(), options.IstDon.Boyuna[i].CAP.ToString());
-                    lAAqRHcQZf.Columns[columnIndex].Width = 40;
-                    lAAqRHcQZf.Columns[columnIndex].Tag = options.IstDon.Boyuna[i].CAP;
+                    int columnIndex = GridDemir.Columns.Add(options.IstDon.Boyuna[i].CAP.ToString(), options.IstDon.Boyuna[i].CAP.ToString());
+                    GridDemir.Columns[columnIndex].Width = 40;
+                    GridDemir.Columns[columnIndex].Tag = options.IstDon.Boyuna[i].CAP;
                 };
             }
 
-            if (lAAqRHcQZf.Columns.Count == 0)
+            if (GridDemir.Columns.Count == 0)
             {
                 return false;
             }
 
-            lAAqRHcQZf.Visible = true;
-            pJDqiiACie.Visible = lAAqRHcQZf.Visible;
+            GridDemir.Visible = true;
+            labKesGer.Visible = GridDemir.Visible;
 
             return true;
         }
 
         private void KXScrGRW6f(object sender, System.EventArgs e)
         {
-            h5cNFYANC6 = false;
-            lAAqRHcQZf.Visible = false;
-            pJDqiiACie.Visible = false;
-            oE6NZe9NNc.Visible = false;
+            tabloUzerinde = false;
+            GridDemir.Visible = false;
+            labKesGer.Visible = false;
+            listOut.Visible = false;
         }
 
         private void hwoct1RYR0(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (lAAqRHcQZf.SelectedCells.Count == 0) { return; };
-            int barIndex = (int)lAAqRHcQZf.Tag;
+            if (GridDemir.SelectedCells.Count == 0) { return; };
+            int barIndex = (int)GridDemir.Tag;
 
-            var diameter = (byte)lAAqRHcQZf.SelectedCells[0].OwningColumn.Tag;
-            float spacing = (float)Genel.MyM.SayiYap(lAAqRHcQZf.SelectedCells[0].OwningRow.Tag.ToString());
+            var diameter = (byte)GridDemir.SelectedCells[0].OwningColumn.Tag;
+            float spacing = (float)Genel.MyM.SayiYap(GridDemir.SelectedCells[0].OwningRow.Tag.ToString());
             spacing = spacing / 100f;
-            oUCNH9aefb.Sonuclar.bars[barIndex].Section.f5bO4Q1CtA(diameter, spacing, oUCNH9aefb.gsDra1Y3GK(barIndex));
+            DuvarVeri.Sonuclar.bars[barIndex].Section.SetByUser(diameter, spacing, DuvarVeri.OppositeSectionUsedArea(barIndex));
 
             HfTcKWy76V(barIndex);
             uXWc32UkgJ(barIndex);
 
-            BhQclrb3Uk();
+            DrawWall();
         }
 
         private void BtFcOeqUZJ(object sender, System.EventArgs e)
         {
-            h5cNFYANC6 = true;
+            tabloUzerinde = true;
         }
 
         private void uXWc32UkgJ(int index)
         {
-            if (MFmcdX8TvL(oUCNH9aefb.SolvingOpt) == false)
+            if (MFmcdX8TvL(DuvarVeri.SolvingOpt) == false)
             {
                 System.Windows.Forms.MessageBox.Show(Dil.Demirlergösterilemiyorayarlarıkontroledin, Dil.Error,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
 
-            lAAqRHcQZf.Tag = index;
+            GridDemir.Tag = index;
 
-            var currentSpacingValue = oUCNH9aefb.Sonuclar.bars[index].Section.Spacing() * 100;
+            var currentSpacingValue = DuvarVeri.Sonuclar.bars[index].Section.Spacing() * 100;
             var currentSpacing = (int)currentSpacingValue;
 
             var firstSpacing = currentSpacing - 5;
@@ -482,71 +482,71 @@ namespace Istinat
 
             for (int i = 0; i < 11; i++)
             {
-                lAAqRHcQZf.Rows.Add();
+                GridDemir.Rows.Add();
 
                 var spacing = firstSpacing + i;
                 int barTypeIndex = -1;
 
-                lAAqRHcQZf.Rows[i].Tag = spacing;
+                GridDemir.Rows[i].Tag = spacing;
 
-                for (int j = 0; j < lAAqRHcQZf.Columns.Count; j++)
+                for (int j = 0; j < GridDemir.Columns.Count; j++)
                 {
                     do
                     {
                         barTypeIndex++;
-                    } while (oUCNH9aefb.SolvingOpt.IstDon.Boyuna[barTypeIndex].acik == false);
+                    } while (DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex].acik == false);
 
-                    var barType = oUCNH9aefb.SolvingOpt.IstDon.Boyuna[barTypeIndex];
+                    var barType = DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex];
 
                     var barArea = DemirSnif.Demir.Cap2Alan(barType.CAP);
                     var areaPerMetre = barArea * 10000 * (100d / spacing);
 
-                    if ((oUCNH9aefb.SolvingOpt.IstDon.Boyuna[barTypeIndex].CAP ==
-                        oUCNH9aefb.Sonuclar.bars[index].Section.Diameter) && (spacing == currentSpacing))
+                    if ((DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex].CAP ==
+                        DuvarVeri.Sonuclar.bars[index].Section.Diameter) && (spacing == currentSpacing))
                     {
-                        lAAqRHcQZf.Rows[i].Cells[j].Selected = true;
+                        GridDemir.Rows[i].Cells[j].Selected = true;
                     };
 
-                    lAAqRHcQZf.Rows[i].Cells[j].Value = Math.Round(areaPerMetre, 1);
+                    GridDemir.Rows[i].Cells[j].Value = Math.Round(areaPerMetre, 1);
 
-                    if (areaPerMetre < oUCNH9aefb.Sonuclar.bars[index].Section.RequiredArea * 10000)
+                    if (areaPerMetre < DuvarVeri.Sonuclar.bars[index].Section.RequiredArea * 10000)
                     {
-                        lAAqRHcQZf.Rows[i].Cells[j].Style.BackColor = System.Drawing.Color.LightSalmon;
+                        GridDemir.Rows[i].Cells[j].Style.BackColor = System.Drawing.Color.LightSalmon;
                     }
 
-                    if (barTypeIndex == oUCNH9aefb.SolvingOpt.IstDon.Boyuna.Count) { break; };
+                    if (barTypeIndex == DuvarVeri.SolvingOpt.IstDon.Boyuna.Count) { break; };
                 }
 
-                lAAqRHcQZf.Rows[i].HeaderCell.Value = (spacing.ToString());
+                GridDemir.Rows[i].HeaderCell.Value = (spacing.ToString());
 
-                lAAqRHcQZf.Height = lAAqRHcQZf.ColumnHeadersHeight + (lAAqRHcQZf.Rows.Count + 0) * lAAqRHcQZf.Rows[0].Height + 2;
-                lAAqRHcQZf.Width = lAAqRHcQZf.RowHeadersWidth + (lAAqRHcQZf.Columns.Count + 0) * lAAqRHcQZf.Columns[0].Width + 2;
+                GridDemir.Height = GridDemir.ColumnHeadersHeight + (GridDemir.Rows.Count + 0) * GridDemir.Rows[0].Height + 2;
+                GridDemir.Width = GridDemir.RowHeadersWidth + (GridDemir.Columns.Count + 0) * GridDemir.Columns[0].Width + 2;
             }
 
-            lAAqRHcQZf.Left = xQjNAibDLp[index].Left + xQjNAibDLp[index].Width;
-            lAAqRHcQZf.Top = xQjNAibDLp[index].Top + (xQjNAibDLp[index].Height - lAAqRHcQZf.Height) / 2;
+            GridDemir.Left = TepNokEtiketi[index].Left + TepNokEtiketi[index].Width;
+            GridDemir.Top = TepNokEtiketi[index].Top + (TepNokEtiketi[index].Height - GridDemir.Height) / 2;
 
 
 
-            if (lAAqRHcQZf.Left + lAAqRHcQZf.Width > QC7qKK6l4K.Width)
+            if (GridDemir.Left + GridDemir.Width > drawOut.Width)
             {
-                lAAqRHcQZf.Left = xQjNAibDLp[index].Left - lAAqRHcQZf.Width;
+                GridDemir.Left = TepNokEtiketi[index].Left - GridDemir.Width;
             }
 
-            if (lAAqRHcQZf.Top + lAAqRHcQZf.Height + pJDqiiACie.Height > QC7qKK6l4K.Height)
+            if (GridDemir.Top + GridDemir.Height + labKesGer.Height > drawOut.Height)
             {
-                lAAqRHcQZf.Top = QC7qKK6l4K.Height - lAAqRHcQZf.Height - pJDqiiACie.Height;
+                GridDemir.Top = drawOut.Height - GridDemir.Height - labKesGer.Height;
             };
 
-            if (lAAqRHcQZf.Top < 0)
+            if (GridDemir.Top < 0)
             {
-                lAAqRHcQZf.Top = 0;
+                GridDemir.Top = 0;
             }
 
-            pJDqiiACie.Text = Dil.Areaneeded +
-                Math.Round(oUCNH9aefb.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
-            pJDqiiACie.Top = lAAqRHcQZf.Top + lAAqRHcQZf.Height;
-            pJDqiiACie.Left = lAAqRHcQZf.Left + (lAAqRHcQZf.Width - pJDqiiACie.Width) / 2;
+            labKesGer.Text = Dil.Areaneeded +
+                Math.Round(DuvarVeri.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
+            labKesGer.Top = GridDemir.Top + GridDemir.Height;
+            labKesGer.Left = GridDemir.Left + (GridDemir.Width - labKesGer.Width) / 2;
 
             yvdcpCFlnF(index);
         }
@@ -558,24 +558,24 @@ namespace Istinat
 
         private void BydccS9Jwb(object sender, System.EventArgs e)
         {
-            if (OAKNXXnHMf == true) { return; };
+            if (yukleniyor == true) { return; };
 
             var radioButton = sender as System.Windows.Forms.RadioButton;
             if (radioButton == null) { return; };
 
             if (radioButton.Checked == false) { return; };
 
-            if (o0tqr5rIMX.Checked == true)
+            if (radioBarOr1.Checked == true)
             {
-                oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR = 1;
+                DuvarVeri.EkAyar.KonsCekDonAdet = 1;
             }
-            else if (AdrqtoOGMo.Checked == true)
+            else if (radioBarOr2.Checked == true)
             {
-                oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR = 2;
+                DuvarVeri.EkAyar.KonsCekDonAdet = 2;
             }
-            else if (aSKqOM5ufJ.Checked == true)
+            else if (radioBarOr3.Checked == true)
             {
-                oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR = 3;
+                DuvarVeri.EkAyar.KonsCekDonAdet = 3;
             }
             else
             {
@@ -583,27 +583,27 @@ namespace Istinat
             }
 
             var calculationFlags = (int)Math.Pow(2, 1) | (int)Math.Pow(2, 11) | (int)Math.Pow(2, 12);
-            oUCNH9aefb.KesitHesap(null, calculationFlags);
+            DuvarVeri.KesitHesap(null, calculationFlags);
 
             kEvcRdAtpX(false);
         }
 
         private void wE7cNgb1NQ(object sender, System.EventArgs e)
         {
-            if (OAKNXXnHMf == true) { return; };
+            if (yukleniyor == true) { return; };
 
             var radioButton = sender as System.Windows.Forms.RadioButton;
             if (radioButton == null) { return; };
 
             if (radioButton.Checked == false) { return; };
 
-            if (iULqcidx7Q.Checked == true)
+            if (radioBarOr4.Checked == true)
             {
-                oUCNH9aefb.oKKroPMfoG.KCbr1IpRMa = 1;
+                DuvarVeri.EkAyar.KonsBasDonAdet = 1;
             }
-            else if (v6qqThAkG4.Checked == true)
+            else if (radioBarOr5.Checked == true)
             {
-                oUCNH9aefb.oKKroPMfoG.KCbr1IpRMa = 2;
+                DuvarVeri.EkAyar.KonsBasDonAdet = 2;
             }
             else
             {
@@ -611,7 +611,7 @@ namespace Istinat
             }
 
             var calculationFlags = (int)Math.Pow(2,5);
-            oUCNH9aefb.KesitHesap(null, calculationFlags);
+            DuvarVeri.KesitHesap(null, calculationFlags);
 
             kEvcRdAtpX(false);
         }
@@ -622,7 +622,7 @@ namespace Istinat
 
         private void KOxc9VU0X9(object sender, System.EventArgs e)
         {
-            if (FOVNTGqhRZ == WallGen.umqbSE0geatZqEWZ7j.Demir)
+            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Reinforcement)
             {
                 BtFcOeqUZJ(sender, e);
             }
@@ -630,7 +630,7 @@ namespace Istinat
 
         private void YK5cVJJNHJ(object sender, System.EventArgs e)
         {
-            if (FOVNTGqhRZ == WallGen.umqbSE0geatZqEWZ7j.Demir)
+            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Reinforcement)
             {
                 KXScrGRW6f(sender, e);
             }
@@ -645,8 +645,8 @@ namespace Istinat
 
         private void sXScQg0Mk5()
         {
-            oUCNH9aefb.DrenajCiz(PUbNosfq0k, Genel.MyM.SayiYap(T42qEa4fmF));
-            abvcktKl6i();
+            DuvarVeri.DrenajCiz(Cizdir, Genel.MyM.SayiYap(txtDrain));
+            ZoomToDrawing();
         }
 
     }

@@ -12,27 +12,27 @@ namespace Istinat
 {
     public partial class FKuyuTemel : Form
     {
-        void pGDAm3aevw(bool flag)
+        void OpenGLCont_DrawModelEvent(object sender, EventArgs e)
         {
             Color faceColor = Color.Silver;
             Color wireColor = Color.Gray;
-            GLProperties glProp = LMGHcVsxOX.GLProp;
-            if (ekWobwc4FG)
+            GLProperties glProp = OpenGLCont.GLProp;
+            if (bayrakB)
             {
-                LMGHcVsxOX.MakeCurrent();
+                OpenGLCont.MakeCurrent();
             }
             GL.Enable(EnableCap.PolygonOffsetFill);
             GL.PolygonOffset(0.4f, 1);
             GL.Color3(wireColor);
             GL.Begin(BeginMode.Lines);
-            foreach (var item in ynYoeTrwYX)
+            foreach (var item in glTamponlar4A)
             {
                 item.CallGLVertexWireFrame();
             }
             GL.End();
 
             GL.Begin(BeginMode.Quads);
-            foreach (var item in ynYoeTrwYX)
+            foreach (var item in glTamponlar4A)
             {
                 GL.Color3(item.LightCol(faceColor, glProp));
                 item.CallGLVertex();
@@ -40,7 +40,7 @@ namespace Istinat
             GL.End();
             {
                 Color renk;
-                if (IpJoW17T6X)
+                if (bayrakA)
                 {
                     renk = Color.GreenYellow;
                 }
@@ -50,9 +50,9 @@ namespace Istinat
                 }
 
                 GL.Begin(BeginMode.Triangles);
-                foreach (var item in iAWoEUhZxQ)
+                foreach (var item in glTamponlar3)
                 {
-                    GL.Color3(item.LightCol(renk, LMGHcVsxOX.GLProp));
+                    GL.Color3(item.LightCol(renk, OpenGLCont.GLProp));
                     item.CallGLVertex();
                 }
                 GL.End();
@@ -61,7 +61,7 @@ namespace Istinat
                 GL.Enable(EnableCap.Blend);
                 GL.Color4(renk3b);
                 GL.Begin(BeginMode.Quads);
-                foreach (var item in WKTojKNMLG)
+                foreach (var item in glTamponlar4B)
                 {
                     item.CallGLVertex();
                 }
@@ -71,9 +71,9 @@ namespace Istinat
             }
         }
 
-        void yZtAnqCI3g(object sender, EventArgs e)
+        void toolStripFile_Click(object sender, EventArgs e)
         {
-            if (j5mHXeat7v.Equals(sender))
+            if (toolStripNew.Equals(sender))
             {
                 DialogResult cevap = DialogBox.MessageBox(Dil.Doyouwanttostartanewproject, Dil.New, MessageBoxButtons.OKCancel);
                 if (cevap == DialogResult.Cancel)
@@ -83,7 +83,7 @@ namespace Istinat
                 FBaslangic.OpenPath = "_new";
                 Close();
             }
-            else if (Gd4HUIXvRG.Equals(sender))
+            else if (toolStripSave.Equals(sender))
             {//Harici Kaydet
                 if (Arayuz.DemoWarning())
                     return;
@@ -93,11 +93,11 @@ namespace Istinat
                 String path = d.FileName;
                 if (path != "")
                 {
-                    FBaslangic.PIyRbmfR2T(path, nPNogep832, true);
-                    GIKoL0sAPL = Environment.TickCount;
+                    FBaslangic.SaveWall(path, duvar, true);
+                    sayacA = Environment.TickCount;
                 }
             }
-            else if (JKeHgnrvT5.Equals(sender))
+            else if (toolStripLoad.Equals(sender))
             {//Dosyadan Oku
                 OpenFileDialog d = new OpenFileDialog();
                 d.Filter = "Walls (*.ist)|*.ist|All files (*.*)|*.*";
@@ -105,7 +105,7 @@ namespace Istinat
                 String path = d.FileName;
                 if (path != "")
                 {
-                    if (FBaslangic.gvuRe0QZHS(path) != "KuyuTem")
+                    if (FBaslangic.GetFileProgram(path) != "KuyuTem")
                     {
                         FBaslangic.OpenPath = path;
                         Close();
@@ -114,26 +114,26 @@ namespace Istinat
                     else
                     {
                         Arayuz.DosyaOkumaSonucu SonucDegeri;
-                        WallGen okunan = FBaslangic.Uo5RuXpaIj(path, out SonucDegeri);
+                        WallGen okunan = FBaslangic.OpenWall(path, out SonucDegeri);
                         SonucDegeri.HataUyariBildir(FBaslangic.OpenPath);
                         if (okunan != null)
                         {
-                            nPNogep832 = (j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)(object)okunan;
-                            KiaAF1acF1(true, !nPNogep832.Sonuclar.solved);
-                            this.Text = path + " - " + PQjo5W1sNa;
+                            duvar = (j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)(object)okunan;
+                            VeriyiGuncelle(true, !duvar.Sonuclar.solved);
+                            this.Text = path + " - " + uygulamaAdi;
                         }
                     }
-                    GIKoL0sAPL = Environment.TickCount;
+                    sayacA = Environment.TickCount;
                 }
             }
-            else if (gt5HmTZl3s.Equals(sender))
+            else if (toolStripOptions.Equals(sender))
             {//Parametreler
-                FOptions f = new FOptions(nPNogep832);
+                FOptions f = new FOptions(duvar);
                 f.ShowDialog(this);
                 a2JALRQsq4(true);
-                nPNogep832.Analiz(null);
-                u81AgbF6c0();
-                QYWAG2Io1n();
+                duvar.Analiz(null);
+                BuildModel3D(false);
+                SonucListesiniDoldur();
             }
         }
 
@@ -141,117 +141,177 @@ namespace Istinat
         {
             if (toControl)
             {
-                if (nPNogep832.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
+                if (duvar.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
                 {
-                    lq61vZp2Xi.SelectedIndex = 1;
+                    comSoilASMult.SelectedIndex = 1;
                 }
-                else if (nPNogep832.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
+                else if (duvar.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
                 {
-                    lq61vZp2Xi.SelectedIndex = 0;
+                    comSoilASMult.SelectedIndex = 0;
                 }
                 else
                 {
-                    lq61vZp2Xi.Text = nPNogep832.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+                    comSoilASMult.Text = duvar.SolvingOpt.SeisSoilAlwStrMultp.ToString();
                 }
             }
             else
             {
-                if (hw4oPF56sT)
+                if (yukleniyor)
                 {
                     return;
                 }
-                switch (lq61vZp2Xi.SelectedIndex)
+                switch (comSoilASMult.SelectedIndex)
                 {
                     case 0:
-                        nPNogep832.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+                        duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
                         break;
                     case 1:
-                        nPNogep832.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
+                        duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
                         break;
                     default:
-                        nPNogep832.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(lq61vZp2Xi);
-                        if (nPNogep832.SolvingOpt.SeisSoilAlwStrMultp <= 0)
+                        duvar.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(comSoilASMult);
+                        if (duvar.SolvingOpt.SeisSoilAlwStrMultp <= 0)
                         {
-                            nPNogep832.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
-                            lq61vZp2Xi.Text = nPNogep832.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+                            duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+                            comSoilASMult.Text = duvar.SolvingOpt.SeisSoilAlwStrMultp.ToString();
                         }
                         break;
                 }
-                nPNogep832.SendEvent(nPNogep832);
+                duvar.SendEvent(duvar);
             }
         }
 
-        void JQWADg2Rej(object sender, EventArgs e)
+        void comSoilASMult_SelectedIndexChanged(object sender, EventArgs e)
         {
             a2JALRQsq4(false);
         }
 
-        void GWwAP3EbZs(object sender, KeyEventArgs e)
+        void comSoilASMult_KeyUp(object sender, KeyEventArgs e)
         {
             a2JALRQsq4(false);
         }
 
-        void rRMAWUKyTr(object sender, MouseEventArgs e)
+        void OpenGLCont_MouseMove(object sender, MouseEventArgs e)
         {
-            if (GIKoL0sAPL != 0)
+            if (sayacA != 0)
             {
-                GIKoL0sAPL = 0;
+                sayacA = 0;
             }
         }
 
-        void U5SAeYO1Qc(object sender, MouseEventArgs e)
+        void OpenGLCont_MouseUp(object sender, MouseEventArgs e)
         {
-            if (GIKoL0sAPL != 0)
+            if (sayacA != 0)
             {
-                if (Environment.TickCount - GIKoL0sAPL < 1000)
+                if (Environment.TickCount - sayacA < 1000)
                 {
                     return;
                 }
-                GIKoL0sAPL = 0;
+                sayacA = 0;
             }
         }
 
-        void ghMAjOMC7B(object sender, EventArgs e)
+        void toolStripAnaliz_Click(object sender, EventArgs e)
         {
             hI8AEFGHpS();
-            u81AgbF6c0();
-            XJaAufJTlW(null, null);
-            HN8HoWcf4b.SelectedIndex = 2;
+            BuildModel3D(false);
+            butGprRep_Click(null, null);
+            tabControl.SelectedIndex = 2;
         }
+        void butGprRep_Click(object sender, EventArgs e)
+        {
+            duvar.Rapor.FirmIsm = txtFirm.Text;
+            duvar.Rapor.FirmWorkTitle = txtWorkTitle.Text;
+            Properties.Settings.Default.Save();
+            if (!duvar.RaporluAnalizYapildi)
+            {
+                DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error);
+                return;
+            }
+            nDocument.DocBase bs = duvar.Rapor.QExTNN7g14();
+            bs.Page.FirmaIs = duvar.Rapor.FirmIsm;
+            bs.Page.ProjeIsim = duvar.Rapor.FirmWorkTitle;
+            bs.Page.HeadFontSize = 12;
+            bs.Page.ParagFontSize = 10;
+            int[] size = new int[] { 900, 600 };
+            if (chk3DWall.Checked)
+            {
+                GLControl2 glC2 = new GLControl2();
+                glC2.Width = size[0];
+                glC2.Height = size[1];
+                if (chk3DWallWhite.Checked)
+                {
+                    glC2.GLProp.BackColAlt = Color.White;
+                    glC2.GLProp.BackColUst = Color.White;
+                }
+                else
+                {
+                    glC2.GLProp.BackColAlt = OpenGLCont.GLProp.BackColAlt;
+                    glC2.GLProp.BackColUst = OpenGLCont.GLProp.BackColUst;
+                }
+                bayrakB = false;
+                glC2.MakeCurrent();
+                OpenGLCont.CopyGLViewTo(glC2.GLProp);
+                glC2.AnimZoom = false;
+                glC2.ZoomAll(false);
+                glC2.DrawModelEvent += OpenGLCont_DrawModelEvent;
+                glC2.ColorUcs = GLControl2.UCSTypes.None;
+                glC2.Draw3D();
+                bayrakB = true;
+                bs.ChangePicture("Duvar3D", (Bitmap)glC2.GrabScreenshot().Clone());
+                glC2.Dispose();
+            }
+            Bitmap pc = new Bitmap(size[0], size[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics gr = Graphics.FromImage(pc);
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu, 1);
+            bs.ChangePicture("DuvarOlcu", (Bitmap)pc.Clone());
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi, 1);
+            bs.ChangePicture("DuvarYuk", (Bitmap)pc.Clone());
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz, 1);
+            bs.ChangePicture("DuvTopGoc", (Bitmap)pc.Clone());
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji, 1);
+            bs.ChangePicture("DuvarMetraj", (Bitmap)pc.Clone());
+            gr.Dispose();
+            pc.Dispose();
+            progressBar1.Value = 0;
+            bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.LantaViav13;
+            docView1.RenderDocument(bs);
+        }
+
         void hI8AEFGHpS()
         {
             Arayuz.List2<ResInfo> list = new Arayuz.List2<ResInfo>();
 
-            if (nPNogep832.SolvingOpt.CheckValues())
+            if (duvar.SolvingOpt.CheckValues())
             {
-                nPNogep832.Analiz(list);
-                raG1Oxp221.Clear();
-                raG1Oxp221.BackColor = Color.White;
+                duvar.Analiz(list);
+                richTextBox1.Clear();
+                richTextBox1.BackColor = Color.White;
                 foreach (ResInfo item in list)
                 {
                     switch (item.Flag)
                     {
                         case ResInfo.InfoTip.Hata:
-                            raG1Oxp221.SelectionBackColor = Color.Red;
+                            richTextBox1.SelectionBackColor = Color.Red;
                             break;
 
                         case ResInfo.InfoTip.Uyari:
-                            raG1Oxp221.SelectionColor = Color.Red;
-                            raG1Oxp221.SelectionBackColor = Color.LightGoldenrodYellow;
+                            richTextBox1.SelectionColor = Color.Red;
+                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
                             break;
 
                         case ResInfo.InfoTip.Baslik:
-                            raG1Oxp221.SelectionColor = Color.Blue;
-                            raG1Oxp221.SelectionBackColor = Color.LightGoldenrodYellow;
+                            richTextBox1.SelectionColor = Color.Blue;
+                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
                             break;
 
                         case ResInfo.InfoTip.Vurgu:
-                            raG1Oxp221.SelectionColor = Color.Olive;
-                            raG1Oxp221.SelectionBackColor = Color.LightGoldenrodYellow;
+                            richTextBox1.SelectionColor = Color.Olive;
+                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
                             break;
                         
                         case ResInfo.InfoTip.Bilgi:
-                            raG1Oxp221.SelectionColor = Color.Orange;
+                            richTextBox1.SelectionColor = Color.Orange;
                             break;
                         
                         case ResInfo.InfoTip.Normal:
@@ -262,16 +322,16 @@ namespace Istinat
                     }
                     if (item.Flag == ResInfo.InfoTip.Normal)
                     {
-                        raG1Oxp221.AppendText("   " + item.Comment + "\n");
+                        richTextBox1.AppendText("   " + item.Comment + "\n");
                     }
                     else
                     {
-                        raG1Oxp221.SelectionFont = new Font("Verdana", 10F, FontStyle.Bold);
-                        raG1Oxp221.AppendText(item.Comment + "\n");
+                        richTextBox1.SelectionFont = new Font("Verdana", 10F, FontStyle.Bold);
+                        richTextBox1.AppendText(item.Comment + "\n");
                     }
                 }
-                nPNogep832.RaporluAnalizYapildi = true;
-                QYWAG2Io1n();
+                duvar.RaporluAnalizYapildi = true;
+                SonucListesiniDoldur();
             }
             else
             {
@@ -279,47 +339,47 @@ namespace Istinat
             }
         }
 
-        void w2FAB7wmQl(object sender, EventArgs e)
+        void butCommand_Click(object sender, EventArgs e)
         {
             bool showPanel = false;
-            if (sender.Equals(uoNHZMeTV8))
+            if (sender.Equals(butSonuc))
             {
                 showPanel = true;
             }
-            else if (sender.Equals(lUN1aJJgSv))
+            else if (sender.Equals(butLoad))
             {
-                Pmro48G7mg = WallGen.umqbSE0geatZqEWZ7j.Deprem;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Deprem;
                 LKxAzBCi2t(e != null);
             }
-            else if (sender.Equals(XAV16V99B7))
+            else if (sender.Equals(butFEModel))
             {
-                Pmro48G7mg = WallGen.umqbSE0geatZqEWZ7j.Deprem_Zemindesuyu;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Deprem_Zemindesuyu;
                 LKxAzBCi2t(e != null);
             }
-            else if (sender.Equals(ss9HzWvPog))
+            else if (sender.Equals(butDims))
             {
                 showPanel = false;
             }
-            else if (sender.Equals(zk5HfW6tYd))
+            else if (sender.Equals(butOvrtrn))
             {
-                Pmro48G7mg = WallGen.umqbSE0geatZqEWZ7j.ZeminYuzeyi;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.ZeminYuzeyi;
                 LKxAzBCi2t(e != null);
             }
-            else if (sender.Equals(qWLH4mITha))
+            else if (sender.Equals(butDesign))
             {
-                Pmro48G7mg = WallGen.umqbSE0geatZqEWZ7j.Zemin;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Zemin;
                 LKxAzBCi2t(e != null);
             }
-            else if (sender.Equals(Pf81EMbl9Y))
+            else if (sender.Equals(butMom))
             {
-                Pmro48G7mg = WallGen.umqbSE0geatZqEWZ7j.Su_Yuzeyi;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Su_Yuzeyi;
                 LKxAzBCi2t(e != null);
             }
-            else if (sender.Equals(mW2HxKeQwL) || sender.Equals(E4r1PZ3hXl))
+            else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
             {
-                if (nPNogep832.RaporluAnalizYapildi)
+                if (duvar.RaporluAnalizYapildi)
                 {
-                    HN8HoWcf4b.SelectedIndex = 3;
+                    tabControl.SelectedIndex = 3;
                     nycAbtNjUY();
                 }
                 else
@@ -328,11 +388,11 @@ namespace Istinat
                 }
                 return;
             }
-            else if (sender.Equals(ln3Hs7x8Ix))
+            else if (sender.Equals(butRep))
             {
-                if (nPNogep832.RaporluAnalizYapildi)
+                if (duvar.RaporluAnalizYapildi)
                 {
-                    HN8HoWcf4b.SelectedIndex = 2;
+                    tabControl.SelectedIndex = 2;
                 }
                 else
                 {
@@ -340,12 +400,12 @@ namespace Istinat
                 }
                 return;
             }
-            else if (sender.Equals(VuTH8YPNnQ))
+            else if (sender.Equals(butRet))
             {
-                HN8HoWcf4b.SelectedIndex = 0;
+                tabControl.SelectedIndex = 0;
                 return;
             }
-            else if (tZY123yr10.Equals(sender))
+            else if (butSaveDrw.Equals(sender))
             {
                 if (ModifierKeys == Keys.Control)
                 {
@@ -354,10 +414,10 @@ namespace Istinat
                     d.ShowDialog(this);
                     if (d.FileName != "")
                     {
-                        V4Lom5JvKC = new DrawingBase();
-                        DrawingBase.LoadDXF(d.FileName, V4Lom5JvKC);
+                        cizimTabani = new DrawingBase();
+                        DrawingBase.LoadDXF(d.FileName, cizimTabani);
 
-                        uAZocrpTIq(tFU1L4gZ9V.Name.ToString());
+                        uAZocrpTIq(butZmAll.Name.ToString());
                         return;
                     }
                 }
@@ -387,7 +447,7 @@ namespace Istinat
                         DrawingBase.DXFSaveVer = SupportedDxfSave.DXF2000v3;
                         Properties.Settings.Default.LastDxfVerSaved = 2000;
                     }
-                    if (!V4Lom5JvKC.SaveCAD(path))
+                    if (!cizimTabani.SaveCAD(path))
                     {
                         DialogBox.MessageBox("Could not save file: " + path);
                         return;
@@ -407,50 +467,50 @@ namespace Istinat
             {
                 throw new ArgumentException();
             }
-            ae71t4uLO6.Visible = showPanel;
-            syl1lHyCGP.Visible = !showPanel;
+            panHesap.Visible = showPanel;
+            panOutCiz.Visible = !showPanel;
         }
 
         void nycAbtNjUY()
         {
-            nPNogep832.DrenajCiz(V4Lom5JvKC, MyM.SayiYap(Dep1CbaLsN));
+            duvar.DrenajCiz(cizimTabani, MyM.SayiYap(txtDrain));
             H7hAhbc8kn();
         }
 
         void H7hAhbc8kn()
         {
-            if (V4Lom5JvKC.Entities.Count > 0)
+            if (cizimTabani.Entities.Count > 0)
             {
-                V4Lom5JvKC.SetVisibleArea(amj1Ghlfro.g);
-                V4Lom5JvKC.ToGraphics(amj1Ghlfro.g);
-                amj1Ghlfro.Refresh();
+                cizimTabani.SetVisibleArea(CadEdit.g);
+                cizimTabani.ToGraphics(CadEdit.g);
+                CadEdit.Refresh();
             }
         }
 
         void XFiA5vVNpv(object sender, EventArgs e)
         {
-            hOpouI7ZnZ = true;
+            surekliCiz = true;
             int nm;
-            for (nm = 0; nm < E6BoneYUhp.Length; nm++)
+            for (nm = 0; nm < altEtiketler.Length; nm++)
             {
-                if (sender.Equals(E6BoneYUhp[nm]))
+                if (sender.Equals(altEtiketler[nm]))
                 {
                     break;
                 }
             }
-            H3FA4h8ajN(nm);
+            MPyA8YL5a8(nm);
         }
 
         void QR7Ax7QQSP(object sender, EventArgs e)
         {
-            hOpouI7ZnZ = false;
-            pgMofKhAC4.Interval = 500;
-            pgMofKhAC4.Enabled = true;
+            surekliCiz = false;
+            gizlemeZamanlayici.Interval = 500;
+            gizlemeZamanlayici.Enabled = true;
         }
 
         bool Ln9AsnM8Jp(WallOptions options)
         {
-            il31oZIWTC.Columns.Clear();
+            GridDemir.Columns.Clear();
             int nmy;
             for (nmy = 0; nmy < options.IstDon.Boyuna.Count; nmy++)
             {
@@ -459,36 +519,36 @@ namespace Istinat
                     DemirSnif.Demir tmpDemir = options.IstDon.Boyuna[nmy];
                     if (tmpDemir.CAP > 0)
                     {
-                        int nm14 = il31oZIWTC.Columns.Add(options.IstDon.Boyuna[nmy].CAP.ToString(), options.IstDon.Boyuna[nmy].CAP.ToString());
-                        il31oZIWTC.Columns[nm14].Width = 40;
-                        il31oZIWTC.Columns[nm14].Tag = options.IstDon.Boyuna[nmy].CAP;
+                        int nm14 = GridDemir.Columns.Add(options.IstDon.Boyuna[nmy].CAP.ToString(), options.IstDon.Boyuna[nmy].CAP.ToString());
+                        GridDemir.Columns[nm14].Width = 40;
+                        GridDemir.Columns[nm14].Tag = options.IstDon.Boyuna[nmy].CAP;
                     }
                 }
             }
 
-            if (il31oZIWTC.Columns.Count == 0)
+            if (GridDemir.Columns.Count == 0)
             {
                 return false;
             }
 
-            il31oZIWTC.Visible = true;
-            h4s1dcQm7C.Visible = il31oZIWTC.Visible;
+            GridDemir.Visible = true;
+            labKesGer.Visible = GridDemir.Visible;
 
             return true;
         }
 
         void MPyA8YL5a8(int index)
         {
-            if (!Ln9AsnM8Jp(nPNogep832.SolvingOpt))
+            if (!Ln9AsnM8Jp(duvar.SolvingOpt))
             {
                 MessageBox.Show(Dil.Demirlergösterilemiyorayarlarıkontroledin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            il31oZIWTC.Tag = index;
-            float mevcutDeger = nPNogep832.Sonuclar.bars[index].Section.Spacing() * 100;
+            GridDemir.Tag = index;
+            float mevcutDeger = duvar.Sonuclar.bars[index].Section.Spacing() * 100;
             int ftrFatMerBaslangic = (int)mevcutDeger;
 
-            if (nPNogep832.Sonuclar.bars[index].Section.Spacing() >= 1)
+            if (duvar.Sonuclar.bars[index].Section.Spacing() >= 1)
             {
                 ftrFatMerBaslangic = 15;
             }
@@ -501,99 +561,99 @@ namespace Istinat
             int nm;
             for (nm = 0; nm < 11; nm++)
             {
-                il31oZIWTC.Rows.Add();
+                GridDemir.Rows.Add();
                 int ftrFatMer = aralikBaslangic + nm;
                 int nm10 = -1;
-                il31oZIWTC.Rows[nm].Tag = ftrFatMer;
+                GridDemir.Rows[nm].Tag = ftrFatMer;
                 int nm11 = 0;
                 while (true)
                 {
                     nm10++;
-                    if (!nPNogep832.SolvingOpt.IstDon.Boyuna[nm10].acik)
+                    if (!duvar.SolvingOpt.IstDon.Boyuna[nm10].acik)
                     {
                         continue;
                     }
-                    DemirSnif.Demir tmpBoyFatCin = nPNogep832.SolvingOpt.IstDon.Boyuna[nm10];
+                    DemirSnif.Demir tmpBoyFatCin = duvar.SolvingOpt.IstDon.Boyuna[nm10];
                     double tmpAlan = DemirSnif.Demir.Cap2Alan(tmpBoyFatCin.CAP);
                     double alanCm2 = tmpAlan * 10000 * (100 / (double)ftrFatMer);
 
-                    DemirSnif.Demir tmpDemir = nPNogep832.SolvingOpt.IstDon.Boyuna[nm10];
+                    DemirSnif.Demir tmpDemir = duvar.SolvingOpt.IstDon.Boyuna[nm10];
 
 
-                    if (tmpDemir.CAP == nPNogep832.Sonuclar.bars[index].Section.Diameter &&
+                    if (tmpDemir.CAP == duvar.Sonuclar.bars[index].Section.Diameter &&
                         ftrFatMer == ftrFatMerBaslangic)
                     {
-                        il31oZIWTC.Rows[nm].Cells[nm11].Selected = true;
+                        GridDemir.Rows[nm].Cells[nm11].Selected = true;
                     }
-                    il31oZIWTC.Rows[nm].Cells[nm11].Value = Math.Round(alanCm2, 1);
-                    if (alanCm2 < nPNogep832.Sonuclar.bars[index].Section.RequiredArea * 10000)
+                    GridDemir.Rows[nm].Cells[nm11].Value = Math.Round(alanCm2, 1);
+                    if (alanCm2 < duvar.Sonuclar.bars[index].Section.RequiredArea * 10000)
                     {
-                        il31oZIWTC.Rows[nm].Cells[nm11].Style.BackColor = Color.LightSalmon;
+                        GridDemir.Rows[nm].Cells[nm11].Style.BackColor = Color.LightSalmon;
                     }
-                    if (nm10 == nPNogep832.SolvingOpt.IstDon.Boyuna.Count)
+                    if (nm10 == duvar.SolvingOpt.IstDon.Boyuna.Count)
                     {
                         break;
                     }
                     nm11++;
-                    if (nm11 >= il31oZIWTC.Columns.Count)
+                    if (nm11 >= GridDemir.Columns.Count)
                     {
                         break;
                     }
                 }
-                il31oZIWTC.Rows[nm].HeaderCell.Value = ftrFatMer.ToString();
-                il31oZIWTC.Height = il31oZIWTC.ColumnHeadersHeight + il31oZIWTC.Rows.Count * il31oZIWTC.Rows[0].Height + 2;
-                il31oZIWTC.Width = il31oZIWTC.RowHeadersWidth + il31oZIWTC.Columns.Count * il31oZIWTC.Columns[0].Width + 2;
+                GridDemir.Rows[nm].HeaderCell.Value = ftrFatMer.ToString();
+                GridDemir.Height = GridDemir.ColumnHeadersHeight + GridDemir.Rows.Count * GridDemir.Rows[0].Height + 2;
+                GridDemir.Width = GridDemir.RowHeadersWidth + GridDemir.Columns.Count * GridDemir.Columns[0].Width + 2;
             }
-            il31oZIWTC.Left = E6BoneYUhp[index].Left + E6BoneYUhp[index].Width;
-            il31oZIWTC.Top = E6BoneYUhp[index].Top + (E6BoneYUhp[index].Height - il31oZIWTC.Height) / 2;
-            if (il31oZIWTC.Left + il31oZIWTC.Width > zDC1rvgylj.Width)
+            GridDemir.Left = altEtiketler[index].Left + altEtiketler[index].Width;
+            GridDemir.Top = altEtiketler[index].Top + (altEtiketler[index].Height - GridDemir.Height) / 2;
+            if (GridDemir.Left + GridDemir.Width > drawOut.Width)
             {
-                il31oZIWTC.Left = E6BoneYUhp[index].Left - il31oZIWTC.Width;
+                GridDemir.Left = altEtiketler[index].Left - GridDemir.Width;
             }
-            if (il31oZIWTC.Top + il31oZIWTC.Height + h4s1dcQm7C.Height > zDC1rvgylj.Height)
+            if (GridDemir.Top + GridDemir.Height + labKesGer.Height > drawOut.Height)
             {
-                il31oZIWTC.Top = zDC1rvgylj.Height - il31oZIWTC.Height - h4s1dcQm7C.Height;
+                GridDemir.Top = drawOut.Height - GridDemir.Height - labKesGer.Height;
             }
-            if (il31oZIWTC.Top < 0)
+            if (GridDemir.Top < 0)
             {
-                il31oZIWTC.Top = 0;
+                GridDemir.Top = 0;
             }
             int kesitNo;
-            for (kesitNo = 0; kesitNo < nPNogep832.Sonuclar.sections.Length; kesitNo++)
+            for (kesitNo = 0; kesitNo < duvar.Sonuclar.sections.Length; kesitNo++)
             {
-                if (nPNogep832.Sonuclar.sections[kesitNo] != null &&
-                    nPNogep832.Sonuclar.sections[kesitNo].Equals(nPNogep832.Sonuclar.bars[index].Section))
+                if (duvar.Sonuclar.sections[kesitNo] != null &&
+                    duvar.Sonuclar.sections[kesitNo].Equals(duvar.Sonuclar.bars[index].Section))
                 {
                     break;
                 }
             }
-            h4s1dcQm7C.Text = nPNogep832.KesitAdi(kesitNo) + ", " + Dil.Areaneeded + Math.Round(nPNogep832.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
-            h4s1dcQm7C.Top = il31oZIWTC.Top + il31oZIWTC.Height;
-            h4s1dcQm7C.Left = il31oZIWTC.Left + (il31oZIWTC.Width - h4s1dcQm7C.Width) / 2;
+            labKesGer.Text = duvar.KesitAdi(kesitNo) + ", " + Dil.Areaneeded + Math.Round(duvar.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
+            labKesGer.Top = GridDemir.Top + GridDemir.Height;
+            labKesGer.Left = GridDemir.Left + (GridDemir.Width - labKesGer.Width) / 2;
             hmnAZR8pvQ(index);
         }
 
         void hmnAZR8pvQ(int index)
         {
-            WallResults.SectionDesign.DesignError kritikKesitKontrol = nPNogep832.UOnYILRvJw(index);
+            WallResults.SectionDesign.DesignError kritikKesitKontrol = duvar.UOnYILRvJw(index);
             if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.Ok &&
-                nPNogep832.Sonuclar.bars[index].Section.Notes == 0)
+                duvar.Sonuclar.bars[index].Section.Notes == 0)
             {
                 return;
             }
-            List<string> uyarilar = nPNogep832.Sonuclar.bars[index].Section.L22OZemYvm(kritikKesitKontrol, nPNogep832.SolvingOpt);
-            NHe1REAVmH.Clear();
-            NHe1REAVmH.Columns.Add(Dil.Demir);
-            NHe1REAVmH.Columns[0].Width = 20;
-            NHe1REAVmH.Columns.Add(Dil.Warning);
-            NHe1REAVmH.Columns[1].Width = 250;
+            List<string> uyarilar = duvar.Sonuclar.bars[index].Section.L22OZemYvm(kritikKesitKontrol, duvar.SolvingOpt);
+            listOut.Clear();
+            listOut.Columns.Add(Dil.Demir);
+            listOut.Columns[0].Width = 20;
+            listOut.Columns.Add(Dil.Warning);
+            listOut.Columns[1].Width = 250;
             for (int nm = 0; nm < uyarilar.Count; nm++)
             {
                 ListViewItem lvi = new ListViewItem(index.ToString());
                 lvi.SubItems.Add(uyarilar[nm]);
-                NHe1REAVmH.Items.Add(lvi);
+                listOut.Items.Add(lvi);
             }
-            NHe1REAVmH.Visible = true;
+            listOut.Visible = true;
         }
 
         void DXCAf3vKsp()

@@ -21,9 +21,8 @@ namespace Istinat {
             internal double Ho;
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Design(WallCons wall) {
-               global::nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
                 this.Cost = global::Istinat.FOptimize.Design.CalculateCost(wall);
-                this.IsSufficient = wall.Sonuclar.adequacy.i8J3FYoohY();
+                this.IsSufficient = wall.Sonuclar.adequacy.IsAdequate();
                 this.IsSolved = wall.Sonuclar.solved;
                 this.A4 = wall.a4;
                 this.Hd = wall.Hd;
@@ -96,7 +95,6 @@ namespace Istinat {
         private System.Collections.Generic.List<global::Istinat.FOptimize.Design> designs;
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FOptimize(WallCons MyWall, System.Windows.Forms.Form MyForm) {
-           global::nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
             this.resultIndex = new int[9, 9];
             this.stepValues = new double[9, 2];
             this.bestCell = new int[2];
@@ -112,8 +110,8 @@ namespace Istinat {
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FOptimize_Load(object sender, System.EventArgs e) {
-            this.glControl1.GLProp.BackColAlt = global::Istinat.FAyarlar.JlQRO64x47();
-            this.glControl1.GLProp.BackColUst = global::Istinat.FAyarlar.l0cRTDGGFr();
+            this.glControl1.GLProp.BackColAlt = global::Istinat.FAyarlar.BisqueRenk();
+            this.glControl1.GLProp.BackColUst = global::Istinat.FAyarlar.AcikMaviRenk();
             this.glControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.glControl1.ColorUcs = Genel.GLControl2.UCSTypes.Color;
             this.glControl1.AnimZoom = false;
@@ -478,7 +476,7 @@ namespace Istinat {
 		        }
                 this.edgeQuads.Add(new Genel.Tools3D.GLBuff4(new Genel.Vec3((double)points[lastIndex].X, -halfWidth, (double)points[lastIndex].Y), new Genel.Vec3((double)points[0].X, -halfWidth, (double)points[0].Y), new Genel.Vec3((double)points[0].X, halfWidth, (double)points[0].Y), new Genel.Vec3((double)points[lastIndex].X, halfWidth, (double)points[lastIndex].Y)));
 	            if (this.workWall.Sonuclar.solved) {
-                    this.heavyCheckOk = global::Istinat.FIsAgir.STIixOqCNn(this.workWall, new Genel.Vec2(points[1]), new Genel.Vec2(points[6]), points[3].Y - points[2].Y, halfWidth, out this.heavyTriangles, out this.heavyQuads);
+                    this.heavyCheckOk = global::Istinat.FIsAgir.BuildStressGeometry(this.workWall, new Genel.Vec2(points[1]), new Genel.Vec2(points[6]), points[3].Y - points[2].Y, halfWidth, out this.heavyTriangles, out this.heavyQuads);
 		        }
 		        Genel.Tools3D.WorkVolume volume = new Genel.Tools3D.WorkVolume();
                 volume.Add(this.edgeQuads);
@@ -550,10 +548,10 @@ namespace Istinat {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FOptimize_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
             FIsKonsol mainForm = (FIsKonsol)this.ownerForm;
-            bool animZoom = mainForm.K7j92KAWnH.AnimZoom;
-            mainForm.K7j92KAWnH.AnimZoom = false;
-            mainForm.KHVTLTtoBA(true, true);
-            mainForm.K7j92KAWnH.AnimZoom = animZoom;
+            bool animZoom = mainForm.OpenGLCont.AnimZoom;
+            mainForm.OpenGLCont.AnimZoom = false;
+            mainForm.WallKoordinatDegisti2(true, true);
+            mainForm.OpenGLCont.AnimZoom = animZoom;
             this.myWall.SendEvent(this.myWall);
             this.glControl1.Dispose();
         }

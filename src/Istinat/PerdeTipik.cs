@@ -14,8 +14,6 @@ namespace j9V55fe6gG2TPykq7l
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public XoVwkFXSdTp38FfZ3L()
         {
-            nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
-
             malzTas = true;
             VarsayilanDegerler();
         }
@@ -23,8 +21,6 @@ namespace j9V55fe6gG2TPykq7l
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public XoVwkFXSdTp38FfZ3L(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu sonuc)
         {
-            nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
-
             malzTas = true;
             VarsayilanDegerler();
 
@@ -107,6 +103,13 @@ namespace j9V55fe6gG2TPykq7l
 
 
 
+        internal enum ForceEqnType : byte
+        {
+            EUROCODE7_1_eq_10_6 = 1,
+            EUROCODE7_1_eq_10_5_DA2 = 2,
+            EUROCODE7_1_eq_10_5_Special = 3,
+            Simple = 4
+        }
         byte wallSelfQuakeLoad;
         double h;
         double k;
@@ -204,9 +207,9 @@ namespace j9V55fe6gG2TPykq7l
             SendEvent(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public byte GetWallSelfQuakeLoad()
+        public ForceEqnType GetWallSelfQuakeLoad()
         {
-            return wallSelfQuakeLoad;
+            return (ForceEqnType)wallSelfQuakeLoad;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetWallSelfQuakeLoad(byte deger)

@@ -547,14 +547,14 @@ namespace Istinat
             if (p[11].Y < p[10].Y)
             { p[RealPoints].Y = p[10].Y; }
 
-            if (oKKroPMfoG.FHnrHFN1iR == 2) { p[13] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
-            else if (oKKroPMfoG.FHnrHFN1iR == 3)
+            if (EkAyar.KonsCekDonAdet == 2) { p[13] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
+            else if (EkAyar.KonsCekDonAdet == 3)
             {
                 p[13] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3);
                 p[14] = new PointF(p[1].X, (pIst[8].Y + pIst[9].Y * 2) / 3);
             }
 
-            if (oKKroPMfoG.KCbr1IpRMa == 2) { p[15] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
+            if (EkAyar.KonsBasDonAdet == 2) { p[15] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
 
             return p;
         }

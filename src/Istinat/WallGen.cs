@@ -902,7 +902,7 @@ namespace Istinat
 
         protected void GenerateDrawingBarBoyuna(int No, Vec2 Delta, DrawingBase target,
             Layer BarLay, Layer BarTxtLay, TextStyle txtstBar, TextStyle txtstBarKir,
-            bool TersYaziYon, bool ToplamYaz)
+            bool TersYaziYon = true, bool ToplamYaz = true)
         {
             WallResults.Rebar b = Sonuclar.bars[No];
             target.ActiveLayer = BarLay;
@@ -1008,6 +1008,16 @@ namespace Istinat
                 target.Entities.Last.AddInf = "p" + No + "k" + i;
                 target.Entities.Last.Group = (byte)No;
             }
+        }
+
+        internal enum umqbSE0geatZqEWZ7j
+        {
+            Geometry,
+            Pressure,
+            SlipCircle,
+            Reinforcement,
+            Fem,
+            Nothing
         }
 
         internal virtual Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j MyType)

@@ -17,10 +17,6 @@ using System.Xml.Serialization;
 using System.Windows.Interop;
 
 
-using Genel_namespace;
-using Cizim_namespace;
-using TDY_2019_Deprem_modulu;
-using CalismaKonusu_GenelSinifi;
 
 namespace Genel
 {   
@@ -54,8 +50,8 @@ namespace Genel
             PressedButtonOnMouseMoveEnabled = true;
 
             glMatrCont = new GLMatrCont();
-            glMatrCont.UBDDTwcw5W = true;
-            glMatrCont.cGqLBnXfEk(false);
+            glMatrCont.RaiseDraw3DFinished = true;
+            glMatrCont.SetZRotate(false);
             glMatrCont.AnimZoom = false;
             glMatrCont.DrawWorld += new GLMatrCont.drawworddelegate(glMatrCont_DrawWorld);
             glMatrCont.Draw3DFinished += new GLMatrCont.drawworddelegate(glMatrCont_Draw3DFinished);

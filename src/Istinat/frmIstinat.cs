@@ -8,13 +8,13 @@ namespace Istinat
     public partial class FIsAgir : Form
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void ShowCursorHandler(object sender, EventArgs e)
+        private void CadEdit_MouseLeave(object sender, EventArgs e)
         {
             Cursor.Show();
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void DrawArea_Paint(object sender, PaintEventArgs e)
+        private void CadEdit_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.ResetTransform();
 
@@ -30,7 +30,7 @@ namespace Istinat
                     pen = Pens.AntiqueWhite;
                 }
 
-                e.Graphics.DrawRectangle(pen, (float)(WbZMqBQDQx - this.eIrM3a06hR.SelectPixel), (float)(JA3M9BHN9L - this.eIrM3a06hR.SelectPixel), (float)(2 * this.eIrM3a06hR.SelectPixel), (float)(2 * this.eIrM3a06hR.SelectPixel));
+                e.Graphics.DrawRectangle(pen, (float)(WbZMqBQDQx - this.drawing.SelectPixel), (float)(JA3M9BHN9L - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
 
                 if (this.krkMOhDJB8 == lppoNX5CU8iZUoOyKq.None)
                 {
@@ -55,7 +55,7 @@ namespace Istinat
                 {
                     brush = Brushes.AntiqueWhite;
                 }
-                e.Graphics.FillEllipse(brush, (float)(WbZMqBQDQx - this.eIrM3a06hR.SelectPixel), (float)(JA3M9BHN9L - this.eIrM3a06hR.SelectPixel), (float)(2 * this.eIrM3a06hR.SelectPixel), (float)(2 * this.eIrM3a06hR.SelectPixel));
+                e.Graphics.FillEllipse(brush, (float)(WbZMqBQDQx - this.drawing.SelectPixel), (float)(JA3M9BHN9L - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
             }
 
             switch (this.krkMOhDJB8)
@@ -136,9 +136,9 @@ namespace Istinat
                                 break;
                             case 2:
                                 System.Drawing.Drawing2D.GraphicsState drawStart1 = e.Graphics.Save();
-                                this.eIrM3a06hR.CopyVisibleArea(e.Graphics);
-                                this.eIrM3a06hR.TranslDrw = new Vec2(USvMSR1RSK.X - SIFMtfsGqA[0], USvMSR1RSK.Y - SIFMtfsGqA[1]);
-                                this.eIrM3a06hR.ToGraphics(e.Graphics, false, true);
+                                this.drawing.CopyVisibleArea(e.Graphics);
+                                this.drawing.TranslDrw = new Vec2(USvMSR1RSK.X - SIFMtfsGqA[0], USvMSR1RSK.Y - SIFMtfsGqA[1]);
+                                this.drawing.ToGraphics(e.Graphics, false, true);
                                 e.Graphics.Restore(drawStart1);
                                 break;
                             default:
@@ -152,7 +152,7 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void DrawArea_MouseMove(object sender, MouseEventArgs e)
+        private void CadEdit_MouseMove(object sender, MouseEventArgs e)
         {
             this.aYP7IU1dVn.Focus();
 
@@ -180,7 +180,7 @@ namespace Istinat
                 }
             }
 
-            USvMSR1RSK = this.eIrM3a06hR.Cad2Screen(new PointF(WbZMqBQDQx, JA3M9BHN9L), false);
+            USvMSR1RSK = this.drawing.Cad2Screen(new PointF(WbZMqBQDQx, JA3M9BHN9L), false);
 
             gKyA7OnHU1.Text = "X: " + Bir.Round4(Math.Round(USvMSR1RSK.X, MidpointRounding.AwayFromZero)) + "   Y: " + Bir.Round4(Math.Round(USvMSR1RSK.Y, MidpointRounding.AwayFromZero));
             gKyA7OnHU1.Refresh();
@@ -218,18 +218,18 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void PanToMouse()
         {
-            this.eIrM3a06hR.SetVisibleArea(this.aYP7IU1dVn.g, -XIqMQELnyv.X, -XIqMQELnyv.Y);
+            this.drawing.SetVisibleArea(this.aYP7IU1dVn.g, -XIqMQELnyv.X, -XIqMQELnyv.Y);
             PointF[] p = new PointF[] { new PointF(WbZMqBQDQx, JA3M9BHN9L) };
             this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
             XIqMQELnyv.X = p[0].X - PHfMVpjp2H.X;
             XIqMQELnyv.Y = p[0].Y - PHfMVpjp2H.Y;
-            this.eIrM3a06hR.SetVisibleArea(this.aYP7IU1dVn.g, XIqMQELnyv.X, XIqMQELnyv.Y);
+            this.drawing.SetVisibleArea(this.aYP7IU1dVn.g, XIqMQELnyv.X, XIqMQELnyv.Y);
 
-            this.eIrM3a06hR.ToGraphics(this.aYP7IU1dVn.g);
+            this.drawing.ToGraphics(this.aYP7IU1dVn.g);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void CommandButton_Click(object sender, EventArgs e)
+        private void ButtonCad_Click(object sender, EventArgs e)
         {
             Button but = sender as Button;
             if (null == but)
@@ -251,7 +251,7 @@ namespace Istinat
             switch (commandName)
             {
                 case "butCadMove":
-                    if (this.eIrM3a06hR.Entities.SelectedCount == 0)
+                    if (this.drawing.Entities.SelectedCount == 0)
                     {
                         MessageBox.Show(Dil.Noobjectselectedtomove, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -264,12 +264,12 @@ namespace Istinat
                 case "butCadUndo":
                     break;
                 case "butCadDel":
-                    if (this.eIrM3a06hR.Entities.SelectedCount == 0)
+                    if (this.drawing.Entities.SelectedCount == 0)
                     {
                         MessageBox.Show(Dil.Noobjectselectedtodelete, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    this.eIrM3a06hR.Entities.SelectedDelete();
+                    this.drawing.Entities.SelectedDelete();
                     xiUKqQswFH(true);
                     break;
                 case "butZmWin":
@@ -284,7 +284,7 @@ namespace Istinat
                     float xx = this.aYP7IU1dVn.g.VisibleClipBounds.Width;
                     float yy = this.aYP7IU1dVn.g.VisibleClipBounds.Height;
 
-                    this.eIrM3a06hR.SetVisibleArea(this.aYP7IU1dVn.g);
+                    this.drawing.SetVisibleArea(this.aYP7IU1dVn.g);
 
                     PointF[] p2 = new PointF[] { new PointF(0, this.aYP7IU1dVn.Height) };
                     this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p2);
@@ -301,35 +301,35 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void Option_CheckedChanged(object sender, EventArgs e)
+        private void ChkShowLnWdth_CheckedChanged(object sender, EventArgs e)
         {
             if (sender.Equals(this.Ayi7k6bSJM))
             {
                 if (this.Ayi7k6bSJM.Checked)
                 {
-                    this.eIrM3a06hR.ArkaFon = DialogBox.Kagit;
+                    this.drawing.ArkaFon = DialogBox.Kagit;
                 }
                 else
                 {
-                    this.eIrM3a06hR.ArkaFon = null;
+                    this.drawing.ArkaFon = null;
                 }
 
-                this.eIrM3a06hR.BlackOnly = !(this.eIrM3a06hR.ArkaFon == null);
+                this.drawing.BlackOnly = !(this.drawing.ArkaFon == null);
                 VbIK9nfmIy();
             }
             else if (sender.Equals(this.xg27JBiig1))
             {
-                this.eIrM3a06hR.ShowLineWidth = xg27JBiig1.Checked;
+                this.drawing.ShowLineWidth = xg27JBiig1.Checked;
                 VbIK9nfmIy();
             }
             else if (sender.Equals(this.COY7v39KgC))
             {
-                this.eIrM3a06hR.Entities.GroupSelect = COY7v39KgC.Checked;
+                this.drawing.Entities.GroupSelect = COY7v39KgC.Checked;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void ResizeLabel_MouseDown(object sender, MouseEventArgs e)
+        private void LabCetvelMouseDown(object sender, MouseEventArgs e)
         {
             if (e.X < 5)
             {
@@ -360,7 +360,7 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void ResizeLabel_MouseMove(object sender, MouseEventArgs e)
+        private void LabCetvelMouseMove(object sender, MouseEventArgs e)
         {
             if (e.X > this.QGcAp07MRR.Width - 5 || e.X < 5)
             {
@@ -409,13 +409,13 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void CloseHandler(object sender, EventArgs e)
+        private void LabCetvelResize(object sender, EventArgs e)
         {
             pWKKN58X7c();
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void UnitConverter_Click(object sender, EventArgs e)
+        private void Butkonv(object sender, EventArgs e)
         {
             if (FIsKonsol.hmak == null)
             {
@@ -439,13 +439,13 @@ namespace Istinat
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void ZemSevAciOn_Click(object sender, EventArgs e)
+        private void Texphidry_Enter(object sender, EventArgs e)
         {
             FIsKonsol.ShowZemSevAci(this, true);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
-        private void ZemSevAciOff_Click(object sender, EventArgs e)
+        private void Texphidry_Leave(object sender, EventArgs e)
         {
             FIsKonsol.ShowZemSevAci(this, false);
         }

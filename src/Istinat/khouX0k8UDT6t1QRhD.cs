@@ -6,7 +6,7 @@ namespace j4PO4MoQFIvUkL6M1Y
     using System.Runtime.CompilerServices;
     using Genel;
     using Istinat;
-    using Istinat.Statik;
+    using static Istinat.Statik;
     using nDocument;
     using UnitFormat = global::Istinat.Optim.Services.Units;
     using UnitPrecision = global::Istinat.Optim.Services.Units.DimensionEnum;
@@ -136,7 +136,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                 }
             }
             double moistWeight = base.DenMoist * 9.80665;
-            double activeTop = pts[10].Y - base.c3fprgU9mG;
+            double activeTop = pts[10].Y - this.c3fprgU9mG;
             double cohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(coef.KaKuru);
             double passiveCohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(passiveStatic);
             if (base.cohesion > 0d)
@@ -164,8 +164,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                 r.Add(new ResInfo("PpsMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PpsMoiYuk1.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
                 r.Add(new ResInfo("QasMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.QasMoiYuk.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
             }
-            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, base.kkEppkY2jp, base.yS1pdVridb, base.betonYog * 9.80665);
-            bool assumeSliding = base.HTdpcDooky;
+            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, this.kkEppkY2jp, this.yS1pdVridb, base.betonYog * 9.80665);
+            bool assumeSliding = this.HTdpcDooky;
             if (!assumeSliding && this.Ao != 0d)
             {
                 writer.SatirEkle(Dil.FiniteelementanalysiscanbedoneonlyifseismicmultiplierAoiszerousingforceequilibrium);
@@ -202,7 +202,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     double elasticBottom = equalPressureLevel - elasticHeight;
                     double activeAtBottom = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
                     double passiveAtBottom = Sonuclar.data.PpsMoiYuk1.V2 * (Sonuclar.data.PpsMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
-                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, base.kkEppkY2jp, base.yS1pdVridb, base.betonYog * 9.80665);
+                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.kkEppkY2jp, this.yS1pdVridb, base.betonYog * 9.80665);
                     fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
                     if (pts[6].X != pts[5].X)
                     {
@@ -329,7 +329,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     polygon.Add(new Vec2(0d, Sonuclar.data.ZKuvDenge));
                     double totalLoad = MyM.PolyAlan(polygon, true);
                     writer.SatirEkle(Dil.Totalloadinequilibrium + Genel.Bir.Round4(UnitFormat.FromSI(totalLoad, (UnitPrecision)2)) + UnitFormat.Forcein);
-                    writer.SatirEkle(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + base.yS1pdVridb) + UnitFormat.ElementInTxt);
+                    writer.SatirEkle(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + this.yS1pdVridb) + UnitFormat.ElementInTxt);
                 }
             }
 
@@ -374,7 +374,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                 double stressLeft = -fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY) * base.Ko;
                 double stressRight = -fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY) * base.Ko;
                 writer.SatirEkle(Dil.Soilstressesaccordingtospringreactions + Genel.Bir.Round4(UnitFormat.FromSI(stressLeft, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2 + " / " + Genel.Bir.Round4(UnitFormat.FromSI(stressRight, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2);
-                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(base.kkEppkY2jp, stressLeft, stressRight, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(this.kkEppkY2jp, stressLeft, stressRight, default(WallOptions.YukKomb));
                 Sonuclar.adequacy.SeismicStress = Sonuclar.adequacy.StaticStress;
                 double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
                 double minStress = Sonuclar.adequacy.StaticStress.SigMin();
@@ -404,8 +404,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                     }
                     Sonuclar.data.PpsMoiYuk1.Scale(forceRatio);
                 }
-                double area = 1d * base.kkEppkY2jp;
-                double sectionModulus = 1d * base.kkEppkY2jp * base.kkEppkY2jp / 6d;
+                double area = 1d * this.kkEppkY2jp;
+                double sectionModulus = 1d * this.kkEppkY2jp * this.kkEppkY2jp / 6d;
                 double activeForce = 0d;
                 double activeMoment = 0d;
                 double liveForce = 0d;
@@ -513,7 +513,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                 }
                 Sonuclar.adequacy.AllowableStress = base.Fzd;
                 Sonuclar.adequacy.AllowableStressSeismic = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
-                Sonuclar.adequacy.StaticStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, base.kkEppkY2jp, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.StaticStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, this.kkEppkY2jp, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
                 double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
                 double minStress = Sonuclar.adequacy.StaticStress.SigMin();
                 if (r != null)
@@ -538,7 +538,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q+1E) = " + Genel.Bir.Round4(UnitFormat.FromSI(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.Forcein + " / " + Genel.Bir.Round4(UnitFormat.FromSI(seismicMoment + deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.ElementInForceIn));
                     report.Add(r.Last.Comment);
                 }
-                Sonuclar.adequacy.SeismicStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, base.kkEppkY2jp, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.SeismicStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, this.kkEppkY2jp, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
                 maxStress = Sonuclar.adequacy.SeismicStress.SigMax();
                 minStress = Sonuclar.adequacy.SeismicStress.SigMin();
                 if (r != null)
@@ -555,7 +555,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                         r.Add(new ResInfo(ResInfo.InfoTip.Hata, report.LastText));
                     }
                 }
-                ZemGerYukTas(deadNormal, liveNormal, 0d, deadMoment, liveMomentSum, seismicMoment, area, sectionModulus, base.kkEppkY2jp);
+                ZemGerYukTas(deadNormal, liveNormal, 0d, deadMoment, liveMomentSum, seismicMoment, area, sectionModulus, this.kkEppkY2jp);
                 double normalForce = Sonuclar.data.PHepsiD.TotalForce();
                 double slidingForce = Sonuclar.data.PasMoiYuk1.TotalForce() + Sonuclar.data.QasMoiYuk.TotalForce();
                 double resistingForce = this.Mu * normalForce - Sonuclar.data.PpsMoiYuk1.TotalForce();

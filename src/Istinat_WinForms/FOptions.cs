@@ -629,7 +629,7 @@ namespace Istinat
                 foreach (WallOptions.YukKomb yt in yts)
                 {
                     yk1 += yt.Yuk[0] + " " + yt.Yuk[1] + " " + yt.Yuk[2] + " ";
-                    if (yt.YukTip == WallOptions.YukDurm.Sabit)
+                    if (yt.YukTip == WallOptions.YukKomb.Tip.DeadDes)
                         yk1 += "0 ";
                     else
                         yk1 += "1 ";

@@ -75,7 +75,7 @@ namespace Istinat
                 Out.AddHeading(1, Dil.LantaViaconsolewallcalculations);
             }
 
-            else if (this.DataIn is WallUnder)
+            else if (this.DataIn is j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)
             {
 
 
@@ -278,6 +278,12 @@ namespace Istinat
 
                     }
 
+                    else if (R.ot >= ObjType.Heading1 && R.ot <= ObjType.Heading4)
+                    {
+                        DocObject H = new DocObject((byte)(R.ot - ObjType.Heading1 + 1), Stb[0, 0]);
+                        H.Flag = R.Flag;
+                        return H;
+                    }
 
                     else
                     {
@@ -334,6 +340,11 @@ namespace Istinat
                     }
                 }
 
+                else if (P.ot >= ObjType.Heading1 && P.ot <= ObjType.Heading4)
+                {
+                    A = new string[1, 1];
+                    A[0, 0] = ((string[])P.o)[0];
+                }
 
                 else
                 {

@@ -5,9 +5,8 @@ using System.Text;
 using System.Runtime.CompilerServices;
 using Genel;
 using static Genel.Arayuz;
-using Istinat.nDocument;
-using Karkas;
-using UnitConversion;
+using nDocument;
+using Istinat.Optim.Services;
 
 namespace Istinat
 {
@@ -24,105 +23,105 @@ namespace Istinat
       PointF[] notused = StaticPoints(allpoints);
       double[, ,] allloadmom = SecMoments(allpoints, notused);
       bool firstsec = true;
-      Rapor.Document.Clear();
-      DocBase Doc = Rapor.Document;
+      Rapor.AnalysisMethod.Clear();
+      DocBase Doc = Rapor.AnalysisMethod;
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 1))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[1] = new WallResults.SectionDesign(1, this);
-        Results.RelSec[1].RelevantPoints = new PointF[2];
-        Results.RelSec[1].RelevantPoints[0] = allpoints[11];
-        Results.RelSec[1].RelevantPoints[1] = allpoints[8];
+        Sonuclar.sections[1] = new WallResults.SectionDesign(1, this);
+        Sonuclar.sections[1].Line = new PointF[2];
+        Sonuclar.sections[1].Line[0] = allpoints[11];
+        Sonuclar.sections[1].Line[1] = allpoints[8];
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 2))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[2] = new WallResults.SectionDesign(2, this);
-        Results.RelSec[2].RelevantPoints = new PointF[2];
-        Results.RelSec[2].RelevantPoints[0] = allpoints[11];
-        Results.RelSec[2].RelevantPoints[1].X = allpoints[11].X;
-        Results.RelSec[2].RelevantPoints[1].Y = allpoints[1].Y;
+        Sonuclar.sections[2] = new WallResults.SectionDesign(2, this);
+        Sonuclar.sections[2].Line = new PointF[2];
+        Sonuclar.sections[2].Line[0] = allpoints[11];
+        Sonuclar.sections[2].Line[1].X = allpoints[11].X;
+        Sonuclar.sections[2].Line[1].Y = allpoints[1].Y;
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 11))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        if (oKKroPMfoG.StepCount > 1)
+        if (EkAyar.KonsCekDonAdet > 1)
         {
-          Results.RelSec[11] = new WallResults.SectionDesign(13, this);
-          Results.RelSec[11].RelevantPoints = new PointF[2];
-          Results.RelSec[11].RelevantPoints[0].Y = notused[13].Y;
-          Results.RelSec[11].RelevantPoints[1].Y = Results.RelSec[11].RelevantPoints[0].Y;
+          Sonuclar.sections[11] = new WallResults.SectionDesign(13, this);
+          Sonuclar.sections[11].Line = new PointF[2];
+          Sonuclar.sections[11].Line[0].Y = notused[13].Y;
+          Sonuclar.sections[11].Line[1].Y = Sonuclar.sections[11].Line[0].Y;
           float xx = 0, yy = 0;
-          MyM.KesisimLL(0, Results.RelSec[11].RelevantPoints[1].Y, 10, Results.RelSec[11].RelevantPoints[1].Y, allpoints[8].X, allpoints[8].Y, allpoints[9].X, allpoints[9].Y, ref xx, ref yy, true);
-          Results.RelSec[11].RelevantPoints[0].X = xx;
-          MyM.KesisimLL(0, Results.RelSec[11].RelevantPoints[1].Y, 10, Results.RelSec[11].RelevantPoints[1].Y, allpoints[10].X, allpoints[10].Y, allpoints[11].X, allpoints[11].Y, ref xx, ref yy, true);
-          Results.RelSec[11].RelevantPoints[1].X = xx;
+          MyM.KesisimLL(0, Sonuclar.sections[11].Line[1].Y, 10, Sonuclar.sections[11].Line[1].Y, allpoints[8].X, allpoints[8].Y, allpoints[9].X, allpoints[9].Y, ref xx, ref yy, true);
+          Sonuclar.sections[11].Line[0].X = xx;
+          MyM.KesisimLL(0, Sonuclar.sections[11].Line[1].Y, 10, Sonuclar.sections[11].Line[1].Y, allpoints[10].X, allpoints[10].Y, allpoints[11].X, allpoints[11].Y, ref xx, ref yy, true);
+          Sonuclar.sections[11].Line[1].X = xx;
         }
         else
-        { Results.RelSec[11] = null; }
+        { Sonuclar.sections[11] = null; }
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 12))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        if (oKKroPMfoG.StepCount > 2)
+        if (EkAyar.KonsCekDonAdet > 2)
         {
-          Results.RelSec[12] = new WallResults.SectionDesign(14, this);
-          Results.RelSec[12].RelevantPoints = new PointF[2];
-          Results.RelSec[12].RelevantPoints[0].Y = notused[14].Y;
-          Results.RelSec[12].RelevantPoints[1].Y = Results.RelSec[12].RelevantPoints[0].Y;
+          Sonuclar.sections[12] = new WallResults.SectionDesign(14, this);
+          Sonuclar.sections[12].Line = new PointF[2];
+          Sonuclar.sections[12].Line[0].Y = notused[14].Y;
+          Sonuclar.sections[12].Line[1].Y = Sonuclar.sections[12].Line[0].Y;
           float xx = 0, yy = 0;
-          MyM.KesisimLL(0, Results.RelSec[12].RelevantPoints[1].Y, 10, Results.RelSec[12].RelevantPoints[1].Y, allpoints[8].X, allpoints[8].Y, allpoints[9].X, allpoints[9].Y, ref xx, ref yy, true);
-          Results.RelSec[12].RelevantPoints[0].X = xx;
-          MyM.KesisimLL(0, Results.RelSec[12].RelevantPoints[1].Y, 10, Results.RelSec[12].RelevantPoints[1].Y, allpoints[10].X, allpoints[10].Y, allpoints[11].X, allpoints[11].Y, ref xx, ref yy, true);
-          Results.RelSec[12].RelevantPoints[1].X = xx;
+          MyM.KesisimLL(0, Sonuclar.sections[12].Line[1].Y, 10, Sonuclar.sections[12].Line[1].Y, allpoints[8].X, allpoints[8].Y, allpoints[9].X, allpoints[9].Y, ref xx, ref yy, true);
+          Sonuclar.sections[12].Line[0].X = xx;
+          MyM.KesisimLL(0, Sonuclar.sections[12].Line[1].Y, 10, Sonuclar.sections[12].Line[1].Y, allpoints[10].X, allpoints[10].Y, allpoints[11].X, allpoints[11].Y, ref xx, ref yy, true);
+          Sonuclar.sections[12].Line[1].X = xx;
         }
         else
-        { Results.RelSec[RealPoints] = null; }
+        { Sonuclar.sections[RealPoints] = null; }
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 3))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[3] = new WallResults.SectionDesign(3, this);
-        Results.RelSec[3].RelevantPoints = new PointF[2];
-        Results.RelSec[3].RelevantPoints[0] = allpoints[8];
-        Results.RelSec[3].RelevantPoints[1].X = allpoints[8].X;
-        Results.RelSec[3].RelevantPoints[1].Y = allpoints[1].Y;
+        Sonuclar.sections[3] = new WallResults.SectionDesign(3, this);
+        Sonuclar.sections[3].Line = new PointF[2];
+        Sonuclar.sections[3].Line[0] = allpoints[8];
+        Sonuclar.sections[3].Line[1].X = allpoints[8].X;
+        Sonuclar.sections[3].Line[1].Y = allpoints[1].Y;
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 4))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
         if (this.DisVar)
         {
-          Results.RelSec[4] = new WallResults.SectionDesign(4, this);
-          Results.RelSec[4].RelevantPoints = new PointF[2];
-          Results.RelSec[4].RelevantPoints[0] = allpoints[2];
-          Results.RelSec[4].RelevantPoints[1] = allpoints[5];
+          Sonuclar.sections[4] = new WallResults.SectionDesign(4, this);
+          Sonuclar.sections[4].Line = new PointF[2];
+          Sonuclar.sections[4].Line[0] = allpoints[2];
+          Sonuclar.sections[4].Line[1] = allpoints[5];
         }
         else
-        { Results.RelSec[4] = null; }
+        { Sonuclar.sections[4] = null; }
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 5))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
       {
-        Results.RelSec[5] = new WallResults.SectionDesign(-1, this);
-        Results.RelSec[5].RelevantPoints = new PointF[2];
-        Results.RelSec[1].RelevantPoints.CopyTo(Results.RelSec[5].RelevantPoints, 0);
+        Sonuclar.sections[5] = new WallResults.SectionDesign(-1, this);
+        Sonuclar.sections[5].Line = new PointF[2];
+        Sonuclar.sections[1].Line.CopyTo(Sonuclar.sections[5].Line, 0);
       }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 6))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[6] = new WallResults.SectionDesign(-1, this); }
+      { Sonuclar.sections[6] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 7))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[7] = new WallResults.SectionDesign(-1, this); }
+      { Sonuclar.sections[7] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 8))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[8] = new WallResults.SectionDesign(-1, this); }
+      { Sonuclar.sections[8] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 9))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[9] = new WallResults.SectionDesign(-1, this); }
+      { Sonuclar.sections[9] = new WallResults.SectionDesign(-1, this); }
       if (ActiveKesNo > 0) { firstsec = (ActiveKesNo & (int)(Math.Pow(2, 10))) != 0; } else { firstsec = ActiveKesNo == 0; }
       if (firstsec)
-      { Results.RelSec[10] = new WallResults.SectionDesign(-1, this); }
+      { Sonuclar.sections[10] = new WallResults.SectionDesign(-1, this); }
 
       int i = 1;
       if (IsSectionActive(i, ActiveKesNo))
@@ -130,10 +129,10 @@ namespace Istinat
         bool hasneg = false;
         for (int ii = 0; ii < SolvingOpt.LoadFacInc.Count; ii++)
         {
-          if (allloadmom[ii, Results.RelSec[i].RelevantSecondary, 0] < 0)
+          if (allloadmom[ii, Sonuclar.sections[i].Index, 0] < 0)
           {
             hasneg = true;
-            allloadmom[ii, Results.RelSec[i].RelevantSecondary, 0] = 0;
+            allloadmom[ii, Sonuclar.sections[i].Index, 0] = 0;
           }
         }
         if (hasneg)
@@ -141,24 +140,24 @@ namespace Istinat
       }
 
 
-      List<ResInfo>[] kesrrrrr = new List<ResInfo>[Results.RelSec.Length];
-      List2<string>[] kesrrrrrrdoc = new List2<string>[Results.RelSec.Length];
+      List<ResInfo>[] kesrrrrr = new List<ResInfo>[Sonuclar.sections.Length];
+      List2<string>[] kesrrrrrrdoc = new List2<string>[Sonuclar.sections.Length];
       List<int> areareq = new List<int>();
       List<double> areareqarea = new List<double>();
-      WallResults.SectionDesign.CheckFlags[] vz = new WallResults.SectionDesign.CheckFlags[Results.RelSec.Length];
-      for (i = 1; i < Results.RelSec.Length; i++)
+      WallResults.SectionDesign.DesignError[] vz = new WallResults.SectionDesign.DesignError[Sonuclar.sections.Length];
+      for (i = 1; i < Sonuclar.sections.Length; i++)
       {
         if (IsSectionActive(i, ActiveKesNo))
         {
           if (r != null) { kesrrrrr[i] = new List<ResInfo>(); }
           kesrrrrrrdoc[i] = new List2<string>();
-          if (Results.RelSec[i].RelevantSecondary > 0)
+          if (Sonuclar.sections[i].Index > 0)
           {
-            Results.RelSec[i].MinMaxMoments = new double[SolvingOpt.LoadFacInc.Count, 2];
+            Sonuclar.sections[i].Forces = new double[SolvingOpt.LoadFacInc.Count, 2];
             for (int ii = 0; ii < SolvingOpt.LoadFacInc.Count; ii++)
             {
-              Results.RelSec[i].MinMaxMoments[ii, 0] = allloadmom[ii, Results.RelSec[i].RelevantSecondary, 0];
-              Results.RelSec[i].MinMaxMoments[ii, 1] = allloadmom[ii, Results.RelSec[i].RelevantSecondary, 1];
+              Sonuclar.sections[i].Forces[ii, 0] = allloadmom[ii, Sonuclar.sections[i].Index, 0];
+              Sonuclar.sections[i].Forces[ii, 1] = allloadmom[ii, Sonuclar.sections[i].Index, 1];
             }
           }
           double[,] lratmp = FindDesMom(i, ActiveKesNo, opt, kesrrrrr[i], kesrrrrrrdoc[i]);
@@ -170,7 +169,7 @@ namespace Istinat
           }
           if (ActiveKesNo >= 0)
           {
-            WallResults.SectionDesign.ReinfFlags kudres = 0;
+            WallResults.SectionDesign.DesignNote kudres = 0;
             switch (i)
             {
               case 7:
@@ -186,30 +185,30 @@ namespace Istinat
                 int maxind = MyM.ArrayMaxMem(loadmom);
                 areareq.Add(i);
                 areareqarea.Add(loadmom[maxind]);
-                float godres = (float)Betonarme.KesitHesabi(loadmom[maxind], (double)Results.RelSec[i].ConcreteArea(), opt.DonKis.PasPayi, 1, FCD, FYD);
-                Results.RelSec[i].AreaNeeded = godres;
-                Results.RelSec[i].SelectBars(Results.RelSec[i].AreaNeeded, 0, SolvingOpt, kudres);
+                float godres = (float)Betonarme.KesitHesabi(loadmom[maxind], (double)Sonuclar.sections[i].Length(), opt.DonKis.PasPayi, 1, FCD, FYD);
+                Sonuclar.sections[i].RequiredArea = godres;
+                Sonuclar.sections[i].Design(Sonuclar.sections[i].RequiredArea, 0, SolvingOpt, kudres);
                 string shearchkres = "";
                 maxind = MyM.ArrayMaxMem(rat);
                 double value = rat[maxind];
-                double td002 = 0.22 * FCD * Results.RelSec[i].ConcreteArea();
+                double td002 = 0.22 * FCD * Sonuclar.sections[i].Length();
                 if (td002 < value)
                 {
-                  vz[i] |= WallResults.SectionDesign.CheckFlags.Reinf;
-                  Results.RelSec[i].CheckResult |= vz[i];
+                  vz[i] |= WallResults.SectionDesign.DesignError.ShearForceExceeded;
+                  Sonuclar.sections[i].Errors |= vz[i];
                 }
-                double kopmax = 0.65 * FCTD * Results.RelSec[i].ConcreteArea();
+                double kopmax = 0.65 * FCTD * Sonuclar.sections[i].Length();
                 double vcmax = kopmax * 0.8;
                 if (vcmax < value)
                 {
-                  vz[i] |= WallResults.SectionDesign.CheckFlags.Warning;
-                  Results.RelSec[i].CheckResult |= vz[i];
-                  shearchkres = "!!!!!" + Dil.Error + "!!!!! Vc = " + Genel.Bir.Round4(UnitConverter.Convert(vcmax, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2)) + " < V = " + Genel.Bir.Round4(UnitConverter.Convert(value, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2));
+                  vz[i] |= WallResults.SectionDesign.DesignError.InsufficientShear;
+                  Sonuclar.sections[i].Errors |= vz[i];
+                  shearchkres = "!!!!!" + Dil.Error + "!!!!! Vc = " + Genel.Bir.Round4(Units.FromSI(vcmax, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2)) + " < V = " + Genel.Bir.Round4(Units.FromSI(value, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
                   if (r != null) { kesrrrrr[i].Add(new ResInfo(ResInfo.InfoTip.Hata, shearchkres)); }
                 }
                 else
                 {
-                  shearchkres = "Vc = " + Genel.Bir.Round4(UnitConverter.Convert(vcmax, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2)) + " > V = " + Genel.Bir.Round4(UnitConverter.Convert(value, UnitConverter.Unit.Internal, UnitConverter.Unit.Display, -2));
+                  shearchkres = "Vc = " + Genel.Bir.Round4(Units.FromSI(vcmax, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2)) + " > V = " + Genel.Bir.Round4(Units.FromSI(value, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
                   if (r != null) { kesrrrrr[i].Add(new ResInfo(shearchkres)); }
                 }
                 kesrrrrrrdoc[i].Add(shearchkres);
@@ -217,30 +216,30 @@ namespace Istinat
               case 5:
                 double _boxw = (allpoints[9].X - allpoints[10].X + allpoints[8].X - allpoints[11].X) / 2;
                 double req4rub = _boxw * SolvingOpt.DonKis.RotreOranDus;
-                if (req4rub > Results.RelSec[i].AreaNeeded)
+                if (req4rub > Sonuclar.sections[i].RequiredArea)
                 {
-                  Results.RelSec[i].AreaNeeded = (float)req4rub;
-                  kudres |= WallResults.SectionDesign.ReinfFlags.HorzExtLin;
+                  Sonuclar.sections[i].RequiredArea = (float)req4rub;
+                  kudres |= WallResults.SectionDesign.DesignNote.ShrinkageBars;
                 }
-                Results.RelSec[i].SelectBars(Results.RelSec[i].AreaNeeded, 0, SolvingOpt, kudres);
+                Sonuclar.sections[i].Design(Sonuclar.sections[i].RequiredArea, 0, SolvingOpt, kudres);
                 break;
               case 6:
-                Results.RelSec[6].AreaNeeded = (float)(Results.RelSec[1].AreaNeeded * opt.DonKis.DagAlanAnaOran);
+                Sonuclar.sections[6].RequiredArea = (float)(Sonuclar.sections[1].RequiredArea * opt.DonKis.DagAlanAnaOran);
                 double _bcmax = (allpoints[9].X - allpoints[10].X + allpoints[8].X - allpoints[11].X) / 2;
                 double _bcmax2 = _bcmax * SolvingOpt.DonKis.RotreOranYat;
-                Results.RelSec[6].AreaNeeded += (float)(_bcmax2 * SolvingOpt.DonKis.RotreDonArkaOran);
-                Results.RelSec[7].AreaNeeded = (float)(_bcmax2 * (1 - SolvingOpt.DonKis.RotreDonArkaOran));
-                Results.RelSec[6].SelectDistBars(Results.RelSec[6].AreaNeeded, opt, kudres);
-                Results.RelSec[7].SelectDistBars(Results.RelSec[7].AreaNeeded, opt, kudres);
+                Sonuclar.sections[6].RequiredArea += (float)(_bcmax2 * SolvingOpt.DonKis.RotreDonArkaOran);
+                Sonuclar.sections[7].RequiredArea = (float)(_bcmax2 * (1 - SolvingOpt.DonKis.RotreDonArkaOran));
+                Sonuclar.sections[6].DesignDistribution(Sonuclar.sections[6].RequiredArea, opt, kudres);
+                Sonuclar.sections[7].DesignDistribution(Sonuclar.sections[7].RequiredArea, opt, kudres);
                 break;
               case 8:
-                double limmanet = Math.Max(Results.RelSec[2].AreaNeeded, Results.RelSec[3].AreaNeeded);
-                Results.RelSec[8].AreaNeeded = (float)(limmanet * opt.DonKis.DagAlanAnaOran);
-                Results.RelSec[9].AreaNeeded = Results.RelSec[8].AreaNeeded;
-                Results.RelSec[10].AreaNeeded = Results.RelSec[8].AreaNeeded;
-                Results.RelSec[8].SelectDistBars(Results.RelSec[8].AreaNeeded, opt, kudres);
-                Results.RelSec[9].SelectDistBars(Results.RelSec[9].AreaNeeded, opt, kudres);
-                Results.RelSec[10].SelectDistBars(Results.RelSec[10].AreaNeeded, opt, kudres);
+                double limmanet = Math.Max(Sonuclar.sections[2].RequiredArea, Sonuclar.sections[3].RequiredArea);
+                Sonuclar.sections[8].RequiredArea = (float)(limmanet * opt.DonKis.DagAlanAnaOran);
+                Sonuclar.sections[9].RequiredArea = Sonuclar.sections[8].RequiredArea;
+                Sonuclar.sections[10].RequiredArea = Sonuclar.sections[8].RequiredArea;
+                Sonuclar.sections[8].DesignDistribution(Sonuclar.sections[8].RequiredArea, opt, kudres);
+                Sonuclar.sections[9].DesignDistribution(Sonuclar.sections[9].RequiredArea, opt, kudres);
+                Sonuclar.sections[10].DesignDistribution(Sonuclar.sections[10].RequiredArea, opt, kudres);
                 break;
               default:
                 throw new NotImplementedException();
@@ -251,21 +250,21 @@ namespace Istinat
       for (int a = 0; a < areareq.Count; a++)
       {
         i = areareq[a];
-        Results.RelSec[i].CheckResult |= vz[i];
+        Sonuclar.sections[i].Errors |= vz[i];
       }
       if (ActiveKesNo >= 0) { FindBarLocations(allpoints, StaticPoints(allpoints)); }
-      for (i = 1; i < Results.RelSec.Length; i++)
+      for (i = 1; i < Sonuclar.sections.Length; i++)
       {
         if (IsSectionActive(i, ActiveKesNo))
         {
 
           if (r != null)
           {
-            r.Add(new ResInfo(ResInfo.InfoTip.Vurgu, Dil.Section + " " + SectionName(i)));
+            r.Add(new ResInfo(ResInfo.InfoTip.Vurgu, Dil.Section + " " + KesitAdi(i)));
             foreach (ResInfo item in kesrrrrr[i])
             { r.Add(item); }
           }
-          Doc.AddHeading(3, Dil.Section + " " + SectionName(i));
+          Doc.AddHeading(3, Dil.Section + " " + KesitAdi(i));
           foreach (string item in kesrrrrrrdoc[i]) { Doc.Add(item); }
           WriteSectionResult(i, r, Doc);
         }
@@ -284,7 +283,7 @@ namespace Istinat
         }
         else
         {
-          OrtakKritera();
+          MetrajSifirla();
         }
         return true;
       }
@@ -292,7 +291,7 @@ namespace Istinat
     [MethodImpl(MethodImplOptions.NoInlining)]
     bool IsSectionActive(int a, int b)
     {
-      if (Results.RelSec[a] == null) { return false; }
+      if (Sonuclar.sections[a] == null) { return false; }
       if (b <= 0)
       { return true; }
       else
@@ -311,20 +310,20 @@ namespace Istinat
         case 5:
         case 11:
         case 12:
-          double tThreakArea = Results.RelSec[i].ConcreteArea();
-          double[] alanorani = new[] { 100 * Results.RelSec[i].AreaNeeded / tThreakArea, 100 * Results.RelSec[i].AreaUsed() / tThreakArea };
+          double tThreakArea = Sonuclar.sections[i].Length();
+          double[] alanorani = new[] { 100 * Sonuclar.sections[i].RequiredArea / tThreakArea, 100 * Sonuclar.sections[i].AreaPerMeter() / tThreakArea };
           alanorani[0] = Math.Round(alanorani[0], 2);
           alanorani[1] = Math.Round(alanorani[1], 2);
-          var alanggg = Genel.Bir.cuR4(Results.RelSec[i].AreaNeeded, 10000) + "cm²";
-          var alankkk = Genel.Bir.cuR4(Results.RelSec[i].AreaUsed(), 10000) + "cm²";
-          a = " → " + Dil.Areaneeded + alanggg + "(%" + alanorani[0] + "), " + Dil.Areaused + alankkk + "(%" + alanorani[1] + ") " + Dil.Demir + ": " + Results.RelSec[i].BarCount() + "ø" + Results.RelSec[i].BarDiameter + "/" + Results.RelSec[i].BarSpacing() * 100;
+          var alanggg = Genel.Bir.cuR4(Sonuclar.sections[i].RequiredArea, 10000) + "cm²";
+          var alankkk = Genel.Bir.cuR4(Sonuclar.sections[i].AreaPerMeter(), 10000) + "cm²";
+          a = " → " + Dil.Areaneeded + alanggg + "(%" + alanorani[0] + "), " + Dil.Areaused + alankkk + "(%" + alanorani[1] + ") " + Dil.Demir + ": " + Sonuclar.sections[i].BarCount() + "ø" + Sonuclar.sections[i].Diameter + "/" + Sonuclar.sections[i].Spacing() * 100;
           break;
         case 6:
         case 7:
         case 8:
         case 9:
         case 10:
-          a = Dil.Constructivesection + " " + Dil.Demir + ": " + Results.RelSec[i].BarCount() + "ø" + Results.RelSec[i].BarDiameter + "/" + Results.RelSec[i].BarSpacing() * 100;
+          a = Dil.Constructivesection + " " + Dil.Demir + ": " + Sonuclar.sections[i].BarCount() + "ø" + Sonuclar.sections[i].Diameter + "/" + Sonuclar.sections[i].Spacing() * 100;
           break;
         default:
           throw new NotImplementedException();
@@ -333,13 +332,13 @@ namespace Istinat
       if (r != null)
       { r.Add(new ResInfo(a)); }
 
-      if ((int)Results.RelSec[i].CheckResult > 0 || (int)Results.RelSec[i].ReinfResult > 0)
+      if ((int)Sonuclar.sections[i].Errors > 0 || (int)Sonuclar.sections[i].Notes > 0)
       {
-        var t = Results.RelSec[i].WarningTexts(SolvingOpt);
+        var t = Sonuclar.sections[i].GetMessages(SolvingOpt);
         for (int ii = 0; ii < t.Count; ii++)
         {
           a = "   " + Dil.Designwarning + ":" + t[ii];
-          Rapor.Document.Add(a);
+          Rapor.AnalysisMethod.Add(a);
           if (r != null)
           { r.Add(new ResInfo(ResInfo.InfoTip.Uyari, a)); }
         }
@@ -348,7 +347,7 @@ namespace Istinat
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int PozSayisiBul()
     {
-      { int khhc = 0; for (int i = 0; i < Results.Sections.Length; i++) { if (Results.Sections[i].Reinf != null) { khhc++; } }; return khhc; }
+      { int khhc = 0; for (int i = 0; i < Sonuclar.bars.Length; i++) { if (Sonuclar.bars[i].Section != null) { khhc++; } }; return khhc; }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal int OppositeRelSec(int a)
@@ -372,7 +371,7 @@ namespace Istinat
       }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal float OppositeRelSecUsedArea(int a) { int j = OppositeRelSec(a); if (j == 0) { return 0; } return Results.RelSec[j].AreaUsed(); }
+    internal float OppositeRelSecUsedArea(int a) { int j = OppositeRelSec(a); if (j == 0) { return 0; } return Sonuclar.sections[j].AreaPerMeter(); }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal int OppositeSection(int a)
     {
@@ -404,20 +403,20 @@ namespace Istinat
       }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal float OppositeSectionUsedArea(int a) { int j = OppositeSection(a); if (j == 0) { return 0; } return Results.Sections[j].Reinf.AreaUsed(); }
+    internal float OppositeSectionUsedArea(int a) { int j = OppositeSection(a); if (j == 0) { return 0; } return Sonuclar.bars[j].Section.AreaPerMeter(); }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal WallResults.SectionDesign.CheckFlags CheckSectionReinf(int a)
+    internal WallResults.SectionDesign.DesignError CheckSectionReinf(int a)
     {
-      return Results.Sections[a].Reinf.CheckReinf(SolvingOpt, OppositeSectionUsedArea(a));
+      return Sonuclar.bars[a].Section.Check(SolvingOpt, OppositeSectionUsedArea(a));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override bool CheckSections()
     {
       if (!base.CheckSections()) { return false; }
-      for (int t = 0; t < Results.Sections.Length; t++)
+      for (int t = 0; t < Sonuclar.bars.Length; t++)
       {
-        if (Results.Sections[t].IsActive())
+        if (Sonuclar.bars[t].HasSection())
         {
           switch (t)
           {

@@ -31,3 +31,4 @@ using System.Runtime.InteropServices;
 //
 [assembly: AssemblyVersion("1.7.2.3")]
 [assembly: AssemblyFileVersion("1.7.2.3")]
+[assembly: InternalsVisibleTo("Istinat.Tests")]

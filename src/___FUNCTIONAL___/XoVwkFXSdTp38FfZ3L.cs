@@ -1,5 +1,4 @@
 using Genel;
-using RandomExceptions;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -48,37 +47,37 @@ namespace j9V55fe6gG2TPykq7l
         }
         #endregion CallToptanGocme
 
-        #region DrawWall
+        #region SekilCiz
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings)
+        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings)
         {
             object state = null;
-            return DrawWall( g, settings, ref state);
+            return SekilCiz( g, settings, ref state);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, ref object state)
+        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, ref object state)
         {
-            return DrawWall(g, settings, ref state, 0);
+            return SekilCiz(g, settings, ref state, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, int mode)
+        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, int mode)
         {
             object state = null;
-            return DrawWall(g, settings, ref state, mode);
+            return SekilCiz(g, settings, ref state, mode);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] DrawWall(Graphics g, DrawSettings settings, ref object state, int mode)
+        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, ref object state, int mode)
         {
-            base.DrawWall(g, settings, ref state, mode);
+            base.SekilCiz(g, settings, ref state, mode);
 
             #region Solve be ole
-            if (!Solver.IsSolvable)
+            if (!Sonuclar.solved)
             {
                 g.DrawString(Dil.Thesystemisunsolvable, new Font("Arial", 12), Brushes.Red, 10, 10);
 
@@ -98,7 +97,7 @@ namespace j9V55fe6gG2TPykq7l
                 }
                 catch
                 {
-                    base.DrawWall(g, settings, mode);
+                    base.SekilCiz(g, settings, mode);
 
                     g.DrawString(Dil.Anerroroccuredpleasecheckwalldimensions,
                         new Font("Arial", 12), Brushes.Red, 10, 10);
@@ -106,6 +105,6 @@ namespace j9V55fe6gG2TPykq7l
                 }
             }
         }
-        #endregion DrawWall
+        #endregion SekilCiz
     }
 }

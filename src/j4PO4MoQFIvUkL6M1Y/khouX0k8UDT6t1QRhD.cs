@@ -3,10 +3,6 @@ using System;
 using System.Windows.Forms;
 using OpenTK;
 using Genel;
-using Genel.Yardimci;
-using Yastik;
-using Talik.Util;
-using TMath = Talik.Math.Math;
 
 partial class khouX0k8UDT6t1QRhD : Istinat.WallGen {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -20,8 +16,8 @@ partial class khouX0k8UDT6t1QRhD : Istinat.WallGen {
             }
             catch {
                 r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Normal, Istinat.Dil.Anerroroccuredpleasecheckwalldata));
-                AnalizDurumu.Basarili=false;
-                return AnalizDurumu.Basarili ;
+                Sonuclar.solved=false;
+                return Sonuclar.solved ;
             }
         }
     }

@@ -44,7 +44,7 @@ namespace nDrawing
         /// <param name="b"></param>
         internal void AddSpecialEntity(Arc a, Entities b)
         {
-            b.AddSpecialEntity(a, _Items);
+            b.AllArcAdd(a, _Items);
         }
 
 
@@ -68,7 +68,7 @@ namespace nDrawing
             }
             Arc r = new Arc(_AEC);
 
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllArcAdd(r, _Items);
 
             r.CenPnt.X = X;
             r.CenPnt.Y = Y;

@@ -45,7 +45,7 @@ namespace nDrawing
         /// <param name="b"></param>
         internal void AddSpecialEntity(Circle a, Entities b)
         {
-            b.AddSpecialEntity(a, _Items);
+            b.AllCrcAdd(a, _Items);
         }
 
 
@@ -77,7 +77,7 @@ namespace nDrawing
             }
             Circle r = new Circle(_AEC);
 
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllCrcAdd(r, _Items);
 
             r.CenPnt.X = X;
             r.CenPnt.Y = Y;

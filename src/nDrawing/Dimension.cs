@@ -57,7 +57,7 @@ namespace nDrawing
         /// <param name="b"></param>
         internal void AddSpecialEntity(Dimension a, Entities b)
         {
-            b.AddSpecialEntity(a, _Items);
+            b.AllDimAdd(a, _Items);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace nDrawing
             }
             Dimension r = new Dimension(_AEC, style);
 
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllDimAdd(r, _Items);
             r.DimType = Dimension.DimTypes.dim_Aligned;
             r.ChangePoint(Dimension.Points.Def1, DefPoint1);
             r.ChangePoint(Dimension.Points.Def2, DefPoint2);
@@ -158,7 +158,7 @@ namespace nDrawing
         {
 
             Dimension r = new Dimension(_AEC, style);
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllDimAdd(r, _Items);
             r.DimType = Dimension.DimTypes.dim_Rotated;
             r.ChangePoint(Dimension.Points.Def1, DefPoint1);
             r.ChangePoint(Dimension.Points.Def2, DefPoint2);

@@ -1,6 +1,5 @@
 #region Using directives
 
-using Mekanizma;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -313,7 +312,7 @@ namespace nDrawing
             DXFSave.Add(" 72");
             DXFSave.Add("     5");
             DXFSave.Add("  1");
-            DXFSave.Add(dUCQxHguCK(text.text));
+            DXFSave.Add(EncodeDxfText(text.text));
             DXFSave.Add("  7");
             DXFSave.Add(text.TextStyle.Name);
             DXFSave.Add(" 11");
@@ -372,13 +371,13 @@ namespace nDrawing
             }
             DXFSave.Add("100");
             DXFSave.Add("AcDbDimension");
-            if (dimension.nkCGJKlnht)
+            if (dimension.ischangedtxt)
             {
                 DXFSave.Add("1");
-                DXFSave.Add(dUCQxHguCK(dimension.Text));
+                DXFSave.Add(EncodeDxfText(dimension.Text));
             }
             DXFSave.Add("  2");
-            DXFSave.Add(dimension.ka5GFrjMtu.Block.Name);
+            DXFSave.Add(dimension.Insert.Block.Name);
             DXFSave.Add(" 10");
             DXFSave.Add(DoubleToDxf(dimension.LinePosition.X));
             DXFSave.Add(" 20");
@@ -506,8 +505,8 @@ namespace nDrawing
 
         public partial class CadGraphics
         {
-            public List<Genel.Tools3D.PoligonFont> FontKeep;
-            public List<EntGrps> DrawAll;
+            public List<Genel.Tools3D.PoligonFont> FontKeep = new List<Genel.Tools3D.PoligonFont>();
+            public List<EntGrps> DrawAll = new List<EntGrps>();
         }
 
         /// <summary>
@@ -518,19 +517,19 @@ namespace nDrawing
         {
             switch (linetype)
             {
-                case Linetype.PenDash: return RcYS8YEn3g;
-                case Linetype.PenDot: return KYdS4kc8UZ;
-                case Linetype.PenDashDot: return iyVSsYeLO2;
-                case Linetype.PenDashDotDot: return zuYSfJ0OwW; //divide 
-                case Linetype.LineCENTER: return YM2SxXtWBm;
-                case Linetype.LineHIDDEN: return PeISZ0Vf85;
+                case Linetype.PenDash: return DxfLtDashed;
+                case Linetype.PenDot: return DxfLtDot;
+                case Linetype.PenDashDot: return DxfLtDashDot;
+                case Linetype.PenDashDotDot: return DxfLtDivide; //divide 
+                case Linetype.LineCENTER: return DxfLtCenter;
+                case Linetype.LineHIDDEN: return DxfLtHidden;
                 case Linetype.ByLayer:
                     if (Genel.Arayuz.DebugStop1)
                         throw new Exception("Error: Bylayer linetype not defied - 1746686");
-                    return zZdS5jYYdQ;
+                    return DxfLtContinuous;
                 case Linetype.None:
                 case Linetype.PenSolid:
-                default: return zZdS5jYYdQ;
+                default: return DxfLtContinuous;
             }
         }
 
@@ -749,11 +748,11 @@ namespace nDrawing
                 switch (DXFSaveVer)
                 {
                     case SupportedDxfSave.DXF12:
-                        this.qheQspfH9k(FileStr);
+                        this.WriteDxfR12(FileStr);
                         break;
                     case SupportedDxfSave.DXF2000v3:
                     case SupportedDxfSave.DWG2004:
-                        this.MmGSKj2Tcq(FileStr);
+                        this.WriteDxf(FileStr);
                         break;
                     default:
                         if (Genel.Arayuz.DebugStop1)
@@ -767,11 +766,11 @@ namespace nDrawing
                     switch (DXFSaveVer)
                     {
                         case SupportedDxfSave.DXF12:
-                            this.qheQspfH9k(FileStr);
+                            this.WriteDxfR12(FileStr);
                             break;
                         case SupportedDxfSave.DXF2000v3:
                         case SupportedDxfSave.DWG2004:
-                            this.MmGSKj2Tcq(FileStr);
+                            this.WriteDxf(FileStr);
                             break;
                         default:
                             if (Genel.Arayuz.DebugStop1)

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using Genel;
 using Istinat;
-using Istinat.EvrakNesneleri;
 
 namespace nDrawing
 {
@@ -21,8 +20,8 @@ namespace nDrawing
 			string section = "";
 			string table = "";
 			string block = "";
-			DrawingBase.DrwngObjTypes objType = DrawingBase.DrwngObjTypes.None;
-			DrawingBase.DrwngObjTypes previousObjType = objType;
+			DrwngObjTypes objType = DrwngObjTypes.None;
+			DrwngObjTypes previousObjType = objType;
 			int layerIndex = -1;
 			int layerColor = -1;
 			int layerLineWidth = -1;
@@ -44,7 +43,7 @@ namespace nDrawing
 				{
 					previousObjType = objType;
 					entity = null;
-					objType = DrawingBase.DrwngObjTypes.None;
+					objType = DrwngObjTypes.None;
 					string objName = values[i].ToUpper();
 					switch (objName)
 					{
@@ -84,7 +83,7 @@ namespace nDrawing
 						block = values[i + 1];
 						if (section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.LastPrimativeCheck;
+							objType = DrwngObjTypes.LastPrimativeCheck;
 							drawing.Blocks.Add("_");
 						}
 						break;
@@ -96,14 +95,14 @@ namespace nDrawing
 						block = "";
 						for (int j = 0; j < drawing.Entities.Count; j++)
 						{
-							drawing.Blocks.Last.abmJjXTSre(drawing.Entities[j]);
+							drawing.Blocks.Last.AddEntity(drawing.Entities[j]);
 						}
 						drawing.Entities.Clear();
 						break;
 					case "LAYER":
 						if (table == "LAYER" && section == "TABLES")
 						{
-							objType = DrawingBase.DrwngObjTypes.Layer;
+							objType = DrwngObjTypes.Layer;
 							layerIndex = -1;
 							layerColor = -1;
 							layerLineWidth = -1;
@@ -112,48 +111,48 @@ namespace nDrawing
 					case "STYLE":
 						if (table == "STYLE" && section == "TABLES")
 						{
-							objType = DrawingBase.DrwngObjTypes.TextStyle;
+							objType = DrwngObjTypes.TextStyle;
 							textStyleIndex = -1;
 						}
 						break;
 					case "LINE":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.Line;
+							objType = DrwngObjTypes.Line;
 							entity = drawing.Lines.Add(0.0, 0.0, 0.0, 0.0);
 						}
 						break;
 					case "LWPOLYLINE":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.PLine;
+							objType = DrwngObjTypes.PLine;
 							entity = drawing.PoliLines.Add();
 						}
 						break;
 					case "POLYLINE":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.PLine2;
+							objType = DrwngObjTypes.PLine2;
 							entity = drawing.PoliLines.Add();
 						}
 						break;
 					case "VERTEX":
-						if ((section == "ENTITIES" || section == "BLOCKS") && (previousObjType == DrawingBase.DrwngObjTypes.PLine2 || previousObjType == DrawingBase.DrwngObjTypes.Vertex))
+						if ((section == "ENTITIES" || section == "BLOCKS") && (previousObjType == DrwngObjTypes.PLine2 || previousObjType == DrwngObjTypes.Vertex))
 						{
-							objType = DrawingBase.DrwngObjTypes.Vertex;
+							objType = DrwngObjTypes.Vertex;
 						}
 						break;
 					case "CIRCLE":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.Circle;
+							objType = DrwngObjTypes.Circle;
 							entity = drawing.Circles.Add(0.0, 0.0, 1.0);
 						}
 						break;
 					case "ARC":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.Arc;
+							objType = DrwngObjTypes.Arc;
 							entity = drawing.Arcs.Add(0.0, 0.0, 1.0, 0.0, 3.141592653589793);
 						}
 						break;
@@ -161,7 +160,7 @@ namespace nDrawing
 					case "MTEXT":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.Text;
+							objType = DrwngObjTypes.Text;
 							entity = drawing.Texts.Add(0.0, 0.0, "");
 							drawing.Texts.Last.Just = Text.Justify.BottomLeft;
 							isMText = objName == "MTEXT";
@@ -170,7 +169,7 @@ namespace nDrawing
 					case "INSERT":
 						if (section == "ENTITIES" || section == "BLOCKS")
 						{
-							objType = DrawingBase.DrwngObjTypes.Insert;
+							objType = DrwngObjTypes.Insert;
 							entity = drawing.Inserts.Add(drawing.Blocks[0]);
 						}
 						break;
@@ -178,7 +177,7 @@ namespace nDrawing
 					break;
 				}
 				case 1:
-					if (objType == DrawingBase.DrwngObjTypes.Text)
+					if (objType == DrwngObjTypes.Text)
 					{
 						drawing.Texts.Last.text = DrawingBase.DecodeDxfText(values[i]);
 					}
@@ -186,7 +185,7 @@ namespace nDrawing
 				case 2:
 					switch (objType)
 					{
-					case DrawingBase.DrwngObjTypes.Layer:
+					case DrwngObjTypes.Layer:
 						layerIndex = drawing.Layers.IndexOf(drawing.Layers.Add(values[i]));
 						if (layerColor >= 0)
 						{
@@ -197,23 +196,23 @@ namespace nDrawing
 							drawing.Layers[layerIndex].LineWidth = layerLineWidth;
 						}
 						break;
-					case DrawingBase.DrwngObjTypes.TextStyle:
+					case DrwngObjTypes.TextStyle:
 						textStyleIndex = drawing.TextStyles.IndexOf(drawing.TextStyles.Add(values[i]));
 						break;
-					case DrawingBase.DrwngObjTypes.LastPrimativeCheck:
+					case DrwngObjTypes.LastPrimativeCheck:
 						drawing.Blocks.Last.Name = values[i];
 						break;
-					case DrawingBase.DrwngObjTypes.Insert:
+					case DrwngObjTypes.Insert:
 						drawing.Inserts.Last.Block = drawing.Blocks[drawing.Blocks.BlockNum(values[i])];
 						break;
 					}
 					break;
 				case 3:
-					if (objType == DrawingBase.DrwngObjTypes.LastPrimativeCheck)
+					if (objType == DrwngObjTypes.LastPrimativeCheck)
 					{
 						drawing.Blocks.Last.Name = values[i];
 					}
-					else if (objType == DrawingBase.DrwngObjTypes.TextStyle)
+					else if (objType == DrwngObjTypes.TextStyle)
 					{
 						if (textStyleIndex >= 0)
 						{
@@ -222,20 +221,20 @@ namespace nDrawing
 					}
 					break;
 				case 6:
-					if (objType == DrawingBase.DrwngObjTypes.Layer)
+					if (objType == DrwngObjTypes.Layer)
 					{
 						if (layerIndex >= 0)
 						{
-							drawing.Layers[layerIndex].Linetype = DrawingBase.PW0SO60QxE(values[i]);
+							drawing.Layers[layerIndex].Linetype = DrawingBase.ParseLinetype(values[i]);
 						}
 						else
 						{
-							DrawingBase.PW0SO60QxE(values[i]);
+							DrawingBase.ParseLinetype(values[i]);
 						}
 					}
 					else if (entity != null)
 					{
-						entity.Linetype = DrawingBase.PW0SO60QxE(values[i]);
+						entity.Linetype = DrawingBase.ParseLinetype(values[i]);
 					}
 					break;
 				case 7:
@@ -265,34 +264,34 @@ namespace nDrawing
 				case 10:
 					switch (objType)
 					{
-					case DrawingBase.DrwngObjTypes.Text:
+					case DrwngObjTypes.Text:
 						textBase.X = double.Parse(values[i], formatProvider);
 						drawing.Texts.Last.InsPnt.X = textBase.X;
 						break;
-					case DrawingBase.DrwngObjTypes.Insert:
+					case DrwngObjTypes.Insert:
 						drawing.Inserts.Last.InsPnt.X = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Line:
+					case DrwngObjTypes.Line:
 						drawing.Lines.Last.StrPnt.X = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.PLine:
-					case DrawingBase.DrwngObjTypes.Vertex:
+					case DrwngObjTypes.PLine:
+					case DrwngObjTypes.Vertex:
 						vertexX = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Circle:
+					case DrwngObjTypes.Circle:
 						drawing.Circles.Last.CenPnt.X = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Arc:
+					case DrwngObjTypes.Arc:
 						drawing.Arcs.Last.CenPnt.X = double.Parse(values[i], formatProvider);
 						break;
 					}
 					break;
 				case 11:
-					if (objType == DrawingBase.DrwngObjTypes.Line)
+					if (objType == DrwngObjTypes.Line)
 					{
 						drawing.Lines.Last.EndPnt.X = double.Parse(values[i], formatProvider);
 					}
-					else if (objType == DrawingBase.DrwngObjTypes.Text)
+					else if (objType == DrwngObjTypes.Text)
 					{
 						drawing.Texts.Last.InsPnt = textBase + new Genel.Vec2(drawing.Texts.Last.RotationInRad) * double.Parse(values[i], formatProvider);
 					}
@@ -300,46 +299,46 @@ namespace nDrawing
 				case 20:
 					switch (objType)
 					{
-					case DrawingBase.DrwngObjTypes.Text:
+					case DrwngObjTypes.Text:
 						textBase.Y = double.Parse(values[i], formatProvider);
 						drawing.Texts.Last.InsPnt.Y = textBase.Y;
 						break;
-					case DrawingBase.DrwngObjTypes.Insert:
+					case DrwngObjTypes.Insert:
 						drawing.Inserts.Last.InsPnt.Y = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Line:
+					case DrwngObjTypes.Line:
 						drawing.Lines.Last.StrPnt.Y = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.PLine:
-					case DrawingBase.DrwngObjTypes.Vertex:
+					case DrwngObjTypes.PLine:
+					case DrwngObjTypes.Vertex:
 						drawing.PoliLines.Last.Append(vertexX, double.Parse(values[i], formatProvider));
 						break;
-					case DrawingBase.DrwngObjTypes.Circle:
+					case DrwngObjTypes.Circle:
 						drawing.Circles.Last.CenPnt.Y = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Arc:
+					case DrwngObjTypes.Arc:
 						drawing.Arcs.Last.CenPnt.Y = double.Parse(values[i], formatProvider);
 						break;
 					}
 					break;
 				case 21:
-					if (objType == DrawingBase.DrwngObjTypes.Line)
+					if (objType == DrwngObjTypes.Line)
 					{
 						drawing.Lines.Last.EndPnt.Y = double.Parse(values[i], formatProvider);
 					}
-					else if (objType == DrawingBase.DrwngObjTypes.Text)
+					else if (objType == DrwngObjTypes.Text)
 					{
 						drawing.Texts.Last.InsPnt = textBase + new Genel.Vec2(drawing.Texts.Last.RotationInRad).RotatedPIb2Val() * double.Parse(values[i], formatProvider);
 					}
 					break;
 				case 30:
-					if (objType == DrawingBase.DrwngObjTypes.Line)
+					if (objType == DrwngObjTypes.Line)
 					{
 						lineStartZ = double.Parse(values[i], formatProvider);
 					}
 					break;
 				case 31:
-					if (objType == DrawingBase.DrwngObjTypes.Line)
+					if (objType == DrwngObjTypes.Line)
 					{
 						drawing.DxfKoordZ.Add(drawing.Lines.Last, new double[] { lineStartZ, double.Parse(values[i], formatProvider) });
 					}
@@ -347,16 +346,16 @@ namespace nDrawing
 				case 40:
 					switch (objType)
 					{
-					case DrawingBase.DrwngObjTypes.Circle:
+					case DrwngObjTypes.Circle:
 						drawing.Circles.Last.R = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Arc:
+					case DrwngObjTypes.Arc:
 						drawing.Arcs.Last.R = double.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.Text:
+					case DrwngObjTypes.Text:
 						drawing.Texts.Last.Height = float.Parse(values[i], formatProvider);
 						break;
-					case DrawingBase.DrwngObjTypes.TextStyle:
+					case DrwngObjTypes.TextStyle:
 						if (textStyleIndex >= 0)
 						{
 							drawing.TextStyles[textStyleIndex].Height = float.Parse(values[i], formatProvider);
@@ -365,13 +364,13 @@ namespace nDrawing
 					}
 					break;
 				case 41:
-					if (objType == DrawingBase.DrwngObjTypes.Insert)
+					if (objType == DrwngObjTypes.Insert)
 					{
 						drawing.Inserts.Last.ScaleX = double.Parse(values[i], formatProvider);
 					}
 					break;
 				case 42:
-					if (objType == DrawingBase.DrwngObjTypes.Insert)
+					if (objType == DrwngObjTypes.Insert)
 					{
 						drawing.Inserts.Last.ScaleY = double.Parse(values[i], formatProvider);
 					}
@@ -383,15 +382,15 @@ namespace nDrawing
 					}
 					break;
 				case 50:
-					if (objType == DrawingBase.DrwngObjTypes.Arc)
+					if (objType == DrwngObjTypes.Arc)
 					{
 						drawing.Arcs.Last.AngStInRad = double.Parse(values[i], formatProvider) * 0.017453292519943295;
 					}
-					else if (objType == DrawingBase.DrwngObjTypes.Insert)
+					else if (objType == DrwngObjTypes.Insert)
 					{
 						drawing.Inserts.Last.RotInDer = double.Parse(values[i], formatProvider);
 					}
-					else if (objType == DrawingBase.DrwngObjTypes.Text)
+					else if (objType == DrwngObjTypes.Text)
 					{
 						if (isMText)
 						{
@@ -404,17 +403,17 @@ namespace nDrawing
 					}
 					break;
 				case 51:
-					if (objType == DrawingBase.DrwngObjTypes.Arc)
+					if (objType == DrwngObjTypes.Arc)
 					{
 						drawing.Arcs.Last.AngEndInRad = double.Parse(values[i], formatProvider) * 0.017453292519943295;
 					}
 					break;
 				case 62:
-					if (objType != DrawingBase.DrwngObjTypes.Layer)
+					if (objType != DrwngObjTypes.Layer)
 					{
 						if (entity != null)
 						{
-							entity.g12GivHckm = int.Parse(values[i]);
+							entity.Color = int.Parse(values[i]);
 						}
 					}
 					else if (layerIndex >= 0)
@@ -427,13 +426,13 @@ namespace nDrawing
 					}
 					break;
 				case 70:
-					if (objType == DrawingBase.DrwngObjTypes.PLine || objType == DrawingBase.DrwngObjTypes.PLine2)
+					if (objType == DrwngObjTypes.PLine || objType == DrwngObjTypes.PLine2)
 					{
 						drawing.PoliLines.Last.Closed = (values[i] == "1");
 					}
 					break;
 				case 71:
-					if (objType == DrawingBase.DrwngObjTypes.Text && isMText)
+					if (objType == DrwngObjTypes.Text && isMText)
 					{
 						if (values[i] == "1")
 						{
@@ -446,7 +445,7 @@ namespace nDrawing
 					}
 					break;
 				case 73:
-					if (objType == DrawingBase.DrwngObjTypes.Text && !isMText)
+					if (objType == DrwngObjTypes.Text && !isMText)
 					{
 						if (values[i] == "3")
 						{
@@ -459,11 +458,11 @@ namespace nDrawing
 					}
 					break;
 				case 370:
-					if (objType != DrawingBase.DrwngObjTypes.Layer)
+					if (objType != DrwngObjTypes.Layer)
 					{
 						if (entity != null)
 						{
-							entity.Tj6GKIWYEQ = int.Parse(values[i]);
+							entity.LineWidth = int.Parse(values[i]);
 						}
 					}
 					else if (layerIndex >= 0)

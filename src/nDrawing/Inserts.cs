@@ -43,7 +43,7 @@ namespace nDrawing
         /// <param name="b"></param>
         internal void AddSpecialEntity(Insert a, Entities b)
         {
-            b.AddSpecialEntity(a, _Items);
+            b.AllInsertAdd(a, _Items);
         }
 
 
@@ -56,7 +56,7 @@ namespace nDrawing
         {
             Insert r = new Insert(_AEC);
 
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllInsertAdd(r, _Items);
 
             r.Block = Block;
 

@@ -187,7 +187,7 @@ namespace nDrawing
 
         internal void AddExisting(Point a, Entities b)
         {
-            b.AddPoint(a, pnts);
+            b.AllPntAdd(a, pnts);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace nDrawing
                     throw new System.NotFiniteNumberException();
             }
             Point a = new Point(mybase);
-            mybase.Entities.AddPoint(a, pnts);
+            mybase.Entities.AllPntAdd(a, pnts);
             a.Pnt = P1;
             return a;
         }
@@ -271,7 +271,7 @@ namespace nDrawing
 
         internal void AddExisting(Line a, Entities b)
         {
-            b.AddLine(a, dt);
+            b.AllLnAdd(a, dt);
         }
         public Line Add(System.Drawing.PointF P1, System.Drawing.PointF P2)
         {
@@ -301,7 +301,7 @@ namespace nDrawing
                     throw new System.NotFiniteNumberException();
             }
             Line a = new Line(mybase);
-            mybase.Entities.AddLine(a, dt);
+            mybase.Entities.AllLnAdd(a, dt);
             a.StrPnt = P1;
             a.EndPnt = P2;
             return a;
@@ -322,7 +322,7 @@ namespace nDrawing
                     throw new System.NotFiniteNumberException();
             }
             Line a = new Line(mybase);
-            mybase.Entities.AddLine(a, dt);
+            mybase.Entities.AllLnAdd(a, dt);
             a.StrPnt = dt[dt.Count - 2].EndPnt;
             a.EndPnt = P2;
             return a;
@@ -404,7 +404,7 @@ namespace nDrawing
 
         internal void AddExisting(PoliLine a, Entities b)
         {
-            b.AddPoliLine(a, dt);
+            b.AllPLnAdd(a, dt);
         }
         /// <summary>
         /// Forms shape with points.
@@ -473,7 +473,7 @@ namespace nDrawing
         public PoliLine Add()
         {
             PoliLine a = new PoliLine(mybase);
-            mybase.Entities.AddPoliLine(a, dt);
+            mybase.Entities.AllPLnAdd(a, dt);
             return a;
         }
         /// <summary>

@@ -43,7 +43,7 @@ namespace nDrawing
         /// <param name="b"></param>
         internal void AddSpecialEntity(Text a, Entities b)
         {
-            b.AddSpecialEntity(a, _Items);
+            b.AllTextAdd(a, _Items);
         }
 
 
@@ -118,7 +118,7 @@ namespace nDrawing
                 }
             }
             Text r = new Text(_AEC);
-            _AEC.Entities.AddSpecialEntity(r, _Items);
+            _AEC.Entities.AllTextAdd(r, _Items);
 
             r.InsPnt.X = X;
             r.InsPnt.Y = Y;

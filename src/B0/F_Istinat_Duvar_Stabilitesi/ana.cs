@@ -22,15 +22,15 @@ namespace Istinat
         void RaporDiliGunle(bool onlyIfChanged)
         {
             if(dc1MFm2Cuv.SelectedTab!=VLVMJy0Rv0) return;
-            if(onlyIfChanged == true && dNAMTQYO8v == c8sMcFTVia && c8sMcFTVia != WallGen.umqbSE0geatZqEWZ7j.BosDrm) return;
-            dNAMTQYO8v = c8sMcFTVia;
+            if(onlyIfChanged == true && currentDrawing == selectedDrawing && selectedDrawing != WallGen.umqbSE0geatZqEWZ7j.BosDrm) return;
+            currentDrawing = selectedDrawing;
             G8L7haLtaR.Visible = false;
-            switch(c8sMcFTVia) 
+            switch(selectedDrawing) 
             {
                 case WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz:
                 {
-                    H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
-                    if(H0lK5pb2yn.Sonuclar.solved == true)
+                    wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                    if(wall.Sonuclar.solved == true)
                     {
                         G8L7haLtaR.Clear();
                         G8L7haLtaR.Width = 326;
@@ -42,30 +42,30 @@ namespace Istinat
                         G8L7haLtaR.Columns.Add("Wt Sin(A2)");
                         G8L7haLtaR.Columns.Add("Wt Cos(A2) Tan(PHI)");
                         G8L7haLtaR.Columns[G8L7haLtaR.Columns.Count - 1].Width *= 2;
-                        double TanPhiDry  = Math.Tan(H0lK5pb2yn.PhiDry);
-                        double TanPhiWet = Math.Tan(H0lK5pb2yn.PhiWet);
+                        double TanPhiDry  = Math.Tan(wall.PhiDry);
+                        double TanPhiWet = Math.Tan(wall.PhiWet);
                         double ttA = 0;
                         double Nttp = 0;
                         double sumA = 0;
                         double sumP = 0;
-                        for(int i = 0;i < H0lK5pb2yn.Sonuclar.data.SliceWeights.Count;i++) 
+                        for(int i = 0;i < wall.Sonuclar.data.SliceWeights.Count;i++) 
                         {
                         
                             ListViewItem itm = new ListViewItem((i + 1).ToString());
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.KritikAcilar[i],BirimCevir.DimensionEnum.Angle)).ToString());
-                            if(H0lK5pb2yn.Sonuclar.data.SliceAngles[i] > System.Math.PI) 
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.KritikAcilar[i],BirimCevir.DimensionEnum.Angle)).ToString());
+                            if(wall.Sonuclar.data.SliceAngles[i] > System.Math.PI) 
                             {
-                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceAngles[i] - 2 * System.Math.PI,BirimCevir.DimensionEnum.Angle)).ToString());
+                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceAngles[i] - 2 * System.Math.PI,BirimCevir.DimensionEnum.Angle)).ToString());
                             } 
                             else 
                             {
-                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceAngles[i],BirimCevir.DimensionEnum.Angle))
+                                itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceAngles[i],BirimCevir.DimensionEnum.Angle))
                                     .ToString());
                             }
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(H0lK5pb2yn.Sonuclar.data.SliceWeights[i],BirimCevir.DimensionEnum.Weight)).ToString());
-                            ttA = H0lK5pb2yn.Sonuclar.data.SliceWeights[i] * System.Math.Cos(H0lK5pb2yn.Sonuclar.data.SliceAngles[i]);
-                            double WSinA2 = H0lK5pb2yn.Sonuclar.data.SliceWeights[i] * System.Math.Sin(H0lK5pb2yn.Sonuclar.data.SliceAngles[i]);
-                            if(H0lK5pb2yn.Sonuclar.data.UnderWL[i] == true) 
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceWeights[i],BirimCevir.DimensionEnum.Weight)).ToString());
+                            ttA = wall.Sonuclar.data.SliceWeights[i] * System.Math.Cos(wall.Sonuclar.data.SliceAngles[i]);
+                            double WSinA2 = wall.Sonuclar.data.SliceWeights[i] * System.Math.Sin(wall.Sonuclar.data.SliceAngles[i]);
+                            if(wall.Sonuclar.data.UnderWL[i] == true) 
                             {
                                 itm.SubItems.Add(Bir.Round4(TanPhiWet).ToString());
                                 ttA *= TanPhiWet;
@@ -101,13 +101,13 @@ namespace Istinat
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu:
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi:
                 case WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji:
-                    GllMRy5Cx3 = H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,c8sMcFTVia);
+                    GllMRy5Cx3 = wall.SekilCiz(nnX7ZOjL9n.g,selectedDrawing);
                     break;
                 case WallGen.umqbSE0geatZqEWZ7j.BosDrm:
                     break;
                 default:throw new ArgumentException();
             }
-            QGcAp07MRR.Visible = c8sMcFTVia == WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi ? true : false;
+            QGcAp07MRR.Visible = selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi ? true : false;
             if(QGcAp07MRR.Visible == true) pWKKN58X7c();
             nnX7ZOjL9n.Refresh();
         }
@@ -140,8 +140,8 @@ namespace Istinat
         {
             if(deselectAll == true) 
             {
-                eIrM3a06hR.SelectAll(false);
-                eIrM3a06hR.ToGraphics(aYP7IU1dVn.g);
+                drawing.SelectAll(false);
+                drawing.ToGraphics(aYP7IU1dVn.g);
             }
             w6I7fIkqiG.Visible = false;
             krkMOhDJB8 = lppoNX5CU8iZUoOyKq.Empty;
@@ -155,10 +155,10 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         void VbIK9nfmIy()
         {
-            if(eIrM3a06hR.Entities.Count > 0) 
+            if(drawing.Entities.Count > 0) 
             {
-                eIrM3a06hR.SetVisibleArea(aYP7IU1dVn.g);
-                eIrM3a06hR.ToGraphics(aYP7IU1dVn.g);
+                drawing.SetVisibleArea(aYP7IU1dVn.g);
+                drawing.ToGraphics(aYP7IU1dVn.g);
                 aYP7IU1dVn.Refresh();
             }
         }
@@ -192,21 +192,21 @@ namespace Istinat
                 wY /= CntFrm;
                 wW /= CntFrm;
                 wH /= CntFrm;
-                eIrM3a06hR.SetVisibleArea(aYP7IU1dVn.g,wX,wY,wW,wH);
-                eIrM3a06hR.ToGraphics(aYP7IU1dVn.g);
+                drawing.SetVisibleArea(aYP7IU1dVn.g,wX,wY,wW,wH);
+                drawing.ToGraphics(aYP7IU1dVn.g);
                 aYP7IU1dVn.Refresh();
             }
         }
         #region Events
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void MRcKIC3yfW(object sender, System.EventArgs e)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void ButGprRep_Click(object sender, System.EventArgs e)
             {
-            H0lK5pb2yn.Rapor.FirmIsm = veHAcHeoP5.Text;
-            H0lK5pb2yn.Rapor.FirmWorkTitle = oYhA34CsoO.Text;
+            wall.Rapor.FirmIsm = veHAcHeoP5.Text;
+            wall.Rapor.FirmWorkTitle = oYhA34CsoO.Text;
             Istinat.Properties.Settings.Default.Save();
-            if(H0lK5pb2yn.RaporluAnalizYapildi == false) {Genel.DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin,Dil.Error);return;}
-            nDocument.DocBase bs = H0lK5pb2yn.Rapor.QExTNN7g14();
-            bs.Page.FirmaIs = H0lK5pb2yn.Rapor.FirmIsm;
-            bs.Page.ProjeIsim = H0lK5pb2yn.Rapor.FirmWorkTitle;
+            if(wall.RaporluAnalizYapildi == false) {Genel.DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin,Dil.Error);return;}
+            nDocument.DocBase bs = wall.Rapor.QExTNN7g14();
+            bs.Page.FirmaIs = wall.Rapor.FirmIsm;
+            bs.Page.ProjeIsim = wall.Rapor.FirmWorkTitle;
             bs.Page.HeadFontSize = 12;
             bs.Page.ParagFontSize = 10;
             int[] size = new int[]{900,600};
@@ -247,13 +247,13 @@ namespace Istinat
             Bitmap pc = new Bitmap(size[0],size[1],System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
             
-            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu,1);
             bs.ChangePicture("DuvarOlcu",(Bitmap)pc.Clone());
-            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi,1);
             bs.ChangePicture("DuvarYuk",(Bitmap)pc.Clone());
-            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz,1);
             bs.ChangePicture("DuvTopGoc",(Bitmap)pc.Clone());
-            H0lK5pb2yn.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji,1);
             bs.ChangePicture("DuvarMetraj",(Bitmap)pc.Clone());
                 
                 gr.Dispose();
@@ -264,25 +264,25 @@ namespace Istinat
                 l6BAqUqP5X.RenderDocument(bs);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void AjHKQlQ5My(object sender, System.EventArgs e)
+            private void CadEdit_NeedReDraw(object sender, System.EventArgs e)
             {
                 VbIK9nfmIy();
             }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void HYiKSLq2RG(object sender, System.EventArgs e)
+            private void Butonadddataclick(object sender, System.EventArgs e)
             {
-                FExtLoad ff = new FExtLoad(H0lK5pb2yn);
+                FExtLoad ff = new FExtLoad(wall);
                 ff.ShowDialog(this);
                 bool animZoomBackup = nRDMU8jQvS.AnimZoom;nRDMU8jQvS.AnimZoom = false;
                 this.Refresh();
-                D9xiht2oBG();
+                Build3DModel();
                 nRDMU8jQvS.Draw3D();
                 nRDMU8jQvS.AnimZoom = animZoomBackup;
             }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void FqDKkiqtG7(object sender, System.EventArgs e)
+            private void ButEuS_Click(object sender, System.EventArgs e)
             {
                 string message, title;
                 if(System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "tr-TR") 
@@ -304,7 +304,7 @@ namespace Istinat
                     message += Genel.Arayuz.nl + "   Note: The formulas used in this section come from Eurocode8-5, 7.3.3.2. The r coefficient come from program options (R). The vertical seismic load is omitted(kv=0)" + Genel.Arayuz.nl;
                     message += Genel.Arayuz.nl + "Enter S parameter:";
                 }
-                string input = Genel.DialogBox.InputBox(message,title,H0lK5pb2yn.ECodeS.ToString(),true);
+                string input = Genel.DialogBox.InputBox(message,title,wall.ECodeS.ToString(),true);
                 if(input == "") return;
                 double sValue = Genel.MyM.SayiYap(input);
                 if(sValue < 1) return;
@@ -312,10 +312,10 @@ namespace Istinat
                 YVcKYTIqDa(kxnAiQq08C,null);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void UTAKFxm7qY(object sender, System.EventArgs e)
+            private void TabControl_SelectedIndexChanged(object sender, System.EventArgs e)
             {
                 gKyA7OnHU1.Text = " ";
-                eIrM3a06hR.Entities.GroupSelect = COY7v39KgC.Checked;
+                drawing.Entities.GroupSelect = COY7v39KgC.Checked;
                 if(dc1MFm2Cuv.SelectedTab == VLVMJy0Rv0) 
                 {
                     XSFKTMdjcp();
@@ -336,48 +336,48 @@ namespace Istinat
             }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void G7vKJAGA3k(object sender, System.EventArgs e)
+            private void DrawOut_NeedReDraw(object sender, System.EventArgs e)
             {
                 XSFKTMdjcp();
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void rqDKGvY1OD(object sender, System.Windows.Forms.MouseEventArgs e)
+            private void DrawOut_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
                 agKKw7AGvK(e.Button == MouseButtons.Left,e.X,e.Y);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void agKKw7AGvK(bool isLeftButton,float x,float y)
             {
-                if(c8sMcFTVia == WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz) 
+                if(selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz) 
                 {
                     if(isLeftButton == true) 
                     {
                         System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(x,y)};
                         nnX7ZOjL9n.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
-                        H0lK5pb2yn.Sonuclar.data.TopGocMerUsr = (System.Drawing.PointF)curG[0];
+                        wall.Sonuclar.data.TopGocMerUsr = (System.Drawing.PointF)curG[0];
                         
-                        double sigSol2 = H0lK5pb2yn.Sonuclar.adequacy.StaticStress.SigSol2;
-                        double sigSag2 = H0lK5pb2yn.Sonuclar.adequacy.StaticStress.SigSag2;
+                        double sigSol2 = wall.Sonuclar.adequacy.StaticStress.SigSol2;
+                        double sigSag2 = wall.Sonuclar.adequacy.StaticStress.SigSag2;
                         
-                        double safety =  H0lK5pb2yn.CallToptanGocme(H0lK5pb2yn.GeomPnts,curG[0],ref H0lK5pb2yn.Sonuclar.data.ROverturnUsr,sigSol2,sigSag2,ref H0lK5pb2yn.Sonuclar.data.KritikAcilarUsr,ref H0lK5pb2yn.Sonuclar.data.SliceAnglesUsr,ref H0lK5pb2yn.Sonuclar.data.SliceWeightsUsr,ref H0lK5pb2yn.Sonuclar.data.CX9O3LEh9U);
+                        double safety =  wall.CallToptanGocme(wall.GeomPnts,curG[0],ref wall.Sonuclar.data.ROverturnUsr,sigSol2,sigSag2,ref wall.Sonuclar.data.KritikAcilarUsr,ref wall.Sonuclar.data.SliceAnglesUsr,ref wall.Sonuclar.data.SliceWeightsUsr,ref wall.Sonuclar.data.CX9O3LEh9U);
                         if(G8L7haLtaR.Visible == true) G8L7haLtaR.Visible = false;
                         
-                        H0lK5pb2yn.Sonuclar.data.TopGocFSafetyUsr = safety;
-                        H0lK5pb2yn.Sonuclar.data.ToptanGocMerUsrVar = true;
-                        H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                        wall.Sonuclar.data.TopGocFSafetyUsr = safety;
+                        wall.Sonuclar.data.ToptanGocMerUsrVar = true;
+                        wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
                         nnX7ZOjL9n.Refresh();
                     } 
                     else 
                     {
-                        H0lK5pb2yn.Sonuclar.data.ToptanGocMerUsrVar = false;
+                        wall.Sonuclar.data.ToptanGocMerUsrVar = false;
                         if(G8L7haLtaR.Visible == false) G8L7haLtaR.Visible = true;
-                        H0lK5pb2yn.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                        wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
                         nnX7ZOjL9n.Refresh();
                     }
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void WJHKyZstjV(object sender, System.Windows.Forms.MouseEventArgs e)
+            private void DrawOut_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
             {
                 if(e.Button == MouseButtons.Left) 
                 {
@@ -391,7 +391,7 @@ namespace Istinat
             
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void kwkKCNyGJ6(object sender, System.Windows.Forms.KeyEventArgs e)
+            private void CadEdit_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
             {
                 switch(e.KeyCode)
                 {
@@ -403,7 +403,7 @@ namespace Istinat
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void E6EK2P1Ivo(object sender, System.Windows.Forms.MouseEventArgs e)
+            private void CadEdit_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(WbZMqBQDQx,JA3M9BHN9L)};
                 aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
@@ -417,9 +417,9 @@ namespace Istinat
                         {
                             case lppoNX5CU8iZUoOyKq.Empty:
                                 if(qH970yf4AL.Checked == false) return;
-                                if(eIrM3a06hR.Select(PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
+                                if(drawing.Select(PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
                                 {
-                                    eIrM3a06hR.ToGraphics(aYP7IU1dVn.g);
+                                    drawing.ToGraphics(aYP7IU1dVn.g);
                                     aYP7IU1dVn.Refresh();
                                 } 
                                 else 
@@ -473,7 +473,7 @@ namespace Istinat
                                         w6I7fIkqiG.Text = Dil.MoveSelectmovepoint;
                                         break;
                                     case 2:
-                                        eIrM3a06hR.Entities.SelectedMove(PHfMVpjp2H.X - SIFMtfsGqA[0],PHfMVpjp2H.Y - SIFMtfsGqA[1]);
+                                        drawing.Entities.SelectedMove(PHfMVpjp2H.X - SIFMtfsGqA[0],PHfMVpjp2H.Y - SIFMtfsGqA[1]);
                                         xiUKqQswFH(true);
                                         break;
                                     default:
@@ -481,9 +481,9 @@ namespace Istinat
                                 }
                                 break;
                             case lppoNX5CU8iZUoOyKq.ZoomingPoint1:
-                                if(eIrM3a06hR.Select(SIFMtfsGqA[0],SIFMtfsGqA[1],PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
+                                if(drawing.Select(SIFMtfsGqA[0],SIFMtfsGqA[1],PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
                                 {
-                                    eIrM3a06hR.ToGraphics(aYP7IU1dVn.g);
+                                    drawing.ToGraphics(aYP7IU1dVn.g);
                                 }
                                 xiUKqQswFH(false);
                                 break;
@@ -498,7 +498,7 @@ namespace Istinat
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void JQfK0vPQH8(object sender, System.EventArgs e)
+            private void CadEdit_MouseEnter(object sender, System.EventArgs e)
             {
                 System.Windows.Forms.Cursor.Hide();
             }

@@ -31,6 +31,16 @@ namespace nDrawing
         internal Pen[] ColorIndexPen = new Pen[256];
         internal IdGenerator IdGen = new IdGenerator();
         internal uint SerialNo;
+        internal BlockInsertProps BlckInsrtProp = new BlockInsertProps();
+
+        /// <summary>Marks the default arrow blocks</summary>
+        public enum BlockDefLineType { ClosedBlank, Oblique, None }
+
+        internal class BlockInsertProps
+        {
+            /// <summary>Counter of the anonymous dimension block names "*D"+n</summary>
+            internal int CreatedNameCount;
+        }
 
         protected ushort emptyegroupno = 0;
         public ushort EmptyGroupNo()
@@ -1391,11 +1401,11 @@ namespace nDrawing
                     nextId = Math.Max(nextId, usedId);
                 nextId += 5000;
                 FirstReservedStart = nextId;
-                nextId += Block.ReservedIdCount;
+                nextId += Block.Error;
                 SecondReservedStart = nextId;
-                nextId += Block.ReservedIdCount;
+                nextId += Block.Error;
                 ThirdReservedStart = nextId;
-                nextId += Block.ReservedIdCount;
+                nextId += Block.Error;
             }
             internal void SetNext(int value)
             {

@@ -24,7 +24,7 @@ namespace nDrawing
         {
             _Color=7;
             DefaultLineTypeScale = 3.0f;
-            Handle = mybase.mybase.HandleGenerator.GetNextHandle();
+            Handle = mybase.Drw.IdGen.NextId();
             MyBase=mybase;
             if (MyBase.Count==0)
             {
@@ -202,7 +202,7 @@ namespace nDrawing
             WidthFactor = 1f;
             HDCat = new LOGFONT("Arial");
             _Height = 1f;
-            Handle = mybase.mybase.HandleGenerator.GetNextHandle();
+            Handle = mybase.Drw.IdGen.NextId();
             MyBase = mybase;
             if (MyBase.Count==0)
             {
@@ -280,7 +280,7 @@ namespace nDrawing
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         public Vec2 WidthHeight(string text)
         {
-            return Text.MeasureString(GetLFont(_Height, 0.0f), _Height, this.WidthFactor,text);
+            return Text.VectorHelp(GetLFont(_Height, 0.0f), _Height, this.WidthFactor,text);
         }
         [System.Runtime.InteropServices.StructLayout(LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         internal class LOGFONT
@@ -494,7 +494,7 @@ namespace nDrawing
             this._ExtLineDist2 = 0.2;
             this._ArrowScale = 0.2;
             this._DecimalPrecision = 4;
-            this.Handle = mybase.mybase.HandleGenerator.GetNextHandle();
+            this.Handle = mybase.mybase.IdGen.NextId();
             this.MyBase = mybase;
         }
          public string Name 

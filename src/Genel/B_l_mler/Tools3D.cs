@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using OLog;
 
 namespace Genel{
 	public static partial class Tools3D {
@@ -19,32 +18,32 @@ namespace Genel{
 		}
 		[Flags]
 		public enum GLBuffFlags:int{None=0,WireFrame=1,Bordered=2,NoLight=4};
-		private partial class HXFCBYdMxjRbieAlkMl{
-			internal HXFCBYdMxjRbieAlkMl(Vec3 pos,HXFCBYdMxjRbieAlkMl prev,HXFCBYdMxjRbieAlkMl next){
-				yO8LeJlG00=-1;
-				An8LnQ8jIY=pos;
-				jP8LLQoc0j=prev;
-				Po8LDEW7J0=next;
+		private partial class PolygonNode{
+			internal PolygonNode(Vec3 pos,PolygonNode prev,PolygonNode next){
+				Link=-1;
+				Position=pos;
+				Prev=prev;
+				Next=next;
 			}
 			internal bool AllSameR(){
-				for(HXFCBYdMxjRbieAlkMl node=Po8LDEW7J0;!node.Equals(this);node=node.Po8LDEW7J0){
-					if(node.vgILPjhKLK!=vgILPjhKLK)
+				for(PolygonNode node=Next;!node.Equals(this);node=node.Next){
+					if(node.Group!=Group)
 						return false;
 				}
 				return true;
 			}
 			internal void Remove(){
-				jP8LLQoc0j.Po8LDEW7J0=Po8LDEW7J0;
-				Po8LDEW7J0.jP8LLQoc0j=jP8LLQoc0j;
+				Prev.Next=Next;
+				Next.Prev=Prev;
 			}
-			internal void InsertAfter(HXFCBYdMxjRbieAlkMl node){
-				jP8LLQoc0j=node;
-				Po8LDEW7J0=node.Po8LDEW7J0;
-				node.Po8LDEW7J0=this;
-				Po8LDEW7J0.jP8LLQoc0j=this;
+			internal void InsertAfter(PolygonNode node){
+				Prev=node;
+				Next=node.Next;
+				node.Next=this;
+				Next.Prev=this;
 			}
 			public override string ToString(){
-				return "R:"+vgILPjhKLK+", XYZ:"+An8LnQ8jIY.X+"/"+An8LnQ8jIY.Y+"/"+An8LnQ8jIY.Z+", Ger:"+jMNLEdDxP6;
+				return "R:"+Group+", XYZ:"+Position.X+"/"+Position.Y+"/"+Position.Z+", Ger:"+Weight;
 			}
 		}
 	}

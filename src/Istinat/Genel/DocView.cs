@@ -12,7 +12,6 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Windows.Forms.VisualStyles;
 using Encoding = System.Text.Encoding;
-using Genel.Designer;
 
 namespace nDocument
 {
@@ -41,22 +40,22 @@ namespace nDocument
                 }
             }
 
-            bool overLink = IsOverLink(location);
+            bool overLink = h3HGbqxCAx(location);
 
-            foreach (TextBlock.LinkArea area in linkAreas)
-                if (area.Location.X < location.X && area.Location.Y < location.Y && area.Location.X + area.Size.X > location.X && area.Location.Y + area.Size.Y > location.Y)
+            foreach (i9MUn93j2Uy20I6xEn.LinkItem area in linkAreas)
+                if (area.Anchor.X < location.X && area.Anchor.Y < location.Y && area.Anchor.X + area.Extent.X > location.X && area.Anchor.Y + area.Extent.Y > location.Y)
                 {
                     overLink = true;
                     break;
                 }
 
             if (overLink)
-                SetCursorMode(3);
+                LSMG5GpAnA(3);
             else
                 if ((ModifierKeys & Keys.Control) != Keys.None)
-                SetCursorMode(5);
+                LSMG5GpAnA(5);
             else
-                SetCursorMode(0);
+                LSMG5GpAnA(0);
 
             if (ModifierKeys == Keys.None && e.Button == MouseButtons.Left)
             {
@@ -116,7 +115,7 @@ namespace nDocument
                         foreach (WordBox word in pageWords)
                         {
                             SizeF
-                                size = MeasureTextSize(word.Text, screenLayout.TextFont, viewGraphics);
+                                size = MeasureTextSize(word.Text, screenLayout.NormalFont, viewGraphics);
 
                             word.Bottom = word.Top + size.Height;
                             word.Width = size.Width;
@@ -196,7 +195,7 @@ namespace nDocument
                         {
                             hasSelection = true;
 
-                            RedrawView();
+                            CohGuwmflr();
 
                             foreach (WordBox word in selectedWords)
                             {
@@ -220,7 +219,7 @@ namespace nDocument
             if (DesignMode || Environment.TickCount - lastPopupTick < 500)
                 return;
 
-            SetCursorMode(1);
+            LSMG5GpAnA(1);
 
             if (selectedWords.Count <= 0)
                 return;
@@ -278,7 +277,7 @@ namespace nDocument
             }
 
             Genel.VB6.Clipboard_SetText(text);
-            RedrawView();
+            CohGuwmflr();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,12 +292,12 @@ namespace nDocument
 
             pageOffsetY = -remainder * PaperHeight / 100f;
 
-            float pageTop = GetPageTop(screenLayout.PageCount + 1);
+            float pageTop = GppGBamVUA(screenLayout.PageCount + 1);
 
             if (pageTop < Height)
                 pageOffsetY -= pageTop - Height;
 
-            RedrawView();
+            CohGuwmflr();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,7 +363,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            SetCursorMode(4);
+            LSMG5GpAnA(4);
 
             UpdateHover(sender, e);
         }
@@ -374,13 +373,13 @@ namespace nDocument
         {
             if (document == null || document.Count == 0)
             {
-                Genel.DialogBox.MessageBox(DocViewText.DocView_NODOCUMENT());
+                Genel.DialogBox.MessageBox(DocViewText.PrepareFirst());
                 return;
             }
 
             if (!isLicensed)
             {
-                Genel.DialogBox.MessageBox(DocViewText.DocView_BAGLANTI9999());
+                Genel.DialogBox.MessageBox(DocViewText.OutputRestricted());
                 return;
             }
 
@@ -393,48 +392,48 @@ namespace nDocument
             global::System.Drawing.Printing.PrintDocument
                 printDocument = new global::System.Drawing.Printing.PrintDocument();
 
-            if (ReferenceEquals(button, laserPrintButton))
+            if (ReferenceEquals(button, printButton))
             {
-                if (viewSettings.LaserPrinter == "")
+                if (viewSettings.Printer == "")
                 {
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_LASERPRINTERNOTSELECT());
+                    Genel.DialogBox.MessageBox(DocViewText.NoPrinter());
                     return;
                 }
 
                 YazdirmaSecenek
-                    options = new YazdirmaSecenek(PageSa, viewSettings.LaserPrinter);
+                    options = new YazdirmaSecenek(PageSa, viewSettings.Printer);
 
                 options.ShowDialog(this);
 
-                printOrder = options.Result;
+                printOrder = options.secenek;
 
                 if (printOrder == null)
                     return;
 
-                printDocument.PrinterSettings.PrinterName = viewSettings.LaserPrinter;
+                printDocument.PrinterSettings.PrinterName = viewSettings.Printer;
             }
             else
             {
-                if (viewSettings.InkjetPrinter == "")
+                if (viewSettings.PdfPrinter == "")
                 {
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_INKJETPRINTERNOTSELECT());
+                    Genel.DialogBox.MessageBox(DocViewText.NoPdfPrinter());
                     return;
                 }
 
-                if (viewSettings.InkjetPrinter != viewSettings.ConfirmedInkjetPrinter)
+                if (viewSettings.PdfPrinter != viewSettings.AcceptedPdfPrinter)
                 {
-                    if (Genel.DialogBox.MessageBox(DocViewText.DocView_NOREADYCONFIRMED(viewSettings.InkjetPrinter),
-                        DocViewText.DocView_CONFIRMQUESTION(), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                    if (Genel.DialogBox.MessageBox(DocViewText.PdfSoftwareConfirm(viewSettings.PdfPrinter),
+                        DocViewText.PdfSoftwareTitle(), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                         return;
 
-                    viewSettings.ConfirmedInkjetPrinter = viewSettings.InkjetPrinter;
+                    viewSettings.AcceptedPdfPrinter = viewSettings.PdfPrinter;
 
-                    viewSettings.Save();
+                    viewSettings.Kaydet();
                 }
 
-                printOrder = new YazdirmaSecenek.PrintOrder(YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED);
+                printOrder = new YazdirmaSecenek.YazdirmaSecimi(YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.HEPSINI);
 
-                printDocument.PrinterSettings.PrinterName = viewSettings.InkjetPrinter;
+                printDocument.PrinterSettings.PrinterName = viewSettings.PdfPrinter;
 
                 foreach (global::System.Drawing.Printing.PrinterResolution resolution in printDocument.PrinterSettings.PrinterResolutions)
                     if (resolution.Kind == global::System.Drawing.Printing.PrinterResolutionKind.High)
@@ -448,17 +447,17 @@ namespace nDocument
 
             if (!printDocument.PrinterSettings.IsValid)
             {
-                Genel.DialogBox.MessageBox(DocViewText.DocView_PRINTERNOTFOUND(printDocument.PrinterSettings.PrinterName));
+                Genel.DialogBox.MessageBox(DocViewText.CheckPrinter(printDocument.PrinterSettings.PrinterName));
                 return;
             }
 
             printLayout.PaperSize.X = (licenseLow < 100 && isLicensed ? printDocument : null).DefaultPageSettings.PaperSize.Width;
             printLayout.PaperSize.Y = printDocument.DefaultPageSettings.PaperSize.Height;
 
-            printLayout.Cache = null;
+            printLayout.Paths = null;
             activeLayout = printLayout;
 
-            activeLayout.Blocks = null;
+            activeLayout.Texts = null;
 
             if (document.Page.DocumentSaveName != "")
                 printDocument.PrinterSettings.PrintFileName = document.Page.DocumentSaveName;
@@ -484,7 +483,7 @@ namespace nDocument
 
             activeLayout = screenLayout;
 
-            RedrawView();
+            CohGuwmflr();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -493,33 +492,33 @@ namespace nDocument
             if (!activeLayout.IsReady)
                 throw new Exception();
 
-            if (activeLayout.Blocks == null)
+            if (activeLayout.Texts == null)
             {
-                BuildLayout(e.Graphics);
+                LayoutDocument(e.Graphics);
 
                 PrepareRange(0, activeLayout.PageCount);
 
-                YazdirmaSecenek.PrintOrder.SortMode
-                    mode = printOrder.Mode;
+                YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu
+                    mode = printOrder.mod;
 
                 switch (mode)
                 {
-                    case YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED:
+                    case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.HEPSINI:
                         printPageIndex = 0;
                         break;
 
-                    case YazdirmaSecenek.PrintOrder.SortMode.LEFT_LASER_PAGE:
+                    case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.TEKSAYFA:
                         printPageIndex = 0;
                         break;
 
-                    case YazdirmaSecenek.PrintOrder.SortMode.RIGHT_LASER_PAGES:
+                    case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.CIFTSAYFA:
                         printPageIndex = 1;
                         break;
 
-                    case YazdirmaSecenek.PrintOrder.SortMode.SORTED:
-                        printPageIndex = printOrder.Pages[0] - 1;
+                    case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.ARALIK:
+                        printPageIndex = printOrder.sayfalar[0] - 1;
 
-                        printOrder.Pages.RemoveAt(0);
+                        printOrder.sayfalar.RemoveAt(0);
 
                         break;
 
@@ -528,34 +527,34 @@ namespace nDocument
                 }
             }
 
-            ShowStatus(DocViewText.TrEn("Yazdırma(", "Printing(") + (printPageIndex + 1) + "/" + activeLayout.PageCount + ")", printPageIndex);
+            ShowStatus(DocViewText.c("Yazdırma(", "Printing(") + (printPageIndex + 1) + "/" + activeLayout.PageCount + ")", printPageIndex);
 
-            DrawPage(this, e.Graphics, 0, 0, printPageIndex);
+            D1XGEQmiu9(this, e.Graphics, 0, 0, printPageIndex);
 
-            switch (printOrder.Mode)
+            switch (printOrder.mod)
             {
-                case YazdirmaSecenek.PrintOrder.SortMode.NOT_SORTED:
+                case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.HEPSINI:
                     printPageIndex += 1;
 
                     e.HasMorePages = printPageIndex < activeLayout.PageCount;
                     break;
 
-                case YazdirmaSecenek.PrintOrder.SortMode.LEFT_LASER_PAGE:
-                case YazdirmaSecenek.PrintOrder.SortMode.RIGHT_LASER_PAGES:
+                case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.TEKSAYFA:
+                case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.CIFTSAYFA:
                     printPageIndex += 2;
 
                     e.HasMorePages = printPageIndex < activeLayout.PageCount;
 
                     break;
 
-                case YazdirmaSecenek.PrintOrder.SortMode.SORTED:
-                    e.HasMorePages = printOrder.Pages.Count > 0;
+                case YazdirmaSecenek.YazdirmaSecimi.YazdirmaModu.ARALIK:
+                    e.HasMorePages = printOrder.sayfalar.Count > 0;
 
                     if (e.HasMorePages)
                     {
-                        printPageIndex = printOrder.Pages[0] - 1;
+                        printPageIndex = printOrder.sayfalar[0] - 1;
 
-                        printOrder.Pages.RemoveAt(0);
+                        printOrder.sayfalar.RemoveAt(0);
                     }
 
                     break;
@@ -580,12 +579,12 @@ namespace nDocument
             float
                 zoom = zoomLevels[zoomBar.Value];
 
-            if (screenLayout.Zoom == zoom)
+            if (screenLayout.Scale == zoom)
                 return;
 
-            screenLayout.Zoom = zoom;
+            screenLayout.Scale = zoom;
 
-            RedrawView();
+            CohGuwmflr();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -627,13 +626,13 @@ namespace nDocument
             {
                 if (document == null || document.Count == 0)
                 {
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_NODOCUMENT());
+                    Genel.DialogBox.MessageBox(DocViewText.PrepareFirst());
                     return;
                 }
 
                 if (!isLicensed)
                 {
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_BAGLANTI9999());
+                    Genel.DialogBox.MessageBox(DocViewText.OutputRestricted());
                     return;
                 }
 
@@ -650,15 +649,15 @@ namespace nDocument
 
             if (ReferenceEquals(sender, fontButton))
             {
-                new SelectFonts(fontSettings.FontName, fontSettings.FontHeight).ShowDialog(this);
+                new SelectFonts(fontSettings.FontName, fontSettings.FontSize).ShowDialog(this);
 
                 if (SelectFonts.ConfirmedFont != "")
                 {
                     fontSettings.FontName = SelectFonts.ConfirmedFont;
-                    fontSettings.FontHeight = SelectFonts.ConfirmedYuksek;
+                    fontSettings.FontSize = SelectFonts.ConfirmedYuksek;
 
                     if (document != null)
-                        ReloadDocument();
+                        n1pGxgRG2D();
                 }
 
                 return;
@@ -676,14 +675,14 @@ namespace nDocument
 
                 new DocViewSettings().ShowDialog(this);
 
-                viewSettings = DocViewSettings.Options.Load(false);
+                viewSettings = DocViewSettings.Ayarlar.Yukle(false);
 
-                RedrawView();
+                CohGuwmflr();
 
                 return;
             }
 
-            if (ReferenceEquals(sender, inkjetPrintButton) || ReferenceEquals(sender, laserPrintButton))
+            if (ReferenceEquals(sender, pdfButton) || ReferenceEquals(sender, printButton))
             {
                 PrintTo(sender);
                 return;
@@ -694,12 +693,12 @@ namespace nDocument
                 if (e.Button == MouseButtons.Right)
                 {
                     if (targetPage < 1)
-                        if (Genel.DialogBox.MessageBox(DocViewText.DocView_EMPTYTOSEARCHED(), "",
+                        if (Genel.DialogBox.MessageBox(DocViewText.CreateTocPrompt(), "",
                             MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             layoutDocId = document.DOCID;
 
-                            BuildLayout(viewGraphics);
+                            LayoutDocument(viewGraphics);
                         }
 
                     if (targetPage > 0)
@@ -744,7 +743,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            SetCursorMode(4);
+            LSMG5GpAnA(4);
 
             UpdateHover(sender, e);
         }
@@ -755,7 +754,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            SetCursorMode(4);
+            LSMG5GpAnA(4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -768,17 +767,17 @@ namespace nDocument
                 SearchText(lastSearchText, forward);
             else
             {
-                string text = Genel.DialogBox.InputBox(DocViewText.DocView_NEXT_OR_PREV_SEARCH((currentPage + 1).ToString()), DocViewText.DocView_SEARCH(), lastSearchText).Trim();
+                string text = Genel.DialogBox.InputBox(DocViewText.SearchPrompt((currentPage + 1).ToString()), DocViewText.SearchTitle(), lastSearchText).Trim();
 
                 if (text == "")
                     return;
 
                 if (text.Contains(' '))
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_NOSPACE());
+                    Genel.DialogBox.MessageBox(DocViewText.NoSpaceInSearch());
                 else
                 {
-                    List<TextBlock>
-                        blocks = screenLayout.Blocks;
+                    List<i9MUn93j2Uy20I6xEn>
+                        blocks = screenLayout.Texts;
 
                     int
                         count = blocks.Count;
@@ -788,8 +787,8 @@ namespace nDocument
 
                     for (int blockIndex = 0; blockIndex < count && !found; blockIndex++)
                     {
-                        foreach (TextBlock.TextItem item in blocks[blockIndex].Items)
-                            if (item.PageIndex >= currentPage)
+                        foreach (i9MUn93j2Uy20I6xEn.DocItem item in blocks[blockIndex].Runs)
+                            if (item.Page >= currentPage)
                             {
                                 searchPosition = new Point(blockIndex, 0);
 
@@ -812,10 +811,10 @@ namespace nDocument
             lastSearchText = text;
 
             char[]
-                pattern = Normalize(text);
+                pattern = NormalizeChars(text);
 
-            List<TextBlock>
-                blocks = activeLayout.Blocks;
+            List<i9MUn93j2Uy20I6xEn>
+                blocks = activeLayout.Texts;
 
             int
                 blockCount = blocks.Count,
@@ -838,17 +837,17 @@ namespace nDocument
 
                 do
                 {
-                    List<TextBlock.TextItem>
-                        items = blocks[blockIndex].Items;
+                    List<i9MUn93j2Uy20I6xEn.DocItem>
+                        items = blocks[blockIndex].Runs;
 
                     int itemCount = items.Count;
 
                     for (int itemIndex = startItem; itemIndex < itemCount; itemIndex++)
-                        if (FindMatch(pattern, ref patternLength, Normalize(items[itemIndex].TEXT), out matchIndex))
+                        if (FindSequence(pattern, ref patternLength, NormalizeChars(items[itemIndex].TEXT), out matchIndex))
                         {
-                            currentPage = items[itemIndex].PageIndex;
+                            currentPage = items[itemIndex].Page;
 
-                            pageOffsetY = -items[itemIndex].Position.Y + PaperHeight * 0.2f;
+                            pageOffsetY = -items[itemIndex].Location.Y + PaperHeight * 0.2f;
 
                             if (pageOffsetY > 0 && currentPage == 0)
                                 pageOffsetY = 0;
@@ -872,12 +871,12 @@ namespace nDocument
 
                 if (startBlock == 0 || wraps == 1)
                 {
-                    Genel.DialogBox.MessageBox(DocViewText.DocView_CANTFIND(text), DocViewText.DocView_SEARCH());
+                    Genel.DialogBox.MessageBox(DocViewText.NotFound(text), DocViewText.SearchTitle());
                     return;
                 }
                 else
-                    if (Genel.DialogBox.MessageBox(forward == true ? DocViewText.DocView_ENDOFDOC1(text) :
-                    DocViewText.DocView_ENDOFDOC2(text), DocViewText.DocView_SEARCH(), MessageBoxButtons.YesNo) == DialogResult.No)
+                    if (Genel.DialogBox.MessageBox(forward == true ? DocViewText.NotFoundRestart(text) :
+                    DocViewText.NotFoundReverse(text), DocViewText.SearchTitle(), MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
 
                 endBlock = startBlock;
@@ -898,15 +897,15 @@ namespace nDocument
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HighlightWord(TextBlock.TextItem item, WordBox word)
+        private void HighlightWord(i9MUn93j2Uy20I6xEn.DocItem item, WordBox word)
         {
-            Highlight(item, false, 0, item.TEXT.Length, word);
+            DrawInvertedHighlight(item, false, 0, item.TEXT.Length, word);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HighlightMatch(TextBlock.TextItem item, bool isSearchHit, int start, int length)
+        private void HighlightMatch(i9MUn93j2Uy20I6xEn.DocItem item, bool isSearchHit, int start, int length)
         {
-            Highlight(item, isSearchHit, start, length, null);
+            DrawInvertedHighlight(item, isSearchHit, start, length, null);
         }
 
     }

@@ -253,6 +253,13 @@ namespace Genel
             return Inverse(Matrix, false);
         }
 
+        // Simetrik: the matrix is symmetric, else it is solved by LU
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double[,] Inverse(double[,] Matrix, bool Simetrik)
+        {
+            return Simetrik ? InverseSim(Matrix) : InverseLU(Matrix);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double[,] InverseEski(double[,] Matrix)
         {

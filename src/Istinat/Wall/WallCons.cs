@@ -13,7 +13,7 @@ namespace Istinat
             double y;
             double ix = 0.0;
             double iy = 0.0;
-            RealPointCount = RealPoints;
+            GeomNoktaSayisi = RealPoints;
             PointF hit = new PointF(0f, 0f);
             PointF start = new PointF(0f, 0f);
             PointF origin = new PointF(0f, 0f);
@@ -219,26 +219,26 @@ namespace Istinat
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override void CalculateQuantities()
+        internal override void MetrajSifirla()
         {
-            Quantities = new Metraj();
+            IsMiktari = new Metraj();
             double length;
-            for (int i = 0; i < Results.Bars.Length; i++)
+            for (int i = 0; i < Sonuclar.bars.Length; i++)
             {
-                if (IsDistributionBar(i) && Results.Bars[i].IsUsed())
+                if (IsDistributionBar(i) && Sonuclar.bars[i].HasSection())
                 {
-                    Results.Bars[i].Length = (float)DuvarGen;
+                    Sonuclar.bars[i].Quantity = (float)DuvarGen;
                 }
             }
             int number = 0;
-            WallResults.BarGroup.AssignNumbers(Results.Bars, ref number);
-            WallResults.BarGroup.AssignNumbers(Results.Ties, ref number);
-            for (int i = 0; i < Results.Bars.Length; i++)
+            WallResults.Rebar.NumberBars(Sonuclar.bars, ref number);
+            WallResults.Rebar.NumberBars(Sonuclar.ties, ref number);
+            for (int i = 0; i < Sonuclar.bars.Length; i++)
             {
-                WallResults.BarGroup bar = Results.Bars[i];
-                if (!bar.IsUsed())
+                WallResults.Rebar bar = Sonuclar.bars[i];
+                if (!bar.HasSection())
                 {
-                    Quantities.DemirAyrinti.Add(default(Metraj.BirimMetraj));
+                    IsMiktari.DemirAyrinti.Add(default(Metraj.BirimMetraj));
                     continue;
                 }
                 int cnt;
@@ -250,7 +250,7 @@ namespace Istinat
                     {
                         length = Genel.MyM.Uzunluk(bar.Points[j - 1], bar.Points[j]);
                         bool first = j == 1;
-                        cnt += DemirSnif.Aralik2Sayi(length, bar.Rebar.Spacing(), first);
+                        cnt += DemirSnif.Aralik2Sayi(length, bar.Section.Spacing(), first);
                     }
                     length = DuvarGen;
                     if (length > SolvingOpt.DonKis.DagDemUzun)
@@ -269,68 +269,68 @@ namespace Istinat
                 }
                 else
                 {
-                    length = bar.TotalLength() / WallResults.BarGroup.LengthScale;
-                    cnt = (int)(bar.Rebar.CountPerUnitLength() * DuvarGen);
-                    cap = bar.Rebar.Diameter;
+                    length = bar.TotalLength() / WallResults.Rebar.Scale;
+                    cnt = (int)(bar.Section.BarCount() * DuvarGen);
+                    cap = bar.Section.Diameter;
                 }
-                Metraj.BirimMetraj birimMetraj = new Metraj.BirimMetraj(bar.Number.ToString(), cap, cnt, length);
-                Quantities.DemirAyrinti.Add(birimMetraj);
+                Metraj.BirimMetraj birimMetraj = new Metraj.BirimMetraj(bar.Code.ToString(), cap, cnt, length);
+                IsMiktari.DemirAyrinti.Add(birimMetraj);
             }
-            for (int i = 0; i < Results.Ties.Length; i++)
+            for (int i = 0; i < Sonuclar.ties.Length; i++)
             {
-                WallResults.BarGroup tie = Results.Ties[i];
-                if (tie.Rebar != null)
+                WallResults.Rebar tie = Sonuclar.ties[i];
+                if (tie.Section != null)
                 {
-                    length = tie.TotalLength() / WallResults.BarGroup.LengthScale;
+                    length = tie.TotalLength() / WallResults.Rebar.Scale;
                     int cnt2 = (int)(DuvarGen / SolvingOpt.DonKis.CirozAra);
-                    int legs = tie.Rebar.Code - 1000;
+                    int legs = tie.Code - 1000;
                     cnt2 *= legs;
-                    Metraj.BirimMetraj birimMetraj2 = new Metraj.BirimMetraj(tie.Number.ToString(), tie.Rebar.Diameter, cnt2, length);
-                    Quantities.DemirAyrinti.Add(birimMetraj2);
+                    Metraj.BirimMetraj birimMetraj2 = new Metraj.BirimMetraj(tie.Code.ToString(), tie.Section.Diameter, cnt2, length);
+                    IsMiktari.DemirAyrinti.Add(birimMetraj2);
                 }
             }
-            Metraj.BirimMetraj[] array = Quantities.DemirAyrinti.ToArray();
+            Metraj.BirimMetraj[] array = IsMiktari.DemirAyrinti.ToArray();
             int[] numbers = new int[array.Length];
-            for (int i = 0; i < Results.Bars.Length; i++)
+            for (int i = 0; i < Sonuclar.bars.Length; i++)
             {
-                numbers[i] = Results.Bars[i].Number;
+                numbers[i] = Sonuclar.bars[i].Code;
             }
-            int position = Results.Bars.Length;
-            for (int i = 0; i < Results.Ties.Length; i++)
+            int position = Sonuclar.bars.Length;
+            for (int i = 0; i < Sonuclar.ties.Length; i++)
             {
-                if (Results.Ties[i].Rebar != null)
+                if (Sonuclar.ties[i].Section != null)
                 {
-                    numbers[position] = Results.Ties[i].Number;
+                    numbers[position] = Sonuclar.ties[i].Code;
                     position++;
                 }
             }
             int[] order = Genel.MyM.ArraySort(numbers);
-            Quantities = new Metraj();
-            for (int i = 0; i < Results.Bars.Length; i++)
+            IsMiktari = new Metraj();
+            for (int i = 0; i < Sonuclar.bars.Length; i++)
             {
                 int index = order[i];
-                if (Results.Bars[index].IsUsed())
+                if (Sonuclar.bars[index].HasSection())
                 {
-                    Quantities.DemirAyrinti.Add(array[index]);
+                    IsMiktari.DemirAyrinti.Add(array[index]);
                 }
             }
-            position = Results.Bars.Length;
-            for (int i = 0; i < Results.Ties.Length; i++)
+            position = Sonuclar.bars.Length;
+            for (int i = 0; i < Sonuclar.ties.Length; i++)
             {
-                if (Results.Ties[i].Rebar != null)
+                if (Sonuclar.ties[i].Section != null)
                 {
                     int key = order[position];
-                    Quantities.DemirAyrinti.Add(array[key]);
+                    IsMiktari.DemirAyrinti.Add(array[key]);
                     position++;
                 }
             }
-            Quantities.Beton = Alan;
-            Quantities.Beton *= DuvarGen;
-            Quantities.Beton = Math.Round(Quantities.Beton, 2);
-            Quantities.Kalip = 2.0 * (Genel.MyM.Uzunluk(GeomPnts[RealPoints], GeomPnts[1]) + Genel.MyM.Uzunluk(GeomPnts[2], GeomPnts[3])) + Genel.MyM.Uzunluk(GeomPnts[8], GeomPnts[9]) + Genel.MyM.Uzunluk(GeomPnts[10], GeomPnts[11]);
-            Quantities.Kalip *= DuvarGen;
-            Quantities.Kalip += 2.0 * Alan;
-            Quantities.Kalip = Math.Round(Quantities.Kalip, 2);
+            IsMiktari.Beton = Alan;
+            IsMiktari.Beton *= DuvarGen;
+            IsMiktari.Beton = Math.Round(IsMiktari.Beton, 2);
+            IsMiktari.Kalip = 2.0 * (Genel.MyM.Uzunluk(GeomPnts[RealPoints], GeomPnts[1]) + Genel.MyM.Uzunluk(GeomPnts[2], GeomPnts[3])) + Genel.MyM.Uzunluk(GeomPnts[8], GeomPnts[9]) + Genel.MyM.Uzunluk(GeomPnts[10], GeomPnts[11]);
+            IsMiktari.Kalip *= DuvarGen;
+            IsMiktari.Kalip += 2.0 * Alan;
+            IsMiktari.Kalip = Math.Round(IsMiktari.Kalip, 2);
         }
     }
 }

@@ -18,66 +18,66 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ZoomToDrawing()
         {
-            if (this.PUbNosfq0k.Entities.Count <= 0)
+            if (this.Cizdir.Entities.Count <= 0)
                 return;
-            this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g);
-            this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
-            this.ulfqVUDmbA.Refresh();
+            this.Cizdir.SetVisibleArea(this.CadEdit.g);
+            this.Cizdir.ToGraphics(this.CadEdit.g);
+            this.CadEdit.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Option_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (sender.Equals((object) this.wdq9Pygv1Q))
+            if (sender.Equals((object) this.chkTxtBack))
             {
-                if (this.wdq9Pygv1Q.Checked)
-                    this.PUbNosfq0k.ArkaFon = DialogBox.Kagit;
+                if (this.chkTxtBack.Checked)
+                    this.Cizdir.ArkaFon = DialogBox.Kagit;
                 else
-                    this.PUbNosfq0k.ArkaFon = (Image) null;
-                this.PUbNosfq0k.BlackOnly = this.PUbNosfq0k.ArkaFon != null;
+                    this.Cizdir.ArkaFon = (Image) null;
+                this.Cizdir.BlackOnly = this.Cizdir.ArkaFon != null;
                 this.ZoomToDrawing();
             }
-            else if (sender.Equals((object) this.spNqSQkpxJ))
+            else if (sender.Equals((object) this.chkShowLnWdth))
             {
-                this.PUbNosfq0k.ShowLineWidth = this.spNqSQkpxJ.Checked;
+                this.Cizdir.ShowLineWidth = this.chkShowLnWdth.Checked;
                 this.ZoomToDrawing();
             }
             else
             {
-                if (!sender.Equals((object) this.HoNq2ZqE1s))
+                if (!sender.Equals((object) this.chkGroupSelect))
                     return;
-                this.PUbNosfq0k.Entities.GroupSelect = this.HoNq2ZqE1s.Checked;
+                this.Cizdir.Entities.GroupSelect = this.chkGroupSelect.Checked;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Drawing_MouseMove(object sender, MouseEventArgs e)
         {
-            this.ulfqVUDmbA.Focus();
-            this.xLvNcuYWEj = e.X;
-            this.ERPNNXvTeH = e.Y;
-            if (this.yj3qF3bgHj.Visible)
+            this.CadEdit.Focus();
+            this.baslangicX = e.X;
+            this.baslangicY = e.Y;
+            if (this.labDrwnHelp.Visible)
             {
-                if (this.xLvNcuYWEj < this.ulfqVUDmbA.Width / 2)
-                    this.yj3qF3bgHj.Left = this.xLvNcuYWEj;
+                if (this.baslangicX < this.CadEdit.Width / 2)
+                    this.labDrwnHelp.Left = this.baslangicX;
                 else
-                    this.yj3qF3bgHj.Left = this.xLvNcuYWEj - this.yj3qF3bgHj.Width;
-                if (this.ERPNNXvTeH < this.ulfqVUDmbA.Height / 2)
-                    this.yj3qF3bgHj.Top = this.ERPNNXvTeH + 30 + this.hKuqIlkif2.Height;
+                    this.labDrwnHelp.Left = this.baslangicX - this.labDrwnHelp.Width;
+                if (this.baslangicY < this.CadEdit.Height / 2)
+                    this.labDrwnHelp.Top = this.baslangicY + 30 + this.panCiz.Height;
                 else
-                    this.yj3qF3bgHj.Top = this.ERPNNXvTeH - 20 + this.hKuqIlkif2.Height;
+                    this.labDrwnHelp.Top = this.baslangicY - 20 + this.panCiz.Height;
             }
-            this.u45NI6RJ59 = this.PUbNosfq0k.Cad2Screen(new PointF((float) this.xLvNcuYWEj, (float) this.ERPNNXvTeH), false);
-            this.VNpq1leThG.Text = "X: " + Genel.Bir.Round4(Units.FromSI(this.u45NI6RJ59.X, (Units.DimensionEnum) 1)) + "   Y: " +  Genel.Bir.Round4(Units.FromSI(this.u45NI6RJ59.Y, (Units.DimensionEnum) 1));
-            this.VNpq1leThG.Refresh();
+            this.kaydirma = this.Cizdir.Cad2Screen(new PointF((float) this.baslangicX, (float) this.baslangicY), false);
+            this.labXY.Text = "X: " + Genel.Bir.Round4(Units.FromSI(this.kaydirma.X, (Units.DimensionEnum) 1)) + "   Y: " +  Genel.Bir.Round4(Units.FromSI(this.kaydirma.Y, (Units.DimensionEnum) 1));
+            this.labXY.Refresh();
             if (e.Button == MouseButtons.Middle)
             {
-                this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g, e, this.WyjN95m9yf);
-                this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
+                this.Cizdir.SetVisibleArea(this.CadEdit.g, e, this.farePoz);
+                this.Cizdir.ToGraphics(this.CadEdit.g);
             }
             else
             {
-                switch (this.zI1Ndurbs2)
+                switch (this.dokunmaUzakligi)
                 {
                     case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
                         break;
@@ -88,16 +88,16 @@ namespace Istinat
                     case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
                         break;
                     case FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing:
-                        if (e.Button == MouseButtons.Left && this.Om6qwulH1G.Checked)
+                        if (e.Button == MouseButtons.Left && this.radCadView.Checked)
                         {
-                            this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g, e, this.WyjN95m9yf);
-                            this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
+                            this.Cizdir.SetVisibleArea(this.CadEdit.g, e, this.farePoz);
+                            this.Cizdir.ToGraphics(this.CadEdit.g);
                             break;
                         }
                         break;
                 }
             }
-            this.ulfqVUDmbA.Refresh();
+            this.CadEdit.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,43 +105,43 @@ namespace Istinat
         {
             e.Graphics.ResetTransform();
             Pen pen;
-            if (this.yK9qG2BfOT.Checked)
+            if (this.radCadEdit.Checked)
             {
-                if (this.wdq9Pygv1Q.Checked)
+                if (this.chkTxtBack.Checked)
                     pen = Pens.DarkBlue;
                 else
                     pen = Pens.AntiqueWhite;
-                e.Graphics.DrawRectangle(pen, (float) (this.xLvNcuYWEj - this.PUbNosfq0k.SelectPixel), (float) (this.ERPNNXvTeH - this.PUbNosfq0k.SelectPixel), (float) (2 * this.PUbNosfq0k.SelectPixel), (float) (2 * this.PUbNosfq0k.SelectPixel));
-                if (this.zI1Ndurbs2 == FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing)
+                e.Graphics.DrawRectangle(pen, (float) (this.baslangicX - this.Cizdir.SelectPixel), (float) (this.baslangicY - this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel));
+                if (this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing)
                 {
-                    e.Graphics.DrawLine(pen, 0, this.ERPNNXvTeH, this.ulfqVUDmbA.Width, this.ERPNNXvTeH);
-                    e.Graphics.DrawLine(pen, this.xLvNcuYWEj, 0, this.xLvNcuYWEj, this.ulfqVUDmbA.Height);
+                    e.Graphics.DrawLine(pen, 0, this.baslangicY, this.CadEdit.Width, this.baslangicY);
+                    e.Graphics.DrawLine(pen, this.baslangicX, 0, this.baslangicX, this.CadEdit.Height);
                 }
                 else
                 {
                     int crossSize = 50;
-                    e.Graphics.DrawLine(pen, this.xLvNcuYWEj - crossSize, this.ERPNNXvTeH, this.xLvNcuYWEj + crossSize, this.ERPNNXvTeH);
-                    e.Graphics.DrawLine(pen, this.xLvNcuYWEj, this.ERPNNXvTeH - crossSize, this.xLvNcuYWEj, this.ERPNNXvTeH + crossSize);
+                    e.Graphics.DrawLine(pen, this.baslangicX - crossSize, this.baslangicY, this.baslangicX + crossSize, this.baslangicY);
+                    e.Graphics.DrawLine(pen, this.baslangicX, this.baslangicY - crossSize, this.baslangicX, this.baslangicY + crossSize);
                 }
             }
             else
             {
                 Brush brush;
-                if (this.wdq9Pygv1Q.Checked)
+                if (this.chkTxtBack.Checked)
                     brush = Brushes.DarkBlue;
                 else
                     brush = Brushes.AntiqueWhite;
-                e.Graphics.FillEllipse(brush, (float) (this.xLvNcuYWEj - this.PUbNosfq0k.SelectPixel), (float) (this.ERPNNXvTeH - this.PUbNosfq0k.SelectPixel), (float) (2 * this.PUbNosfq0k.SelectPixel), (float) (2 * this.PUbNosfq0k.SelectPixel));
+                e.Graphics.FillEllipse(brush, (float) (this.baslangicX - this.Cizdir.SelectPixel), (float) (this.baslangicY - this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel));
             }
-            switch (this.zI1Ndurbs2)
+            switch (this.dokunmaUzakligi)
             {
                 case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
                     break;
                 case FIsKonsol.x1WMmOq0ewDFErlnhT.Select:
-                    float x1 = this.ACVNrQSMpo[0];
-                    float y1 = this.ACVNrQSMpo[1];
-                    float x2 = (float) this.xLvNcuYWEj;
-                    float y2 = (float) this.ERPNNXvTeH;
+                    float x1 = this.yukseklikler[0];
+                    float y1 = this.yukseklikler[1];
+                    float x2 = (float) this.baslangicX;
+                    float y2 = (float) this.baslangicY;
                     if (x1 > x2)
                         MyM.swap(ref x1, ref x2);
                     if (y1 > y2)
@@ -150,12 +150,12 @@ namespace Istinat
                     e.Graphics.DrawRectangle(Pens.AntiqueWhite, x1, y1, x2 - x1, y2 - y1);
                     break;
                 case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
-                    PointF[] corner = new PointF[1]{ new PointF(this.ACVNrQSMpo[0], this.ACVNrQSMpo[1]) };
-                    this.ulfqVUDmbA.g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, corner);
+                    PointF[] corner = new PointF[1]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]) };
+                    this.CadEdit.g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, corner);
                     float x3 = corner[0].X;
                     float y3 = corner[0].Y;
-                    float x4 = (float) this.xLvNcuYWEj;
-                    float y4 = (float) this.ERPNNXvTeH;
+                    float x4 = (float) this.baslangicX;
+                    float y4 = (float) this.baslangicY;
                     bool reversed = x3 > x4;
                     if (x3 > x4)
                         MyM.swap(ref x3, ref x4);
@@ -176,15 +176,15 @@ namespace Istinat
                     e.Graphics.DrawRectangle(Pens.AntiqueWhite, x3, y3, x4 - x3, y4 - y3);
                     break;
                 case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
-                    switch (this.SftNtrLe6o)
+                    switch (this.seciliDilim)
                     {
                         case 1:
                             break;
                         case 2:
                             GraphicsState state = e.Graphics.Save();
-                            this.PUbNosfq0k.CopyVisibleArea(e.Graphics);
-                            this.PUbNosfq0k.TranslDrw = new Vec2((double)(this.u45NI6RJ59.X - this.ACVNrQSMpo[0]), (double)(this.u45NI6RJ59.Y - this.ACVNrQSMpo[1]));
-                            this.PUbNosfq0k.ToGraphics(e.Graphics, false, true);
+                            this.Cizdir.CopyVisibleArea(e.Graphics);
+                            this.Cizdir.TranslDrw = new Vec2((double)(this.kaydirma.X - this.yukseklikler[0]), (double)(this.kaydirma.Y - this.yukseklikler[1]));
+                            this.Cizdir.ToGraphics(e.Graphics, false, true);
                             e.Graphics.Restore(state);
                             break;
                     }
@@ -206,47 +206,47 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunCommand(string command)
         {
-            if (this.zI1Ndurbs2 == FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning || this.zI1Ndurbs2 == FIsKonsol.x1WMmOq0ewDFErlnhT.Select)
-                this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            if (this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning || this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Select)
+                this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
             switch (command)
             {
                 case "butCadMove":
-                    if (this.PUbNosfq0k.Entities.SelectedCount == 0)
+                    if (this.Cizdir.Entities.SelectedCount == 0)
                     {
                         MessageBox.Show(Dil.Noobjectselectedtomove, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone;
-                    this.SftNtrLe6o = 1;
-                    this.yj3qF3bgHj.Text = Dil.MoveSelectbasepoint;
-                    this.yj3qF3bgHj.Visible = true;
+                    this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone;
+                    this.seciliDilim = 1;
+                    this.labDrwnHelp.Text = Dil.MoveSelectbasepoint;
+                    this.labDrwnHelp.Visible = true;
                     return;
                 case "butCadUndo":
                     return;
                 case "butCadDel":
-                    if (this.PUbNosfq0k.Entities.SelectedCount == 0)
+                    if (this.Cizdir.Entities.SelectedCount == 0)
                     {
                         MessageBox.Show(Dil.Noobjectselectedtodelete, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    this.PUbNosfq0k.Entities.SelectedDelete();
+                    this.Cizdir.Entities.SelectedDelete();
                     this.ResetCommand(true);
                     return;
                 case "butZmWin":
-                    this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning;
-                    this.yj3qF3bgHj.Text = Dil.ZoomWindowSelectFirstPoint;
-                    this.yj3qF3bgHj.Visible = true;
+                    this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning;
+                    this.labDrwnHelp.Text = Dil.ZoomWindowSelectFirstPoint;
+                    this.labDrwnHelp.Visible = true;
                     return;
                 case "butZmAll":
-                    PointF[] oldOrigin = new PointF[1]{ new PointF(0.0f, (float) this.ulfqVUDmbA.Height) };
-                    this.ulfqVUDmbA.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, oldOrigin);
-                    float oldWidth = this.ulfqVUDmbA.g.VisibleClipBounds.Width;
-                    float oldHeight = this.ulfqVUDmbA.g.VisibleClipBounds.Height;
-                    this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g);
-                    PointF[] newOrigin = new PointF[1]{ new PointF(0.0f, (float) this.ulfqVUDmbA.Height) };
-                    this.ulfqVUDmbA.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, newOrigin);
-                    float newWidth = this.ulfqVUDmbA.g.VisibleClipBounds.Width;
-                    float newHeight = this.ulfqVUDmbA.g.VisibleClipBounds.Height;
+                    PointF[] oldOrigin = new PointF[1]{ new PointF(0.0f, (float) this.CadEdit.Height) };
+                    this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, oldOrigin);
+                    float oldWidth = this.CadEdit.g.VisibleClipBounds.Width;
+                    float oldHeight = this.CadEdit.g.VisibleClipBounds.Height;
+                    this.Cizdir.SetVisibleArea(this.CadEdit.g);
+                    PointF[] newOrigin = new PointF[1]{ new PointF(0.0f, (float) this.CadEdit.Height) };
+                    this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, newOrigin);
+                    float newWidth = this.CadEdit.g.VisibleClipBounds.Width;
+                    float newHeight = this.CadEdit.g.VisibleClipBounds.Height;
                     this.AnimateZoom(oldOrigin[0].X, oldOrigin[0].Y, oldWidth, oldHeight, newOrigin[0].X, newOrigin[0].Y, newWidth, newHeight);
                     return;
             }
@@ -255,9 +255,9 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Drawing_MouseWheel(object sender, MouseEventArgs e)
         {
-            this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g, e);
-            this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
-            this.ulfqVUDmbA.Refresh();
+            this.Cizdir.SetVisibleArea(this.CadEdit.g, e);
+            this.Cizdir.ToGraphics(this.CadEdit.g);
+            this.CadEdit.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -265,13 +265,13 @@ namespace Istinat
         {
             if (clearSelection)
             {
-                this.PUbNosfq0k.SelectAll(false);
-                this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
+                this.Cizdir.SelectAll(false);
+                this.Cizdir.ToGraphics(this.CadEdit.g);
             }
-            this.yj3qF3bgHj.Visible = false;
-            this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
-            this.SftNtrLe6o = 0;
-            this.ulfqVUDmbA.Refresh();
+            this.labDrwnHelp.Visible = false;
+            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            this.seciliDilim = 0;
+            this.CadEdit.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,96 +302,96 @@ namespace Istinat
                 y /= (float) steps;
                 width /= (float) steps;
                 height /= (float) steps;
-                this.PUbNosfq0k.SetVisibleArea(this.ulfqVUDmbA.g, x, y, width, height);
-                this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
-                this.ulfqVUDmbA.Refresh();
+                this.Cizdir.SetVisibleArea(this.CadEdit.g, x, y, width, height);
+                this.Cizdir.ToGraphics(this.CadEdit.g);
+                this.CadEdit.Refresh();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Drawing_MouseDown(object sender, MouseEventArgs e)
         {
-            PointF[] cursor = new PointF[1]{ new PointF((float) this.xLvNcuYWEj, (float) this.ERPNNXvTeH) };
-            this.ulfqVUDmbA.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, cursor);
-            this.uwUNVWm0Cw = this.WyjN95m9yf;
-            this.WyjN95m9yf = cursor[0];
+            PointF[] cursor = new PointF[1]{ new PointF((float) this.baslangicX, (float) this.baslangicY) };
+            this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, cursor);
+            this.oncekiPoz = this.farePoz;
+            this.farePoz = cursor[0];
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    switch (this.zI1Ndurbs2)
+                    switch (this.dokunmaUzakligi)
                     {
                         case FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing:
-                            if (!this.yK9qG2BfOT.Checked)
+                            if (!this.radCadEdit.Checked)
                                 return;
-                            if (this.PUbNosfq0k.Select((double)this.WyjN95m9yf.X, (double)this.WyjN95m9yf.Y, true))
+                            if (this.Cizdir.Select((double)this.farePoz.X, (double)this.farePoz.Y, true))
                             {
-                                this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
-                                this.ulfqVUDmbA.Refresh();
+                                this.Cizdir.ToGraphics(this.CadEdit.g);
+                                this.CadEdit.Refresh();
                                 return;
                             }
-                            this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Move;
-                            this.ACVNrQSMpo = new float[4];
-                            this.ACVNrQSMpo[0] = this.WyjN95m9yf.X;
-                            this.ACVNrQSMpo[1] = this.WyjN95m9yf.Y;
-                            this.yj3qF3bgHj.Text = Dil.SelectwinSelectsecondpoint;
-                            this.yj3qF3bgHj.Visible = true;
+                            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Move;
+                            this.yukseklikler = new float[4];
+                            this.yukseklikler[0] = this.farePoz.X;
+                            this.yukseklikler[1] = this.farePoz.Y;
+                            this.labDrwnHelp.Text = Dil.SelectwinSelectsecondpoint;
+                            this.labDrwnHelp.Visible = true;
                             return;
                         case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
-                            this.ACVNrQSMpo = new float[4];
-                            this.ACVNrQSMpo[0] = (float) e.X;
-                            this.ACVNrQSMpo[1] = (float) e.Y;
-                            this.yj3qF3bgHj.Visible = false;
-                            this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Select;
+                            this.yukseklikler = new float[4];
+                            this.yukseklikler[0] = (float) e.X;
+                            this.yukseklikler[1] = (float) e.Y;
+                            this.labDrwnHelp.Visible = false;
+                            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Select;
                             return;
                         case FIsKonsol.x1WMmOq0ewDFErlnhT.Select:
-                            this.ACVNrQSMpo[2] = (float) e.X;
-                            this.ACVNrQSMpo[3] = (float) e.Y;
-                            PointF[] corners = new PointF[3]{ new PointF(this.ACVNrQSMpo[0], this.ACVNrQSMpo[1]), new PointF(this.ACVNrQSMpo[2], this.ACVNrQSMpo[3]), new PointF(0.0f, (float) this.ulfqVUDmbA.Height) };
-                            this.ulfqVUDmbA.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, corners);
+                            this.yukseklikler[2] = (float) e.X;
+                            this.yukseklikler[3] = (float) e.Y;
+                            PointF[] corners = new PointF[3]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]), new PointF(this.yukseklikler[2], this.yukseklikler[3]), new PointF(0.0f, (float) this.CadEdit.Height) };
+                            this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, corners);
                             if (corners[0].X < corners[1].X)
                             {
-                                this.ACVNrQSMpo[0] = corners[0].X;
-                                this.ACVNrQSMpo[2] = corners[1].X;
+                                this.yukseklikler[0] = corners[0].X;
+                                this.yukseklikler[2] = corners[1].X;
                             }
                             else
                             {
-                                this.ACVNrQSMpo[0] = corners[1].X;
-                                this.ACVNrQSMpo[2] = corners[0].X;
+                                this.yukseklikler[0] = corners[1].X;
+                                this.yukseklikler[2] = corners[0].X;
                             }
                             if (corners[0].Y < corners[1].Y)
                             {
-                                this.ACVNrQSMpo[1] = corners[0].Y;
-                                this.ACVNrQSMpo[3] = corners[1].Y;
+                                this.yukseklikler[1] = corners[0].Y;
+                                this.yukseklikler[3] = corners[1].Y;
                             }
                             else
                             {
-                                this.ACVNrQSMpo[1] = corners[1].Y;
-                                this.ACVNrQSMpo[3] = corners[0].Y;
+                                this.yukseklikler[1] = corners[1].Y;
+                                this.yukseklikler[3] = corners[0].Y;
                             }
                             this.ResetCommand(false);
-                            this.AnimateZoom(corners[2].X, corners[2].Y, this.ulfqVUDmbA.g.VisibleClipBounds.Width, this.ulfqVUDmbA.g.VisibleClipBounds.Height, this.ACVNrQSMpo[0], this.ACVNrQSMpo[1], this.ACVNrQSMpo[2] - this.ACVNrQSMpo[0], this.ACVNrQSMpo[3] - this.ACVNrQSMpo[1]);
+                            this.AnimateZoom(corners[2].X, corners[2].Y, this.CadEdit.g.VisibleClipBounds.Width, this.CadEdit.g.VisibleClipBounds.Height, this.yukseklikler[0], this.yukseklikler[1], this.yukseklikler[2] - this.yukseklikler[0], this.yukseklikler[3] - this.yukseklikler[1]);
                             return;
                         case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
-                            if (!this.yK9qG2BfOT.Checked)
+                            if (!this.radCadEdit.Checked)
                                 return;
-                            switch (this.SftNtrLe6o)
+                            switch (this.seciliDilim)
                             {
                                 case 1:
-                                    ++this.SftNtrLe6o;
-                                    this.ACVNrQSMpo = new float[4];
-                                    this.ACVNrQSMpo[0] = this.WyjN95m9yf.X;
-                                    this.ACVNrQSMpo[1] = this.WyjN95m9yf.Y;
-                                    this.yj3qF3bgHj.Text = Dil.MoveSelectmovepoint;
+                                    ++this.seciliDilim;
+                                    this.yukseklikler = new float[4];
+                                    this.yukseklikler[0] = this.farePoz.X;
+                                    this.yukseklikler[1] = this.farePoz.Y;
+                                    this.labDrwnHelp.Text = Dil.MoveSelectmovepoint;
                                     return;
                                 case 2:
-                                    this.PUbNosfq0k.Entities.SelectedMove(this.WyjN95m9yf.X - this.ACVNrQSMpo[0], this.WyjN95m9yf.Y - this.ACVNrQSMpo[1]);
+                                    this.Cizdir.Entities.SelectedMove(this.farePoz.X - this.yukseklikler[0], this.farePoz.Y - this.yukseklikler[1]);
                                     this.ResetCommand(true);
                                     return;
                             }
                             return;
                         case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
-                            if (this.PUbNosfq0k.Select((double) this.ACVNrQSMpo[0], (double) this.ACVNrQSMpo[1], (double) this.WyjN95m9yf.X, (double) this.WyjN95m9yf.Y, true))
-                                this.PUbNosfq0k.ToGraphics(this.ulfqVUDmbA.g);
+                            if (this.Cizdir.Select((double) this.yukseklikler[0], (double) this.yukseklikler[1], (double) this.farePoz.X, (double) this.farePoz.Y, true))
+                                this.Cizdir.ToGraphics(this.CadEdit.g);
                             this.ResetCommand(false);
                             return;
                     }
@@ -405,13 +405,13 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FIsKonsol_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (this.Om6qwulH1G.Checked)
+            if (this.radCadView.Checked)
                 Istinat.Properties.Settings.Default.CadMode = 0;
             else
                 Istinat.Properties.Settings.Default.CadMode = 1;
             ShowZemSevAci(this, false);
-            Istinat.Properties.Settings.Default.KagitDoku = this.wdq9Pygv1Q.Checked;
-            this.K7j92KAWnH.Dispose();
+            Istinat.Properties.Settings.Default.KagitDoku = this.chkTxtBack.Checked;
+            this.OpenGLCont.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -426,9 +426,9 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateModeButtons()
         {
-            this.zI1Ndurbs2 = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
-            this.jvqqyxHAnP.Enabled = this.yK9qG2BfOT.Checked;
-            this.ybDqCiACZo.Enabled = this.yK9qG2BfOT.Checked;
+            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            this.butCadMove.Enabled = this.radCadEdit.Checked;
+            this.butCadDel.Enabled = this.radCadEdit.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -458,68 +458,68 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BuildModel()
         {
-            PointF[] geomPnts = this.oUCNH9aefb.GeomPnts;
-            int lastIndex = this.oUCNH9aefb.GeomNoktaSayisi;
+            PointF[] geomPnts = this.DuvarVeri.GeomPnts;
+            int lastIndex = this.DuvarVeri.GeomNoktaSayisi;
             int length = lastIndex + 1;
             Vec2[] outline = new Vec2[length];
-            double halfWidth = this.oUCNH9aefb.DUVARGEN / 2.0;
-            this.sLMNpxkIZR.L5G98df8RT = new List<GLBuff4>();
+            double halfWidth = this.DuvarVeri.DUVARGEN / 2.0;
+            this.glTampon.firstBuff4List = new List<GLBuff4>();
             for (int index = 0; index < length; ++index)
             {
                 outline[index] = new Vec2(geomPnts[index]);
-                this.sLMNpxkIZR.L5G98df8RT.Add(new GLBuff4((double) geomPnts[index == length - 1 ? 0 : index + 1].X, halfWidth, (double) geomPnts[index == length - 1 ? 0 : index + 1].Y, (double) geomPnts[index].X, halfWidth, (double) geomPnts[index].Y, (double) geomPnts[index].X, -halfWidth, (double) geomPnts[index].Y, (double) geomPnts[index == length - 1 ? 0 : index + 1].X, -halfWidth, (double) geomPnts[index == length - 1 ? 0 : index + 1].Y));
+                this.glTampon.firstBuff4List.Add(new GLBuff4((double) geomPnts[index == length - 1 ? 0 : index + 1].X, halfWidth, (double) geomPnts[index == length - 1 ? 0 : index + 1].Y, (double) geomPnts[index].X, halfWidth, (double) geomPnts[index].Y, (double) geomPnts[index].X, -halfWidth, (double) geomPnts[index].Y, (double) geomPnts[index == length - 1 ? 0 : index + 1].X, -halfWidth, (double) geomPnts[index == length - 1 ? 0 : index + 1].Y));
             }
-            this.sLMNpxkIZR.UK5V6YeluO = FIsAgir.tMhi5AIRrB(this.oUCNH9aefb, new Vec3((geomPnts[9].X + geomPnts[10].X) * 0.5, 0.0, (double) geomPnts[9].Y));
-            this.sLMNpxkIZR.EPRVaSMdIn = FIsAgir.STIixOqCNn(this.oUCNH9aefb, new Vec2(geomPnts[1]), new Vec2(geomPnts[6]), geomPnts[3].Y - geomPnts[2].Y, halfWidth, out this.sLMNpxkIZR.hn69srcSRx, out this.sLMNpxkIZR.jLD9ziUODH);
-            this.sLMNpxkIZR.Mi49ZxoDfV = new List<GLBuff4>();
-            if (this.sLMNpxkIZR.jLD9ziUODH.Count == 0)
+            this.glTampon.buffList = FIsAgir.CreateLoadArrow(this.DuvarVeri, new Vec3((geomPnts[9].X + geomPnts[10].X) * 0.5, 0.0, (double) geomPnts[9].Y));
+            this.glTampon.isSet = FIsAgir.BuildStressGeometry(this.DuvarVeri, new Vec2(geomPnts[1]), new Vec2(geomPnts[6]), geomPnts[3].Y - geomPnts[2].Y, halfWidth, out this.glTampon.secondBuff3List, out this.glTampon.secondBuff4List);
+            this.glTampon.thirdBuff4List = new List<GLBuff4>();
+            if (this.glTampon.secondBuff4List.Count == 0)
             {
-                this.sLMNpxkIZR.Mi49ZxoDfV.Add(new GLBuff4((double) geomPnts[24].X + 0.1, halfWidth, (double) geomPnts[24].Y, (double) geomPnts[25].X, halfWidth, (double) geomPnts[25].Y, (double) geomPnts[25].X, -halfWidth, (double) geomPnts[25].Y, (double) geomPnts[24].X + 0.1, -halfWidth, (double) geomPnts[24].Y));
-                this.sLMNpxkIZR.Mi49ZxoDfV.Add(new GLBuff4(-1.0, halfWidth, (double) geomPnts[18].Y, (double) geomPnts[19].X - 0.1, halfWidth, (double) geomPnts[19].Y, (double) geomPnts[19].X - 0.1, -halfWidth, (double) geomPnts[19].Y, -1.0, -halfWidth, (double) geomPnts[18].Y));
+                this.glTampon.thirdBuff4List.Add(new GLBuff4((double) geomPnts[24].X + 0.1, halfWidth, (double) geomPnts[24].Y, (double) geomPnts[25].X, halfWidth, (double) geomPnts[25].Y, (double) geomPnts[25].X, -halfWidth, (double) geomPnts[25].Y, (double) geomPnts[24].X + 0.1, -halfWidth, (double) geomPnts[24].Y));
+                this.glTampon.thirdBuff4List.Add(new GLBuff4(-1.0, halfWidth, (double) geomPnts[18].Y, (double) geomPnts[19].X - 0.1, halfWidth, (double) geomPnts[19].Y, (double) geomPnts[19].X - 0.1, -halfWidth, (double) geomPnts[19].Y, -1.0, -halfWidth, (double) geomPnts[18].Y));
             }
             else
             {
-                int index = this.sLMNpxkIZR.jLD9ziUODH.Count - 1;
-                if ((double) this.sLMNpxkIZR.jLD9ziUODH[index].V2.Z < (double) geomPnts[9].Y)
-                    this.sLMNpxkIZR.Mi49ZxoDfV.Add(new GLBuff4((double) geomPnts[24].X + 0.1, halfWidth, (double) geomPnts[24].Y, (double) geomPnts[25].X, halfWidth, (double) geomPnts[25].Y, (double) geomPnts[25].X, -halfWidth, (double) geomPnts[25].Y, (double) geomPnts[24].X + 0.1, -halfWidth, (double) geomPnts[24].Y));
+                int index = this.glTampon.secondBuff4List.Count - 1;
+                if ((double) this.glTampon.secondBuff4List[index].V2.Z < (double) geomPnts[9].Y)
+                    this.glTampon.thirdBuff4List.Add(new GLBuff4((double) geomPnts[24].X + 0.1, halfWidth, (double) geomPnts[24].Y, (double) geomPnts[25].X, halfWidth, (double) geomPnts[25].Y, (double) geomPnts[25].X, -halfWidth, (double) geomPnts[25].Y, (double) geomPnts[24].X + 0.1, -halfWidth, (double) geomPnts[24].Y));
                 else
-                    this.sLMNpxkIZR.Mi49ZxoDfV.Add(new GLBuff4(new Vec3((double) geomPnts[9].X + 0.1, halfWidth, (double) geomPnts[9].Y), this.sLMNpxkIZR.jLD9ziUODH[index].V2, this.sLMNpxkIZR.jLD9ziUODH[index].V3, new Vec3((double) geomPnts[9].X + 0.1, -halfWidth, (double) geomPnts[9].Y)));
-                this.sLMNpxkIZR.Mi49ZxoDfV.Add(new GLBuff4(this.sLMNpxkIZR.jLD9ziUODH[0].V1, new Vec3((double) geomPnts[19].X - 0.1, halfWidth, (double) geomPnts[19].Y), new Vec3((double) geomPnts[19].X - 0.1, -halfWidth, (double) geomPnts[19].Y), this.sLMNpxkIZR.jLD9ziUODH[0].V4));
+                    this.glTampon.thirdBuff4List.Add(new GLBuff4(new Vec3((double) geomPnts[9].X + 0.1, halfWidth, (double) geomPnts[9].Y), this.glTampon.secondBuff4List[index].V2, this.glTampon.secondBuff4List[index].V3, new Vec3((double) geomPnts[9].X + 0.1, -halfWidth, (double) geomPnts[9].Y)));
+                this.glTampon.thirdBuff4List.Add(new GLBuff4(this.glTampon.secondBuff4List[0].V1, new Vec3((double) geomPnts[19].X - 0.1, halfWidth, (double) geomPnts[19].Y), new Vec3((double) geomPnts[19].X - 0.1, -halfWidth, (double) geomPnts[19].Y), this.glTampon.secondBuff4List[0].V4));
             }
-            this.sLMNpxkIZR.mPk9f1nZH1 = new List<GLBuff4>();
-            if (this.oUCNH9aefb.WL > 0.0)
+            this.glTampon.fourthBuff4List = new List<GLBuff4>();
+            if (this.DuvarVeri.WL > 0.0)
             {
                 double XESI = 0.0;
                 double YOET = 0.0;
-                double waterLevel = this.oUCNH9aefb.WL + (double) geomPnts[4].Y;
+                double waterLevel = this.DuvarVeri.WL + (double) geomPnts[4].Y;
                 MyM.KesisimLL((double) geomPnts[8].X, (double) geomPnts[8].Y, (double) geomPnts[9].X, (double) geomPnts[9].Y, 0.0, waterLevel, 10.0, waterLevel, ref XESI, ref YOET, true);
-                this.sLMNpxkIZR.mPk9f1nZH1.Add(new GLBuff4(XESI + 0.1, halfWidth - 0.1f, waterLevel, (double) (geomPnts[24].X + 1f), halfWidth - 0.1f, waterLevel, (double) (geomPnts[24].X + 1f), -halfWidth + 0.1f, waterLevel, XESI + 0.1, -halfWidth + 0.1f, waterLevel));
+                this.glTampon.fourthBuff4List.Add(new GLBuff4(XESI + 0.1, halfWidth - 0.1f, waterLevel, (double) (geomPnts[24].X + 1f), halfWidth - 0.1f, waterLevel, (double) (geomPnts[24].X + 1f), -halfWidth + 0.1f, waterLevel, XESI + 0.1, -halfWidth + 0.1f, waterLevel));
             }
             List<Vec2> triangles;
             bool meshed = EskiGenel.GraphMesh((IList<Vec2>) outline, out triangles);
-            this.sLMNpxkIZR.g1r94MgYRu = new List<GLBuff3>();
+            this.glTampon.firstBuff3List = new List<GLBuff3>();
             if (!meshed)
                 return;
             for (int index = 0; index < triangles.Count; index += 3)
-                this.sLMNpxkIZR.g1r94MgYRu.Add(new GLBuff3(triangles[index].X, halfWidth, triangles[index].Y, triangles[index + 1].X, halfWidth, triangles[index + 1].Y, triangles[index + 2].X, halfWidth, triangles[index + 2].Y));
-            Vec3 offset = new Vec3(0.0, -this.oUCNH9aefb.DUVARGEN, 0.0);
-            for (int index = this.sLMNpxkIZR.g1r94MgYRu.Count - 1; index > -1; --index)
-                this.sLMNpxkIZR.g1r94MgYRu.Add(this.sLMNpxkIZR.g1r94MgYRu[index].Copy(offset, true));
+                this.glTampon.firstBuff3List.Add(new GLBuff3(triangles[index].X, halfWidth, triangles[index].Y, triangles[index + 1].X, halfWidth, triangles[index + 1].Y, triangles[index + 2].X, halfWidth, triangles[index + 2].Y));
+            Vec3 offset = new Vec3(0.0, -this.DuvarVeri.DUVARGEN, 0.0);
+            for (int index = this.glTampon.firstBuff3List.Count - 1; index > -1; --index)
+                this.glTampon.firstBuff3List.Add(this.glTampon.firstBuff3List[index].Copy(offset, true));
             WorkVolume workVolume = new WorkVolume();
-            workVolume.Add(this.sLMNpxkIZR.g1r94MgYRu);
-            this.MK2NYHj9mA = triangles;
-            this.K7j92KAWnH.GLProp.v.ChangeObjBox(workVolume.WrkVlm);
-            if (this.R7UNGqdJit)
+            workVolume.Add(this.glTampon.firstBuff3List);
+            this.noktalar = triangles;
+            this.OpenGLCont.GLProp.v.ChangeObjBox(workVolume.WrkVlm);
+            if (this.surukleme)
                 return;
-            this.K7j92KAWnH.ZoomAll(true);
+            this.OpenGLCont.ZoomAll(true);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FIsKonsol_Shown(object sender, System.EventArgs e)
         {
-            if (this.oUCNH9aefb == null || this.MK2NYHj9mA == null)
+            if (this.DuvarVeri == null || this.noktalar == null)
                 return;
-            this.jmvcWOkhAB(false);
+            this.kEvcRdAtpX(false);
         }
     }
 }

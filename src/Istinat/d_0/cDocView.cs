@@ -1,15 +1,12 @@
 using System.Windows.Forms;
 using Genel;
 using System.Drawing;
-using System.Windows.Input;
 using System.Drawing.Drawing2D;
 using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
 using OpenTK.Platform;
-using OpenTK.Math;
 using OpenTK.Input;
-using System.Windows.Media.Media3D;
 
 namespace nDocument
 {
@@ -20,10 +17,10 @@ namespace nDocument
             internal float X, Y;
             internal float W, H;
             internal string Key;
-            internal DocView.i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J Kind;
+            internal DocView.i9MUn93j2Uy20I6xEn.DocItem Kind;
             internal System.Drawing.Bitmap Image;
 
-            internal PlacedImage(float X_, float Y_, string key, DocView.i9MUn93j2Uy20I6xEn.KUh5lwITDIaTJaQJ6J kind)
+            internal PlacedImage(float X_, float Y_, string key, DocView.i9MUn93j2Uy20I6xEn.DocItem kind)
             {
                 W = -1; X = X_; Y = Y_; Key = key; Kind = kind;
             }

@@ -3,7 +3,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 	internal partial class khouX0k8UDT6t1QRhD : global::Istinat.WallGen
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal string GetBarName(int a)
+		internal override string KesitAdi(int a)
 		{
 			int num = a;
 			switch (num)
@@ -82,10 +82,10 @@ namespace j4PO4MoQFIvUkL6M1Y
 							count *= 2;
 						}
 						num = this.DuvarGen;
-						if (num > global::SolvingOpt.DonKis.DagDemUzun)
+						if (num > this.SolvingOpt.DonKis.DagDemUzun)
 						{
 							double num2 = 0.5;
-							double num3 = global::SolvingOpt.DonKis.DagDemUzun - num2;
+							double num3 = this.SolvingOpt.DonKis.DagDemUzun - num2;
 							int num4 = (int)global::System.Math.Ceiling(num / num3);
 							num /= (double)num4;
 							count *= num4;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using nStructures;
 namespace nDrawing
 {
 public partial class DrawingBase : DrawingFormats
@@ -61,10 +60,10 @@ public partial class DrawingBase : DrawingFormats
                 DXFSave.Add("     0");
                 // Высота литеры
                 DXFSave.Add(" 40");
-                DXFSave.Add(FormatDxfDouble(this.TextStyles[i].Height));
+                DXFSave.Add(DoubleToDxf(this.TextStyles[i].Height));
                 // Ширина литеры
                 DXFSave.Add(" 41");
-                DXFSave.Add(FormatDxfDouble(this.TextStyles[i].WidthFactor));
+                DXFSave.Add(DoubleToDxf(this.TextStyles[i].WidthFactor));
                 // Vertical text generation
                 DXFSave.Add(" 50");
                 DXFSave.Add("0.0");

@@ -35,8 +35,7 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FIsAgir()
 		{
-			nTwiWZdLCwuf5F9NRML.YpIMd5dNJPLrwdU3YIv.sCJk7AaeW0rcq();
-			this.wall = new WallGravi();
+			this.wall = new j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L();
 			this.formTitle = Dil.GravWall;
 			this.isLoading = true;
 			this.redrawPending = true;
@@ -69,13 +68,13 @@ namespace Istinat
 			if (FBaslangic.OpenPath != "")
 			{
 				Genel.Arayuz.DosyaOkumaSonucu dosyaOkumaSonucu;
-				WallGen wallGen = FBaslangic.Uo5RuXpaIj(FBaslangic.OpenPath, out dosyaOkumaSonucu);
+				WallGen wallGen = FBaslangic.OpenWall(FBaslangic.OpenPath, out dosyaOkumaSonucu);
 				dosyaOkumaSonucu.HataUyariBildir(FBaslangic.OpenPath);
 				flag = (wallGen != null);
 				if (wallGen != null)
 				{
-					this.wall = (WallGravi)wallGen;
-					this.HMiifwZRKF(true, !this.wall.Sonuclar.solved);
+					this.wall = (j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L)wallGen;
+					this.BindWall(true, !this.wall.Sonuclar.solved);
 					Text = FBaslangic.OpenPath + " - " + this.formTitle;
 				}
 				FBaslangic.OpenPath = "";
@@ -100,10 +99,10 @@ namespace Istinat
 			glControl.SetView(GLProperties.CamPosDfn.Random, false);
 			glControl.AnimZoom = Settings.Default.UseAnimations;
 			glControl.DrawCube = Settings.Default.CevKupGos;
-			this.eXZisKE8bZ();
+			this.ApplyDemoRestrictions();
 			Application.DoEvents();
 			this.isLoading = false;
-			this.nlfi4XlFqq("tool3D");
+			this.ApplyViewTool("tool3D");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -195,7 +194,7 @@ namespace Istinat
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ModeChanged(object sender, EventArgs e)
+		private void RadCadEdit_CheckedChanged(object sender, EventArgs e)
 		{
 			this.UpdateModeButtons();
 		}
@@ -324,7 +323,7 @@ namespace Istinat
 			Vec2 vec = new Vec2(geomPnts[5]) + new Vec2(this.wall.sAng) * 3.0;
 			this.groundFaces.Add(new GLBuff4((double)geomPnts[5].X, num, (double)geomPnts[5].Y, vec.X, num, vec.Y, vec.X, -num, vec.Y, (double)geomPnts[5].X, -num, (double)geomPnts[5].Y));
 			this.loadArrow = CreateLoadArrow(this.wall, new Vec3((geomPnts[5].X + geomPnts[6].X) * 0.5, 0.0, (double)geomPnts[5].Y));
-			this.soilValid = STIixOqCNn(this.wall, new Vec2(geomPnts[9]), new Vec2(geomPnts[2]), 0.0, num, out this.soilTriangles, out this.soilFaces);
+			this.soilValid = BuildStressGeometry(this.wall, new Vec2(geomPnts[9]), new Vec2(geomPnts[2]), 0.0, num, out this.soilTriangles, out this.soilFaces);
 			WorkVolume workVolume = new WorkVolume();
 			workVolume.Add(this.wallFaces);
 			workVolume.Add(this.groundFaces);
@@ -354,7 +353,7 @@ namespace Istinat
 			return list2;
 		}
 
-		internal WallGravi wall;
+		internal j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L wall;
 
 		private readonly string formTitle;
 

@@ -188,6 +188,21 @@ namespace Istinat
             return adequacy.IsAdequate() && solved && ownerWall.SolvingOpt.CheckValues() && ownerWall.CheckSections();
         }
 
+        internal enum Loc
+        {
+            Explan = 1,
+            CenterBar1 = 2,
+            CenterBar2 = 3,
+            CoveringLeft = 5,
+            CoveringCenter = 6,
+            CoveringRight = 7,
+            LongitudinalBeam0 = 8,
+            LongitudinalBeam1 = 9,
+            LongitudinalBeam2 = 10,
+            SingleBeam = 11,
+            SingleBeam2 = 12
+        }
+
         [Serializable]
         internal struct WallLoad
         {
@@ -1582,7 +1597,9 @@ namespace Istinat
                 ShearForceExceeded = 64,
                 InsufficientShear = 128,
                 Spacing10cm = 256,
-                BarLengthExceeded = 512
+                BarLengthExceeded = 512,
+                KonstruktifKesit = NotEnoughArea | PercentLessThanMin,
+                YMaxV = SpacingMoreThanMax | PercentLessThanMin
             }
             [Flags]
             internal enum DesignNote
@@ -1592,7 +1609,8 @@ namespace Istinat
                 UsingMaximumSpacing = 2,
                 DesignedByUser = 4,
                 ShrinkageBars = 8,
-                FromBuilding = 16
+                FromBuilding = 16,
+                ByBar = 32
             }
             internal float
                 RequiredArea;
@@ -1958,6 +1976,11 @@ namespace Istinat
                 {
                     list.Add(Dil.Thebarswillbeimportedfrombuildingproject);
                     note ^= DesignNote.FromBuilding;
+                }
+                if ((note & DesignNote.ByBar) > DesignNote.None)
+                {
+                    list.Add(Dil.Constructivesection);
+                    note ^= DesignNote.ByBar;
                 }
                 if (note > DesignNote.None)
                 {

@@ -24,7 +24,7 @@ namespace nDrawing {
 		/// <summary>Adds the default blocks</summary>
 		private void Basics_2013x12() {//2013.12.10 İstanbul
 			Block Blk = Add("_CLOSEDBLANK");
-			Blk.Explodable = AllEntCol.Formats.BlockDefLineType.ClosedBlank;//2015x08x30-31 İstanbul
+			Blk.Explodable = DrawingFormats.BlockDefLineType.ClosedBlank;//2015x08x30-31 İstanbul
 			Blk.AddLine(-1, -0.1667, 0, 0);
 			Blk.Last.Layer = AllEntCol.Formats.Layers[0];
 			Blk.AddLine(0, 0, -1, 0.1667);
@@ -34,13 +34,13 @@ namespace nDrawing {
 			Blk.Layer = AllEntCol.Formats.Layers[0];
 
 			Blk = Add("_OBLIQUE");
-			Blk.Explodable = AllEntCol.Formats.BlockDefLineType.Oblique;//2015x08x30-31 İstanbul
+			Blk.Explodable = DrawingFormats.BlockDefLineType.Oblique;//2015x08x30-31 İstanbul
 			Blk.AddLine(-0.5, -0.5, 0.5, 0.5);
 			Blk.Last.Layer = AllEntCol.Formats.Layers[0];
 			Blk.Layer = AllEntCol.Formats.Layers[0];
 
 			Blk = Add("_NONE");
-			Blk.Explodable = AllEntCol.Formats.BlockDefLineType.None;//2015x08x30-31 İstanbul
+			Blk.Explodable = DrawingFormats.BlockDefLineType.None;//2015x08x30-31 İstanbul
 			Blk.Layer = AllEntCol.Formats.Layers[0];
 		}
 
@@ -342,13 +342,14 @@ namespace nDrawing {
 		public void Remove(Entity Rem) {// 2013.12.09 İstanbul
 			if (!BlockEnt) {
 				switch ( Rem.MyType ) {
-					case DrwngEnts.Line: AllEntCol.Lines.Remove((Line)Rem); break;
-					case DrwngEnts.PLine: AllEntCol.PoliLines.Remove((PoliLine)Rem); break;
-					case DrwngEnts.Circle: AllEntCol.Circles.Remove((Circle)Rem); break;
-					case DrwngEnts.Arc: AllEntCol.Arcs.Remove((Arc)Rem); break;
-					case DrwngEnts.Text: AllEntCol.Texts.Remove((Text)Rem); break;
-					case DrwngEnts.Dimension: AllEntCol.Dimensions.Remove((Dimension)Rem); break;
-					case DrwngEnts.Insert: AllEntCol.Inserts.Remove((Insert)Rem); break;
+					case DrwngEnts.Point: AllEntCol.Points.RemoveFromList((Point)Rem); break;
+					case DrwngEnts.Line: AllEntCol.Lines.RemoveFromList((Line)Rem); break;
+					case DrwngEnts.PLine: AllEntCol.PoliLines.RemoveFromList((PoliLine)Rem); break;
+					case DrwngEnts.Circle: AllEntCol.Circles.RemoveSpecialEntity((Circle)Rem); break;
+					case DrwngEnts.Arc: AllEntCol.Arcs.RemoveSpecialEntity((Arc)Rem); break;
+					case DrwngEnts.Text: AllEntCol.Texts.RemoveSpecialEntity((Text)Rem); break;
+					case DrwngEnts.Dimension: AllEntCol.Dimensions.RemoveSpecialEntity((Dimension)Rem); break;
+					case DrwngEnts.Insert: AllEntCol.Inserts.RemoveSpecialEntity((Insert)Rem); break;
 					default: throw new NotImplementedException();
 				}
 			}// else they are already removed
@@ -379,8 +380,8 @@ namespace nDrawing {
 		internal bool Plot(System.Drawing.Graphics gr, bool PlotSelected) {// 2014.01.03 İstanbul, Last update: 2016.12.21 Ankara
 			var OldGrMatrix = gr.Save();
 			gr.ResetTransform();
-			var OldTrMatrix = AllEntCol.Formats.TransformMatrix.Save();
-			AllEntCol.Formats.TransformMatrix.Translate(AllEntCol.Formats.TranslDrw.X, AllEntCol.Formats.TranslDrw.Y);
+			var OldTrMatrix = AllEntCol.Formats.DrawMatrix.Save();
+			AllEntCol.Formats.DrawMatrix.Translate(AllEntCol.Formats.TranslDrw.X, AllEntCol.Formats.TranslDrw.Y);
 			AllEntCol.Formats.TranslDrw = new Genel.Vec2();// sıfırlama
 			bool AllLayOn = !PlotSelected;
 			int c = CollectEntity.Count;
@@ -391,7 +392,7 @@ namespace nDrawing {
 						Return = true;
 				}
 			}
-			AllEntCol.Formats.TransformMatrix.Restore(OldTrMatrix);
+			AllEntCol.Formats.DrawMatrix.Restore(OldTrMatrix);
 			gr.Restore(OldGrMatrix);
 			return Return;
 		}

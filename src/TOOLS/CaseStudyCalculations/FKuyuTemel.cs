@@ -11,8 +11,8 @@ namespace Istinat
     public partial class FKuyuTemel : Form
     {
         #region Çizim
-private void sectionDrawing_Paint(object sender, EventArgs e){
-    Graphics g = sectionDrawing.g;
+private void DataInpWin_NeedReDraw(object sender, EventArgs e){
+    Graphics g = DataInpWin.g;
     float width = g.VisibleClipBounds.Width, height = g.VisibleClipBounds.Height;
 
     Brush FillQ = new TextureBrush(Properties.Resources.ConcreteTexture()),
@@ -23,11 +23,11 @@ private void sectionDrawing_Paint(object sender, EventArgs e){
 
 	float x1=2, x2=2, y1=-1, lp=5, lu=x1, lw=x1, lh=0.3f, ld;
 	PointF[] polyR1, polyP;
-    if (rbOneStep.Checked){
+    if (rad0Kademe.Checked){
 		polyR1 = new[]{new PointF(0, y1), new PointF(x2, y1), new PointF(x2, x1), new PointF(lh, x1), new PointF(lh, lp), new PointF(0, lp)};
 		polyP = polyR1;
 		ld = 0.6f;
-	} else if (rbTwoSteps.Checked){
+	} else if (rad1Kademe.Checked){
 		lp=8; lu=5;
 		polyR1 = new[]{new PointF(0, y1), new PointF(x2, y1), new PointF(x2, x1), new PointF(2*lh, x1), new PointF(2*lh, lu), new PointF(lh, lu), new PointF(lh, lp), new PointF(0, lp)};
 		polyP = polyR1;
@@ -71,94 +71,94 @@ private void sectionDrawing_Paint(object sender, EventArgs e){
     g.Restore(dGraph);
 
     float DimH = 10 / ScaleXY;
-    getPointAndShowLbl(OL2, OL, new PointF(0, y1 - 1), new PointF(x2, y1 - 1), DimH, txtFoundationWidth);
-    getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, y1), new PointF(x2 + 1, x1), DimH, txtFoundationHeight);
-    getPointAndShowLbl(OL2, OL, new PointF(-2, Ymax - 2 * ld), new PointF(-2, Ymax), DimH, txtEmbedmentDepth);
-    getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, lu), new PointF(x2 + 1, lp), DimH, txtStem1Height, txtStem1Width, new PointF(lh * 2, lp + lh), new PointF(lh * 0.5f, lp));
-	bool bol = lu > x1;  txtStem2Height.Visible = bol;  txtStem2Width.Visible = bol;
+    getPointAndShowLbl(OL2, OL, new PointF(0, y1 - 1), new PointF(x2, y1 - 1), DimH, txtTemGen);
+    getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, y1), new PointF(x2 + 1, x1), DimH, txtTemYuk);
+    getPointAndShowLbl(OL2, OL, new PointF(-2, Ymax - 2 * ld), new PointF(-2, Ymax), DimH, txtBinaTem);
+    getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, lu), new PointF(x2 + 1, lp), DimH, txtKad0Yuk, txtKad0Gen, new PointF(lh * 2, lp + lh), new PointF(lh * 0.5f, lp));
+	bool bol = lu > x1;  txtKad1Yuk.Visible = bol;  txtKad1Gen.Visible = bol;
     if (bol){
-		getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, lw), new PointF(x2 + 1, lu), DimH, txtStem2Height, txtStem2Width, new PointF(lh * 3, lu + lh), new PointF(lh * 1.5f, lu));
+		getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, lw), new PointF(x2 + 1, lu), DimH, txtKad1Yuk, txtKad1Gen, new PointF(lh * 3, lu + lh), new PointF(lh * 1.5f, lu));
         }
-    bol = lw > x1; txtStem3Height.Visible = bol; txtStem3Width.Visible = bol;
+    bol = lw > x1; txtKad2Yuk.Visible = bol; txtKad2Gen.Visible = bol;
     if (bol){
-		getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, x1), new PointF(x2 + 1, lw), DimH, txtStem3Height, txtStem3Width, new PointF(lh * 4, lw + lh), new PointF(lh * 2.5f, lw));
+		getPointAndShowLbl(OL2, OL, new PointF(x2 + 1, x1), new PointF(x2 + 1, lw), DimH, txtKad2Yuk, txtKad2Gen, new PointF(lh * 4, lw + lh), new PointF(lh * 2.5f, lw));
 	}
 	g.ResetTransform();
 }
 private void getPointAndShowLbl(Pen outline, Pen line, PointF ptStart, PointF ptEnd, float dimSize, Control lbl, Control cornerLbl = null, PointF corner=new PointF(), PointF nearby=new PointF()){
-    EskiGenel.DrawDimLine(sectionDrawing.g, outline, line, ptStart, ptEnd, dimSize, 1);
+    EskiGenel.DrawDimLine(DataInpWin.g, outline, line, ptStart, ptEnd, dimSize, 1);
     var polyPoints = new PointF[] { ptStart, ptEnd, corner, nearby };
-    sectionDrawing.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyPoints);
+    DataInpWin.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyPoints);
 	lbl.Left = (int)((polyPoints[0].X + polyPoints[1].X - lbl.Width) / 2); lbl.Top = (int)((polyPoints[0].Y + polyPoints[1].Y - lbl.Height) / 2);
 	if (cornerLbl != null) {
-		EskiGenel.DrawDimLine(sectionDrawing.g, outline, line, corner, nearby, dimSize, 0);
+		EskiGenel.DrawDimLine(DataInpWin.g, outline, line, corner, nearby, dimSize, 0);
 		cornerLbl.Left = (int)polyPoints[2].X; cornerLbl.Top = (int)polyPoints[2].Y - cornerLbl.Height;
 	}
 }
         #endregion
         #region Veri Aktarımı
 private void UpdateModel(object sender){
-	if (isLoading) { return; }
-    if (sender.Equals(txtStem1Width)) { model.SetStem1Width(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtStem1Height)) { model.SetStem1Height(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtStem2Width)) { model.SetStem2Width(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtStem2Height)) { model.SetStem2Height(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtStem3Width)) { model.SetStem3Width(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtStem3Height)) { model.SetStem3Height(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtFoundationWidth)) { model.SetFoundationWidth(Genel.MyM.SayiYap(sender)); }
-	else if (sender.Equals(txtFoundationHeight)) { model.SetFoundationHeight(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtWallWidth)) { model.DUVARGEN = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(txtEmbedmentDepth)) { model.SetEmbedmentDepth(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtAO)) { model.AO = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(txtQ)) { model.Q = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtConcreteDensity)) { model.BETONYOG = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtConcreteModulus)) { model.EBeton_Gpa = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtImportance)) { model.II = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtFck)) { model.FCK_Mpa = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtFyk)) { model.FYK_Mpa = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtCohesion)) { model.COHESION = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtMoistDensity)) { model.DENMOIST = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(txtMu)) { model.MU = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtDeltaDry)) { model.DELTADRY = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtPhiDry)) { model.PHIDRY = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtFzd)) { model.FZD = Genel.MyM.SayiYap(sender); }
-	else if (sender.Equals(txtKo)) { model.KO_MPa = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(txtSoilParameter)) { model.SetSoilParameter(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(rbOneStep) || sender.Equals(rbTwoSteps) || sender.Equals(rbThreeSteps)) {
-		if (rbOneStep.Checked) { model.SetStepCount(0); }
-		else if (rbTwoSteps.Checked) { model.SetStepCount(1); }
-		else if (rbThreeSteps.Checked) { model.SetStepCount(2); }
-	} else if (sender.Equals(rbOptionOn) || sender.Equals(rbOptionOff)) { model.SetOption(rbOptionOn.Checked); }
+	if (yukleniyor) { return; }
+    if (sender.Equals(txtKad0Gen)) { duvar.S2YY0VtYvw(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad0Yuk)) { duvar.NysYgeYfPO(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad1Gen)) { duvar.LE2YLEdP2m(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad1Yuk)) { duvar.rSkYW0JECS(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad2Gen)) { duvar.t6uYEiPnuO(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad2Yuk)) { duvar.YaTYbcZNkT(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtTemGen)) { duvar.iB8Yxo33kq(Genel.MyM.SayiYap(sender)); }
+	else if (sender.Equals(txtTemYuk)) { duvar.PQ2Y8tkhRv(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtDuvGen)) { duvar.DUVARGEN = Genel.MyM.SayiYap(sender); }
+    else if (sender.Equals(txtBinaTem)) { duvar.WvHYzoN9gE(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(textAo)) { duvar.AO = Genel.MyM.SayiYap(sender); }
+    else if (sender.Equals(textQ)) { duvar.Q = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textBetonyog)) { duvar.BETONYOG = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textBetonElas)) { duvar.EBeton_Gpa = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textIi)) { duvar.II = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textFcd)) { duvar.FCK_Mpa = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textFyd)) { duvar.FYK_Mpa = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textCoh)) { duvar.COHESION = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textDenmoist)) { duvar.DENMOIST = Genel.MyM.SayiYap(sender); }
+    else if (sender.Equals(textMu)) { duvar.MU = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textDeltaDry)) { duvar.DELTADRY = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textPhidry)) { duvar.PHIDRY = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textFzd)) { duvar.FZD = Genel.MyM.SayiYap(sender); }
+	else if (sender.Equals(textZemYatKats)) { duvar.KO_MPa = Genel.MyM.SayiYap(sender); }
+    else if (sender.Equals(textPasKuvCarp)) { duvar.BCCplvH14I(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(rad0Kademe) || sender.Equals(rad1Kademe) || sender.Equals(rad2Kademe)) {
+		if (rad0Kademe.Checked) { duvar.xYdpKArZbe(0); }
+		else if (rad1Kademe.Checked) { duvar.xYdpKArZbe(1); }
+		else if (rad2Kademe.Checked) { duvar.xYdpKArZbe(2); }
+	} else if (sender.Equals(radSlideDisp) || sender.Equals(radRotDisp)) { duvar.qRtYykkEND(radSlideDisp.Checked); }
 }
-void Input_Changed(object sender, EventArgs e) {
+void radDisp_CheckedChanged(object sender, EventArgs e) {
 	UpdateModel(sender);
 }
 private void LoadFromModel() {
-	isLoading = true;
-	switch (model.GetStepCount()) {
-		case 0: { rbOneStep.Checked = true; break; }
-		case 1: { rbTwoSteps.Checked = true; break; }
-		case 2: { rbThreeSteps.Checked = true; break; }
+	yukleniyor = true;
+	switch (duvar.LZTpi60H37()) {
+		case 0: { rad0Kademe.Checked = true; break; }
+		case 1: { rad1Kademe.Checked = true; break; }
+		case 2: { rad2Kademe.Checked = true; break; }
 		default: { throw new ArgumentException(); } // Hata
 	}
-    txtStem1Width.Text = model.GetStem1Width().ToString(); txtStem1Height.Text = model.GetStem1Height().ToString();
-	txtStem2Width.Text = model.GetStem2Width().ToString(); txtStem2Height.Text = model.GetStem2Height().ToString();
-	txtStem3Width.Text = model.GetStem3Width().ToString(); txtStem3Height.Text = model.GetStem3Height().ToString();
-    txtFoundationWidth.Text = model.GetFoundationWidth().ToString(); txtFoundationHeight.Text = model.GetFoundationHeight().ToString();
-    txtWallWidth.Text = model.DUVARGEN.ToString(); txtEmbedmentDepth.Text = model.GetEmbedmentDepth().ToString();
-    txtAO.Text = model.AO.ToString(); txtQ.Text = model.Q.ToString();
-	txtConcreteDensity.Text = model.BETONYOG.ToString(); txtConcreteModulus.Text = model.EBeton_Gpa.ToString();
-	txtImportance.Text = model.II.ToString(); txtFck.Text = model.FCK_Mpa.ToString();
-	txtFyk.Text = model.FYK_Mpa.ToString(); txtCohesion.Text = model.COHESION.ToString();
-	txtMoistDensity.Text = model.DENMOIST.ToString(); txtMu.Text = model.MU.ToString();
-	txtDeltaDry.Text = model.DELTADRY.ToString(); txtPhiDry.Text = model.PHIDRY.ToString();
-	txtFzd.Text = model.FZD.ToString(); txtKo.Text = model.KO_MPa.ToString();
-	txtSoilParameter.Text = model.GetSoilParameter().ToString();
-	UpdateOptionControls(true); rbOptionOn.Checked = model.GetOption(); rbOptionOff.Checked = !rbOptionOn.Checked;
-	rbGroup1Option1.Checked = (model.OptionGroup1 == 1); rbGroup1Option2.Checked = (model.OptionGroup1 == 2);
-	rbGroup1Option3.Checked = (model.OptionGroup1 == 3); rbGroup2Option1.Checked = (model.OptionGroup2 == 1);
-	rbGroup2Option2.Checked = (model.OptionGroup2 == 2); rbGroup2Option3.Checked = (model.OptionGroup2 == 3);
-	isLoading = false;
+    txtKad0Gen.Text = duvar.Yh8Y2d82nJ().ToString(); txtKad0Yuk.Text = duvar.TLyYUoWOQn().ToString();
+	txtKad1Gen.Text = duvar.eSjYnfJWUR().ToString(); txtKad1Yuk.Text = duvar.SBbYPGgtgY().ToString();
+	txtKad2Gen.Text = duvar.HJFYjN8ggm().ToString(); txtKad2Yuk.Text = duvar.XMSYu7BWoA().ToString();
+    txtTemGen.Text = duvar.QYbY5FtBkg().ToString(); txtTemYuk.Text = duvar.cKSYs41jQJ().ToString();
+    txtDuvGen.Text = duvar.DUVARGEN.ToString(); txtBinaTem.Text = duvar.CDoYfK6i8o().ToString();
+    textAo.Text = duvar.AO.ToString(); textQ.Text = duvar.Q.ToString();
+	textBetonyog.Text = duvar.BETONYOG.ToString(); textBetonElas.Text = duvar.EBeton_Gpa.ToString();
+	textIi.Text = duvar.II.ToString(); textFcd.Text = duvar.FCK_Mpa.ToString();
+	textFyd.Text = duvar.FYK_Mpa.ToString(); textCoh.Text = duvar.COHESION.ToString();
+	textDenmoist.Text = duvar.DENMOIST.ToString(); textMu.Text = duvar.MU.ToString();
+	textDeltaDry.Text = duvar.DELTADRY.ToString(); textPhidry.Text = duvar.PHIDRY.ToString();
+	textFzd.Text = duvar.FZD.ToString(); textZemYatKats.Text = duvar.KO_MPa.ToString();
+	textPasKuvCarp.Text = duvar.aH2paCb4Gy().ToString();
+	a2JALRQsq4(true); radSlideDisp.Checked = duvar.aM1YwuxZCd(); radRotDisp.Checked = !radSlideDisp.Checked;
+	radioBarOr1.Checked = (duvar.O3gp32N3P9 == 1); radioBarOr2.Checked = (duvar.O3gp32N3P9 == 2);
+	radioBarOr3.Checked = (duvar.O3gp32N3P9 == 3); radioBarOr4.Checked = (duvar.MTFpTTC12C == 1);
+	radioBarOr5.Checked = (duvar.MTFpTTC12C == 2); radioBarOr6.Checked = (duvar.MTFpTTC12C == 3);
+	yukleniyor = false;
 }
   #endregion
 #region Animasyon Modu
@@ -168,28 +168,28 @@ void ApplyView(string viewName) {
 	if (viewName == "toolAnim") { return; }
 
 	switch (viewName) {
-		case "tool3D": { glView.SetView(Genel.GLProperties.CamPosDfn.Special2, false); break; }
-		case "toolSide": { glView.SetView(Genel.GLProperties.CamPosDfn.Front, false); break; }
-		case "toolTop": { glView.SetView(Genel.GLProperties.CamPosDfn.Top, false); break; }
-		case "toolButtom": { glView.SetView(Genel.GLProperties.CamPosDfn.Bottom, false); break; }
-		case "toolBack": { glView.SetView(Genel.GLProperties.CamPosDfn.Left, false); break; }
-		case "toolFront": { glView.SetView(Genel.GLProperties.CamPosDfn.Right, false); break; }
+		case "tool3D": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Special2, false); break; }
+		case "toolSide": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Front, false); break; }
+		case "toolTop": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Top, false); break; }
+		case "toolButtom": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Bottom, false); break; }
+		case "toolBack": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Left, false); break; }
+		case "toolFront": { OpenGLCont.SetView(Genel.GLProperties.CamPosDfn.Right, false); break; }
 		case "toolAnim":
 		case "toolDemir": { break; }
 		default: { throw new ArgumentException(); } // Hata
 	}
 }
 void glView_OpenObjParameterChanged(object sender, EventArgs e) {
-	if (model == null || sceneBuffers == null) { return; }
-	RefreshScene(false);
+	if (duvar == null || glTamponlar4A == null) { return; }
+	BuildModel3D(false);
 }
-void BuildModel3D() {
-    sceneBuffers = new List<Genel.Tools3D.GLBuff4>();
+void BuildModel3D(bool keepZoom) {
+    glTamponlar4A = new List<Genel.Tools3D.GLBuff4>();
     var clcP = new List<Genel.Tools3D.GLBuff4>();
     var rhey = new List<Genel.Tools3D.GLBuff4>();
     var back = new List<Genel.Tools3D.GLBuff4>();
-	var pntsXY = model.GeomPnts;
-	Double half = model.DUVARGEN / 2;
+	var pntsXY = duvar.GeomPnts;
+	Double half = duvar.DUVARGEN / 2;
 	clcP.Add(new Genel.Tools3D.GLBuff4( // 0
 		Genel.Vec3.FromPointF_Y(pntsXY[1],  half), Genel.Vec3.FromPointF_Y(pntsXY[2],  half),
 		Genel.Vec3.FromPointF_Y(pntsXY[3],  half), Genel.Vec3.FromPointF_Y(pntsXY[13],  half)));
@@ -209,23 +209,23 @@ void BuildModel3D() {
 			Genel.Vec3.FromPointF_Y(pntsXY[11],  half), Genel.Vec3.FromPointF_Y(pntsXY[8],  half),
 			Genel.Vec3.FromPointF_Y(pntsXY[9],  half), Genel.Vec3.FromPointF_Y(pntsXY[10],  half)));
 	}
-	for (int i = 1; i < (model.SegmentCount + 1); i++) {
+	for (int i = 1; i < (duvar.GeomNoktaSayisi + 1); i++) {
         rhey.Add(new Genel.Tools3D.GLBuff4(
             Genel.Vec3.FromPointF_Y(pntsXY[i], half), Genel.Vec3.FromPointF_Y(pntsXY[i-1], half),
             Genel.Vec3.FromPointF_Y(pntsXY[i-1], -half), Genel.Vec3.FromPointF_Y(pntsXY[i], -half)));
     }
-    reinforcementModel = FIsAgir.CreateReinforcement(model,new Genel.Vec2(pntsXY[1]), new Genel.Vec2(pntsXY[2]),0, half, out reinforcementBuffers, out reinforcementLines);
+    bayrakA = FIsAgir.BuildStressGeometry(duvar,new Genel.Vec2(pntsXY[1]), new Genel.Vec2(pntsXY[2]),0, half, out glTamponlar3, out glTamponlar4B);
 	foreach (var x in clcP)
-		back.Add(x.Copy(new Genel.Vec3(0, -model.DUVARGEN, 0), true));
-    sceneBuffers.AddRange(clcP);
-    sceneBuffers.AddRange(back);
-    sceneBuffers.AddRange(rhey);
+		back.Add(x.Copy(new Genel.Vec3(0, -duvar.DUVARGEN, 0), true));
+    glTamponlar4A.AddRange(clcP);
+    glTamponlar4A.AddRange(back);
+    glTamponlar4A.AddRange(rhey);
     Genel.Tools3D.WorkVolume vol = new Genel.Tools3D.WorkVolume();
     vol.Add(rhey);
-    vol.Add(reinforcementBuffers);
-    glView.GLProp.v.ChangeObjBox(vol.WrkVlm);
+    vol.Add(glTamponlar3);
+    OpenGLCont.GLProp.v.ChangeObjBox(vol.WrkVlm);
     if (keepZoom) { return; }
-    glView.ZoomAll(true);
+    OpenGLCont.ZoomAll(true);
 }
 #endregion
     }

@@ -54,7 +54,7 @@ namespace Genel
                 for (int i = 0; i < Surfaces.Count; i++)
                 {
                     Surface sfc = Surfaces[i];
-                    if (sfc.SurfaceEsit(DigerNes))
+                    if (sfc.AyniMi(DigerNes))
                         return sfc;
                 }
                 Surface ret = new Surface(DigerNes);
@@ -84,7 +84,7 @@ namespace Genel
                 tumCizgi.YuzeyCizgileri = yuzeyCizgileri;
                 foreach (Surface sfc in Surfaces)
                 {
-                    Ray ry = kesen.RayKesim(sfc);
+                    Ray ry = kesen.KesisimDogrusu(sfc);
                     if (double.IsNaN(ry.Dir.X)) continue; //aynı düzlemde, hemen çıksın
 
                     double mi = double.MaxValue, ma = double.MinValue;
@@ -119,8 +119,8 @@ namespace Genel
                     {
                         np1 = KesisNok00[i - 1];
                         np2 = KesisNok00[i];
-                        if (sfc.NoktaIceride((np1 + np2) * 0.5, out izHirs) ||
-                            sfc.NoktaIceride(ref izHirs, ref np1, ref np2))
+                        if (sfc.IcindeMi((np1 + np2) * 0.5, out izHirs) ||
+                            sfc.KenardaMiRef(ref izHirs, ref np1, ref np2))
                         {
                             if (kesisHls == 0) //ilk defa besleniyor çünkü
                             {
@@ -134,9 +134,9 @@ namespace Genel
                                 kmk1 = new bool[kesisHls - 1];
                                 for (int k3 = kesisHls - 2; k3 >= 0; --k3) //hepsi çalışsın
                                 {
-                                    kmk1[k3] = kesen.NoktaIceride((KesisNoktalar[k3] + KesisNoktalar[k3 + 1]) * 0.5, out IzdNrm);
+                                    kmk1[k3] = kesen.IcindeMi((KesisNoktalar[k3] + KesisNoktalar[k3 + 1]) * 0.5, out IzdNrm);
                                     if (!kmk1[k3])
-                                        kmk1[k3] = kesen.KenarIceride(ref IzdNrm, KesisNoktalar[k3], KesisNoktalar[k3 + 1]);
+                                        kmk1[k3] = kesen.KenardaMi(ref IzdNrm, KesisNoktalar[k3], KesisNoktalar[k3 + 1]);
                                 }
 
                                 kmk9 = Kesis[0];
@@ -303,7 +303,7 @@ namespace Genel
                         foreach (OrakCizgiBil DgrCiz in TumCizgiler)
                             foreach (OrakCizgiBil.OrtakCizgi DgrOrk in DgrCiz.YuzeyCizgileri)
                                 if (ReferenceEquals(DgrOrk.Diger, TanmCiz.tSurface))
-                                    TanmCiz.YuzeyCizgileri.Add(DgrOrk.TersCevir());
+                                    TanmCiz.YuzeyCizgileri.Add(DgrOrk.Ters());
                     }
                     return rt;
                 }
@@ -382,13 +382,13 @@ namespace Genel
                             if (double.IsNaN(ci.Dir.X))
                             {
                                 ci.Dir = (ci.p1 - ci.p0).NormalisedVal(out ci.L);
-                                ci.IzdHesapla(false);
+                                ci.DikAyarla(false);
                             }
                         }
                         foreach (OrtakCizgi cz in YuzeyCizgileri)
                         {
                             if (double.IsNaN(cz.izd0))
-                                cz.IzdHesapla(true);
+                                cz.DikAyarla(true);
                             cz.izd0Tol = cz.izd0 - Solid.Tol;
                             cz.izd1Tol = cz.izd1 + Solid.Tol;
 
@@ -482,7 +482,7 @@ namespace Genel
                             if (TpA != 0)
                             {
                                 Surface anls = rtrn.AddReturnSurface(alanA.Surface);
-                                Surface.Alan kopya = alanA.Kopya();
+                                Surface.Alan kopya = alanA.Kopyala();
                                 kopya.Surface = anls;
                                 anls.Alanlar.Add(kopya);
                             }
@@ -510,7 +510,7 @@ namespace Genel
                             if (TpB != 0)
                             {
                                 Surface anlsB = rtrn.AddReturnSurface(alanB.Surface);
-                                Surface.Alan kopya = alanB.Kopya();
+                                Surface.Alan kopya = alanB.Kopyala();
                                 kopya.Surface = anlsB;
                                 anlsB.Alanlar.Add(kopya);
                             }
@@ -578,7 +578,7 @@ namespace Genel
                     foreach (Surface Sfcm in Surfaces)
                     {
                         double izd;
-                        double mn2 = Sfcm.NoktaIzdRay(ref nok, ref vec3, out izd);
+                        double mn2 = Sfcm.IsinKesisimi(ref nok, ref vec3, out izd);
                         mn = Math.Min(mn, izd);
                         if (!double.IsNaN(mn2) && mn2 > 0)
                             icerde = !icerde;

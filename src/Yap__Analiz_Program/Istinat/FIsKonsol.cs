@@ -16,13 +16,13 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DuvarGLCiz(bool mutlakpost)
         {
-            PointF[] geomPnts = oUCNH9aefb.GeomPnts;
-            double yariGen = oUCNH9aefb.DUVARGEN / 2.0;
+            PointF[] geomPnts = DuvarVeri.GeomPnts;
+            double yariGen = DuvarVeri.DUVARGEN / 2.0;
 
             Color govdeRenk = Color.Silver;
             Color cizgiRenk = Color.Gray;
             Color durumRenk;
-            if (sLMNpxkIZR.EPRVaSMdIn)
+            if (glTampon.isSet)
                 durumRenk = Color.GreenYellow;
             else
                 durumRenk = Color.OrangeRed;
@@ -31,24 +31,24 @@ namespace Istinat
             byte[] renkYesil = new byte[] { 150, 200, 100, 250 };
             byte[] renkGri = new byte[] { 50, 50, 50, 250 };
 
-            if (mWUNJ591dJ)
-                K7j92KAWnH.MakeCurrent();
+            if (cizimGerekli)
+                OpenGLCont.MakeCurrent();
 
             GL.Enable(EnableCap.PolygonOffsetFill);
             GL.PolygonOffset(0.4f, 1.0f);
 
-            if (Kw8Nqm7OIv > 0)
+            if (seciliIndeks > 0)
             {
                 double demirY = -yariGen;
                 int daireNokta = 10;
-                if (Kw8Nqm7OIv == 1)//Göz görünümü
+                if (seciliIndeks == 1)//Göz görünümü
                     daireNokta = 40;
 
                 int grupSay = 0;
-                int[] grupNo = new int[oUCNH9aefb.Sonuclar.bars.Length];
-                for (int c = 0; c < oUCNH9aefb.Sonuclar.bars.Length; c++)
+                int[] grupNo = new int[DuvarVeri.Sonuclar.bars.Length];
+                for (int c = 0; c < DuvarVeri.Sonuclar.bars.Length; c++)
                 {
-                    if (oUCNH9aefb.Sonuclar.bars[c].HasSection())
+                    if (DuvarVeri.Sonuclar.bars[c].HasSection())
                     {
                         grupNo[c] = grupSay;
                         grupSay++;
@@ -56,29 +56,29 @@ namespace Istinat
                 }
 
                 Color[] renkler = Tools2D.GerilmeRenkSec.GenerateColorScale(grupSay, 0.7, true);
-                for (int d = 0; d < oUCNH9aefb.Sonuclar.bars.Length; d++)
+                for (int d = 0; d < DuvarVeri.Sonuclar.bars.Length; d++)
                 {
-                    if (Kw8Nqm7OIv == 1)//Göz görünümü
+                    if (seciliIndeks == 1)//Göz görünümü
                         demirY += 0.05;
-                    if (oUCNH9aefb.Sonuclar.bars[d].HasSection())
+                    if (DuvarVeri.Sonuclar.bars[d].HasSection())
                     {
-                        double aralik = oUCNH9aefb.Sonuclar.bars[d].Section.Spacing();
-                        if (oUCNH9aefb.Sonuclar.bars[d].Section.Length() > 0)
+                        double aralik = DuvarVeri.Sonuclar.bars[d].Section.Spacing();
+                        if (DuvarVeri.Sonuclar.bars[d].Section.Length() > 0)
                         {
-                            int demirNo = oUCNH9aefb.Sonuclar.bars[d].Code;
-                            int adet = oUCNH9aefb.IsMiktari.DemirAyrinti[demirNo - 1].Adet;
-                            if (Kw8Nqm7OIv == 1)//Göz görünümü
+                            int demirNo = DuvarVeri.Sonuclar.bars[d].Code;
+                            int adet = DuvarVeri.IsMiktari.DemirAyrinti[demirNo - 1].Adet;
+                            if (seciliIndeks == 1)//Göz görünümü
                                 adet = 2;
 
-                            for (int c = 1; c < oUCNH9aefb.Sonuclar.bars[d].Points.Count; c++)
+                            for (int c = 1; c < DuvarVeri.Sonuclar.bars[d].Points.Count; c++)
                             {
-                                PointF p1 = oUCNH9aefb.Sonuclar.bars[d].Points[c - 1];
-                                PointF p2 = oUCNH9aefb.Sonuclar.bars[d].Points[c];
+                                PointF p1 = DuvarVeri.Sonuclar.bars[d].Points[c - 1];
+                                PointF p2 = DuvarVeri.Sonuclar.bars[d].Points[c];
 
                                 Genel.Vec3 basNokta = new Genel.Vec3(p1.X, demirY, p1.Y);
                                 Genel.Vec3 sonNokta = new Genel.Vec3(p2.X, demirY, p2.Y);
                                 Genel.Vec3 yon = sonNokta - basNokta;
-                                double cap = oUCNH9aefb.Sonuclar.bars[d].Section.DiameterMeters();
+                                double cap = DuvarVeri.Sonuclar.bars[d].Section.DiameterMeters();
 
                                 Vec3[] daire = Genel.Tools3D.ShapeLib.Daire(basNokta, yon, cap / 2, daireNokta);
 
@@ -87,12 +87,12 @@ namespace Istinat
                                     double konumY = demirY + aralik * c2;
                                     if (konumY > yariGen)
                                         break;
-                                    if (Kw8Nqm7OIv == 1 && !Betonarme.KancaVar(oUCNH9aefb.Fyk))//Göz vaziyeti ve Kanca Yok ise
+                                    if (seciliIndeks == 1 && !Betonarme.KancaVar(DuvarVeri.Fyk))//Göz vaziyeti ve Kanca Yok ise
                                         Genel.Tools3D.ShapeLib.SilindirCiz(basNokta, yon, daire, daireNokta,
-                                            0.15, cap / 3, K7j92KAWnH.GLProp, renkler[grupNo[d]]);
+                                            0.15, cap / 3, OpenGLCont.GLProp, renkler[grupNo[d]]);
                                     else
                                         Genel.Tools3D.ShapeLib.SilindirCiz(basNokta, yon, daire, daireNokta,
-                                            0.0, 0.0, K7j92KAWnH.GLProp, renkler[grupNo[d]]);
+                                            0.0, 0.0, OpenGLCont.GLProp, renkler[grupNo[d]]);
 
                                     for (int k = 0; k < daire.Length; k++)
                                     {
@@ -107,7 +107,7 @@ namespace Istinat
                     }
                 }
 
-                if (Kw8Nqm7OIv == 2)
+                if (seciliIndeks == 2)
                 {
                     //Ay Duvar
                     Color duvarRenk = Color.Gray;
@@ -115,9 +115,9 @@ namespace Istinat
                     GL.Begin(BeginMode.Quads);
 
                     double orta = (geomPnts[1].Y + geomPnts[12].Y) / 2f;
-                    double isik = K7j92KAWnH.GLProp.v.LightMultip(geomPnts[1].X, yariGen, orta, geomPnts[6].X, yariGen, orta, geomPnts[6].X, -yariGen, orta);
+                    double isik = OpenGLCont.GLProp.v.LightMultip(geomPnts[1].X, yariGen, orta, geomPnts[6].X, yariGen, orta, geomPnts[6].X, -yariGen, orta);
                     if (!mutlakpost)
-                        GL.Color3(K7j92KAWnH.GLProp.v.LightCol(duvarRenk, isik));
+                        GL.Color3(OpenGLCont.GLProp.v.LightCol(duvarRenk, isik));
                     GL.Vertex3(geomPnts[1].X, yariGen, orta);
                     GL.Vertex3(geomPnts[6].X, yariGen, orta);
                     GL.Vertex3(geomPnts[6].X, -yariGen, orta);
@@ -125,9 +125,9 @@ namespace Istinat
 
                     //Üst Duvar
                     double ustX = (geomPnts[9].X + geomPnts[10].X) / 2f;
-                    isik = K7j92KAWnH.GLProp.v.LightMultip(ustX, yariGen, orta, ustX, yariGen, geomPnts[10].Y, ustX, -yariGen, geomPnts[10].Y);
+                    isik = OpenGLCont.GLProp.v.LightMultip(ustX, yariGen, orta, ustX, yariGen, geomPnts[10].Y, ustX, -yariGen, geomPnts[10].Y);
                     if (!mutlakpost)
-                        GL.Color3(K7j92KAWnH.GLProp.v.LightCol(duvarRenk, isik));
+                        GL.Color3(OpenGLCont.GLProp.v.LightCol(duvarRenk, isik));
                     GL.Vertex3(ustX, yariGen, orta);
                     GL.Vertex3(ustX, yariGen, geomPnts[10].Y);
                     GL.Vertex3(ustX, -yariGen, geomPnts[10].Y);
@@ -137,7 +137,7 @@ namespace Istinat
                 }
             }
 
-            if (Kw8Nqm7OIv == 0)//Normal
+            if (seciliIndeks == 0)//Normal
                 GL.Color3(Color.LightGray);
             else
             {
@@ -146,19 +146,19 @@ namespace Istinat
             }
 
             GL.Begin(BeginMode.Quads);
-            foreach (var govde4 in sLMNpxkIZR.L5G98df8RT)
+            foreach (var govde4 in glTampon.firstBuff4List)
             {
-                if (!mutlakpost && Kw8Nqm7OIv == 0)
+                if (!mutlakpost && seciliIndeks == 0)
                     GL.Color3(govde4.
-                        LightCol(govdeRenk, K7j92KAWnH.GLProp));
+                        LightCol(govdeRenk, OpenGLCont.GLProp));
                 govde4.CallGLVertex();
             }
             GL.End();
 
             GL.Begin(BeginMode.Triangles);
-            foreach (var govde3 in sLMNpxkIZR.g1r94MgYRu)
+            foreach (var govde3 in glTampon.firstBuff3List)
             {
-                GL.Color3(govde3.LightCol(govdeRenk, K7j92KAWnH.GLProp));
+                GL.Color3(govde3.LightCol(govdeRenk, OpenGLCont.GLProp));
                 govde3.CallGLVertex();
             }
             GL.End();
@@ -168,12 +168,12 @@ namespace Istinat
             if (mutlakpost)
                 return;
 
-            if (Kw8Nqm7OIv == 0)//Normal
+            if (seciliIndeks == 0)//Normal
             {
                 GL.LineWidth(2.0f);
                 GL.Color3(cizgiRenk);
 
-                foreach (var kenar in sLMNpxkIZR.L5G98df8RT)
+                foreach (var kenar in glTampon.firstBuff4List)
                 {
                     GL.Begin(BeginMode.LineLoop);
                     kenar.CallGLVertex();
@@ -181,12 +181,12 @@ namespace Istinat
                 }
             }
 
-            if (Kw8Nqm7OIv == 0)//Normal
+            if (seciliIndeks == 0)//Normal
             {
                 GL.Color4(renkYesil);
                 GL.Enable(EnableCap.Blend);
                 GL.Begin(BeginMode.Quads);
-                foreach (var alan4 in sLMNpxkIZR.mPk9f1nZH1)
+                foreach (var alan4 in glTampon.fourthBuff4List)
                 {
                     alan4.CallGLVertex();
                 }
@@ -196,16 +196,16 @@ namespace Istinat
                 GL.LineWidth(2.0f);
                 GL.Color3(Color.YellowGreen);
                 GL.Begin(BeginMode.LineLoop);
-                foreach (var alan4 in sLMNpxkIZR.mPk9f1nZH1)
+                foreach (var alan4 in glTampon.fourthBuff4List)
                 {
                     alan4.CallGLVertex();
                 }
                 GL.End();
 
                 GL.Begin(BeginMode.Triangles);
-                foreach (var alan3 in sLMNpxkIZR.UK5V6YeluO)
+                foreach (var alan3 in glTampon.buffList)
                 {
-                    GL.Color3(alan3.LightCol(Color.YellowGreen, K7j92KAWnH.GLProp));
+                    GL.Color3(alan3.LightCol(Color.YellowGreen, OpenGLCont.GLProp));
                     alan3.CallGLVertex();
                 }
                 GL.End();
@@ -213,7 +213,7 @@ namespace Istinat
                 GL.Color4(renkMavi);
                 GL.Enable(EnableCap.Blend);
                 GL.Begin(BeginMode.Quads);
-                foreach (var bolge4 in sLMNpxkIZR.Mi49ZxoDfV)
+                foreach (var bolge4 in glTampon.thirdBuff4List)
                 {
                     bolge4.CallGLVertex();
                 }
@@ -221,9 +221,9 @@ namespace Istinat
                 GL.Disable(EnableCap.Blend);
 
                 GL.Begin(BeginMode.Triangles);
-                foreach (var durum3 in sLMNpxkIZR.hn69srcSRx)
+                foreach (var durum3 in glTampon.secondBuff3List)
                 {
-                    GL.Color3(durum3.LightCol(durumRenk, K7j92KAWnH.GLProp));
+                    GL.Color3(durum3.LightCol(durumRenk, OpenGLCont.GLProp));
                     durum3.CallGLVertex();
                 }
                 GL.End();
@@ -232,7 +232,7 @@ namespace Istinat
                 GL.Color4(renkYesil);
                 GL.Enable(EnableCap.Blend);
                 GL.Begin(BeginMode.Quads);
-                foreach (var ek4 in sLMNpxkIZR.jLD9ziUODH)
+                foreach (var ek4 in glTampon.secondBuff4List)
                 {
                     ek4.CallGLVertex();
                 }
@@ -248,14 +248,14 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsDosya_Click(object sender, EventArgs e)
         {
-            if (RbmqnLB6uS.Equals(sender))
+            if (toolStripNew.Equals(sender))
             { 
                 if (Genel.DialogBox.MessageBox(Dil.Doyouwanttostartanewproject, Dil.New, MessageBoxButtons.OKCancel) == DialogResult.Cancel) 
                     return;
                 FBaslangic.OpenPath = "_new";
                 Close();
             }
-            else if (WfJqU1XPT2.Equals(sender))
+            else if (toolStripSave.Equals(sender))
             {
                 if (Genel.Arayuz.DemoWarning())
                     return;
@@ -266,11 +266,11 @@ namespace Istinat
                 string kaydetYol = kaydetDialog.FileName;
                 if (kaydetYol != "")
                 {
-                    FBaslangic.PIyRbmfR2T(kaydetYol, oUCNH9aefb, true);
-                    qgaNwpdgdi = Environment.TickCount;
+                    FBaslangic.SaveWall(kaydetYol, DuvarVeri, true);
+                    sonTiklama = Environment.TickCount;
                 }
             }
-            else if (fIhqgVJFXw.Equals(sender))
+            else if (toolStripLoad.Equals(sender))
             {
                 OpenFileDialog acDialog = new OpenFileDialog();
                 acDialog.Filter = "Walls (*.ist)|*.ist|All files (*.*)|*.*";
@@ -278,7 +278,7 @@ namespace Istinat
                 string acYol = acDialog.FileName;
                 if (acYol != "")
                 {
-                    string dosyaTuru = FBaslangic.gvuRe0QZHS(acYol);
+                    string dosyaTuru = FBaslangic.GetFileProgram(acYol);
                     if (dosyaTuru != "Konsol")
                     {
                         FBaslangic.OpenPath = acYol;
@@ -287,67 +287,67 @@ namespace Istinat
                     else
                     {
                         Genel.Arayuz.DosyaOkumaSonucu okumaSonucu;
-                        WallGen duvar = FBaslangic.Uo5RuXpaIj(acYol, out okumaSonucu);
+                        WallGen duvar = FBaslangic.OpenWall(acYol, out okumaSonucu);
                         okumaSonucu.HataUyariBildir(FBaslangic.OpenPath);
                         if (duvar != null)
                         {
-                            oUCNH9aefb = (WallCons)(object)duvar;
-                            KHVTLTtoBA(true, !oUCNH9aefb.Sonuclar.solved);
-                            this.Text = acYol + " - " + PMtNCE5MWJ;
+                            DuvarVeri = (WallCons)(object)duvar;
+                            WallKoordinatDegisti2(true, !DuvarVeri.Sonuclar.solved);
+                            this.Text = acYol + " - " + Baslik;
                         }
-                        qgaNwpdgdi = Environment.TickCount;
+                        sonTiklama = Environment.TickCount;
                     }
                 }
             }
-            else if (pReqmQAfld.Equals(sender))
+            else if (toolStripOptions.Equals(sender))
             {
-                FOptions ayarlar = new FOptions(oUCNH9aefb);
+                FOptions ayarlar = new FOptions(DuvarVeri);
                 ayarlar.ShowDialog(this);
-                XcAT8U41jy(true);
-                oUCNH9aefb.Analiz(null);
-                F46cDBwQ1C();
-                jAdTDj20Pp();
+                SyncSeismicMultiplier(true);
+                DuvarVeri.Analiz(null);
+                BuildModel();
+                Trend2();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAnaliz_Click(object sender, EventArgs e)
         {
-            i9kTf34lni();
-            F46cDBwQ1C();
-            Lk1czn5WPF(null, null);
-            this.aLBNm1lTiA.SelectedIndex = 2;
+            RunAnalysis();
+            BuildModel();
+            butGprRep_Click(null, null);
+            this.tabControl.SelectedIndex = 2;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Girdi_Changed(object sender, EventArgs e)
         {
-            XcAT8U41jy(false);
+            SyncSeismicMultiplier(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Girdi_KeyUp(object sender, KeyEventArgs e)
         {
-            XcAT8U41jy(false);
+            SyncSeismicMultiplier(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ckOptiNotch_CheckedChanged(object sender, EventArgs e)
         {
-            LbB9VTdvhq.Enabled = 
-                M7D9QIW3b1.Enabled = 
-                zwa9FqZKLR.Enabled = dCq9S8Se0U.Checked;
-            if (OAKNXXnHMf)
+            tDolgSev.Enabled = 
+                tDolgOzk.Enabled = 
+                tDolgSurt.Enabled = chkFill.Checked;
+            if (yukleniyor)
                 return;
-            oUCNH9aefb.j3i73jplm.xWwL8iDkR = dCq9S8Se0U.Checked;
+            DuvarVeri.DolguMalz.Kullan = chkFill.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOptimize_Click(object sender, EventArgs e)
         {
-            KHVTLTtoBA(false, false);
-            FOptimize optimize = new FOptimize(oUCNH9aefb, this);
+            WallKoordinatDegisti2(false, false);
+            FOptimize optimize = new FOptimize(DuvarVeri, this);
             optimize.ShowDialog(this);
         }
 
@@ -373,95 +373,95 @@ namespace Istinat
             //2D Grafik Taşıma
             if (e.X < 5)
             {
-                VYVNOg8OVt = -1;
-                hsFNQjFr2n[0].X = XFV90Ov6Zj.Width;
-                hsFNQjFr2n[0].Y = XFV90Ov6Zj.Height;
-                hsFNQjFr2n[1].X = e.X;
-                hsFNQjFr2n[1].Y = e.Y;
+                seciliNokta = -1;
+                secimKutusu[0].X = labCetvel.Width;
+                secimKutusu[0].Y = labCetvel.Height;
+                secimKutusu[1].X = e.X;
+                secimKutusu[1].Y = e.Y;
                 return;
             }
-            if (e.X > XFV90Ov6Zj.Width - 5)
+            if (e.X > labCetvel.Width - 5)
             {
-                VYVNOg8OVt = 1;
-                hsFNQjFr2n[0].X = XFV90Ov6Zj.Width;
-                hsFNQjFr2n[0].Y = XFV90Ov6Zj.Height;
-                hsFNQjFr2n[1].X = XFV90Ov6Zj.Width - e.X;
-                hsFNQjFr2n[1].Y = XFV90Ov6Zj.Height - e.Y;
+                seciliNokta = 1;
+                secimKutusu[0].X = labCetvel.Width;
+                secimKutusu[0].Y = labCetvel.Height;
+                secimKutusu[1].X = labCetvel.Width - e.X;
+                secimKutusu[1].Y = labCetvel.Height - e.Y;
                 return;
             }
-            VYVNOg8OVt = 0;
-            hsFNQjFr2n[0].X = e.X;
-            hsFNQjFr2n[0].Y = e.Y;
-            hsFNQjFr2n[1].X = XFV90Ov6Zj.Left + e.X;
-            hsFNQjFr2n[1].Y = XFV90Ov6Zj.Top + e.Y;
+            seciliNokta = 0;
+            secimKutusu[0].X = e.X;
+            secimKutusu[0].Y = e.Y;
+            secimKutusu[1].X = labCetvel.Left + e.X;
+            secimKutusu[1].Y = labCetvel.Top + e.Y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lblOlcek_MouseMove(object sender, MouseEventArgs e)
         {
-            if ((e.X > XFV90Ov6Zj.Width - 5 || e.X < 5))
-                XFV90Ov6Zj.Cursor = Cursors.SizeWE;
+            if ((e.X > labCetvel.Width - 5 || e.X < 5))
+                labCetvel.Cursor = Cursors.SizeWE;
             else
-                XFV90Ov6Zj.Cursor = Cursors.NoMove2D;
+                labCetvel.Cursor = Cursors.NoMove2D;
             //2D Grafik Taşıma
             if (e.Button != MouseButtons.Left)
                 return;
-            if (VYVNOg8OVt < 0)
+            if (seciliNokta < 0)
             {
-                int yeniGen = (int)(hsFNQjFr2n[1].X - e.X + XFV90Ov6Zj.Width);
-                if (yeniGen >= 20 && yeniGen != XFV90Ov6Zj.Width)
+                int yeniGen = (int)(secimKutusu[1].X - e.X + labCetvel.Width);
+                if (yeniGen >= 20 && yeniGen != labCetvel.Width)
                 {
-                    float f = XFV90Ov6Zj.Left + XFV90Ov6Zj.Width;
-                    XFV90Ov6Zj.Width = yeniGen;
-                    XFV90Ov6Zj.Left = (int)(f - XFV90Ov6Zj.Width);
+                    float f = labCetvel.Left + labCetvel.Width;
+                    labCetvel.Width = yeniGen;
+                    labCetvel.Left = (int)(f - labCetvel.Width);
                 }
             }
-            else if (VYVNOg8OVt > 0)
+            else if (seciliNokta > 0)
             {
-                int yeniGen = (int)(hsFNQjFr2n[1].X + e.X);
-                if (yeniGen >= 20 && yeniGen != XFV90Ov6Zj.Width)
+                int yeniGen = (int)(secimKutusu[1].X + e.X);
+                if (yeniGen >= 20 && yeniGen != labCetvel.Width)
                 {
-                    XFV90Ov6Zj.Width = yeniGen;
+                    labCetvel.Width = yeniGen;
                 }
             }
             else
             {
                 //Taşıma var
-                float f = XFV90Ov6Zj.Left + e.X - hsFNQjFr2n[1].X;
-                float f2 = XFV90Ov6Zj.Top + e.Y - hsFNQjFr2n[1].Y;
-                XFV90Ov6Zj.Left = (int)(hsFNQjFr2n[1].X + f - hsFNQjFr2n[0].X);
-                XFV90Ov6Zj.Top = (int)(hsFNQjFr2n[1].Y + f2 - hsFNQjFr2n[0].Y);
+                float f = labCetvel.Left + e.X - secimKutusu[1].X;
+                float f2 = labCetvel.Top + e.Y - secimKutusu[1].Y;
+                labCetvel.Left = (int)(secimKutusu[1].X + f - secimKutusu[0].X);
+                labCetvel.Top = (int)(secimKutusu[1].Y + f2 - secimKutusu[0].Y);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OlcekYaz()
         {
-            if (FbUNS2T9Um == null)
+            if (yardimciNoktalar == null)
                 return;
-            if (FbUNS2T9Um.Length < 5)
+            if (yardimciNoktalar.Length < 5)
                 return;
-            if (FbUNS2T9Um[0].X <= 0)
+            if (yardimciNoktalar[0].X <= 0)
                 return;
-            if (FbUNS2T9Um[0].Y <= 0)
+            if (yardimciNoktalar[0].Y <= 0)
                 return;
-            double mesafe = (XFV90Ov6Zj.Width - 1) / FbUNS2T9Um[0].X;
+            double mesafe = (labCetvel.Width - 1) / yardimciNoktalar[0].X;
             string mesafeYazi = 
                 Bir.Round4(Units.FromSI(mesafe, (Units.DimensionEnum)1)) + Units.ElementInTxt;
             string olcekYazi = 
-                Bir.Round4(Units.FromSI(mesafe / FbUNS2T9Um[0].Y, (Units.DimensionEnum)2)) + Units.Forcein;
-            VNpq1leThG.Text = olcekYazi + " / " + mesafeYazi;
-            XFV90Ov6Zj.Text = olcekYazi;
-            if (XFV90Ov6Zj.Width > 70)
-                XFV90Ov6Zj.Text += Genel.Arayuz.nl + mesafeYazi;
+                Bir.Round4(Units.FromSI(mesafe / yardimciNoktalar[0].Y, (Units.DimensionEnum)2)) + Units.Forcein;
+            labXY.Text = olcekYazi + " / " + mesafeYazi;
+            labCetvel.Text = olcekYazi;
+            if (labCetvel.Width > 70)
+                labCetvel.Text += Genel.Arayuz.nl + mesafeYazi;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lblOlcek_Sifirla(object sender, EventArgs e)
         {
-            XFV90Ov6Zj.Width = 100;
-            XFV90Ov6Zj.Top = 10;
-            XFV90Ov6Zj.Left = QC7qKK6l4K.Width - XFV90Ov6Zj.Width - XFV90Ov6Zj.Top;
+            labCetvel.Width = 100;
+            labCetvel.Top = 10;
+            labCetvel.Left = drawOut.Width - labCetvel.Width - labCetvel.Top;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -475,8 +475,8 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void pbBarGuncelle(int deger, nDocument.DocObject belge)
         {
-            if (deger <= JNN9ecaqq9.Maximum)
-                JNN9ecaqq9.Value = deger;
+            if (deger <= progressBar1.Maximum)
+                progressBar1.Value = deger;
         }
 
         #endregion pbBar
@@ -484,17 +484,17 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExtLoad_Click(object sender, EventArgs e)
         {
-            FExtLoad disYuk = new FExtLoad(oUCNH9aefb);
+            FExtLoad disYuk = new FExtLoad(DuvarVeri);
             disYuk.ShowDialog(this);
 
 
-            bool animZoom = K7j92KAWnH.AnimZoom;
-            K7j92KAWnH.AnimZoom = false;
+            bool animZoom = OpenGLCont.AnimZoom;
+            OpenGLCont.AnimZoom = false;
             
             Refresh();
-            F46cDBwQ1C();
-            K7j92KAWnH.Draw3D();
-            K7j92KAWnH.AnimZoom = animZoom;
+            BuildModel();
+            OpenGLCont.Draw3D();
+            OpenGLCont.AnimZoom = animZoom;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -505,11 +505,11 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbOptiNotch_CheckedChanged(object sender, EventArgs e)
         {
-            CGe9Bpj8Mc.Enabled = jnF9u1PLK6.Checked;
-            if (sender.Equals(Lg09btpXgj))
-                CGe9Bpj8Mc.Text = "-1";
-            else if (sender.Equals(jnF9u1PLK6))
-                CGe9Bpj8Mc.Text = "0";
+            textCv.Enabled = radCvSpec.Checked;
+            if (sender.Equals(radCv2_3))
+                textCv.Text = "-1";
+            else if (sender.Equals(radCvSpec))
+                textCv.Text = "0";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -519,18 +519,18 @@ namespace Istinat
                 return;
             if (show == false)
             {
-                if (ILlN1pZ8Oi != null)
+                if (acikForm != null)
                 {
-                    ILlN1pZ8Oi.Close();
-                    ILlN1pZ8Oi = null;
+                    acikForm.Close();
+                    acikForm = null;
                 }
                 return;
             }
 
-            if (ILlN1pZ8Oi == null)
+            if (acikForm == null)
             {
-                ILlN1pZ8Oi = new Form();
-                ILlN1pZ8Oi.ControlBox = false;
+                acikForm = new Form();
+                acikForm.ControlBox = false;
 
                 ListView liste = new ListView();
                 liste.View = View.Details;
@@ -538,7 +538,7 @@ namespace Istinat
                 liste.Columns.Add("Zemin Türü", 130);
                 liste.Columns.Add("Özağırlık Ɣ(kg/m³)", 70);
                 liste.Columns.Add("Kayma Açısı φ(°)", 70);
-                ILlN1pZ8Oi.Controls.Add(liste);
+                acikForm.Controls.Add(liste);
                 liste.Dock = DockStyle.Fill;
 
                 ListViewItem satir = new ListViewItem("Bitkisel Toprak");
@@ -573,15 +573,15 @@ namespace Istinat
 
                 Label notEtiket = new Label();
                 notEtiket.Height = 60;
-                ILlN1pZ8Oi.Controls.Add(notEtiket);
+                acikForm.Controls.Add(notEtiket);
                 notEtiket.Dock = DockStyle.Bottom;
 
                 notEtiket.Text = "Referans: A.Yazar Betonarme yapılar." + Environment.NewLine + "Önemli Not: Zemin kayma açısı(şev açısı) düşük girilirse duvar güvenlik kontrolleri yetersiz olacaktır.";
             }
 
-            ILlN1pZ8Oi.Left = sender.Left - 50;
-            ILlN1pZ8Oi.Top = sender.Top - 50;
-            ILlN1pZ8Oi.Show(sender);
+            acikForm.Left = sender.Left - 50;
+            acikForm.Top = sender.Top - 50;
+            acikForm.Show(sender);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -606,6 +606,79 @@ namespace Istinat
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private void textInput_Leave(object sender, EventArgs e)
+        {
+            ApplyTextBoxValue(sender, true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OpenGLCont_DrawModelEvent(object sender, EventArgs e)
+        {
+            DuvarGLCiz(false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void txtFirm_TextChanged(object sender, EventArgs e)
+        {
+            DuvarVeri.Rapor.FirmIsm = txtFirm.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void butGprRep_Click(object sender, EventArgs e)
+        {
+            DuvarVeri.Rapor.FirmIsm = txtFirm.Text;
+            DuvarVeri.Rapor.FirmWorkTitle = txtWorkTitle.Text;
+            Istinat.Properties.Settings.Default.Save();
+            if (DuvarVeri.RaporluAnalizYapildi == false) { Genel.DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error); return; }
+            nDocument.DocBase rapor = DuvarVeri.Rapor.GetSummary();
+            rapor.Page.FirmaIs = DuvarVeri.Rapor.FirmIsm;
+            rapor.Page.ProjeIsim = DuvarVeri.Rapor.FirmWorkTitle;
+            rapor.Page.HeadFontSize = 12;
+            rapor.Page.ParagFontSize = 10;
+            int[] boyut = new int[] { 900, 600 };
+
+            if (chk3DWall.Checked)
+            {
+                Genel.GLControl2 glResim = new Genel.GLControl2();
+                glResim.Width = boyut[0];
+                glResim.Height = boyut[1];
+                if (chk3DWallWhite.Checked)
+                {
+                    glResim.GLProp.BackColAlt = Color.White;
+                    glResim.GLProp.BackColUst = Color.White;
+                }
+                else
+                {
+                    glResim.GLProp.BackColAlt = OpenGLCont.GLProp.BackColAlt;
+                    glResim.GLProp.BackColUst = OpenGLCont.GLProp.BackColUst;
+                }
+                cizimGerekli = false;
+                glResim.MakeCurrent();
+                OpenGLCont.CopyGLViewTo(glResim.GLProp);
+                glResim.AnimZoom = false;
+                glResim.ZoomAll(false);
+                glResim.DrawModelEvent += new EventHandler(OpenGLCont_DrawModelEvent);
+                glResim.ColorUcs = Genel.GLControl2.UCSTypes.None;
+                glResim.Draw3D();
+                cizimGerekli = true;
+                Bitmap resim3B = glResim.GrabScreenshot();
+                rapor.ChangePicture("Duvar3D", (Bitmap)resim3B.Clone());
+                glResim.Dispose();
+            }
+
+            Bitmap resim = new Bitmap(boyut[0], boyut[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics gr = Graphics.FromImage(resim);
+            DuvarVeri.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Geometry, 1);
+            rapor.ChangePicture("DuvarOlcu", (Bitmap)resim.Clone());
+            gr.Dispose();
+            resim.Dispose();
+
+            progressBar1.Value = 0;
+            rapor.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.Sta4CADv13;
+            docView1.RenderDocument(rapor);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnZeminTablo_Click(object sender, EventArgs e)
         {
             FIsKonsol.ShowZemSevAci(this, true);
@@ -617,9 +690,9 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (GuJNgP8wVd != null))
+            if (disposing && (components != null))
             {
-                GuJNgP8wVd.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

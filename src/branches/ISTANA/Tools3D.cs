@@ -225,42 +225,42 @@ namespace Genel
       int ControlSa = Scale.Length;
       int ControlSam1 = ControlSa - 1;
 
-      Kabuk KFB2 = new Kabuk(Edges);
-      Kabuk KabukRef = KFB2;
+      PolygonNode KFB2 = new PolygonNode(Edges);
+      PolygonNode KabukRef = KFB2;
       for (int i = 0; i < NodeSa0; i++)
       {
-        KabukRef.RenkIndeksi = RenkIndeksiBul(EdgeStress[i], Scale, ControlSam1);
-        KabukRef.Gerilme = EdgeStress[i];
-        KabukRef.OrgIndex = i;
+        KabukRef.Group = RenkIndeksiBul(EdgeStress[i], Scale, ControlSam1);
+        KabukRef.Weight = EdgeStress[i];
+        KabukRef.Index = i;
         KabukRef = KabukRef.Next;
       }
 
       List<ShellStressDisplay> ShellStressDisplays = new List<ShellStressDisplay>();
 
-      while (!KFB2.AyniRenk())
+      while (!KFB2.AllSameR())
       {
-        Kabuk Nexti;
-        Kabuk Prevci;
+        PolygonNode Nexti;
+        PolygonNode Prevci;
         while (true)
         {
           Nexti = KFB2.Next;
-          for (; Nexti.RenkIndeksi == KFB2.RenkIndeksi; Nexti = Nexti.Next) ;
+          for (; Nexti.Group == KFB2.Group; Nexti = Nexti.Next) ;
           Prevci = KFB2.Prev;
-          for (; Prevci.RenkIndeksi == KFB2.RenkIndeksi; Prevci = Prevci.Prev) ;
-          bool Nexti_Buyuk = Nexti.RenkIndeksi > KFB2.RenkIndeksi;
-          bool Prevci_Buyuk = Prevci.RenkIndeksi > KFB2.RenkIndeksi;
+          for (; Prevci.Group == KFB2.Group; Prevci = Prevci.Prev) ;
+          bool Nexti_Buyuk = Nexti.Group > KFB2.Group;
+          bool Prevci_Buyuk = Prevci.Group > KFB2.Group;
           if (Nexti_Buyuk == Prevci_Buyuk) break;
           KFB2 = KFB2.Next;
         }
         /// Farklı renkli bir segment oluştu.
-        int RenkOncesi = KFB2.RenkIndeksi;
-        Kabuk KabukM;
-        Kabuk KabukP;
-        Kabuk KabukZ;
-        Kabuk KFB2P = Nexti.Prev;
+        int RenkOncesi = KFB2.Group;
+        PolygonNode KabukM;
+        PolygonNode KabukP;
+        PolygonNode KabukZ;
+        PolygonNode KFB2P = Nexti.Prev;
         int YeniRenk;
         float GerilmeYeniRenk;
-        if (Nexti.RenkIndeksi > RenkOncesi)
+        if (Nexti.Group > RenkOncesi)
         {
           YeniRenk = RenkOncesi + 1;
           GerilmeYeniRenk = Scale[YeniRenk];
@@ -270,19 +270,19 @@ namespace Genel
           YeniRenk = RenkOncesi - 1;
           GerilmeYeniRenk = Scale[RenkOncesi];
         }
-        double cgG_E = Nexti.Gerilme - KFB2P.Gerilme;// Nexti'nin gerilmesi - KFB2P
-        double cgG_h = GerilmeYeniRenk - KFB2P.Gerilme;// Scale[g] - KFB2P
+        double cgG_E = Nexti.Weight - KFB2P.Weight;// Nexti'nin gerilmesi - KFB2P
+        double cgG_h = GerilmeYeniRenk - KFB2P.Weight;// Scale[g] - KFB2P
         cgG_h /= cgG_E;
-        KabukM = new Kabuk(KFB2P.An * (1.0 - cgG_h) + Nexti.An * cgG_h);
-        KabukM.YeniHucreyeEkle(KFB2P);
-        KabukM.RenkIndeksi = YeniRenk;
-        KabukM.SonrakiRenkIndeksi = RenkOncesi;
-        KabukM.Gerilme = GerilmeYeniRenk;
-        KabukM.OrgIndex = KFB2P.OrgIndex;
-        Kabuk KFB2N = Prevci.Next;
+        KabukM = new PolygonNode(KFB2P.Position * (1.0 - cgG_h) + Nexti.Position * cgG_h);
+        KabukM.InsertAfter(KFB2P);
+        KabukM.Group = YeniRenk;
+        KabukM.Link = RenkOncesi;
+        KabukM.Weight = GerilmeYeniRenk;
+        KabukM.Index = KFB2P.Index;
+        PolygonNode KFB2N = Prevci.Next;
         int YeniRenk1;
         float GerilmeYeniRenk1;
-        if (Prevci.RenkIndeksi > RenkOncesi)
+        if (Prevci.Group > RenkOncesi)
         {
           YeniRenk1 = RenkOncesi + 1;
           GerilmeYeniRenk1 = Scale[YeniRenk1];
@@ -293,15 +293,15 @@ namespace Genel
           GerilmeYeniRenk1 = Scale[RenkOncesi];
         }
 
-        double cgG1_E = Prevci.Gerilme - KFB2N.Gerilme;// Prevci'nin gerilmesi - KFB2N
-        double cgG1_h = GerilmeYeniRenk1 - KFB2N.Gerilme;// Scale[g] - KFB2N
+        double cgG1_E = Prevci.Weight - KFB2N.Weight;// Prevci'nin gerilmesi - KFB2N
+        double cgG1_h = GerilmeYeniRenk1 - KFB2N.Weight;// Scale[g] - KFB2N
         cgG1_h /= cgG1_E;
-        KabukP = new Kabuk(KFB2N.An * (1.0 - cgG1_h) + Prevci.An * cgG1_h);
-        KabukP.YeniHucreyeEkle(Prevci);
-        KabukP.SonrakiRenkIndeksi = RenkOncesi;
-        KabukP.RenkIndeksi = YeniRenk1;
-        KabukP.Gerilme = GerilmeYeniRenk1;
-        KabukP.OrgIndex = Prevci.OrgIndex;
+        KabukP = new PolygonNode(KFB2N.Position * (1.0 - cgG1_h) + Prevci.Position * cgG1_h);
+        KabukP.InsertAfter(Prevci);
+        KabukP.Link = RenkOncesi;
+        KabukP.Group = YeniRenk1;
+        KabukP.Weight = GerilmeYeniRenk1;
+        KabukP.Index = Prevci.Index;
 
         List<Vec3> KesilenKabukNodeIndexleri = new List<Vec3>();
         List<int> ArkaRenk = new List<int>();
@@ -309,9 +309,9 @@ namespace Genel
         KabukZ = KabukP;
         do
         {
-          KesilenKabukNodeIndexleri.Add(KabukZ.An);
-          ArkaRenk.Add(KabukZ.SonrakiRenkIndeksi);
-          OrgIndexleri.Add(KabukZ.OrgIndex);
+          KesilenKabukNodeIndexleri.Add(KabukZ.Position);
+          ArkaRenk.Add(KabukZ.Link);
+          OrgIndexleri.Add(KabukZ.Index);
           KabukZ = KabukZ.Next;
         } while (!KabukZ.Equals(Nexti));
         ShellStressDisplays.Add(new ShellStressDisplay(
@@ -319,26 +319,26 @@ namespace Genel
         KabukZ = KabukP.Next;
         do
         {
-          KabukZ.OlduguGibiKabul();
+          KabukZ.Remove();
           KabukZ = KabukZ.Next;
         } while (!KabukZ.Equals(KabukM));
         KFB2 = KabukP;
       }
 
       {
-        Kabuk KreR = KFB2;
+        PolygonNode KreR = KFB2;
         List<Vec3> KesilenKabukNodeIndexleri = new List<Vec3>();
         List<int> ArkaRenk = new List<int>();
         List<int> OrgIndexleri = new List<int>();
         do
         {
-          KesilenKabukNodeIndexleri.Add(KreR.An);
-          ArkaRenk.Add(KreR.SonrakiRenkIndeksi);
-          OrgIndexleri.Add(KreR.OrgIndex);
+          KesilenKabukNodeIndexleri.Add(KreR.Position);
+          ArkaRenk.Add(KreR.Link);
+          OrgIndexleri.Add(KreR.Index);
           KreR = KreR.Next;
         } while (!KreR.Equals(KFB2));
         ShellStressDisplays.Add(new ShellStressDisplay(
-          KesilenKabukNodeIndexleri, KFB2.RenkIndeksi, ArkaRenk, ArkaRenk, OrgIndexleri));
+          KesilenKabukNodeIndexleri, KFB2.Group, ArkaRenk, ArkaRenk, OrgIndexleri));
       }
 
       return ShellStressDisplays;
@@ -366,25 +366,25 @@ namespace Genel
       int ControlSam1 = ControlSa - 1;// Aralık sayısı.
       int[] XD = new int[NodeSa0];
       for (int i = 0; i < NodeSa0; i++) XD[i] = RenkIndeksiBul(EdgeStress[i], Scale, ControlSam1);
-      Kabuk KFB2 = new Kabuk();// Sadece başlangıç için.
-      KFB2.An = Edges[0];
-      KFB2.OrgIndex = 0;
-      KFB2.RenkIndeksi = XD[0];
-      KFB2.OnRenkIndeksi = XD[0];
-      KFB2.SonrakiRenkIndeksi = XD[0];
-      Kabuk KFB2R = KFB2;
+      PolygonNode KFB2 = new PolygonNode();// Sadece başlangıç için.
+      KFB2.Position = Edges[0];
+      KFB2.Index = 0;
+      KFB2.Group = XD[0];
+      KFB2.State = XD[0];
+      KFB2.Link = XD[0];
+      PolygonNode KFB2R = KFB2;
       for (int i = 0; i < NodeSa0; i++)
       {
         if (i > 0)
         {
-          KFB2R.Next = new Kabuk();
+          KFB2R.Next = new PolygonNode();
           KFB2R.Next.Prev = KFB2R;
           KFB2R = KFB2R.Next;
-          KFB2R.An = Edges[i];
-          KFB2R.OrgIndex = i;
-          KFB2R.RenkIndeksi = XD[i];
-          KFB2R.OnRenkIndeksi = XD[i];
-          KFB2R.SonrakiRenkIndeksi = XD[i];
+          KFB2R.Position = Edges[i];
+          KFB2R.Index = i;
+          KFB2R.Group = XD[i];
+          KFB2R.State = XD[i];
+          KFB2R.Link = XD[i];
         }
         if (XD[i] != XD[Ps1[i]])
         {
@@ -402,29 +402,29 @@ namespace Genel
           int ProfY = XD[i];
           for (int j = 0; j < MiniNode; j++)
           {
-            KFB2R.Next = new Kabuk();
+            KFB2R.Next = new PolygonNode();
             KFB2R.Next.Prev = KFB2R;
             KFB2R = KFB2R.Next;
-            KFB2R.RenkIndeksi = ProfY;
+            KFB2R.Group = ProfY;
             ProfY += Yon;
-            KFB2R.OnRenkIndeksi = ProfY;
+            KFB2R.State = ProfY;
             int LU;
-            if (Yon > 0) LU = KFB2R.RenkIndeksi;
-            else LU = KFB2R.OnRenkIndeksi;
+            if (Yon > 0) LU = KFB2R.Group;
+            else LU = KFB2R.State;
             double eps = KesimMesafesi(EdgeStress[i], EdgeStress[Ps1[i]], Scale[LU + 1], L);
-            KFB2R.An = Edges[i] + EdgeIleriNode * eps;
-            KFB2R.OrgIndex = i;
+            KFB2R.Position = Edges[i] + EdgeIleriNode * eps;
+            KFB2R.Index = i;
           }
         }
       }
       KFB2R.Next = KFB2;
       KFB2.Prev = KFB2R;
       bool OlumsuzOnRenk = false;
-      Kabuk KreR = KFB2;
+      PolygonNode KreR = KFB2;
       do
       {
         KreR = KreR.Next;
-        if (KreR.RenkIndeksi != KFB2.RenkIndeksi || KreR.OnRenkIndeksi != KFB2.RenkIndeksi)
+        if (KreR.Group != KFB2.Group || KreR.State != KFB2.Group)
         {
           OlumsuzOnRenk = true;
           break;
@@ -448,10 +448,10 @@ namespace Genel
         KreR = KFB2;
         do
         {
-          if (KreR.RenkIndeksi == KreR.OnRenkIndeksi)
+          if (KreR.Group == KreR.State)
           {
-            int IndexOf = UniqOnRenkIndexes.IndexOf(KreR.RenkIndeksi);
-            if (IndexOf == -1) UniqOnRenkIndexes.Add(KreR.RenkIndeksi);
+            int IndexOf = UniqOnRenkIndexes.IndexOf(KreR.Group);
+            if (IndexOf == -1) UniqOnRenkIndexes.Add(KreR.Group);
           }
           KreR = KreR.Next;
         } while (KreR != KFB2);
@@ -459,7 +459,7 @@ namespace Genel
         for (int i = UniqOnRenkIndexes.Count - 1; i > 0; i--)
           if (UniqOnRenkIndexes[Index_MinRenk] > UniqOnRenkIndexes[i])
             Index_MinRenk = i;
-        while (KFB2.RenkIndeksi != KFB2.OnRenkIndeksi || KFB2.RenkIndeksi != UniqOnRenkIndexes[Index_MinRenk]) KFB2 = KFB2.Next;
+        while (KFB2.Group != KFB2.State || KFB2.Group != UniqOnRenkIndexes[Index_MinRenk]) KFB2 = KFB2.Next;
 
         /// KFB2:        Seçtiğim başlangıç düğüm
         /// RenkIndeksi: Seçtiğim düğümden çizgiye baktığımda gördüğüm renk index'i.
@@ -474,63 +474,63 @@ namespace Genel
           KreR = KFB2;
           do
           {
-            KesilenKabukNodeIndexleri.Add(KreR.An);
-            OrgIndexleri.Add(KreR.OrgIndex);
-            OnRenk.Add(KFB2.RenkIndeksi);
-            if (KreR.SonrakiRenkIndeksi == -1)
+            KesilenKabukNodeIndexleri.Add(KreR.Position);
+            OrgIndexleri.Add(KreR.Index);
+            OnRenk.Add(KFB2.Group);
+            if (KreR.Link == -1)
             {
-              if (KreR.RenkIndeksi == KFB2.RenkIndeksi) ArkaRenk.Add(KreR.OnRenkIndeksi);
-              else ArkaRenk.Add(KreR.RenkIndeksi);
-              KreR.SonrakiRenkIndeksi = KFB2.RenkIndeksi;
+              if (KreR.Group == KFB2.Group) ArkaRenk.Add(KreR.State);
+              else ArkaRenk.Add(KreR.Group);
+              KreR.Link = KFB2.Group;
             }
-            else ArkaRenk.Add(KreR.SonrakiRenkIndeksi);
+            else ArkaRenk.Add(KreR.Link);
             KreR = KreR.Next;
           } while (KreR != KFB2);
           ShellStressDisplays.Add(new ShellStressDisplay(KesilenKabukNodeIndexleri, OnRenk, ArkaRenk, OrgIndexleri));
           return ShellStressDisplays;
         }
 
-        Kabuk SagKomsu = KFB2.Next;
-        for (; SagKomsu.RenkIndeksi == SagKomsu.OnRenkIndeksi; SagKomsu = SagKomsu.Next) ;
+        PolygonNode SagKomsu = KFB2.Next;
+        for (; SagKomsu.Group == SagKomsu.State; SagKomsu = SagKomsu.Next) ;
         /// SagKomsu modifiye edilebilecek ilk komşu sağ node
-        Kabuk SolKomsu = KFB2.Prev;
-        for (; SolKomsu.RenkIndeksi == SolKomsu.OnRenkIndeksi; SolKomsu = SolKomsu.Prev) ;
+        PolygonNode SolKomsu = KFB2.Prev;
+        for (; SolKomsu.Group == SolKomsu.State; SolKomsu = SolKomsu.Prev) ;
         /// SolKomsu modifiye edilebilecek ilk komşu sol node
 
         KreR = SolKomsu;
         do
         {
-          KesilenKabukNodeIndexleri.Add(KreR.An);
-          OrgIndexleri.Add(KreR.OrgIndex);
-          OnRenk.Add(KFB2.RenkIndeksi);
-          if (KreR.SonrakiRenkIndeksi == -1)
+          KesilenKabukNodeIndexleri.Add(KreR.Position);
+          OrgIndexleri.Add(KreR.Index);
+          OnRenk.Add(KFB2.Group);
+          if (KreR.Link == -1)
           {
-            if (KreR.RenkIndeksi == KFB2.RenkIndeksi) ArkaRenk.Add(KreR.OnRenkIndeksi);
-            else ArkaRenk.Add(KreR.RenkIndeksi);
-            KreR.SonrakiRenkIndeksi = KFB2.RenkIndeksi;
+            if (KreR.Group == KFB2.Group) ArkaRenk.Add(KreR.State);
+            else ArkaRenk.Add(KreR.Group);
+            KreR.Link = KFB2.Group;
           }
-          else ArkaRenk.Add(KreR.SonrakiRenkIndeksi);
+          else ArkaRenk.Add(KreR.Link);
           KreR = KreR.Next;
         } while (KreR != SagKomsu);
-        KesilenKabukNodeIndexleri.Add(KreR.An);
-        OrgIndexleri.Add(KreR.OrgIndex);
-        OnRenk.Add(KFB2.RenkIndeksi);
-        if (KreR.SonrakiRenkIndeksi == -1)
+        KesilenKabukNodeIndexleri.Add(KreR.Position);
+        OrgIndexleri.Add(KreR.Index);
+        OnRenk.Add(KFB2.Group);
+        if (KreR.Link == -1)
         {
-          if (KreR.RenkIndeksi == KFB2.RenkIndeksi) ArkaRenk.Add(KreR.OnRenkIndeksi);
-          else ArkaRenk.Add(KreR.RenkIndeksi);
-          KreR.SonrakiRenkIndeksi = KFB2.RenkIndeksi;
+          if (KreR.Group == KFB2.Group) ArkaRenk.Add(KreR.State);
+          else ArkaRenk.Add(KreR.Group);
+          KreR.Link = KFB2.Group;
         }
-        else ArkaRenk.Add(KreR.SonrakiRenkIndeksi);
+        else ArkaRenk.Add(KreR.Link);
         ShellStressDisplays.Add(new ShellStressDisplay(KesilenKabukNodeIndexleri, OnRenk, ArkaRenk, OrgIndexleri));
 
-        if (SolKomsu.RenkIndeksi == KFB2.RenkIndeksi) SolKomsu.RenkIndeksi = SolKomsu.OnRenkIndeksi;
-        else SolKomsu.OnRenkIndeksi = SolKomsu.RenkIndeksi;
-        if (SagKomsu.RenkIndeksi == KFB2.RenkIndeksi) SagKomsu.RenkIndeksi = SagKomsu.OnRenkIndeksi;
-        else SagKomsu.OnRenkIndeksi = SagKomsu.RenkIndeksi;
+        if (SolKomsu.Group == KFB2.Group) SolKomsu.Group = SolKomsu.State;
+        else SolKomsu.State = SolKomsu.Group;
+        if (SagKomsu.Group == KFB2.Group) SagKomsu.Group = SagKomsu.State;
+        else SagKomsu.State = SagKomsu.Group;
 
         KreR = SolKomsu.Next;
-        for (; KreR != SagKomsu; KreR = KreR.Next) KreR.OlduguGibiKabul();
+        for (; KreR != SagKomsu; KreR = KreR.Next) KreR.Remove();
         KFB2 = SagKomsu;
       }
     }

@@ -19,7 +19,6 @@ namespace Istinat
         public static HesapMak hmak;
         static Form acikForm;
         List<Vec2> noktalar;
-        FIsKonsol.NhnaYdrYHbTrUjafew fareDurumu;
         FIsKonsol.x1WMmOq0ewDFErlnhT dokunmaUzakligi;
         float[] yukseklikler = new float[2];
         int seciliNokta;
@@ -42,155 +41,16 @@ namespace Istinat
         bool secimAktif;
         bool surukleme;
         int acilisZamani = Environment.TickCount;
-        System.ComponentModel.IContainer components;
-        TabControl anaSekmeler;
-        TabPage tabVeriGiris;
-        TabPage tabSonuclar;
-        TabPage tabRapor;
-        TabPage tabCizim;
-        DrawingCtl duvarCizimi;
-        Splitter splitter1;
-        Panel panel3B;
-        ToolStrip toolStripGorunum;
-        ToolStripButton tool3D;
-        ToolStripButton toolYan;
-        ToolStripButton toolUst;
-        ToolStripButton toolOn;
-        ToolStripButton toolArka;
-        ToolStripButton toolAlt;
-        ToolStripButton toolDondur;
-        Timer donmeZamanlayici;
-        RichTextBox sonucMetni;
-        ListView dilimListesi;
-        ColumnHeader colDilimNo;
-        ColumnHeader colAci;
-        ColumnHeader colDeger1;
-        ColumnHeader colDeger2;
-        ColumnHeader colDeger3;
-        DataGridView dilimTablosu;
-        Label dilimBaslik;
-        DrawingCtl kesitCizimi;
-        GroupBox grpCizimSec;
-        Button btnVeriGiris;
-        Panel panelKesit;
-        Panel panel1;
-        Panel panel2;
-        Label lblDurum;
-        ListBox lstMesajlar;
-        Panel panelDemir;
-        GroupBox grpDemir1;
-        RadioButton rbTekDemir;
-        RadioButton rbIkiDemir;
-        RadioButton rbUcDemir;
-        GroupBox grpDemir2;
-        RadioButton rbIkiDemir2;
-        RadioButton rbTekDemir2;
-        Label lblGeometriHatali;
-        Button btnRapor;
-        Button btnCizim;
-        DrawingCtl detayCizimi;
-        Panel panelCizimAraclari;
-        Button btnCizimOlustur;
-        CheckBox chkCizgiKalinlik;
-        Button btnPencereYaklas;
-        Label lblKoordinat;
-        Button btnHepsiniGoster;
-        GroupBox grpMod;
-        RadioButton rbDuzenle;
-        RadioButton rbGoster;
-        Button btnKaydir;
-        Button btnSil;
-        CheckBox chkGrupSecim;
-        Button btnGeriAl;
-        ToolStrip toolStripAna;
-        ToolStripButton toolKaydet;
-        ToolStripButton toolAc;
-        ToolStripButton toolAyarlar;
-        ToolStripButton toolYeni;
-        ComboBox cmbZeminSinifi;
-        TextBox txtDuvarGen;
-        Label lblDuvarGen;
-        Button btnCizimiSakla;
-        Label lblBilgi;
-        ToolStripButton toolDemir;
-        TextBox txtDrenaj;
-        Label lblDrenaj;
-        TextBox txtMalzeme1;
-        TextBox txtMalzeme2;
-        TextBox txtMalzeme3;
-        TextBox txtMalzeme4;
-        Label lblBetonOzkutle;
-        TextBox txtMalzeme5;
-        Label lblYapiOnem;
-        Label lblBetonDayanim;
-        Label lblCelikDayanim;
-        Label lblHareketliYuk;
-        TextBox txtMalzeme6;
-        Label lblAo;
-        TabControl veriSekmeleri;
-        TabPage tabDuvar;
-        TabPage tabZemin;
-        Label lblZmnDvrSurtAci;
-        Label lblZeminSurtAci;
-        TextBox txtZemin1;
-        Label lblKohezyon;
-        Label lblZeminEmnGer;
-        TextBox txtZemin2;
-        Label lblSiviOzAgirlik;
-        TextBox txtZemin3;
-        Label lblKuruZeminOzk;
-        TextBox txtZemin4;
-        TextBox txtZemin5;
-        Label lblSuyaDoyZeminOzk;
-        TextBox txtZeminSevAci;
-        Label lblZmnDvrSurtCarp;
-        TextBox txtZemin6;
-        TextBox txtZemin7;
-        ToolStripButton toolPasifKuvvetler;
-        ToolStripButton toolAnaliz;
-        TabPage tabDolgu;
-        Label lblDolgu1;
-        TextBox txtDolgu1;
-        Label lblDolgu2;
-        TextBox txtDolgu2;
-        CheckBox chkDolgu;
-        Label lblDolgu3;
-        TextBox txtDolgu3;
-        Button btnOlcu;
-        Button btnDetaylar;
-        Button btnTasarim;
-        Button btnTopGoc;
-        Button btnYukler;
-        ToolStripButton toolDiger;
-        internal GLControl2 glKontrol;
-        Label lblCetvel;
-        Button btnCiktiOlustur;
-        CheckBox chkBeyazFon;
-        CheckBox chk3BDuvar;
-        TextBox txtCalismaKonusu;
-        Label lblCalismaKonusu;
-        TextBox txtFirma;
-        Label lblFirma;
-        CheckBox chkKagitDoku;
-        Label lblSurtunme;
-        ProgressBar ilerleme;
-        Button btnEkYukler;
-        GroupBox grpSecenek;
-        TextBox txtSecenek;
-        RadioButton rbSecenek1;
-        RadioButton rbSecenek2;
-        DocView raporGorunumu;
-        GroupBox grpEk;
-        Button btnEk;
 
         private void DemoModAyarla()
         {
-            foreach (Control item in veriSekmeleri.Controls)
-            {
-                TextBox kutu = item as TextBox;
-                if (kutu != null) kutu.Enabled = Arayuz.DemoMode == false;
-            }
-            foreach (Control item in duvarCizimi.Controls)
+            foreach (TabPage sayfa in tabControl1.TabPages)
+                foreach (Control item in sayfa.Controls)
+                {
+                    TextBox kutu = item as TextBox;
+                    if (kutu != null) kutu.Enabled = Arayuz.DemoMode == false;
+                }
+            foreach (Control item in DataInpWin.Controls)
             {
                 TextBox kutu = item as TextBox;
                 if (kutu != null)
@@ -231,183 +91,183 @@ namespace Istinat
         }
         private void FIsKonsol_Load(object sender, EventArgs e)
         {
-            tabDolgu.Text = "-";
-            chkDolgu.Visible = false;
-            lblDolgu2.Visible = false;
-            lblDolgu1.Visible = false;
-            lblDolgu3.Visible = false;
-            txtDolgu1.Visible = false;
-            txtDolgu2.Visible = false;
-            txtDolgu3.Visible = false;
-            YoITPAH3G7(this, null);
+            tabPage7.Text = "-";
+            chkFill.Visible = false;
+            label19.Visible = false;
+            label21.Visible = false;
+            label20.Visible = false;
+            tDolgSev.Visible = false;
+            tDolgOzk.Visible = false;
+            tDolgSurt.Visible = false;
+            lblOlcek_Sifirla(this, null);
             this.Text = Baslik;
             DuvarVeri = new WallCons();
 
             OpenGLAyarla();
 
-            glKontrol.Dock = DockStyle.Fill;
-            glKontrol.ColorUcs = GLControl2.UCSTypes.Color;
-            glKontrol.GLProp.v.LightBrightness = 50;
-            glKontrol.GLProp.v.LightDiffusion = 2;
-            glKontrol.GLProp.v.Light1Val = 1;
-            glKontrol.GLProp.v.Light2Val = 0.8;
-            glKontrol.GLProp.v.Light1Angle = 0;
-            glKontrol.GLProp.v.Light2Angle = Math.PI / 4;
-            glKontrol.GLProp.BackColAlt = FAyarlar.JlQRO64x47();
-            glKontrol.GLProp.BackColUst = FAyarlar.l0cRTDGGFr();
+            OpenGLCont.Dock = DockStyle.Fill;
+            OpenGLCont.ColorUcs = GLControl2.UCSTypes.Color;
+            OpenGLCont.GLProp.v.LightBrightness = 50;
+            OpenGLCont.GLProp.v.LightDiffusion = 2;
+            OpenGLCont.GLProp.v.Light1Val = 1;
+            OpenGLCont.GLProp.v.Light2Val = 0.8;
+            OpenGLCont.GLProp.v.Light1Angle = 0;
+            OpenGLCont.GLProp.v.Light2Angle = Math.PI / 4;
+            OpenGLCont.GLProp.BackColAlt = FAyarlar.BisqueRenk();
+            OpenGLCont.GLProp.BackColUst = FAyarlar.AcikMaviRenk();
             DilAyarla();
-            IaYTsAxZB7();
+            FillControls();
             Guncelle(true);
             gizleZamanlayici.Tick += gizleZamanlayici_Tick;
-            EI7caoG7mn(1);
-            lblDurum.Text = "";
+            ShowPanel(1);
+            labXY.Text = "";
             for (int i = 0; i < TepNokEtiketi.Length; i++)
             {
                 TepNokEtiketi[i] = new Label();
                 TepNokEtiketi[i].AutoSize = true;
                 TepNokEtiketi[i].Cursor = Cursors.Hand;
-                panelKesit.Controls.Add(TepNokEtiketi[i]);
+                panOutCiz.Controls.Add(TepNokEtiketi[i]);
                 TepNokEtiketi[i].MouseLeave += hRNcHJiHKy;
                 TepNokEtiketi[i].MouseMove += P0Nc1xxj8h;
                 TepNokEtiketi[i].BringToFront();
             }
-            dilimTablosu.BringToFront();
-            detayCizimi.MouseWheel += syAcyLNoMD;
+            GridDemir.BringToFront();
+            CadEdit.MouseWheel += Drawing_MouseWheel;
 
             bool dosyaAcildi = false;
             if (FBaslangic.OpenPath != "")
             {
                 Arayuz.DosyaOkumaSonucu okumaSonucu;
 
-                WallGen.WallGen okunan = FBaslangic.Uo5RuXpaIj(FBaslangic.OpenPath, out okumaSonucu);
+                WallGen okunan = FBaslangic.OpenWall(FBaslangic.OpenPath, out okumaSonucu);
                 okumaSonucu.HataUyariBildir(FBaslangic.OpenPath);
 
                 dosyaAcildi = !(okunan == null);
                 if (okunan != null)
                 {
                     DuvarVeri = (WallCons)okunan;
-                    KHVTLTtoBA(true, !DuvarVeri.Sonuclar.solved);
+                    WallKoordinatDegisti2(true, !DuvarVeri.Sonuclar.solved);
                     Text = FBaslangic.OpenPath + " - " + Baslik;
                 }
 
                 FBaslangic.OpenPath = "";
             }
-            if (!dosyaAcildi) F46cDBwQ1C();
-            if (Settings.Default.CadMode == 0) rbGoster.Checked = true;
-            else rbDuzenle.Checked = true;
-            chkKagitDoku.Checked = Settings.Default.KagitDoku;
-            UldcnlbH5v();
+            if (!dosyaAcildi) BuildModel();
+            if (Settings.Default.CadMode == 0) radCadView.Checked = true;
+            else radCadEdit.Checked = true;
+            chkTxtBack.Checked = Settings.Default.KagitDoku;
+            UpdateModeButtons();
             Visible = true;
             Refresh();
-            glKontrol.SetView(GLProperties.CamPosDfn.Random, false);
-            glKontrol.AnimZoom = Settings.Default.UseAnimations;
-            glKontrol.DrawCube = Settings.Default.CevKupGos;
+            OpenGLCont.SetView(GLProperties.CamPosDfn.Random, false);
+            OpenGLCont.AnimZoom = Settings.Default.UseAnimations;
+            OpenGLCont.DrawCube = Settings.Default.CevKupGos;
             DemoModAyarla();
             Application.DoEvents();
             yukleniyor = false;
-            eRiTh0RAbX("tool3D");
+            HandleToolCommand("tool3D");
         }
         private void DilAyarla()
         {
             if (Arayuz.DilGenel.DilNo == 1)
             {
-                btnEkYukler.Text = "Ek yükler tanımla...";
-                btnSil.Text = "(D)Sil";
-                btnKaydir.Text = "(M)Kaydır";
-                btnGeriAl.Text = "(U)Geri Al";
-                btnTasarim.Text = "Tasarım";
-                btnOlcu.Text = "Ölçü";
-                btnCizim.Text = "Çizim";
-                btnCizimOlustur.Text = "Çizim Oluştur";
-                btnCiktiOlustur.Text = "Çıktı Oluştur";
-                btnYukler.Text = "Yükler";
-                btnTopGoc.Text = "Top.Göç";
-                btnRapor.Text = "Rapor";
-                btnVeriGiris.Text = "Veri Giriş";
-                btnCizimiSakla.Text = "Çizimi Sakla";
-                btnDetaylar.Text = "Detaylar";
-                btnHepsiniGoster.Text = "(A)Hepsini göster";
-                btnPencereYaklas.Text = "(W)Pencere ile yak.";
-                chk3BDuvar.Text = "3B Duvar";
-                chkBeyazFon.Text = "3B Duvarda beyaz fon";
-                chkGrupSecim.Text = "Grup Seçim";
-                chkCizgiKalinlik.Text = "Çizgi Kalınlıkları";
-                chkKagitDoku.Text = "Kağıt dokusu";
-                grpDemir1.Text = "Demir Yerleşimi";
-                grpDemir2.Text = "Demir Yerleşimi";
-                grpCizimSec.Text = "Çizimi Seç";
-                grpMod.Text = "Mod";
+                butAddLoad.Text = "Ek yükler tanımla...";
+                butCadDel.Text = "(D)Sil";
+                butCadMove.Text = "(M)Kaydır";
+                butCadUndo.Text = "(U)Geri Al";
+                butDesign.Text = "Tasarım";
+                butDims.Text = "Ölçü";
+                butDrw.Text = "Çizim";
+                butGenDrw.Text = "Çizim Oluştur";
+                butGprRep.Text = "Çıktı Oluştur";
+                butLoad.Text = "Yükler";
+                butOvrtrn.Text = "Top.Göç";
+                butRep.Text = "Rapor";
+                butRet.Text = "Veri Giriş";
+                butSaveDrw.Text = "Çizimi Sakla";
+                butSonuc.Text = "Detaylar";
+                butZmAll.Text = "(A)Hepsini göster";
+                butZmWin.Text = "(W)Pencere ile yak.";
+                chk3DWall.Text = "3B Duvar";
+                chk3DWallWhite.Text = "3B Duvarda beyaz fon";
+                chkGroupSelect.Text = "Grup Seçim";
+                chkShowLnWdth.Text = "Çizgi Kalınlıkları";
+                chkTxtBack.Text = "Kağıt dokusu";
+                groupBarNum1.Text = "Demir Yerleşimi";
+                groupBarNum4.Text = "Demir Yerleşimi";
+                groupBox1.Text = "Çizimi Seç";
+                groupBox2.Text = "Mod";
 
-                colDilimNo.Text = "Dilim No";
-                colAci.Text = "Açı";
-                lblCetvel.Text = "Cetvel";
+                H1.Text = "Dilim No";
+                H2.Text = "Açı";
+                labCetvel.Text = "Cetvel";
 
-                lblDuvarGen.Text = "Duvar Gen.";
-                lblFirma.Text = "Firma / Mühendis";
-                lblCalismaKonusu.Text = "Çalışma konusu";
-                lblDrenaj.Text = "Drenaj";
+                labDuvGen.Text = "Duvar Gen.";
+                label1.Text = "Firma / Mühendis";
+                label2.Text = "Çalışma konusu";
+                label4.Text = "Drenaj";
 
-                lblGeometriHatali.Text = "Duvar geometrisi hatalı";
+                labError.Text = "Duvar geometrisi hatalı";
 
-                rbDuzenle.Text = "Düzenle";
-                rbGoster.Text = "Göster";
+                radCadEdit.Text = "Düzenle";
+                radCadView.Text = "Göster";
 
-                rbTekDemir.Text = "Tek demir";
-                rbIkiDemir.Text = "İki demir";
-                rbUcDemir.Text = "Üç demir";
+                radioBarOr1.Text = "Tek demir";
+                radioBarOr2.Text = "İki demir";
+                radioBarOr3.Text = "Üç demir";
 
-                rbTekDemir2.Text = "Tek demir";
-                rbIkiDemir2.Text = "İki demir";
+                radioBarOr4.Text = "Tek demir";
+                radioBarOr5.Text = "İki demir";
 
-                tabVeriGiris.Text = "Veri giriş";
-                tabSonuclar.Text = "Sonuçlar";
-                tabRapor.Text = "Rapor";
-                tabCizim.Text = "Çizim";
-                tabDuvar.Text = "Duvar";
-                tabZemin.Text = "Zemin";
-                tabDolgu.Text = "Dolgu";
+                tabPage1.Text = "Veri giriş";
+                tabPage2.Text = "Sonuçlar";
+                tabPage3.Text = "Rapor";
+                tabPage4.Text = "Çizim";
+                tabPage5.Text = "Duvar";
+                tabPage6.Text = "Zemin";
+                tabPage7.Text = "Dolgu";
 
                 tool3D.Text = "3B";
-                toolArka.Text = "Arka";
-                toolAlt.Text = "Alt";
+                toolBack.Text = "Arka";
+                toolButtom.Text = "Alt";
                 toolDemir.Text = "Demir";
-                toolOn.Text = "Ön";
-                toolYan.Text = "Yan";
-                toolAnaliz.Text = "Analiz";
-                toolAc.Text = "Aç";
-                toolYeni.Text = "Yeni";
-                toolAyarlar.Text = "Ayarlar";
-                toolKaydet.Text = "Kaydet";
-                toolPasifKuvvetler.Text = "Pasif kuvvetler";
-                toolUst.Text = "Üst";
-                cmbZeminSinifi.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
-                cmbZeminSinifi.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
+                toolFront.Text = "Ön";
+                toolSide.Text = "Yan";
+                toolStripAnaliz.Text = "Analiz";
+                toolStripLoad.Text = "Aç";
+                toolStripNew.Text = "Yeni";
+                toolStripOptions.Text = "Ayarlar";
+                toolStripSave.Text = "Kaydet";
+                toolStripUsepas.Text = "Pasif kuvvetler";
+                toolTop.Text = "Üst";
+                comSoilASMult.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
+                comSoilASMult.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
             }
             global::Istinat.Optim.Services.Units.Space = "";
-            lblAo.Text = "Ao";
-            lblKohezyon.Text = Dil.Cohesion + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
-            lblSiviOzAgirlik.Text = Dil.SıvıÖzAğırlık + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
-            lblKuruZeminOzk.Text = Dil.KuruZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
-            lblSuyaDoyZeminOzk.Text = Dil.SuyaDZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
-            lblHareketliYuk.Text = Dil.HareketliYük + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
-            lblZmnDvrSurtCarp.Text = Dil.ZmnDvrsürtçarp;
-            lblZmnDvrSurtAci.Text = Dil.ZmnDvrsürtaçı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
-            lblZeminSurtAci.Text = Dil.ZeminSürtAçısı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
-            lblZeminEmnGer.Text = Dil.ZeminEmnGer + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
-            lblBetonOzkutle.Text = Dil.BetonÖzkütlesi + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
-            lblYapiOnem.Text = Dil.YapiOnemKats;
-            lblBetonDayanim.Text = Dil.BetonDayanımı + " (MPa)";
-            lblCelikDayanim.Text = Dil.ÇelikDayanımı + " (MPa)";
-            lblSurtunme.Text += " (" + Dil.ZeminSürtAçısı + ")";
+            label5.Text = "Ao";
+            label12.Text = Dil.Cohesion + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label13.Text = Dil.SıvıÖzAğırlık + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label6.Text = Dil.KuruZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label14.Text = Dil.SuyaDZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label10.Text = Dil.HareketliYük + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label9.Text = Dil.ZmnDvrsürtçarp;
+            label11.Text = Dil.ZmnDvrsürtaçı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            label8.Text = Dil.ZeminSürtAçısı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            label7.Text = Dil.ZeminEmnGer + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label16.Text = Dil.BetonÖzkütlesi + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label15.Text = Dil.YapiOnemKats;
+            label17.Text = Dil.BetonDayanımı + " (MPa)";
+            label18.Text = Dil.ÇelikDayanımı + " (MPa)";
+            label22.Text += " (" + Dil.ZeminSürtAçısı + ")";
             global::Istinat.Optim.Services.Units.Space = " ";
         }
         private void Kutu_Odaklandi(object sender, EventArgs e)
         {
-            if (sender.Equals(txtZeminSevAci)) ShowZemSevAci(this, false);
+            if (sender.Equals(textPhidry)) ShowZemSevAci(this, false);
         }
         private void Kutu_Degisti(object sender, EventArgs e)
         {
-            XDRT4qGUXl(sender, false);
+            ApplyTextBoxValue(sender, false);
         }
         private void TiklamaSifirla(object sender, MouseEventArgs e)
         {
@@ -418,20 +278,20 @@ namespace Istinat
             gizleZamanlayici.Enabled = false;
             if (tabloUzerinde == false && listeUzerinde == false)
             {
-                dilimTablosu.Visible = false;
-                dilimBaslik.Visible = false;
-                dilimListesi.Visible = false;
+                GridDemir.Visible = false;
+                labKesGer.Visible = false;
+                listOut.Visible = false;
             }
         }
         private void Geometri_Degisti(object sender, EventArgs e)
         {
-            lblGeometriHatali.Visible = !DuvarVeri.CheckWallPoints();
-            bool animZoom = glKontrol.AnimZoom;
-            glKontrol.AnimZoom = false;
-            F46cDBwQ1C();
-            glKontrol.AnimZoom = animZoom;
+            labError.Visible = !DuvarVeri.CheckWallPoints();
+            bool animZoom = OpenGLCont.AnimZoom;
+            OpenGLCont.AnimZoom = false;
+            BuildModel();
+            OpenGLCont.AnimZoom = animZoom;
 
-            jAdTDj20Pp();
+            Trend2();
         }
         private void Kesit_MouseMove(object sender, MouseEventArgs e)
         {
@@ -447,12 +307,12 @@ namespace Istinat
         }
         private void DonmeAyarla(bool etkin)
         {
-            donmeZamanlayici.Enabled = etkin;
-            toolDondur.Checked = donmeZamanlayici.Enabled;
+            timer1.Enabled = etkin;
+            toolAnim.Checked = timer1.Enabled;
         }
         internal void Guncelle(bool yenidenHesapla)
         {
-            KHVTLTtoBA(yenidenHesapla, true);
+            WallKoordinatDegisti2(yenidenHesapla, true);
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Istinat
 {
     using Genel;
-    using Birimler;
+    using Istinat.Optim.Services;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -78,14 +78,14 @@ namespace Istinat
         public string TopDemAgirStr()
         {
             double num = TopDemAgir();
-            num = BirimCevirici.Cevir(num, BirimCevirici.BirimTuru.Kutle, 1, BirimCevirici.BirimTuru.Agirlik, -3);
-            switch (BirimCevirici.AgirlikBirimi)
+            num = Units.FromSI(num, Units.DimensionEnum.Mass, 1, Units.DimensionEnum.None, -3);
+            switch (Units.m)
             {
-                case BirimCevirici.AgirlikGosterimi.Kilogram:
+                case Units.MassEnum.kilogram:
                     num = Math.Round(num, 0);
                     break;
 
-                case BirimCevirici.AgirlikGosterimi.Ton:
+                case Units.MassEnum.ton:
                     num = Math.Round(num, 3);
                     break;
 
@@ -144,14 +144,14 @@ namespace Istinat
             public string AgirlikStr()
             {
                 double num = Agirlik();
-                num = BirimCevirici.Cevir(num, BirimCevirici.BirimTuru.Kutle, 1, BirimCevirici.BirimTuru.Agirlik, -3);
-                switch (BirimCevirici.AgirlikBirimi)
+                num = Units.FromSI(num, Units.DimensionEnum.Mass, 1, Units.DimensionEnum.None, -3);
+                switch (Units.m)
                 {
-                    case BirimCevirici.AgirlikGosterimi.Kilogram:
+                    case Units.MassEnum.kilogram:
                         num = Math.Round(num, 0);
                         break;
 
-                    case BirimCevirici.AgirlikGosterimi.Ton:
+                    case Units.MassEnum.ton:
                         num = Math.Round(num, 3);
                         break;
 

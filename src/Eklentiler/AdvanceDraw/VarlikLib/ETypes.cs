@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
-using System.Windows.Media;
 using Genel;
 
 namespace nDrawing
@@ -155,7 +153,7 @@ namespace nDrawing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override bool ToGraphics(System.Drawing.Graphics g)
         {
-            if (!CanDraw(g))
+            if (!IsOnScreen(g))
                 return false;
             if (Koord.Count < 2)
                 return false;
@@ -169,20 +167,20 @@ namespace nDrawing
                         using (System.Drawing.Pen pn = new System.Drawing.Pen(DrawBrush, dlw * 0.3f))
                         {
                             pn.DashStyle = GetDashStyle();
-                            AEC.Formats.Drawer.DrawLinePoli(g, pn, Closed, Koord, LineTypeScale * AEC.Formats.LineTypeScaleScreenMultip);
+                            AEC.Formats.DrawMatrix.DrawLinePoli(g, pn, Closed, Koord, LineTypeScale * AEC.Formats.LineTypeScaleScreenMultip);
                             return true;
                         }
                     }
                 }
                 System.Drawing.Pen dp = DrawPen;
                 if (dp.DashStyle == System.Drawing.Drawing2D.DashStyle.Solid)
-                    AEC.Formats.Drawer.DrawLinePoli(g, dp, Closed, Koord);
+                    AEC.Formats.DrawMatrix.DrawLinePoli(g, dp, Closed, Koord);
                 else if (dp.DashStyle != System.Drawing.Drawing2D.DashStyle.Custom)
-                    AEC.Formats.Drawer.DrawLinePoli(g, dp, Closed, Koord, LineTypeScale * AEC.Formats.LineTypeScaleScreenMultip);
+                    AEC.Formats.DrawMatrix.DrawLinePoli(g, dp, Closed, Koord, LineTypeScale * AEC.Formats.LineTypeScaleScreenMultip);
             }
             else
             {
-                System.Drawing.PointF[] s = Vec2.ToPointFArr(AEC.Formats.Drawer.ModelToScreen(Koord));
+                System.Drawing.PointF[] s = Vec2.ToPointFArr(AEC.Formats.DrawMatrix.ModelToScreen(Koord));
                 g.FillPolygon(Brush, s);
             }
             return true;
@@ -276,7 +274,7 @@ namespace nDrawing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override int Select(Vec2[] SelectBounds, bool InsideSelectionWin, bool Select)
         {
-            int b = PreSelect(SelectBounds, InsideSelectionWin, Select);
+            int b = SelectTest(SelectBounds, InsideSelectionWin, Select);
             if (b == 0 || b == 2)
                 return b;
             if (InsideSelectionWin)
@@ -369,7 +367,7 @@ namespace nDrawing
             InsPnt = new Vec2(0, 0);
             scale = new Vec2(1, 1);
             RotInDer = 0;
-            selectedEvent += new EventHandler(OnSelectedChanged);
+            SelectedChanged += new EventHandler(OnSelectedChanged);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSelectedChanged(object sender, EventArgs e)
@@ -481,7 +479,7 @@ namespace nDrawing
             if (a < 0)
             {
                 a = targetdrawing.Blocks.Count;
-                Block.CarbonCopy(targetdrawing);
+                Block.CopyToDrawing(targetdrawing);
             }
 
             this.CarbonCopy(targetdrawing.Inserts.Add(targetdrawing.Blocks[a]), targetdrawing);
@@ -498,7 +496,7 @@ namespace nDrawing
             if (a < 0)
             {
                 a = targetdrawing.Blocks.Count;
-                Block.CarbonCopy(targetdrawing);
+                Block.CopyToDrawing(targetdrawing);
             }
             ins.Block = targetdrawing.Blocks[a];
         }
@@ -508,12 +506,12 @@ namespace nDrawing
         {
             if (Block == null)
                 return false;
-            double[] m = AEC.Formats.Drawer.Save();
-            AEC.Formats.Drawer.Translate(InsPnt.X, InsPnt.Y);
-            AEC.Formats.Drawer.Rotate(RotInDer * 0.017453292519943295);
-            AEC.Formats.Drawer.Scale(scale.X, scale.Y);
-            bool b = Block.Entities.DrawAll(g, false);
-            AEC.Formats.Drawer.Restore(m);
+            double[] m = AEC.Formats.DrawMatrix.Save();
+            AEC.Formats.DrawMatrix.Translate(InsPnt.X, InsPnt.Y);
+            AEC.Formats.DrawMatrix.Rotate(RotInDer * 0.017453292519943295);
+            AEC.Formats.DrawMatrix.Scale(scale.X, scale.Y);
+            bool b = Block.Entities.Plot(g, false);
+            AEC.Formats.DrawMatrix.Restore(m);
             return b;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using OpenTK.Graphics.OpenGL;
 
 namespace Genel
@@ -107,6 +108,77 @@ namespace Genel
             public Vec2 WriteGL(string txt, double size, Vec3 point, Vec3 yon, Vec3 up)
             {
                 return WriteGL(txt, size, point, yon, up, false);
+            }
+
+            /// <summary>
+            /// Writes the text with lines; Ortala centres it on the point. Returns its width and height.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public Vec2 WriteGL(string txt, double size, Vec3 point, Vec3 yon, Vec3 up, bool Ortala)
+            {
+                yon.Normalise();
+                up.Normalise();
+                double genislik = 0, yukseklik = 0;
+                foreach (char c in txt)
+                {
+                    VecChar vc = c < Chars.Length ? Chars[c] : null;
+                    if (vc == null || vc.Nodes.Count == 0)
+                        continue;
+                    genislik += (vc.SagUst.X - vc.SolAlt.X) * size;
+                    yukseklik = Math.Max(yukseklik, (vc.SagUst.Y - vc.SolAlt.Y) * size);
+                }
+                Vec3 basla = point;
+                if (Ortala)
+                    basla = point - yon * (genislik / 2) - up * (yukseklik / 2);
+                double x = 0;
+                foreach (char c in txt)
+                {
+                    VecChar vc = c < Chars.Length ? Chars[c] : null;
+                    if (vc == null || vc.Nodes.Count == 0)
+                        continue;
+                    GL.Begin(BeginMode.Lines);
+                    Vec3 onceki = Vec3.Vec0;
+                    for (int i = 0; i < vc.Nodes.Count; i++)
+                    {
+                        Node n = vc.Nodes[i];
+                        Vec3 p = basla + yon * (x + (n.Point.X - vc.SolAlt.X) * size) + up * (n.Point.Y * size);
+                        if (i > 0 && n.PenDown)
+                        {
+                            onceki.CallGLVert();
+                            p.CallGLVert();
+                        }
+                        onceki = p;
+                    }
+                    GL.End();
+                    x += (vc.SagUst.X - vc.SolAlt.X) * size;
+                }
+                return new Vec2(genislik, yukseklik);
+            }
+
+            public enum FontType
+            {
+                RomanC,
+                RomanD,
+                RomanS
+            }
+
+            public class VecChar
+            {
+                public List<Node> Nodes = new List<Node>();
+                public Vec2 SolAlt = new Vec2(double.MaxValue, double.MaxValue);
+                public Vec2 SagUst = new Vec2(double.MinValue, double.MinValue);
+            }
+
+            public struct Node
+            {
+                public Vec2 Point;
+                public bool PenDown;
+
+                public Node(double x, double y, bool PenDown)
+                {
+                    Point = new Vec2(x, y);
+                    this.PenDown = PenDown;
+                }
             }
         }
     }

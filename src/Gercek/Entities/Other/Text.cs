@@ -94,7 +94,7 @@ namespace nDrawing
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return TextStyle.TextHeight(this);
+                return TextStyle.GetHeight(this);
             }
         }
 
@@ -111,12 +111,12 @@ namespace nDrawing
         public Vec2[] Bounds4()
         {
             float Hg;
-            Vec2[] bounds = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.CtrlShxFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
+            Vec2[] bounds = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.GetLFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
             return bounds;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Vec2[] PointsAndBounds5(string text, Vec2 InsPnt, double RotationInRad, TextStyle.NonameFile sHape, float Hg, float WidthFactor, Justify Just)
+        internal static Vec2[] PointsAndBounds5(string text, Vec2 InsPnt, double RotationInRad, TextStyle.LOGFONT sHape, float Hg, float WidthFactor, Justify Just)
         {
             if (text == "") return new Vec2[4] { new Vec2(InsPnt.X, InsPnt.Y), new Vec2(InsPnt.X, InsPnt.Y), new Vec2(InsPnt.X, InsPnt.Y), new Vec2(InsPnt.X, InsPnt.Y) };
 
@@ -193,7 +193,7 @@ namespace nDrawing
                 Vec2 delta = InsPnt + esvektor + Dikeydizi;
 
                 RotationInRad = AngleInRad;
-                if (CorrectTxtDir && DrawingUtulities.YaziTers(RotationInRad))
+                if (CorrectTxtDir && Istinat.Betonarme.YaziYonDuzelt(RotationInRad))
                 {
                     OverTurnCore(Wth, Hgt);
                     ReversedText = true;
@@ -212,7 +212,7 @@ namespace nDrawing
             else
             {
                 RotationInRad = AngleInRad;
-                if (CorrectTxtDir && DrawingUtulities.YaziTers(RotationInRad))
+                if (CorrectTxtDir && Istinat.Betonarme.YaziYonDuzelt(RotationInRad))
                 {
                     double Wth = 0, Hgt = (0);
 
@@ -263,7 +263,7 @@ namespace nDrawing
         public Vec2 WidthHeight()
         {
             float Hg;
-            TextStyle.NonameFile x = TextStyle.CtrlShxFont(this, 1.0f, 0.0, out Hg);
+            TextStyle.LOGFONT x = TextStyle.GetLFont(this, 1.0f, 0.0, out Hg);
             return VectorHelp(x, Hg, TextStyle.WidthFactor, text == "" ? "|" : text);
         }
 
@@ -271,12 +271,12 @@ namespace nDrawing
         public override Vec2[] Bounds()
         {
             float Hg;
-            Vec2[] pts = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.CtrlShxFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
+            Vec2[] pts = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.GetLFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
 
             Vec2[] bounds = new Vec2[] { new Vec2(pts[0].X, pts[0].Y), new Vec2(pts[0].X, pts[0].Y) };
-            DrawingUtulities.ApplyMinMax(bounds, pts[1].X, pts[1].Y);
-            DrawingUtulities.ApplyMinMax(bounds, pts[2].X, pts[2].Y);
-            DrawingUtulities.ApplyMinMax(bounds, pts[3].X, pts[3].Y);
+            Tools2D.BoundAdd(bounds, pts[1].X, pts[1].Y);
+            Tools2D.BoundAdd(bounds, pts[2].X, pts[2].Y);
+            Tools2D.BoundAdd(bounds, pts[3].X, pts[3].Y);
             return bounds;
         }
 
@@ -284,16 +284,16 @@ namespace nDrawing
         public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
         {
             float Hg;
-            Vec2[] pts = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.CtrlShxFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
+            Vec2[] pts = PointsAndBounds5(text, InsPnt, RotationInRad, TextStyle.GetLFont(this, 1.0f, 0.0, out Hg), Hg, TextStyle.WidthFactor, Just);
             int i = pts.Length - 1;
             for (; 0 <= i; i--)
             {
                 pts[i] = new Vec2(pts[i] % DirX, pts[i] % DirY);
             }
             Vec2[] bounds = new Vec2[] { new Vec2(pts[0].X, pts[0].Y), new Vec2(pts[0].X, pts[0].Y) };
-            DrawingUtulities.ApplyMinMax(bounds, pts[1].X, pts[1].Y);
-            DrawingUtulities.ApplyMinMax(bounds, pts[2].X, pts[2].Y);
-            DrawingUtulities.ApplyMinMax(bounds, pts[3].X, pts[3].Y);
+            Tools2D.BoundAdd(bounds, pts[1].X, pts[1].Y);
+            Tools2D.BoundAdd(bounds, pts[2].X, pts[2].Y);
+            Tools2D.BoundAdd(bounds, pts[3].X, pts[3].Y);
             return bounds;
         }
 
@@ -329,21 +329,21 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool ToGraphics(System.Drawing.Graphics g)
         {
-            if (!TxtGrphChck(g)) return false;
+            if (!IsOnScreen(g)) return false;
 
             float Hg;
-            TextStyle.NonameFile sHape = TextStyle.CtrlShxFont(this, 1.56f / AEC.Formats.CizimOrani, RotationInRad, out Hg);
-            float x = Hg / sHape.myHg;
-            sHape.myHg = (int)Hg;
-            sHape.mYborder = (int)(x * sHape.mYborder);
-            if (sHape.myHg <= 4) return true;
+            TextStyle.LOGFONT sHape = TextStyle.GetLFont(this, 1.56f / AEC.Formats.CizimOrani, RotationInRad, out Hg);
+            float x = Hg / sHape.lfHeight;
+            sHape.lfHeight = (int)Hg;
+            sHape.lfWidth = (int)(x * sHape.lfWidth);
+            if (sHape.lfHeight <= 4) return true;
 
-            Vec2 Gnt = AEC.Formats.ViewTransform.ModelToScreen(InsPnt);
-            int Clr2 = ColorIndex;
+            Vec2 Gnt = AEC.Formats.DrawMatrix.ModelToScreen(InsPnt);
+            int Clr2 = Color;
             if (Clr2 == 256) Clr2 = Layer.Color;
-            int dwcolor = System.Drawing.ColorTranslator.ToWin32(AEC.Formats.ColorIndexCol[Clr2]);
+            System.Drawing.Color dwcolor = AEC.Formats.ColorIndexCol[Clr2];
             float Upy;
-            switch (sHape.FontName)
+            switch (sHape.sFontName)
             {
                 case "RomanSTA":
                     switch (Just)
@@ -398,7 +398,7 @@ namespace nDrawing
                     }
                     break;
             }
-            if (sHape.isUnicode == 0)
+            if (sHape.lfEscapement == 0)
             {
                 Gnt.X = Gnt.X - Hg * 0.081f;
                 Gnt.Y = Gnt.Y - Upy;
@@ -412,20 +412,21 @@ namespace nDrawing
 
                 Gnt = Gnt + (kek) * ((Hg) * (-0.1)) + (drd) * ((Upy) * (1.6));
             }
-            IntPtr hdc = g.GetHdc();
-            IntPtr GelenHnd = TextStyle.CreateFontHandle(sHape);
-            IntPtr oldobj = TextStyle.SelectObject(hdc, GelenHnd);
-            TextStyle.SetBkMode(hdc, 1);
-            TextStyle.SetTextColor(hdc, dwcolor);
-            TextStyle.TextOut(hdc, Gnt.Xi, Gnt.Yi, text, text.Length);
-            GelenHnd = TextStyle.SelectObject(hdc, oldobj);
-            TextStyle.DeleteObject(GelenHnd);
-            g.ReleaseHdc(hdc);
+            // cell height lfHeight pixels, width by the style's width factor, lfEscapement in 1/10 degrees counterclockwise, top-left of the cell at Gnt
+            var OldGrState = g.Save();
+            g.TranslateTransform(Gnt.Xi, Gnt.Yi);
+            if (sHape.lfEscapement != 0)
+                g.RotateTransform(-sHape.lfEscapement / 10f);
+            g.ScaleTransform(TextStyle.WidthFactor > 0 ? TextStyle.WidthFactor : 1, 1);
+            using (System.Drawing.Font f = DrawingUtulities.CellHeightFont(sHape.sFontName, sHape.lfHeight))
+            using (System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(dwcolor))
+                g.DrawString(text, f, b, 0, 0, System.Drawing.StringFormat.GenericTypographic);
+            g.Restore(OldGrState);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Vec2 VectorHelp(TextStyle.NonameFile sHape, float Hg, float WidthFactor, string text)
+        internal static Vec2 VectorHelp(TextStyle.LOGFONT sHape, float Hg, float WidthFactor, string text)
         {
             Vec2f xu = DrawingUtulities.GetTextWidthHeight_(sHape, text, Hg, WidthFactor, 0);
             return new Vec2((double)xu.X, (double)xu.Y);
@@ -620,7 +621,7 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int Select(Vec2[] Bounds, bool InsideSelectionWin, bool Select)
         {
-            int b = SelectableAndBoundsCheck(Bounds, InsideSelectionWin, Select);
+            int b = SelectTest(Bounds, InsideSelectionWin, Select);
             if (b == 0) return 0;
             if (b == 2) return 2;
             Vec2[] textbond = Bounds4();

@@ -16,14 +16,22 @@ namespace nDrawing {
             //Create DXF file
             {
                 string temp = String.Empty;
-                RefNumberMaker h = new RefNumberMaker();
 
                 //Ref indices
-                int ref_processor = h.GetNextNumber(0);
+                int ref_processor = IdGen.Reserve(0);
                 const string ClosedArrowBlockName = "_CLOSEDBLANK";
                 const string CustomArrowStyleName1 = "_OBLIQUE";
                 const string EmptyArrowBlockName = "_NONE";
                 const string DefaultBlockRecordName = "AVC_DEFAULT";
+                const string AvcTempHatchAppName = "AVC_TEMPHATCH";
+                const string AvcExtraParamAppName = "AVCEXTRAPARAM";
+                const string CompanyAppName = "Company";
+                const string CommentsAppName = "Comments";
+                const string UnitAppName = "Unit";
+                const string ScaleAppName = "Scale";
+                string ArrowCustomName;
+                int HandSeedLineNumber;
+                int ref_arrowstyle1, ref_arrowstyle2, ref_arrowstyle_empty;
 
                 //Strings to be stored
                 //  DXF file format works in a special way. Data strings can only be writen to file
@@ -227,7 +235,7 @@ namespace nDrawing {
                     DXF.Add("  9");
                     DXF.Add("$DIMBLK");
                     DXF.Add("  1");
-                    string ArrowCustomName = DefaultBlockRecordName;
+                    ArrowCustomName = DefaultBlockRecordName;
                     DXF.Add(ArrowCustomName);
                     DXF.Add("  9");
                     DXF.Add("$DIMASO");
@@ -540,7 +548,7 @@ namespace nDrawing {
                     DXF.Add("  9");
                     DXF.Add("$HANDSEED");
                     DXF.Add("  5");
-                    int HandSeedLineNumber = DXF.Count;
+                    HandSeedLineNumber = DXF.Count;
                     DXF.Add("{0:X}, DxfFreeHandle");
                     DXF.Add("  9");
                     DXF.Add("$SURFTAB1");
@@ -1043,9 +1051,9 @@ namespace nDrawing {
                             DXF.Add(" 12");
                             Genel.Vec2[] DrawingBounds = Bounds;
                             Genel.Vec2 DrawingBoundsCenter = (DrawingBounds[0] + DrawingBounds[1]) / 2d;
-                            DXF.Add(CpdFormat(DrawingBoundsCenter.X));
+                            DXF.Add(DoubleToDxf(DrawingBoundsCenter.X));
                             DXF.Add(" 22");
-                            DXF.Add(CpdFormat(DrawingBoundsCenter.Y));
+                            DXF.Add(DoubleToDxf(DrawingBoundsCenter.Y));
                             DXF.Add(" 13");
                             DXF.Add("0.0");
                             DXF.Add(" 23");
@@ -1074,9 +1082,9 @@ namespace nDrawing {
                             double BoundsWidth = DrawingBounds[1].X - DrawingBounds[0].X;
                             double BoundsHeight = DrawingBounds[1].Y - DrawingBounds[0].Y;
                             double DrawingAspect = BoundsWidth / BoundsHeight;
-                            DXF.Add(CpdFormat(BoundsHeight));
+                            DXF.Add(DoubleToDxf(BoundsHeight));
                             DXF.Add(" 41");
-                            DXF.Add(CpdFormat(DrawingAspect));
+                            DXF.Add(DoubleToDxf(DrawingAspect));
                             DXF.Add(" 42");
                             DXF.Add("50.0");
                             DXF.Add(" 43");
@@ -1156,7 +1164,7 @@ namespace nDrawing {
 
                         //LAYER records
                         foreach (Layer i in Layers) {
-                            if (i.SkipLayer == false) {
+                            if (i.SkipLayer == Layer.SkipType.None) {
                                 DXF.Add("  0");
                                 DXF.Add("LAYER");
                                 DXF.Add("  5");
@@ -1175,7 +1183,7 @@ namespace nDrawing {
                                     DXF.Add(i.Color.ToString());
                                 }
                                 DXF.Add("  6");
-                                DXF.Add(GetDxfLinetypeName(i.Linetype));
+                                DXF.Add(LinetypeName(i.Linetype));
                                 DXF.Add("290");
                                 if (i.DisablePlot) {
                                     DXF.Add("0");
@@ -1184,7 +1192,7 @@ namespace nDrawing {
                                     DXF.Add("1");
                                 }
                                 DXF.Add("370");
-                                temp = "      " + DxfIntFormat(i.LineWidth);
+                                temp = "      " + FloatToDxf(i.LineWidth);
                                 temp = temp.Substring(temp.Length - 6);
                                 DXF.Add(temp);
                                 DXF.Add("390");
@@ -1199,7 +1207,7 @@ namespace nDrawing {
                     //Tables
                     {
                         int[] StyleNameRef;
-                        DxfTextStyleTable(ref ref_processor, out StyleNameRef, DXF, true); //Text styles
+                        WriteTextStyleTable(ref ref_processor, out StyleNameRef, DXF, true); //Text styles
 
                         DXF.Add("  0");
                         DXF.Add("TABLE");
@@ -1286,7 +1294,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2"); //AVC_TEMPHATCH
-                        const string AvcTempHatchAppName = "AVC_TEMPHATCH";
                         DXF.Add(AvcTempHatchAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1302,7 +1309,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2"); //AVCEXTRAPARAM
-                        const string AvcExtraParamAppName = "AVCEXTRAPARAM";
                         DXF.Add(AvcExtraParamAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1350,7 +1356,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2");
-                        const string CompanyAppName = "Company";
                         DXF.Add(CompanyAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1366,7 +1371,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2");
-                        const string CommentsAppName = "Comments";
                         DXF.Add(CommentsAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1382,7 +1386,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2");
-                        const string UnitAppName = "Unit";
                         DXF.Add(UnitAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1398,7 +1401,6 @@ namespace nDrawing {
                         DXF.Add("100");
                         DXF.Add("AcDbRegAppTableRecord");
                         DXF.Add("  2");
-                        const string ScaleAppName = "Scale";
                         DXF.Add(ScaleAppName);
                         DXF.Add(" 70");
                         DXF.Add("     0");
@@ -1423,11 +1425,11 @@ namespace nDrawing {
                             DXF.Add("100");
                             DXF.Add("AcDbDimStyleTable");
                             ref_processor++;
-                            int ref_arrowstyle1 = ref_processor;
+                            ref_arrowstyle1 = ref_processor;
                             ref_processor++;
-                            int ref_arrowstyle2 = ref_processor;
+                            ref_arrowstyle2 = ref_processor;
                             ref_processor++;
-                            int ref_arrowstyle_empty = ref_processor;
+                            ref_arrowstyle_empty = ref_processor;
                             ref_processor++;
 
                             //DIMSTYLE records
@@ -1446,21 +1448,21 @@ namespace nDrawing {
                                 DXF.Add(" 70");
                                 DXF.Add("     0");
                                 DXF.Add(" 41");
-                                DXF.Add(CpdFormat(DimStyles[i].ArrowSize));
+                                DXF.Add(DoubleToDxf(DimStyles[i].ArrowSize));
                                 DXF.Add(" 42");
-                                DXF.Add(CpdFormat(DimStyles[i].ExtLineDist2));
+                                DXF.Add(DoubleToDxf(DimStyles[i].ExtLineDist2));
                                 DXF.Add(" 43");
-                                DXF.Add(CpdFormat(DimStyles[i].ExtLineDist2));
+                                DXF.Add(DoubleToDxf(DimStyles[i].ExtLineDist2));
                                 DXF.Add(" 44");
-                                DXF.Add(CpdFormat(DimStyles[i].ExtLineDist1));
+                                DXF.Add(DoubleToDxf(DimStyles[i].ExtLineDist1));
                                 DXF.Add(" 73");
                                 DXF.Add("     0");
                                 DXF.Add(" 74");
                                 DXF.Add("     0");
                                 DXF.Add("140");
-                                DXF.Add(DxfIntFormat(DimStyles[i].DrawingHeight));
+                                DXF.Add(FloatToDxf(DimStyles[i].DrawingHeight));
                                 DXF.Add("144");
-                                DXF.Add(CpdFormat(DimStyles[i].DimScale));
+                                DXF.Add(DoubleToDxf(DimStyles[i].DimScale));
                                 DXF.Add("147");
                                 DXF.Add("0.0");
                                 DXF.Add("172");
@@ -1971,7 +1973,7 @@ namespace nDrawing {
                         //Blocks
                         for (int b=0; b<BlocksCount; b++) {
                             Block blockJ = Blocks[b];
-                            if (blockJ.Layer.SkipLayer == false) {
+                            if (blockJ.Layer.SkipLayer == Layer.SkipType.None) {
                                 //BEGIN ---------------- BEGIN
                                 DXF.Add("  0");
                                 DXF.Add("BLOCK");
@@ -2015,7 +2017,7 @@ namespace nDrawing {
                                 {
                                     int jCount = blockJ.Entities.Count;
                                     for (int j = 0; j < jCount; j++) {
-                                        DxfEntity(DXF, blockJ.Entities[j], blockJ, ref ref_processor);
+                                        WriteEntity(DXF, blockJ.Entities[j], blockJ, ref ref_processor);
                                     }
                                 }
                                 //END -------------------- END
@@ -2051,50 +2053,50 @@ namespace nDrawing {
 
                         Count = Lines.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Lines[i].Layer.SkipLayer == false) {
-                                DxfLine(DXF, Lines[i], null, ref ref_processor);
+                            if (Lines[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteLine(DXF, Lines[i], null, ref ref_processor);
                             }
                         }
 
                         Count = PoliLines.Count;
                         for (i = 0; i < Count; i++) {
-                            if (PoliLines[i].Layer.SkipLayer == false) {
-                                DxfPoliLine(DXF, PoliLines[i], null, ref ref_processor);
+                            if (PoliLines[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WritePolyLine(DXF, PoliLines[i], null, ref ref_processor);
                             }
                         }
 
                         Count = Circles.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Circles[i].Layer.SkipLayer == false) {
-                                DxfCircle(DXF, Circles[i], null, ref ref_processor);
+                            if (Circles[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteCircle(DXF, Circles[i], null, ref ref_processor);
                             }
                         }
 
                         Count = Arcs.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Arcs[i].Layer.SkipLayer == false) {
-                                DxfArc(DXF, Arcs[i], null, ref ref_processor);
+                            if (Arcs[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteArc(DXF, Arcs[i], null, ref ref_processor);
                             }
                         }
 
                         Count = Texts.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Texts[i].Layer.SkipLayer == false) {
-                                DxfText(DXF, Texts[i], null, ref ref_processor);
+                            if (Texts[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteText(DXF, Texts[i], null, ref ref_processor);
                             }
                         }
 
                         Count = Dimensions.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Dimensions[i].Layer.SkipLayer == false) {
-                                DxfDimension(DXF, Dimensions[i], null, ref ref_processor);
+                            if (Dimensions[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteDimension(DXF, Dimensions[i], null, ref ref_processor);
                             }
                         }
 
                         Count = Inserts.Count;
                         for (i = 0; i < Count; i++) {
-                            if (Inserts[i].Layer.SkipLayer == false) {
-                                DxfInsert(DXF, Inserts[i], null, ref ref_processor);
+                            if (Inserts[i].Layer.SkipLayer == Layer.SkipType.None) {
+                                WriteInsert(DXF, Inserts[i], null, ref ref_processor);
                             }
                         }
                     }

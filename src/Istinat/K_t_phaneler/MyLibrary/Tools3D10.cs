@@ -38,16 +38,16 @@ namespace Genel
                             p0 = nokRef + Dir * i0;
                             p1 = nokRef + Dir * i1;
 
-                            this.jnenu07PdT = DigerDir;
-                            this.xosnblCGh3 = DigerDik;
-                            this.h9fnhTKwAW = DigerDikIzd;
-                            this.apTnBa7bLW = DigernokRef;
+                            this.digerRay = DigerDir;
+                            this.digerDik = DigerDik;
+                            this.digerIzd = DigerDikIzd;
+                            this.digerNok = DigernokRef;
 
                             if (tAlan == null)
                             {
                                 if (Tanim.Alanlar.Count == 1)
                                 {
-                                    QxRnjkfphG = Tanim.Alanlar[0];
+                                    TanimAlan = Tanim.Alanlar[0];
                                 }
                                 else
                                 {
@@ -57,7 +57,7 @@ namespace Genel
                                         double iz;
                                         if (MyM.PoligonIcindeMi(aln.Cev2D, orta, ref TolAln, out iz))
                                         {
-                                            QxRnjkfphG = aln;
+                                            TanimAlan = aln;
                                             break;
                                         }
                                     }
@@ -65,21 +65,21 @@ namespace Genel
                             }
                             else
                             {
-                                QxRnjkfphG = tAlan;
+                                TanimAlan = tAlan;
                             }
 
-                            CLCnEfF8FL = dAlan;
+                            DigerAlan = dAlan;
                         }
                         [MethodImpl(MethodImplOptions.NoInlining)]
                         internal OrtakCizgi Ters()
                         {
-                            return new OrtakCizgi(ref apTnBa7bLW, ref jnenu07PdT, ref xosnblCGh3, ref izd0, ref izd1, ref h9fnhTKwAW, ref L,
-                                            ref nokRef, ref Dir, ref Dik, ref izdDik, Diger, Tanim, CLCnEfF8FL, QxRnjkfphG);
+                            return new OrtakCizgi(ref digerNok, ref digerRay, ref digerDik, ref izd0, ref izd1, ref digerIzd, ref L,
+                                            ref nokRef, ref Dir, ref Dik, ref izdDik, Diger, Tanim, DigerAlan, TanimAlan);
                         }
                         [MethodImpl(MethodImplOptions.NoInlining)]
                         public override string ToString()
                         {
-                            return "p0:" + Bir.Round4(p0) + ", p1:" + Bir.Round4(p1) + ", Dir:" + Bir.Round4(Dir) + ", Dis:" + qeSnel6EJc;
+                            return "p0:" + Bir.Round4(p0) + ", p1:" + Bir.Round4(p1) + ", Dir:" + Bir.Round4(Dir) + ", Dis:" + KenardaVar;
                         }
 
                         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,38 +21,38 @@ namespace Genel
             [MethodImpl(MethodImplOptions.NoInlining)]
             public GLBuff4(double v1_X, double v1_Y, double v1_Z, double v2_X, double v2_Y, double v2_Z, double v3_X, double v3_Y, double v3_Z, double v4_X, double v4_Y, double v4_Z, Color Renk)
             {
-                jijLQ5H6fV = new Vec3(v1_X, v1_Y, v1_Z);
-                m8kLS6KbBg = new Vec3(v2_X, v2_Y, v2_Z);
-                ojQLkYd2CU = new Vec3(v3_X, v3_Y, v3_Z);
-                PeiLFWHyNI = new Vec3(v4_X, v4_Y, v4_Z);
+                V1 = new Vec3(v1_X, v1_Y, v1_Z);
+                V2 = new Vec3(v2_X, v2_Y, v2_Z);
+                V3 = new Vec3(v3_X, v3_Y, v3_Z);
+                V4 = new Vec3(v4_X, v4_Y, v4_Z);
                 this.Renk = Renk;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             public GLBuff4(double v1_X, double v1_Y, double v1_Z, double v2_X, double v2_Y, double v2_Z, double v3_X, double v3_Y, double v3_Z, double v4_X, double v4_Y, double v4_Z, Color Renk, GLBuffFlags Flags)
             {
-                jijLQ5H6fV = new Vec3(v1_X, v1_Y, v1_Z);
-                m8kLS6KbBg = new Vec3(v2_X, v2_Y, v2_Z);
-                ojQLkYd2CU = new Vec3(v3_X, v3_Y, v3_Z);
-                PeiLFWHyNI = new Vec3(v4_X, v4_Y, v4_Z);
+                V1 = new Vec3(v1_X, v1_Y, v1_Z);
+                V2 = new Vec3(v2_X, v2_Y, v2_Z);
+                V3 = new Vec3(v3_X, v3_Y, v3_Z);
+                V4 = new Vec3(v4_X, v4_Y, v4_Z);
                 this.Renk = Renk;
                 this.Flags = Flags;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             public GLBuff4(double v1_X, double v1_Y, double v2_X, double v2_Y, double v3_X, double v3_Y, double v4_X, double v4_Y)
             {
-                jijLQ5H6fV = new Vec3(v1_X, v1_Y, 0);
-                m8kLS6KbBg = new Vec3(v2_X, v2_Y, 0);
-                ojQLkYd2CU = new Vec3(v3_X, v3_Y, 0);
-                PeiLFWHyNI = new Vec3(v4_X, v4_Y, 0);
+                V1 = new Vec3(v1_X, v1_Y, 0);
+                V2 = new Vec3(v2_X, v2_Y, 0);
+                V3 = new Vec3(v3_X, v3_Y, 0);
+                V4 = new Vec3(v4_X, v4_Y, 0);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public GLBuff4(double v1_X, double v1_Y, double v2_X, double v2_Y, double v3_X, double v3_Y, double v4_X, double v4_Y, Color Renk)
             {
-                jijLQ5H6fV = new Vec3(v1_X, v1_Y, 0);
-                m8kLS6KbBg = new Vec3(v2_X, v2_Y, 0);
-                ojQLkYd2CU = new Vec3(v3_X, v3_Y, 0);
-                PeiLFWHyNI = new Vec3(v4_X, v4_Y, 0);
+                V1 = new Vec3(v1_X, v1_Y, 0);
+                V2 = new Vec3(v2_X, v2_Y, 0);
+                V3 = new Vec3(v3_X, v3_Y, 0);
+                V4 = new Vec3(v4_X, v4_Y, 0);
                 this.Renk = Renk;
             }
 
@@ -62,7 +62,7 @@ namespace Genel
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Color LightCol(Color Seed, GLProperties GLProp)
             {
-                return GLProp.v.LightCol(Seed, GLProp.v.LightMultip(jijLQ5H6fV, m8kLS6KbBg, ojQLkYd2CU));
+                return GLProp.v.LightCol(Seed, GLProp.v.LightMultip(V1, V2, V3));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,10 +89,10 @@ namespace Genel
                 {
                     GL.LineWidth(LineWidth);
                     GL.Begin(BeginMode.Quads);
-                    jijLQ5H6fV.CallGLVert();
-                    m8kLS6KbBg.CallGLVert();
-                    ojQLkYd2CU.CallGLVert();
-                    PeiLFWHyNI.CallGLVert();
+                    V1.CallGLVert();
+                    V2.CallGLVert();
+                    V3.CallGLVert();
+                    V4.CallGLVert();
                     GL.End();
                 }
 
@@ -101,10 +101,10 @@ namespace Genel
                     GL.Color3(System.Drawing.Color.Black);
                     GL.DepthRange(-0.001, 0.999);
                     GL.Begin(BeginMode.LineLoop);
-                    jijLQ5H6fV.CallGLVert();
-                    m8kLS6KbBg.CallGLVert();
-                    ojQLkYd2CU.CallGLVert();
-                    PeiLFWHyNI.CallGLVert();
+                    V1.CallGLVert();
+                    V2.CallGLVert();
+                    V3.CallGLVert();
+                    V4.CallGLVert();
                     GL.End();
                     GL.DepthRange(0, 1);
                 }
@@ -114,23 +114,23 @@ namespace Genel
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void CallGLVertex()
             {
-                jijLQ5H6fV.CallGLVert();
-                m8kLS6KbBg.CallGLVert();
-                ojQLkYd2CU.CallGLVert();
-                PeiLFWHyNI.CallGLVert();
+                V1.CallGLVert();
+                V2.CallGLVert();
+                V3.CallGLVert();
+                V4.CallGLVert();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void CallGLVertexWireFrame()
             {
-                jijLQ5H6fV.CallGLVert();
-                m8kLS6KbBg.CallGLVert(); 
-                m8kLS6KbBg.CallGLVert();
-                ojQLkYd2CU.CallGLVert();
-                ojQLkYd2CU.CallGLVert();
-                PeiLFWHyNI.CallGLVert();
-                PeiLFWHyNI.CallGLVert();
-                jijLQ5H6fV.CallGLVert();
+                V1.CallGLVert();
+                V2.CallGLVert(); 
+                V2.CallGLVert();
+                V3.CallGLVert();
+                V3.CallGLVert();
+                V4.CallGLVert();
+                V4.CallGLVert();
+                V1.CallGLVert();
             }
             #endregion
 
@@ -139,32 +139,32 @@ namespace Genel
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void TersCevir()
             {
-               MyM.swap(ref jijLQ5H6fV ,ref PeiLFWHyNI );
-               MyM.swap(ref m8kLS6KbBg ,ref ojQLkYd2CU );
+               MyM.swap(ref V1 ,ref V4 );
+               MyM.swap(ref V2 ,ref V3 );
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Vec3 Normal()
             {
-                return  Vec3.CrsPro( m8kLS6KbBg-jijLQ5H6fV,ojQLkYd2CU-jijLQ5H6fV );
+                return  Vec3.CrsPro( V2-V1,V3-V1 );
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public GLBuff4 Copy(Vec3 Delta, bool TersCevir)
             {
                 if (TersCevir==false)
-                    return new GLBuff4(jijLQ5H6fV + Delta, m8kLS6KbBg + Delta, ojQLkYd2CU + Delta, PeiLFWHyNI + Delta );
+                    return new GLBuff4(V1 + Delta, V2 + Delta, V3 + Delta, V4 + Delta );
                 else
-                    return new GLBuff4(PeiLFWHyNI + Delta, ojQLkYd2CU + Delta, m8kLS6KbBg + Delta, jijLQ5H6fV + Delta );
+                    return new GLBuff4(V4 + Delta, V3 + Delta, V2 + Delta, V1 + Delta );
 
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Move(Vec3 Delta)
             {
-                jijLQ5H6fV += Delta;
-                m8kLS6KbBg += Delta;
-                ojQLkYd2CU += Delta;
-                PeiLFWHyNI += Delta;
+                V1 += Delta;
+                V2 += Delta;
+                V3 += Delta;
+                V4 += Delta;
             }
 
             #endregion

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
-using Birimler;
+using Istinat.Optim.Services;
 using Genel;
 using System.Drawing;
 using System.ComponentModel;
@@ -149,13 +149,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(a1, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(a1, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    a1 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    a1 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -165,13 +165,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(a3, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(a3, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    a3 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    a3 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -181,13 +181,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(a4, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(a4, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    a4 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    a4 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -199,13 +199,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(dp1, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(dp1, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    dp1 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    dp1 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -217,13 +217,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(dp2, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(dp2, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    dp2 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    dp2 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -235,13 +235,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Hz, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Hz, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    Hz = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Hz = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -253,13 +253,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Ht, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Ht, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    Ht = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Ht = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -271,13 +271,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Ht2, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Ht2, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    Ht2 = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Ht2 = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -288,13 +288,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(dd, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(dd, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    dd = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    dd = Units.ToSI(value, Units.DimensionEnum.Length);
                     if (Hd == 0 && dd > 0)
                     {
                         Hd = 0.5;
@@ -314,13 +314,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Lt, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Lt, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    Lt = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Lt = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -333,13 +333,13 @@ namespace Istinat
 
             get
             {
-                return BirimCevirici.KullaniciBirimine(dt, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(dt, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    dt = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    dt = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -349,13 +349,13 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Hd, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Hd, Units.DimensionEnum.Length, 1);
             }
             set
             {
                 if (value >= 0)
                 {
-                    Hd = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Hd = Units.ToSI(value, Units.DimensionEnum.Length);
                     if (Hd > 0 && dd == 0)
                     {
                         dd = 0.5;
@@ -374,14 +374,14 @@ namespace Istinat
         {
             get
             {
-                return BirimCevirici.KullaniciBirimine(Ho, BirimCevirici.BirimTuru.Uzunluk, 1);
+                return Units.FromSI(Ho, Units.DimensionEnum.Length, 1);
 
             }
             set
             {
                 if (value >= 0)
                 {
-                    Ho = BirimCevirici.SIBirimine(value, BirimCevirici.BirimTuru.Uzunluk);
+                    Ho = Units.ToSI(value, Units.DimensionEnum.Length);
                     SendEvent(this);
                 }
             }
@@ -480,9 +480,15 @@ namespace Istinat
             catch
             {
                 r.Add(new ResInfo(ResInfo.InfoTip.Normal, Dil.Anerroroccuredpleasecheckwalldata));
-                HesapDurumu.ValidateCalc = false;
-                return HesapDurumu.ValidateCalc;
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
             }
         }
+    }
+    [Serializable]
+    internal struct KonsolEkAyar
+    {
+        public int KonsCekDonAdet;
+        public int KonsBasDonAdet;
     }
 }

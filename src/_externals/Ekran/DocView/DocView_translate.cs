@@ -66,9 +66,9 @@ namespace nDocument {
 
 				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Field; } }
 
-				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  " + Field.nEMC2nYBwJ; }
+				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  " + Field.Text; }
 
-				internal override string TEXT { get { return Field.nEMC2nYBwJ; } }
+				internal override string TEXT { get { return Field.Text; } }
 			}
 
 			internal partial class LinkItem : DocItem {

@@ -1,5 +1,4 @@
 using Genel;
-using Genel.Sys;
 using Istinat;
 using nDrawing;
 using System;
@@ -16,11 +15,11 @@ namespace j9V55fe6gG2TPykq7l
 	internal partial class XoVwkFXSdTp38FfZ3L : WallGen
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Vec2[] MW7WDorPq(Graphics graph, PlotTypes plottype, ref object _bmp, int mono)
+		private Vec2[] MW7WDorPq(Graphics graph, umqbSE0geatZqEWZ7j plottype, ref object _bmp, int mono)
 		{
 			Font f = new Font("Arial", 12);
 			Vec2[] result = new Vec2[30];
-			Vec2[] geomp = GeomPnts;
+			PointF[] geomp = GeomPnts;
 			Vec2[] g_ = Vec2.FromPointFArr(geomp);
 			Pen pkirmizi = new Pen(Brushes.Red);
 			Pen psiyah = new Pen(Brushes.Black);
@@ -59,7 +58,7 @@ namespace j9V55fe6gG2TPykq7l
 
 			switch (plottype)
 			{
-			case PlotTypes.kuru:
+			case umqbSE0geatZqEWZ7j.Geometry:
 				ayerler_siyah = d.Layers.Add("Siyah");
 				d.TextStyles[0].Height = 0.1F;
 				d.DimStyles[0].ExtLineDist1 = 0.1;
@@ -136,7 +135,7 @@ namespace j9V55fe6gG2TPykq7l
 				d.SetVisibleArea(graph);
 				d.ToGraphics(graph, false, false);
 				break;
-			case PlotTypes.railbasic:
+			case umqbSE0geatZqEWZ7j.Pressure:
 			{
 				if (mono == 1)
 				{
@@ -406,7 +405,7 @@ namespace j9V55fe6gG2TPykq7l
 				d.ToGraphics(graph, false, false);
 				break;
 			}
-			case PlotTypes.railgenel:
+			case umqbSE0geatZqEWZ7j.SlipCircle:
 			{
 				Layer ayerler_bu2 = d.Layers.Add("Siyah");
 				d.TextStyles[0].Height = 0.1F;

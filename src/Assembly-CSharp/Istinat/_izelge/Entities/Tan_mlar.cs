@@ -145,7 +145,7 @@ namespace nDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int Select(Vec2[] Bounds, bool InsideSelectionWin, bool Select)
 		{
-			int num = SelectCheck(Bounds, InsideSelectionWin, Select);
+			int num = SelectTest(Bounds, InsideSelectionWin, Select);
 			if (num == 0 || num == 2)
 			{
 				return num;
@@ -244,7 +244,7 @@ namespace nDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool ToGraphics(Graphics g)
 		{
-			if (!PrepareGraphics(g))
+			if (!IsOnScreen(g))
 			{
 				return false;
 			}
@@ -255,7 +255,7 @@ namespace nDrawing
 				{
 					Pen pen = new Pen(DrawBrush, (float)drawLineWidth * 0.3f);
 					pen.DashStyle = GetDashStyle();
-					base.AEC.Formats.LinePainter.DrawLine(g, pen, StrPnt, EndPnt, LineTypeScale * base.AEC.Formats.LineTypeScaleScreenMultip);
+					base.AEC.Formats.DrawMatrix.DrawLine(g, pen, StrPnt, EndPnt, LineTypeScale * base.AEC.Formats.LineTypeScaleScreenMultip);
 					return true;
 				}
 			}
@@ -263,13 +263,13 @@ namespace nDrawing
 			switch (drawPen.DashStyle)
 			{
 			case DashStyle.Solid:
-				base.AEC.Formats.LinePainter.DrawLine(g, drawPen, StrPnt, EndPnt);
+				base.AEC.Formats.DrawMatrix.DrawLine(g, drawPen, StrPnt, EndPnt);
 				break;
 			case DashStyle.Dash:
 			case DashStyle.Dot:
 			case DashStyle.DashDot:
 			case DashStyle.DashDotDot:
-				base.AEC.Formats.LinePainter.DrawLine(g, drawPen, StrPnt, EndPnt, LineTypeScale * base.AEC.Formats.LineTypeScaleScreenMultip);
+				base.AEC.Formats.DrawMatrix.DrawLine(g, drawPen, StrPnt, EndPnt, LineTypeScale * base.AEC.Formats.LineTypeScaleScreenMultip);
 				break;
 			}
 			return true;
@@ -385,7 +385,7 @@ namespace nDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int Select(Vec2[] Bounds, bool InsideSelectionWin, bool Select)
 		{
-			int num = SelectCheck(Bounds, InsideSelectionWin, Select);
+			int num = SelectTest(Bounds, InsideSelectionWin, Select);
 			if (num == 0 || num == 2)
 			{
 				return num;

@@ -12,6 +12,8 @@ namespace nDrawing
         internal int _Color;
         internal int Handle;
         static internal int Error = 2;
+        /// <summary>Which default arrow block this is; null for the other blocks</summary>
+        internal DrawingFormats.BlockDefLineType? Explodable;
 
         internal int GetErrorCode()
         {
@@ -21,11 +23,11 @@ namespace nDrawing
         public Block(Blocks MyBlockBase, string Name)
         {
             _Color = 256;
-            this.Handle = MyBlockBase.tYjkKeANoM.Formats.pxlQ01AHux.fxNQmKfdSD(Error);
+            this.Handle = MyBlockBase.AllEntCol.Formats.IdGen.Reserve(Error);
             this.MyBlockBase = MyBlockBase;
             this.Name = Name;
-            this._Layer = MyBlockBase.tYjkKeANoM.ActiveLayer;
-            this.Entities = new Entities(MyBlockBase.tYjkKeANoM);
+            this._Layer = MyBlockBase.AllEntCol.ActiveLayer;
+            this.Entities = new Entities(MyBlockBase.AllEntCol);
         }
 
         public Layer Layer
@@ -57,7 +59,7 @@ namespace nDrawing
         }
         public Line AddLine(Vec2 P1, Vec2 P2)
         {
-                    AddEntity(new Line(MyBlockBase.tYjkKeANoM));
+                    AddEntity(new Line(MyBlockBase.AllEntCol));
                     Line a = (Line)Entities.Last;
 
         #region VariablesInitializeComponent
@@ -69,18 +71,18 @@ namespace nDrawing
         }
         internal void AddEntity(Entity m)
         {
-            Entities.LFfkrcBJO3(m); m.Layer = _Layer;
+            Entities.AllEntityAdd(m); m.Layer = _Layer;
         }
         public PoliLine AddPoliLine()
         {
-                        AddEntity(new PoliLine(MyBlockBase.tYjkKeANoM));
+                        AddEntity(new PoliLine(MyBlockBase.AllEntCol));
             PoliLine a = (PoliLine)Entities.Last;
             return a;
         }
 
         public Circle AddCircle(double X, double Y, double R)
         {
-                        AddEntity(new Circle(MyBlockBase.tYjkKeANoM));
+                        AddEntity(new Circle(MyBlockBase.AllEntCol));
             Circle a = (Circle)Entities.Last;
             #region VariablesInitializeComponent
             a.CenPnt.X = X;
@@ -92,14 +94,14 @@ namespace nDrawing
 
         public Arc AddArc()
         {
-            Arc a = new Arc(MyBlockBase.tYjkKeANoM);
+            Arc a = new Arc(MyBlockBase.AllEntCol);
             AddEntity(a);
             return a;
         }
 
         public Text AddText(double X, double Y, string s)
         {
-                        AddEntity(new Text(MyBlockBase.tYjkKeANoM));
+                        AddEntity(new Text(MyBlockBase.AllEntCol));
             Text a = (Text)Entities.Last;
 
         #region VariablesInitializeComponent
@@ -113,7 +115,7 @@ namespace nDrawing
 
         public Dimension AddDimCopyFrom(Dimension DimFromOtherDrw, DrawingFormats f)
         {
-            Dimension a = new Dimension(MyBlockBase.tYjkKeANoM, null);
+            Dimension a = new Dimension(MyBlockBase.AllEntCol, null);
             AddEntity(a);
 
             DimFromOtherDrw.CarbonCopy(a, f);
@@ -128,7 +130,7 @@ namespace nDrawing
         }
         public Dimension AddDimAligned(Vec2 DefPoint1, Vec2 DefPoint2, Vec2 LinePosition)
         {
-                        AddEntity(new Dimension(MyBlockBase.tYjkKeANoM, null));
+                        AddEntity(new Dimension(MyBlockBase.AllEntCol, null));
             Dimension a = (Dimension)Entities.Last;
 
         #region VariablesInitializeComponent
@@ -136,7 +138,7 @@ namespace nDrawing
             a.ChangePoint(Dimension.Points.Def1, DefPoint1);
             a.ChangePoint(Dimension.Points.Def2, DefPoint2);
             a.ChangePoint(Dimension.Points.LinePos, LinePosition);
-            a.DimStyle = MyBlockBase.tYjkKeANoM.ActiveDimStyle;
+            a.DimStyle = MyBlockBase.AllEntCol.ActiveDimStyle;
             a.ChangePoint(true);
         #endregion
 
@@ -145,7 +147,7 @@ namespace nDrawing
 
         public Insert AddInsert(Block Block)
         {
-            AddEntity(new Insert(MyBlockBase.tYjkKeANoM));
+            AddEntity(new Insert(MyBlockBase.AllEntCol));
             Insert a = (Insert)Entities.Last;
             a.Block = Block;
             return a;

@@ -43,7 +43,7 @@ namespace nDrawing
             this.AEC = AEC;
             Layer = AEC.ActiveLayer;
             LineTypeScale = Layer.DefaultLineTypeScale;
-            Handle = this.AEC.Formats.pxlQ01AHux.CFwQgDJePM();
+            Handle = this.AEC.Formats.IdGen.NextId();
         }
         public virtual DrwngEnts MyType { get { throw new System.NotSupportedException(); } }
         public virtual void ChangeProp(params object[] Prop)
@@ -108,10 +108,10 @@ namespace nDrawing
             {
                 Pen p;
                 if (AEC.Formats.BlackOnly)
-                    p = AEC.Formats.YLXQ2nkZhk[0];
-                else if (Selected) p = AEC.Formats.YLXQ2nkZhk[7];
-                else if (_Color <= 255 && _Color >= 1) p = AEC.Formats.YLXQ2nkZhk[_Color];
-                else if (_Color == 256 || _Color == 0) p = AEC.Formats.YLXQ2nkZhk[Layer.Color];
+                    p = AEC.Formats.ColorIndexPen[0];
+                else if (Selected) p = AEC.Formats.ColorIndexPen[7];
+                else if (_Color <= 255 && _Color >= 1) p = AEC.Formats.ColorIndexPen[_Color];
+                else if (_Color == 256 || _Color == 0) p = AEC.Formats.ColorIndexPen[Layer.Color];
                 else throw new System.ArgumentException("renk değeri yanlış");
 
                 DashStyle neededDash = GetDashStyle();
@@ -129,9 +129,9 @@ namespace nDrawing
             {
                 if (AEC.Formats.BlackOnly)
                     return Brushes.Black;
-                if (Selected) return AEC.Formats.PVvQCLkZUh[7];
-                if (_Color <= 255 && _Color >= 1) return AEC.Formats.PVvQCLkZUh[_Color];
-                if (_Color == 256 || _Color == 0) return AEC.Formats.PVvQCLkZUh[Layer.Color];
+                if (Selected) return AEC.Formats.ColorIndexBrush[7];
+                if (_Color <= 255 && _Color >= 1) return AEC.Formats.ColorIndexBrush[_Color];
+                if (_Color == 256 || _Color == 0) return AEC.Formats.ColorIndexBrush[Layer.Color];
                 else throw new System.ArgumentException("renk değeri yanlış");
             }
         }
@@ -253,7 +253,7 @@ namespace nDrawing
             target.Linetype = Linetype;
             int LayInd = targetdrawing.Layers.LayerNum(Layer.Name);
             if (LayInd == -1)
-            { LayInd = targetdrawing.Layers.Count; Layer.kgvvx1stTo(targetdrawing); }
+            { LayInd = targetdrawing.Layers.Count; Layer.CarbonCopyTo(targetdrawing); }
             target.Layer = targetdrawing.Layers[LayInd];
             target.Selected = Selected;
             target.LineTypeScale = LineTypeScale;
@@ -281,11 +281,11 @@ namespace nDrawing
         internal bool IsOnScreen(Graphics g)
         {
             Vec2[] v1 = DrawingUtulities.Bound4(this.Bounds());
-            v1[0] = this.AEC.Formats.rAOQGTL6Oj.ModelToScreen(v1[0]);
-            v1[1] = this.AEC.Formats.rAOQGTL6Oj.ModelToScreen(v1[1]);
-            v1[2] = this.AEC.Formats.rAOQGTL6Oj.ModelToScreen(v1[2]);
-            v1[3] = this.AEC.Formats.rAOQGTL6Oj.ModelToScreen(v1[3]);
-            Vec2[] v2 = new Vec2[] { v1[0], v1[0] }; DrawingUtulities.BoundAdd(v2, v1[1]); DrawingUtulities.BoundAdd(v2, v1[2]); DrawingUtulities.BoundAdd(v2, v1[3]);
+            v1[0] = this.AEC.Formats.DrawMatrix.ModelToScreen(v1[0]);
+            v1[1] = this.AEC.Formats.DrawMatrix.ModelToScreen(v1[1]);
+            v1[2] = this.AEC.Formats.DrawMatrix.ModelToScreen(v1[2]);
+            v1[3] = this.AEC.Formats.DrawMatrix.ModelToScreen(v1[3]);
+            Vec2[] v2 = new Vec2[] { v1[0], v1[0] }; Tools2D.BoundAdd(v2, v1[1]); Tools2D.BoundAdd(v2, v1[2]); Tools2D.BoundAdd(v2, v1[3]);
 
             RectangleF f = g.VisibleClipBounds;
             Vec2[] v3 = new Vec2[] { new Vec2(0, 0), new Vec2(f.Width, f.Height) };

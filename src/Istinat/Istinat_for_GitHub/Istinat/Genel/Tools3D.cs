@@ -17,14 +17,14 @@ namespace Genel
                 public partial class Alan
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    internal List<Alan> FOnLlnBDy7(KesisCizBil kesisim, byte secim)
+                    internal List<Alan> Bolumle(KesisCizBil kesisim, byte secim)
                     {
                         var KesenCizOrtu = new List<KesisCizBil.OrakCizgiBil.OrtakCizgi>();
                         foreach (KesisCizBil.OrakCizgiBil KesenCizBil_i in kesisim.TumCizgiler)
                         {
                             foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi item in KesenCizBil_i.YuzeyCizgileri)
                             {
-                                if (item.QxRnjkfphG == this)
+                                if (item.TanimAlan == this)
                                 {
                                     KesenCizOrtu.Add(item);
                                 }
@@ -40,20 +40,20 @@ namespace Genel
                                 DelikOrtuY.Add(delikKenar[0]);
                                 foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi kesenCiz in KesenCizOrtu)
                                 {
-                                    if (!kesenCiz.qeSnel6EJc)
+                                    if (!kesenCiz.KenardaVar)
                                     {
                                         if (Math.Abs(kesenCiz.p0.X - delikKenar[0].X) < Tol && Math.Abs(kesenCiz.p0.Y - delikKenar[0].Y) < Tol)
                                         {
                                             if (delikKenar[1] % kesenCiz.Dir > 0.99 && delikKenar[2].Y > kesenCiz.L)
                                             {
-                                                kesenCiz.qeSnel6EJc = true; continue;
+                                                kesenCiz.KenardaVar = true; continue;
                                             }
                                         }
                                         else if (Math.Abs(kesenCiz.p1.X - delikKenar[0].X) < Tol && Math.Abs(kesenCiz.p1.Y - delikKenar[0].Y) < Tol)
                                         {
                                             if (delikKenar[1] % kesenCiz.Dir < -0.99 && delikKenar[2].Y > kesenCiz.L)
                                             {
-                                                kesenCiz.qeSnel6EJc = true; continue;
+                                                kesenCiz.KenardaVar = true; continue;
                                             }
                                         }
                                     }
@@ -64,7 +64,7 @@ namespace Genel
                         int kesenSay = KesenCizOrtu.Count;
                         for (int i = 0; i < kesenSay; i++)
                         {
-                            if (!KesenCizOrtu[i].qeSnel6EJc)
+                            if (!KesenCizOrtu[i].KenardaVar)
                             {
                                 Vec2 bas = KesenCizOrtu[i].p0;
                                 son = KesenCizOrtu[i].p1;
@@ -79,7 +79,7 @@ namespace Genel
                                     uzadi = false;
                                     foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi zincirCiz in KesenCizOrtu)
                                     {
-                                        if (!zincirCiz.qeSnel6EJc && !kullanilan.Contains(zincirCiz))
+                                        if (!zincirCiz.KenardaVar && !kullanilan.Contains(zincirCiz))
                                         {
                                             if (bas == zincirCiz.p0 && son == zincirCiz.p1)
                                             {
@@ -120,7 +120,7 @@ namespace Genel
                                     DelikOrtu.Add(zincir);
                                     foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi kullanilanCiz in kullanilan)
                                     {
-                                        kullanilanCiz.qeSnel6EJc = true;
+                                        kullanilanCiz.KenardaVar = true;
                                     }
                                 }
                             }
@@ -129,7 +129,7 @@ namespace Genel
                         bool acikVar = false;
                         foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi acikCiz in KesenCizOrtu)
                         {
-                            if (!acikCiz.qeSnel6EJc)
+                            if (!acikCiz.KenardaVar)
                             {
                                 acikVar = true;
                                 break;
@@ -153,7 +153,7 @@ namespace Genel
                                             double izd = kesisimNok % kesen.Dir;
                                             if (!(izd < kesen.izd0Tol) && !(izd > kesen.izd1Tol))
                                             {
-                                                OP9ngxHq8c(ref uzaklik, ref kesisimNok, uzakliklar, noktalar);
+                                                Solid.NktSrlA(ref uzaklik, ref kesisimNok, uzakliklar, noktalar);
                                             }
                                         }
                                     }
@@ -180,7 +180,7 @@ namespace Genel
                                 Vec2[] kenar = Kenarlar[i];
                                 foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi kesen in KesenCizOrtu)
                                 {
-                                    if (!kesen.qeSnel6EJc)
+                                    if (!kesen.KenardaVar)
                                     {
                                         if (kesen.p0 != kenar[0] && Math.Abs(kesen.p0.X - kenar[0].X) < Tol && Math.Abs(kesen.p0.Y - kenar[0].Y) < Tol)
                                         {
@@ -246,7 +246,7 @@ namespace Genel
                                 bool kapali = false;
                                 foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi yolCiz in KesenCizOrtu)
                                 {
-                                    if (!yolCiz.qeSnel6EJc)
+                                    if (!yolCiz.KenardaVar)
                                     {
                                         acikKaldi = true;
                                         foreach (Vec2[] baglantiKenar in Kenarlar)
@@ -256,7 +256,7 @@ namespace Genel
                                                 yol.Add(yolCiz.p0);
                                                 yol.Add(yolCiz.p1);
                                                 son = yolCiz.p1;
-                                                yolCiz.qeSnel6EJc = true;
+                                                yolCiz.KenardaVar = true;
                                                 baglandi = true;
                                             }
                                             else if (baglantiKenar[0] == yolCiz.p1 || baglantiKenar[1] == yolCiz.p1)
@@ -264,7 +264,7 @@ namespace Genel
                                                 yol.Add(yolCiz.p1);
                                                 yol.Add(yolCiz.p0);
                                                 son = yolCiz.p0;
-                                                yolCiz.qeSnel6EJc = true;
+                                                yolCiz.KenardaVar = true;
                                                 baglandi = true;
                                             }
                                             else continue;
@@ -285,13 +285,13 @@ namespace Genel
                                                 bool devam = false;
                                                 foreach (KesisCizBil.OrakCizgiBil.OrtakCizgi sonrakiCiz in KesenCizOrtu)
                                                 {
-                                                    if (!sonrakiCiz.qeSnel6EJc)
+                                                    if (!sonrakiCiz.KenardaVar)
                                                     {
                                                         if (sonrakiCiz.p0 == son)
                                                         {
                                                             yol.Add(sonrakiCiz.p1);
                                                             son = sonrakiCiz.p1;
-                                                            sonrakiCiz.qeSnel6EJc = true;
+                                                            sonrakiCiz.KenardaVar = true;
                                                             devam = true;
                                                             break;
                                                         }
@@ -299,7 +299,7 @@ namespace Genel
                                                         {
                                                             yol.Add(sonrakiCiz.p0);
                                                             son = sonrakiCiz.p0;
-                                                            sonrakiCiz.qeSnel6EJc = true;
+                                                            sonrakiCiz.KenardaVar = true;
                                                             devam = true;
                                                             break;
                                                         }
@@ -499,7 +499,7 @@ namespace Genel
                                 if (iceride)
                                 {
                                     Alan yeniAlan = new Alan(Surface, Source);
-                                    if (yeniAlan.GBcnzLPkDt(sinir, ref Surface.NormIzd, ref Surface.Right, ref Surface.Up))
+                                    if (yeniAlan.Cev2DYukle(sinir, ref Surface.NormIzd, ref Surface.Right, ref Surface.Up))
                                     {
                                         Sonuc.Add(yeniAlan);
                                         foreach (List<Vec2> delik in DelikOrtu)
@@ -520,7 +520,7 @@ namespace Genel
                                         {
                                             Alan delikAlan = new Alan(Surface, Source);
                                             Sonuc.Add(delikAlan);
-                                            delikAlan.GBcnzLPkDt(DelikOrtu[i], ref Surface.NormIzd, ref Surface.Right, ref Surface.Up);
+                                            delikAlan.Cev2DYukle(DelikOrtu[i], ref Surface.NormIzd, ref Surface.Right, ref Surface.Up);
                                             DelikOrtu[i][0] = new Vec2(double.NaN, double.NaN);
                                         }
                                     }
@@ -541,7 +541,7 @@ namespace Genel
                                 if (tutulur)
                                 {
                                     Alan yeniAlan = new Alan(Surface, Source);
-                                    if (yeniAlan.GBcnzLPkDt(sinir, ref Surface.NormIzd, ref Surface.Right, ref Surface.Up))
+                                    if (yeniAlan.Cev2DYukle(sinir, ref Surface.NormIzd, ref Surface.Right, ref Surface.Up))
                                     {
                                         Sonuc.Add(yeniAlan);
                                         foreach (List<Vec2> delik in DelikOrtu)

@@ -35,6 +35,18 @@ namespace Genel
         public bool DrawAllOnPaint = true;
         public UCSTypes colorucs = UCSTypes.None;
         public float GLPolyOffset = 0;
+
+        public GLControl2()
+        {
+            GLProp = new GLProperties(this);
+            InitializeComponent();
+            Resize += GLControl2_Resize;
+            MouseMove += GLControl2_MouseMove;
+            MouseDown += GLControl2_MouseDown;
+            MouseUp += GLControl2_MouseUp;
+            Paint += GLControl2_Paint;
+        }
+
         public bool DrawCube
         {
             get
@@ -147,7 +159,20 @@ namespace Genel
         Vec2 rotateCenterScreen;
 
         public static bool SelectGraphicsMode = true;
-        System.Windows.Media.Imaging.WriteableBitmap screenBitmap;
+        // Mono has no WPF: a field of a WPF type would stop GLControl2 from loading, so the bitmap is
+        // kept in its own small class, which is loaded only when GenerateBitmapImage runs.
+        class WpfBitmap { internal System.Windows.Media.Imaging.WriteableBitmap Value; }
+        WpfBitmap wpfBitmap;
+        System.Windows.Media.Imaging.WriteableBitmap screenBitmap
+        {
+            get { return wpfBitmap == null ? null : wpfBitmap.Value; }
+            set
+            {
+                if (wpfBitmap == null)
+                    wpfBitmap = new WpfBitmap();
+                wpfBitmap.Value = value;
+            }
+        }
 
         public System.Windows.Media.Imaging.BitmapSource GenerateBitmapImage()
         {
@@ -207,7 +232,7 @@ namespace Genel
         {
             if (DesignMode)
                 return;
-            GLProp.sEdWJg7Xer();
+            GLProp.UpdateViewPort();
             Draw3D();
         }
 
@@ -236,7 +261,7 @@ namespace Genel
             if (DrawCube)
             {
                 bool changed;
-                GLProp.DxqWXnQNBF(new Vec2(e.X, e.Y), 0, out changed, false);
+                GLProp.CubeHover(new Vec2(e.X, e.Y), 0, out changed, false);
                 if (changed)
                     Refresh();
             }
@@ -252,14 +277,14 @@ namespace Genel
                             {
                                 double dx = -((double)(e.X - lastMousePos.X));
                                 double dy = e.Y - lastMousePos.Y;
-                                GLProp.zNnWLi2eBx(dx / (double)base.Width, dy / (double)base.Height, 3.0);
+                                GLProp.Orbit(dx / (double)base.Width, dy / (double)base.Height, 3.0);
                                 if (cleverRotate)
-                                    GLProp.zCRWeUo5an(rotateCenterScreen.Xi, rotateCenterScreen.Yi, rotateCenter);
+                                    GLProp.KeepPointAt(rotateCenterScreen.Xi, rotateCenterScreen.Yi, rotateCenter);
                                 Draw3D();
                             }
                             else
                             {
-                                GLProp.cbEWW4Kf6J(e.X, e.Y);
+                                GLProp.PanToAnchor(e.X, e.Y);
                                 Draw3D();
                             }
                         }
@@ -270,7 +295,7 @@ namespace Genel
                 case MouseButtons.Middle:
                     if (mouseIsDown && this.PressedButtonOnMouseMoveEnabled)
                     {
-                        GLProp.cbEWW4Kf6J(e.X, e.Y);
+                        GLProp.PanToAnchor(e.X, e.Y);
                         Draw3D();
                     }
                     break;
@@ -287,13 +312,13 @@ namespace Genel
                 return;
             if (DrawCube)
             {
-                Vec3[] cubeHit = GLProp.Af0WwghQiU(new Vec2((double)e.X, (double)e.Y));
+                Vec3[] cubeHit = GLProp.NavCubeHit(new Vec2((double)e.X, (double)e.Y));
                 if (cubeHit != null)
                 {
                     GLProperties.SaveInfo viewBefore = GLProp.SaveMatrices();
                     if (cubeHit[1] != Vec3.Vec0)
                     {
-                        GLProp.aHZWnAtUOR(cubeHit[0], cubeHit[1]);
+                        GLProp.SetViewDirection(cubeHit[0], cubeHit[1]);
                         AnimateView(viewBefore);
                         return;
                     }
@@ -306,7 +331,7 @@ namespace Genel
                     {
                         Vec3 upVector = GLProp.v.UpVector;
                         Vec3 rotatedUp = upVector.Rotate(Math.PI / 2, GLProp.v.Eye2Obj);
-                        GLProp.aHZWnAtUOR(GLProp.v.EyePos, rotatedUp);
+                        GLProp.SetViewDirection(GLProp.v.EyePos, rotatedUp);
                         AnimateView(viewBefore);
                         return;
                     }
@@ -314,7 +339,7 @@ namespace Genel
                     {
                         Vec3 upVector = GLProp.v.UpVector;
                         Vec3 rotatedUp = upVector.Rotate(-Math.PI / 2, GLProp.v.Eye2Obj);
-                        GLProp.aHZWnAtUOR(GLProp.v.EyePos, rotatedUp);
+                        GLProp.SetViewDirection(GLProp.v.EyePos, rotatedUp);
                         AnimateView(viewBefore);
                         return;
                     }
@@ -326,7 +351,7 @@ namespace Genel
             lastMousePos.Y = e.Y;
             mouseDownPos = lastMousePos;
             mouseDownView = GLProp.SaveMatrices();
-            GLProp.HoQWP6aY7d(e.X, e.Y);
+            GLProp.SetAnchor(e.X, e.Y);
             // Find 3d point at cursor
             Vec3 hit;
             GLProp.Find3DInt(e.X, e.Y, new Plane(new Vec3(0, 0, 1), 0), out hit);
@@ -339,7 +364,7 @@ namespace Genel
 
         private void FindRotateCenter()
         {
-            this.rotateCenter = GLProp.T9CWvTdEPZ(GLProp.ViewPort[2] / 2, GLProp.ViewPort[3] / 2); // view ortasi
+            this.rotateCenter = GLProp.Pick3D(GLProp.ViewPort[2] / 2, GLProp.ViewPort[3] / 2); // view ortasi
             Vec3 vec = GLProp.Cs2Gl(rotateCenter, 1);
             this.rotateCenterScreen = new Vec2((double)vec.X, (double)vec.Y);
         }
@@ -404,7 +429,7 @@ namespace Genel
             int i;
             for (i = 0; i <= steps; i++)
                 ratios[i] = (double)((double)i / (double)steps);
-            if (GLProp.WorkXY != saveInfo.rQAjATqjXR)
+            if (GLProp.WorkXY != saveInfo.WorkXY)
             {
                 Vec3 boxDiagonal = GLProp.v.ObjBox[1] - GLProp.v.ObjBox[0];
                 double exponent = boxDiagonal.Length;
@@ -420,10 +445,10 @@ namespace Genel
                 }
             }
             bool flipAround = false;
-            double angle = Vec3.AngleInRad(saveInfo.acyj7ClAiW, currentView.acyj7ClAiW);
+            double angle = Vec3.AngleInRad(saveInfo.Up, currentView.Up);
             if (angle < 0.031415926535897934)
             {
-                angle = Math.Abs(Vec3.AngleInRad(saveInfo.XLujK8W0DP - saveInfo.HxpjMxbx7U, currentView.XLujK8W0DP - currentView.HxpjMxbx7U) - Math.PI);
+                angle = Math.Abs(Vec3.AngleInRad(saveInfo.Eye - saveInfo.Target, currentView.Eye - currentView.Target) - Math.PI);
                 flipAround = (angle < 0.031415926535897934);
             }
             int startTime = Environment.TickCount;
@@ -450,27 +475,27 @@ namespace Genel
                 else
                 {
                     GLProperties.SaveInfo interpolated = GLProperties.SaveInfo.Orantila(currentView, saveInfo, ratios[step]);
-                    if (!currentView.rQAjATqjXR && !saveInfo.rQAjATqjXR)
+                    if (!currentView.WorkXY && !saveInfo.WorkXY)
                     {
                         Vec3 eyeVec;
                         Vec3 axisVec;
                         if (flipAround)
                         {
-                            axisVec = saveInfo.acyj7ClAiW;
-                            eyeVec = saveInfo.XLujK8W0DP.Rotate(Math.PI * ratios[step], saveInfo.acyj7ClAiW);
+                            axisVec = saveInfo.Up;
+                            eyeVec = saveInfo.Eye.Rotate(Math.PI * ratios[step], saveInfo.Up);
                         }
                         else
                         {
-                            axisVec = Vec3.AraVecBul(saveInfo.acyj7ClAiW, currentView.acyj7ClAiW, ratios[step], true);
-                            eyeVec = Vec3.AraVecBul(saveInfo.XLujK8W0DP, currentView.XLujK8W0DP, ratios[step], true);
+                            axisVec = Vec3.AraVecBul(saveInfo.Up, currentView.Up, ratios[step], true);
+                            eyeVec = Vec3.AraVecBul(saveInfo.Eye, currentView.Eye, ratios[step], true);
                         }
-                        double length = ((double)saveInfo.XLujK8W0DP.Length * (1.0 - ratios[step])) + (ratios[step] * (double)currentView.XLujK8W0DP.Length);
+                        double length = ((double)saveInfo.Eye.Length * (1.0 - ratios[step])) + (ratios[step] * (double)currentView.Eye.Length);
                         eyeVec.Normalise();
                         eyeVec *= length;
-                        interpolated.XLujK8W0DP = eyeVec;
-                        interpolated.acyj7ClAiW = axisVec;
+                        interpolated.Eye = eyeVec;
+                        interpolated.Up = axisVec;
                         GLProp.LoadMatrices(interpolated);
-                        GLProp.KprWB0ggUE(true);
+                        GLProp.FixCamera(true);
                     }
                     else
                     {
@@ -507,7 +532,7 @@ namespace Genel
                 if (scaleX < 1E-10 || scaleX > 1E+10)
                     return;
                 rectHeight = scaleX * height;
-                GLProp.w3Ze7FEaow(scaleX);
+                GLProp.Set2DScale(scaleX);
             }
             else
             {
@@ -515,10 +540,10 @@ namespace Genel
                     return;
 
                 rectWidth = scaleY * width;
-                GLProp.w3Ze7FEaow(scaleY);
+                GLProp.Set2DScale(scaleY);
             }
-            GLProp.QTKeH5RNUW((x1 + x2) / 2);
-            GLProp.Qeaepe4Mhi((y1 + y2) / 2);
+            GLProp.Set2DCenterX((x1 + x2) / 2);
+            GLProp.Set2DCenterY((y1 + y2) / 2);
             if (animate)
                 AnimateView(viewBefore);
         }
@@ -540,7 +565,7 @@ namespace Genel
                 return;
             }
             GLProperties.SaveInfo viewBefore = GLProp.SaveMatrices();
-            GLProp.ypoetNtiRT(Matrix4.Identity);
+            GLProp.SetRotation(Matrix4.Identity);
             FitView(GLProperties.CamPosDfn.None);
             if (ReDraw)
                 AnimateView(viewBefore);
@@ -551,7 +576,7 @@ namespace Genel
         {
             Vec3 center;
 
-            GLProp.gbOWj2Qegf((double)base.Width, (double)base.Height, GetFitRadius(out center), center, camPos);
+            GLProp.Fit((double)base.Width, (double)base.Height, GetFitRadius(out center), center, camPos);
         }
 
         public int SetView(GLProperties.CamPosDfn Flag, bool ZoomAll)
@@ -606,19 +631,19 @@ namespace Genel
             float factor = 1.0f + wheelRatio * Math.Sign(e.Delta) * ((WheelReverse) ? -1 : 1);
             if (GLProp.WorkXY)
             {
-                GLProp.HoQWP6aY7d(e.X, e.Y);
-                GLProp.Ec5WEoN2Q1(factor);
-                GLProp.cbEWW4Kf6J(e.X, e.Y);
+                GLProp.SetAnchor(e.X, e.Y);
+                GLProp.Zoom(factor);
+                GLProp.PanToAnchor(e.X, e.Y);
             }
             else
             {
                 if ((lastWheelPos.X != e.X) || (lastWheelPos.Y != e.Y))
                 {
-                    GLProp.HoQWP6aY7d(e.X, e.Y);
+                    GLProp.SetAnchor(e.X, e.Y);
                 }
-                GLProp.Ec5WEoN2Q1(factor);
-                GLProp.KprWB0ggUE(false);
-                GLProp.cbEWW4Kf6J(e.X, e.Y);
+                GLProp.Zoom(factor);
+                GLProp.FixCamera(false);
+                GLProp.PanToAnchor(e.X, e.Y);
             }
             Draw3D();
             lastWheelPos.X = e.X;
@@ -662,7 +687,7 @@ namespace Genel
             float left = -z1 / 2f;
             float right = z1 / 2f;
             GLProp.ModelMat = Matrix4.Ortho(left, right, -z2 / 2f, z2 / 2f, -10, 10);
-            Matrix4 matrix4 = Matrix4.H3yBqZ8ENl(1, 1, 0);
+            Matrix4 matrix4 = Matrix4.CreateScale(1, 1, 0);
             GLProp.ModelMat = matrix4 * GLProp.ModelMat;
             GLProp.MatrixToGL();
             Color c1 = GLProp.BackColAlt; Color c2 = GLProp.BackColUst;
@@ -758,7 +783,7 @@ namespace Genel
                 GLProp.DrawUCS(ColorUcs == UCSTypes.Color);
             }
             if (DrawCube)
-                GLProp.DhEWUjcsWD(0,false);
+                GLProp.DrawNavCube(0,false);
             PresentFrame();
         }
 
@@ -800,18 +825,18 @@ namespace Genel
                 z2.Y = tmp;
             }
             Point midPoint = MyM.OrtaNokta(z1, z2);
-            GLProp.HoQWP6aY7d(midPoint.X, midPoint.Y);
+            GLProp.SetAnchor(midPoint.X, midPoint.Y);
             double scale = Math.Max(((double)(z2.X - z1.X)) / ((double)base.Width), ((double)(z2.Y - z1.Y)) / ((double)base.Height));
             GLProperties.SaveInfo viewBefore = GLProp.SaveMatrices();
             if (GLProp.WorkXY)
             {
-                GLProp.w3Ze7FEaow(GLProp.VpbeMoOgaR() * scale);
+                GLProp.Set2DScale(GLProp.Get2DScale() * scale);
             }
             else
             {
-                GLProp.Ec5WEoN2Q1(scale);
+                GLProp.Zoom(scale);
             }
-            GLProp.cbEWW4Kf6J(base.Width / 2, base.Height / 2);
+            GLProp.PanToAnchor(base.Width / 2, base.Height / 2);
 
             AnimateView(viewBefore);
         }
@@ -825,7 +850,7 @@ namespace Genel
         //----Rotate
         public void RotateView(double dx, double dy, bool ReDraw)
         {
-            GLProp.zNnWLi2eBx((double)dx / (double)base.Width, (double)dy / (double)base.Height, 1);
+            GLProp.Orbit((double)dx / (double)base.Width, (double)dy / (double)base.Height, 1);
             if (ReDraw)
                 Draw3D();
         }

@@ -1,4 +1,3 @@
-using BeamSections;
 using nDrawing;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ using System.Runtime.CompilerServices;
 namespace Istinat {
 public partial class WallCons : WallGen {
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override void GenerateConstructionDrawing(DrawingBase target, double DrnBoruCap) {
+	internal override void DrenajCiz(DrawingBase target, double DrnBoruCap) {
 		var Points = GeomPnts;
 
 		target.NewDrawing();
@@ -19,7 +18,7 @@ public partial class WallCons : WallGen {
 		target.TextStyles.Last.Height = 1;
 		target.ActiveTextStyle = target.TextStyles.Last;
 		// Varsayılan boyutlandırma nesnesi
-		var DefDim = target.DimStyles.Add("StaKons");
+		var DefDim = target.DimStyles.Add("StaKons", 0);
 		target.DimStyles.Last.TextHeight = 0.10f;
 		target.DimStyles.Last.TextStyle = target.TextStyles.Add("DIMTXT");
 		target.DimStyles.Last.TextStyle.Height = target.DimStyles.Last.TextHeight;
@@ -33,7 +32,7 @@ public partial class WallCons : WallGen {
 		target.DimStyles.Last.ArrowStyle = DimStyle.ArrowStyles.Arrow;
 
 		// Eğer çizime değer verilmedi ise
-		if (Results.IsSolved == false) {
+		if (Sonuclar.solved == false) {
 			target.Texts.Add(0, 0, Dil.İlkOlarakDuvarıAnalizEdin);
 			target.Texts.Last.RotationInRad = Math.PI / 6;
 			return; // Bu ifade durumun çizilemeyeceğini belirtiyor
@@ -46,7 +45,7 @@ public partial class WallCons : WallGen {
 		target.ActiveLayer = target.Layers.Last;
 		target.PoliLines.Add();
 		target.PoliLines.Last.Closed = true;
-		for (int i = 1; i <= PointCount; i++) {
+		for (int i = 1; i <= GeomNoktaSayisi; i++) {
 			target.PoliLines.Last.Append(Points[i].X, Points[i].Y);
 		}
 		if (DrnBoruCap > 0) { // 1. Drenaj borusu ve yatay kolektör boşluğu
@@ -133,7 +132,7 @@ public partial class WallCons : WallGen {
 		GenerateDrawingBarEnine(7, target, 0.2, new Genel.Vec2(Points[11].X - 0.4, Points[11].Y), Bar2Layer, BarTextLayer, BarTextStyle, 2);
 		GenerateDrawingBarEnine(8, target, 0.001, new Genel.Vec2(-0.4, 0.3), Bar2Layer, BarTextLayer, BarTextStyle);
 		GenerateDrawingBarEnine(9, target, 0.001, new Genel.Vec2(-0.4, -0.1), Bar2Layer, BarTextLayer, BarTextStyle);
-		if (Results.BarGroups[10].Bar != null) {
+		if (Sonuclar.bars[10].Section != null) {
 			GenerateDrawingBarEnine(10, target, 0.2, new Genel.Vec2(-0.2, -0.3), Bar2Layer, BarTextLayer, BarTextStyle);
 		}
 
@@ -170,48 +169,48 @@ public partial class WallCons : WallGen {
 			if (DisVar) {
 				OffSet = new Genel.Vec2(OffSet.X, target.FindFreeDistanceAtBottomSide(Points[1].X, Points[6].X) - 0.3f);
 				if (Points[3].X > 0) {
-					target.Dimensions.AddRotated(new Genel.Vec2(Points[1].X, dimY), new Genel.Vec2(Points[3].X, dimY), OffSet);
+					target.Dimensions.AddRotated(new Genel.Vec2(Points[1].X, dimY), new Genel.Vec2(Points[3].X, dimY), OffSet, 0);
 				}
-				target.Dimensions.AddRotated(new Genel.Vec2(Points[3].X, dimY), new Genel.Vec2(Points[4].X, dimY), OffSet);
+				target.Dimensions.AddRotated(new Genel.Vec2(Points[3].X, dimY), new Genel.Vec2(Points[4].X, dimY), OffSet, 0);
 				target.Dimensions.AddRotated(new Genel.Vec2(dimX, Points[4].Y), new Genel.Vec2(dimX, Points[5].Y), OffSet, Math.PI / 2);
 			}
 			OffSet = new Genel.Vec2(target.FindFreeDistanceAtLeftSide(Points[3].Y, Points[9].Y) + 0.3f, OffSet.Y); // Diğer işlemlerde etkilenmesin diye hesaplıyoruz
 			target.Dimensions.AddRotated(new Genel.Vec2(dimX, Points[6].Y), new Genel.Vec2(dimX, Points[9].Y), OffSet, Math.PI / 2);
 		}
 		OffSet = new Genel.Vec2(0, target.FindFreeDistanceAtBottomSide(Points[1].X, Points[6].X) - 0.3f);
-		target.Dimensions.AddRotated(new Genel.Vec2(Points[1].X, dimY), new Genel.Vec2(Points[6].X, dimY), OffSet);
+		target.Dimensions.AddRotated(new Genel.Vec2(Points[1].X, dimY), new Genel.Vec2(Points[6].X, dimY), OffSet, 0);
 		OffSet = new Genel.Vec2(0, Points[9].Y + 0.4f);
-		target.Dimensions.AddRotated(new Genel.Vec2(Points[10]), new Genel.Vec2(Points[9]), OffSet);
+		target.Dimensions.AddRotated(new Genel.Vec2(Points[10]), new Genel.Vec2(Points[9]), OffSet, 0);
 		// Donatı boyutları
 		{ // 1. 4 Nolu sol birinci açıklık donatısı
 			double DonatiX = 0;
 			const int SNo = 4;
-			var DonGrp = Results.BarGroups[SNo].GetBounds();
+			var DonGrp = Sonuclar.bars[SNo].Bounds();
 			DonatiX = target.FindFreeDistanceAtLeftSide(DonGrp[0].Y, DonGrp[1].Y) - DonGrp[0].X + 0.2;
 			GenerateDrawingBarBoyuna(SNo, new Genel.Vec2(DonatiX, 0), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle);
-			if (Results.BarGroups[13].HasBar()) { // 4' donatısı varsa
+			if (Sonuclar.bars[13].HasSection()) { // 4' donatısı varsa
 				int BNo = 13;
 				DonatiX += 0.2;
 				GenerateDrawingBarBoyuna(BNo, new Genel.Vec2(DonatiX, 0), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle);
 			}
-			if (Results.BarGroups[15].HasBar()) { // Etriye donatısı varsa
+			if (Sonuclar.bars[15].HasSection()) { // Etriye donatısı varsa
 				int BNo = 15;
-				var Agt1 = Results.BarGroups[BNo];
-				var BarBp = Results.BarGroups[BNo].GetBounds();
+				var Agt1 = Sonuclar.bars[BNo];
+				var BarBp = Sonuclar.bars[BNo].Bounds();
 				DonatiX = target.FindFreeDistanceAtLeftSide(BarBp[0].Y, BarBp[1].Y) - BarBp[0].X + 0.2;
 				target.ActiveLayer = BarLayer;
 				target.ActiveTextStyle = BarTextStyle;
-				Results.DrawDonati(target, -1, BNo);
+				Sonuclar.DrawDonati(target, -1, BNo);
 				target.Entities.Last.AddInf = "p" + BNo + "d1";
 				target.Entities.Last.CopyTo(DonatiX, 0);
 				target.Entities.Last.AddInf = "p" + BNo + "d2";
 				target.Entities.Last.Group = (byte)BNo;
 				target.ActiveLayer = BarTextLayer;
-				var Con = Results.BarGroups[BNo].GetBounds();
+				var Con = Sonuclar.bars[BNo].Bounds();
 				Con[0].X += DonatiX;
 				Con[1].X += DonatiX;
-				var Metin = Agt1.Label + "  " + Agt1.Bar.GetCount() + "ø" + Agt1.Bar.Diameter + "/" + (Agt1.Bar.GetSpacing() * 100).ToString();
-				Metin += "  l=" + Agt1.GetLength();
+				var Metin = Agt1.PozNo + "  " + Agt1.Section.BarCount() + "ø" + Agt1.Section.Diameter + "/" + (Agt1.Section.Spacing() * 100).ToString();
+				Metin += "  l=" + Agt1.TotalLength();
 				var MtnPnt = new Genel.Vec2(Con[1].X, Con[0].Y - (1.5 * BarTextStyle.Height));
 				target.Texts.Add(MtnPnt, Metin);
 				target.Texts.Last.WidthHeight(out double bx, out double _);
@@ -230,36 +229,36 @@ public partial class WallCons : WallGen {
 		{ // 2. 1 Nolu sol Uçlardaki açıklık donatısı
 			double DonatiX = 0;
 			const int SNo = 1;
-			var DonGrp = Results.BarGroups[SNo].GetBounds();
+			var DonGrp = Sonuclar.bars[SNo].Bounds();
 			DonatiX = target.FindFreeDistanceAtLeftSide(DonGrp[0].Y, DonGrp[1].Y) - DonGrp[0].X + 0.2;
 			GenerateDrawingBarBoyuna(SNo, new Genel.Vec2(DonatiX, 0), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle, false);
-			if (Results.BarGroups[11].HasBar()) { // 2' donatısı varsa
+			if (Sonuclar.bars[11].HasSection()) { // 2' donatısı varsa
 				int BNo = 11;
 				DonatiX -= 0.2;
 				GenerateDrawingBarBoyuna(BNo, new Genel.Vec2(DonatiX, 0), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle, false);
 			}
-			if (Results.BarGroups[RealPoints].HasBar()) { // 3' donatısı varsa
+			if (Sonuclar.bars[RealPoints].HasSection()) { // 3' donatısı varsa
 				int BNo = RealPoints;
 				DonatiX += 0.2;
 				GenerateDrawingBarBoyuna(BNo, new Genel.Vec2(DonatiX, 0), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle, false);
 			}
-			if (Results.BarGroups[14].HasBar()) { // Etriye donatısı
+			if (Sonuclar.bars[14].HasSection()) { // Etriye donatısı
 				int BNo = 14;
-				var Agt1 = Results.BarGroups[BNo];
-				DonatiX = target.FindFreeDistanceAtLeftSide(Points[1].Y, Points[9].Y) - Results.BarGroups[BNo].GetBounds()[0].X + 0.1;
+				var Agt1 = Sonuclar.bars[BNo];
+				DonatiX = target.FindFreeDistanceAtLeftSide(Points[1].Y, Points[9].Y) - Sonuclar.bars[BNo].Bounds()[0].X + 0.1;
 				target.ActiveLayer = BarLayer;
 				target.ActiveTextStyle = BarTextStyle;
-				Results.DrawDonati(target, -1, BNo);
+				Sonuclar.DrawDonati(target, -1, BNo);
 				target.Entities.Last.AddInf = "p" + BNo + "d1";
 				target.Entities.Last.CopyTo(DonatiX, 0);
 				target.Entities.Last.AddInf = "p" + BNo + "d2";
 				target.Entities.Last.Group = (byte)BNo;
 				target.ActiveLayer = BarTextLayer;
-				var Con = Results.BarGroups[BNo].GetBounds();
+				var Con = Sonuclar.bars[BNo].Bounds();
 				Con[0].X += DonatiX;
 				Con[1].X += DonatiX;
-				var Metin = Agt1.Label + "  " + Agt1.Bar.GetCount() + "ø" + Agt1.Bar.Diameter + "/" + (Agt1.Bar.GetSpacing() * 100).ToString();
-				Metin += "  l=" + Agt1.GetLength();
+				var Metin = Agt1.PozNo + "  " + Agt1.Section.BarCount() + "ø" + Agt1.Section.Diameter + "/" + (Agt1.Section.Spacing() * 100).ToString();
+				Metin += "  l=" + Agt1.TotalLength();
 				var MtnPnt = new Genel.Vec2(Con[1].X, Con[0].Y - (1.4 * BarTextStyle.Height));
 				target.Texts.Add(MtnPnt, Metin);
 				target.Texts.Last.WidthHeight(out double bx, out double _);
@@ -278,28 +277,28 @@ public partial class WallCons : WallGen {
 		}
 		{ // Üst Boyuna donatlar
 			const int BNo = 3;
-			var DonGrp = Results.BarGroups[BNo].GetBounds();
+			var DonGrp = Sonuclar.bars[BNo].Bounds();
 			var DonatiY = target.FindFreeDistanceAtBottomSide(DonGrp[0].X, DonGrp[1].X) - DonGrp[1].Y - 0.2;
 			GenerateDrawingBarBoyuna(BNo, new Genel.Vec2(0, DonatiY), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle);
 		}
 		{ // Alt Boyuna donatlar
 			const int BNo = 2;
-			var DonGrp = Results.BarGroups[BNo].GetBounds();
+			var DonGrp = Sonuclar.bars[BNo].Bounds();
 			var DonatiY = target.FindFreeDistanceAtBottomSide(DonGrp[0].X, DonGrp[1].X) - DonGrp[1].Y - 0.2;
 			GenerateDrawingBarBoyuna(BNo, new Genel.Vec2(0, DonatiY), target, BarLayer, BarTextLayer, BarTextStyle, CutTextStyle, false);
 		}
 		{ // Üst yan donatı
-			if (Results.BarGroups[5].HasBar()) { // Üst yan donatı
+			if (Sonuclar.bars[5].HasSection()) { // Üst yan donatı
 				int BNo = 5;
-				var Agt1 = Results.BarGroups[BNo];
-				var BarBp = Results.BarGroups[BNo].GetBounds();
+				var Agt1 = Sonuclar.bars[BNo];
+				var BarBp = Sonuclar.bars[BNo].Bounds();
 				var DonatiX = target.FindFreeDistanceAtLeftSide(-5, -0.2) - BarBp[0].X + 1;
 				var MuOfs = new Genel.Vec2(DonatiX, -BarBp[1].Y - 0.2);
 				target.ActiveLayer = BarLayer;
 				target.ActiveLayer = BarTextLayer;
 				target.ActiveTextStyle = BarTextStyle;
-				var Metin = Agt1.Label + "  " + Agt1.Bar.GetCount() + "ø" + Agt1.Bar.Diameter + "/" + (Agt1.Bar.GetSpacing() * 100).ToString();
-				Metin += "  l=" + Agt1.GetLength();
+				var Metin = Agt1.PozNo + "  " + Agt1.Section.BarCount() + "ø" + Agt1.Section.Diameter + "/" + (Agt1.Section.Spacing() * 100).ToString();
+				Metin += "  l=" + Agt1.TotalLength();
 				var MtnPnt = new Genel.Vec2(BarBp[1].X, BarBp[0].Y - (1.5 * BarTextStyle.Height)) + MuOfs;
 				target.Texts.Add(MtnPnt, Metin);
 				target.Texts.Last.WidthHeight(out double bx, out double _);
@@ -318,9 +317,9 @@ public partial class WallCons : WallGen {
 
 		// Metraj tablosu
 
-		var UerStr = (Results.BarGroups[6].Bar.GetRealDiameter() * 0.7);
-		var TarStr = (Results.BarGroups[7].Bar.GetRealDiameter() * 0.7);
-		foreach (var i in Results.Ties) {
+		var UerStr = (Sonuclar.bars[6].Section.DiameterMeters() * 0.7);
+		var TarStr = (Sonuclar.bars[7].Section.DiameterMeters() * 0.7);
+		foreach (var i in Sonuclar.ties) {
 			if (i.Points.Count != 4) { throw new ArgumentException(); }
 			var RawPoints = Genel.Vec2.FromPointFArr(i.Points);
 			var IctenMes = RawPoints[0] - RawPoints[1];
@@ -344,7 +343,7 @@ public partial class WallCons : WallGen {
 		{
 			OffSet = new Genel.Vec2(target.FindFreeDistanceAtLeftSide(-100, 100) + 0.3, Points[9].Y);
 			GenerateDrawMetrajCerceve(target, Points, OffSet);
-			if (Results.Ties.Length > 0) {
+			if (Sonuclar.ties.Length > 0) {
 				var KapPnt = target.Texts.Last.InsPnt;
 				var KapRPnt = target.ActiveTextStyle.Height * 1.8;
 				KapPnt.X = OffSet.X;
@@ -356,7 +355,7 @@ public partial class WallCons : WallGen {
 				target.PoliLines.Last.AppendDelta(-0.1, -0.1);
 				target.Entities.Last.Layer = BarLayer;
 				target.ActiveLayer = BarTextLayer;
-				var DonCap = Results.Ties[0].GetDimension(1).ToString();
+				var DonCap = Sonuclar.ties[0].SegmentLength(1).ToString();
 				target.Texts.Add(target.PoliLines.Last.Koord[1] - new Genel.Vec2(0.1, 0), DonCap);
 				target.Texts.Last.Rotate(target.Texts.Last.InsPnt.X + target.Texts.Last.DrawingHeight * 0.5,
 					target.Texts.Last.InsPnt.Y - target.Texts.Last.DrawingHeight * 0.5, Genel.Vec2.Dgr2Rad * 315);
@@ -375,13 +374,13 @@ public partial class WallCons : WallGen {
 				target.Texts.Add(KapPnt.X, KapTxtYuk, Dil.Mark);
 				target.Texts.Add(KapPnt.X + 1.1, KapTxtYuk, "b (cm)");
 				target.Texts.Add(KapPnt.X + 2, KapTxtYuk, "T (cm)");
-				for (int i = 0; i < Results.Ties.Length; i++) {
-					if (Results.Ties[i].Bar != null) {
+				for (int i = 0; i < Sonuclar.ties.Length; i++) {
+					if (Sonuclar.ties[i].Section != null) {
 						KapTxtYuk -= KapRPnt;
-						target.Texts.Add(KapPnt.X, KapTxtYuk, Results.Ties[i].No.ToString());
-						DonCap = Results.Ties[i].GetDimension(2).ToString();
+						target.Texts.Add(KapPnt.X, KapTxtYuk, Sonuclar.ties[i].PozNo.ToString());
+						DonCap = Sonuclar.ties[i].SegmentLength(2).ToString();
 						target.Texts.Add(KapPnt.X + 1.1, KapTxtYuk, DonCap);
-						DonCap = Results.Ties[i].GetLength().ToString();
+						DonCap = Sonuclar.ties[i].TotalLength().ToString();
 						target.Texts.Add(KapPnt.X + 2, KapTxtYuk, DonCap);
 						target.Lines.Add(KapPnt.X - KapSap, KapTxtYuk + KapSap, KapPnt.X + 2.5, KapTxtYuk + KapSap);
 					}
@@ -392,31 +391,31 @@ public partial class WallCons : WallGen {
 		}
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] Draw(System.Drawing.Graphics g, DrawType MyType) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType) {
 		object o = null;
-		return Draw(g, MyType, ref o);
+		return SekilCiz(g, MyType, ref o);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] Draw(System.Drawing.Graphics g, DrawType MyType, ref object MyO) {
-		return Draw(g, MyType, ref MyO, 0);
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, ref object MyO) {
+		return SekilCiz(g, MyType, ref MyO, 0);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] Draw(System.Drawing.Graphics g, DrawType MyType, int ContFlag) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, int ContFlag) {
 		object o = null;
-		return Draw(g, MyType, ref o, ContFlag);
+		return SekilCiz(g, MyType, ref o, ContFlag);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] Draw(System.Drawing.Graphics g, DrawType MyType, ref object EkBilgi, int ContFlag) {
-		base.Draw(g, MyType, ref EkBilgi, ContFlag);
-		if (Results.IsSolved == false) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, ref object EkBilgi, int ContFlag) {
+		base.SekilCiz(g, MyType, ref EkBilgi, ContFlag);
+		if (Sonuclar.solved == false) {
 			g.DrawString(Dil.Thesystemisunsolvable, new Font("Arial", 12), Brushes.Red, 10, 10);
 			return new Genel.Vec2[1];
 		}
-		if (Genel.Arayuz.Debugging) { return DrawCore(g, MyType, ref EkBilgi, ContFlag); }
+		if (Genel.Arayuz.Debugging) { return DrawView(g, MyType, ref EkBilgi, ContFlag); }
 		try {
-			return DrawCore(g, MyType, ref EkBilgi, ContFlag);
+			return DrawView(g, MyType, ref EkBilgi, ContFlag);
 		} catch {
-			base.Draw(g, MyType, ContFlag);
+			base.SekilCiz(g, MyType, ContFlag);
 			g.DrawString(Dil.Anerroroccuredpleasecheckwalldimensions, new Font("Arial", 12), Brushes.Red, 10, 10);
 			return new Genel.Vec2[1];
 		}

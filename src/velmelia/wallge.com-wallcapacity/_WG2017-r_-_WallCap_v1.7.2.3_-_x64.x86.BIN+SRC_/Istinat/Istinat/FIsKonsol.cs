@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using WallGen;
 
 namespace Istinat
 {
@@ -19,60 +18,60 @@ namespace Istinat
 		{
 			if (command == "toolAnim")
 			{
-				HEjTmJiP4Z(!WN9NsVkXUq.Enabled);
+				DonmeAyarla(!timer1.Enabled);
 				return;
 			}
 			switch (command)
 			{
 			case "tool3D":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Special1, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Special1, ZoomAll: false);
 				return;
 			case "toolSide":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Front, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Front, ZoomAll: false);
 				return;
 			case "toolTop":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Top, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Top, ZoomAll: false);
 				return;
 			case "toolButtom":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Bottom, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Bottom, ZoomAll: false);
 				return;
 			case "toolBack":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Left, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Left, ZoomAll: false);
 				return;
 			case "toolFront":
-				K7j92KAWnH.SetView(GLProperties.CamPosDfn.Right, useAnim: false);
+				OpenGLCont.SetView(GLProperties.CamPosDfn.Right, ZoomAll: false);
 				return;
 			case "toolDemir":
 				break;
 			default:
 				throw new ArgumentException();
 			}
-			Kw8Nqm7OIv++;
-			if (Kw8Nqm7OIv > 2)
+			seciliIndeks++;
+			if (seciliIndeks > 2)
 			{
-				Kw8Nqm7OIv = 0;
+				seciliIndeks = 0;
 			}
-			if (Kw8Nqm7OIv == 0)
+			if (seciliIndeks == 0)
 			{
-				K7j92KAWnH.GLProp.BackColAlt = Color.Bisque;
-				K7j92KAWnH.GLProp.BackColUst = Color.LightBlue;
+				OpenGLCont.GLProp.BackColAlt = Color.Bisque;
+				OpenGLCont.GLProp.BackColUst = Color.LightBlue;
 			}
 			else
 			{
-				K7j92KAWnH.GLProp.BackColAlt = Color.LightGray;
-				K7j92KAWnH.GLProp.BackColUst = K7j92KAWnH.GLProp.BackColAlt;
+				OpenGLCont.GLProp.BackColAlt = Color.LightGray;
+				OpenGLCont.GLProp.BackColUst = OpenGLCont.GLProp.BackColAlt;
 			}
-			K7j92KAWnH.Draw3D();
+			OpenGLCont.Draw3D();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void AnimationTimer_Tick(object sender, System.EventArgs e)
 		{
 			int tickCount = Environment.TickCount;
-			if (tickCount - g39NURuU8M > 20)
+			if (tickCount - acilisZamani > 20)
 			{
-				K7j92KAWnH.RotateView(-10.0, 0.0, useAnim: true);
-				g39NURuU8M = Environment.TickCount;
+				OpenGLCont.RotateView(-10.0, 0.0, ReDraw: true);
+				acilisZamani = Environment.TickCount;
 			}
 		}
 
@@ -81,13 +80,13 @@ namespace Istinat
 		{
 			float x = e.X;
 			float y = e.Y;
-			Vec2[] corners = new Vec2[HiVN2cmG5K.Length];
+			Vec2[] corners = new Vec2[VarsayilanNoktalar.Length];
 			for (int i = 1; i <= 12; i++)
 			{
-				corners[i - 1] = new Vec2(HiVN2cmG5K[i]);
+				corners[i - 1] = new Vec2(VarsayilanNoktalar[i]);
 			}
 			PointF[] points = new PointF[] { new PointF(x, y) };
-			Y48NWJ567x.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, points);
+			DataInpWin.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, points);
 			List<Vec2> list = new List<Vec2>(15);
 			for (int i = 0; i < 12; i++)
 			{
@@ -99,154 +98,154 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void ApplyTextBoxValue(object sender, bool refreshText)
 		{
-			if (!OAKNXXnHMf)
+			if (!yukleniyor)
 			{
 				TextBox textBox = (TextBox)sender;
-				if (textBox.Equals(u2BquNmKX0))
+				if (textBox.Equals(textAo))
 				{
-					oUCNH9aefb.AO = MyM.SayiYap(textBox);
+					DuvarVeri.AO = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.AO.ToString();
+						textBox.Text = DuvarVeri.AO.ToString();
 					}
 				}
-				else if (textBox.Equals(rpu9MVolOV))
+				else if (textBox.Equals(textCoh))
 				{
-					oUCNH9aefb.COHESION = MyM.SayiYap(textBox);
+					DuvarVeri.COHESION = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.COHESION.ToString();
+						textBox.Text = DuvarVeri.COHESION.ToString();
 					}
 				}
-				else if (textBox.Equals(HE59oXtTYT))
+				else if (textBox.Equals(textDenflu))
 				{
-					oUCNH9aefb.DENFLU = MyM.SayiYap(textBox);
+					DuvarVeri.DENFLU = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.DENFLU.ToString();
+						textBox.Text = DuvarVeri.DENFLU.ToString();
 					}
 				}
-				else if (textBox.Equals(SmW918YdiV))
+				else if (textBox.Equals(textDenmoist))
 				{
-					oUCNH9aefb.DENMOIST = MyM.SayiYap(textBox);
+					DuvarVeri.DENMOIST = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.DENMOIST.ToString();
+						textBox.Text = DuvarVeri.DENMOIST.ToString();
 					}
 				}
-				else if (textBox.Equals(kKn9pWk3Hk))
+				else if (textBox.Equals(textDenwet))
 				{
-					oUCNH9aefb.DENWET = MyM.SayiYap(textBox);
+					DuvarVeri.DENWET = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.DENWET.ToString();
+						textBox.Text = DuvarVeri.DENWET.ToString();
 					}
 				}
-				else if (textBox.Equals(KLxqzlt7Nu))
+				else if (textBox.Equals(textQ))
 				{
-					oUCNH9aefb.Q = MyM.SayiYap(textBox);
+					DuvarVeri.Q = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.Q.ToString();
+						textBox.Text = DuvarVeri.Q.ToString();
 					}
 				}
-				else if (textBox.Equals(iZn93ceb7v))
+				else if (textBox.Equals(textMu))
 				{
-					oUCNH9aefb.MU = MyM.SayiYap(textBox);
+					DuvarVeri.MU = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.MU.ToString();
+						textBox.Text = DuvarVeri.MU.ToString();
 					}
 				}
-				else if (textBox.Equals(NVv9tNYLPa))
+				else if (textBox.Equals(textPhidry))
 				{
-					oUCNH9aefb.PHIDRY = MyM.SayiYap(textBox);
+					DuvarVeri.PHIDRY = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.PHIDRY.ToString();
+						textBox.Text = DuvarVeri.PHIDRY.ToString();
 					}
 				}
-				else if (textBox.Equals(QRa9TcB4s3))
+				else if (textBox.Equals(textDeltaDry))
 				{
-					oUCNH9aefb.DELTADRY = MyM.SayiYap(textBox);
+					DuvarVeri.DELTADRY = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.DELTADRY.ToString();
+						textBox.Text = DuvarVeri.DELTADRY.ToString();
 					}
 				}
-				else if (textBox.Equals(xX09djxwFM))
+				else if (textBox.Equals(textFzd))
 				{
-					oUCNH9aefb.FZD = MyM.SayiYap(textBox);
+					DuvarVeri.FZD = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.FZD.ToString();
+						textBox.Text = DuvarVeri.FZD.ToString();
 					}
 				}
-				else if (textBox.Equals(CGe9Bpj8Mc))
+				else if (textBox.Equals(textCv))
 				{
-					if (jnF9u1PLK6.Checked)
+					if (radCvSpec.Checked)
 					{
-						oUCNH9aefb.CvCalc = MyM.SayiYap(textBox);
+						DuvarVeri.CvCalc = MyM.SayiYap(textBox);
 						if (refreshText)
 						{
-							textBox.Text = oUCNH9aefb.CvCalc.ToString();
+							textBox.Text = DuvarVeri.CvCalc.ToString();
 						}
 					}
 				}
-				else if (textBox.Equals(aCAq4SAUDN))
+				else if (textBox.Equals(textBetonyog))
 				{
-					oUCNH9aefb.BETONYOG = MyM.SayiYap(textBox);
+					DuvarVeri.BETONYOG = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.BETONYOG.ToString();
+						textBox.Text = DuvarVeri.BETONYOG.ToString();
 					}
 				}
-				else if (textBox.Equals(ps0q53Xkyh))
+				else if (textBox.Equals(textIi))
 				{
-					oUCNH9aefb.II = MyM.SayiYap(textBox);
+					DuvarVeri.II = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.II.ToString();
+						textBox.Text = DuvarVeri.II.ToString();
 					}
 				}
-				else if (textBox.Equals(kQyqhgVKmb))
+				else if (textBox.Equals(textFcd))
 				{
-					oUCNH9aefb.FCK_Mpa = MyM.SayiYap(textBox);
+					DuvarVeri.FCK_Mpa = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.FCK_Mpa.ToString();
+						textBox.Text = DuvarVeri.FCK_Mpa.ToString();
 					}
 				}
-				else if (textBox.Equals(u8IqbQdJxB))
+				else if (textBox.Equals(textFyd))
 				{
-					oUCNH9aefb.FYK_Mpa = MyM.SayiYap(textBox);
+					DuvarVeri.FYK_Mpa = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						textBox.Text = oUCNH9aefb.FYK_Mpa.ToString();
+						textBox.Text = DuvarVeri.FYK_Mpa.ToString();
 					}
 				}
-				else if (textBox.Equals(LbB9VTdvhq))
+				else if (textBox.Equals(tDolgSev))
 				{
-					oUCNH9aefb.j3i73jplm.hBPg46RCM = MyM.SayiYap(textBox);
+					DuvarVeri.DolguMalz.X = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						LbB9VTdvhq.Text = oUCNH9aefb.j3i73jplm.hBPg46RCM.ToString();
+						tDolgSev.Text = DuvarVeri.DolguMalz.X.ToString();
 					}
 				}
-				else if (textBox.Equals(M7D9QIW3b1))
+				else if (textBox.Equals(tDolgOzk))
 				{
-					oUCNH9aefb.j3i73jplm.x5DmFnKI8 = MyM.SayiYap(textBox);
+					DuvarVeri.DolguMalz.Y = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						M7D9QIW3b1.Text = oUCNH9aefb.j3i73jplm.x5DmFnKI8.ToString();
+						tDolgOzk.Text = DuvarVeri.DolguMalz.Y.ToString();
 					}
 				}
-				else if (textBox.Equals(zwa9FqZKLR))
+				else if (textBox.Equals(tDolgSurt))
 				{
-					oUCNH9aefb.j3i73jplm.XLQnkIVaW = MyM.SayiYap(textBox);
+					DuvarVeri.DolguMalz.Phi = MyM.SayiYap(textBox);
 					if (refreshText)
 					{
-						zwa9FqZKLR.Text = oUCNH9aefb.j3i73jplm.XLQnkIVaW.ToString();
+						tDolgSurt.Text = DuvarVeri.DolguMalz.Phi.ToString();
 					}
 				}
 				else
@@ -259,39 +258,39 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void FillControls()
 		{
-			OAKNXXnHMf = true;
-			u2BquNmKX0.Text = oUCNH9aefb.AO.ToString();
-			rpu9MVolOV.Text = oUCNH9aefb.COHESION.ToString();
-			HE59oXtTYT.Text = oUCNH9aefb.DENFLU.ToString();
-			SmW918YdiV.Text = oUCNH9aefb.DENMOIST.ToString();
-			kKn9pWk3Hk.Text = oUCNH9aefb.DENWET.ToString();
-			KLxqzlt7Nu.Text = oUCNH9aefb.Q.ToString();
-			iZn93ceb7v.Text = oUCNH9aefb.MU.ToString();
-			NVv9tNYLPa.Text = oUCNH9aefb.PHIDRY.ToString();
-			QRa9TcB4s3.Text = oUCNH9aefb.DELTADRY.ToString();
-			xX09djxwFM.Text = oUCNH9aefb.FZD.ToString();
-			aCAq4SAUDN.Text = oUCNH9aefb.BETONYOG.ToString();
-			ps0q53Xkyh.Text = oUCNH9aefb.II.ToString();
-			kQyqhgVKmb.Text = oUCNH9aefb.FCK_Mpa.ToString();
-			u8IqbQdJxB.Text = oUCNH9aefb.FYK_Mpa.ToString();
-			yMY9c5cFfQ.Checked = oUCNH9aefb.USEPASSIVE;
-			LbB9VTdvhq.Text = oUCNH9aefb.j3i73jplm.hBPg46RCM.ToString();
-			M7D9QIW3b1.Text = oUCNH9aefb.j3i73jplm.x5DmFnKI8.ToString();
-			zwa9FqZKLR.Text = oUCNH9aefb.j3i73jplm.XLQnkIVaW.ToString();
-			dCq9S8Se0U.Checked = oUCNH9aefb.j3i73jplm.xWwL8iDkR;
+			yukleniyor = true;
+			textAo.Text = DuvarVeri.AO.ToString();
+			textCoh.Text = DuvarVeri.COHESION.ToString();
+			textDenflu.Text = DuvarVeri.DENFLU.ToString();
+			textDenmoist.Text = DuvarVeri.DENMOIST.ToString();
+			textDenwet.Text = DuvarVeri.DENWET.ToString();
+			textQ.Text = DuvarVeri.Q.ToString();
+			textMu.Text = DuvarVeri.MU.ToString();
+			textPhidry.Text = DuvarVeri.PHIDRY.ToString();
+			textDeltaDry.Text = DuvarVeri.DELTADRY.ToString();
+			textFzd.Text = DuvarVeri.FZD.ToString();
+			textBetonyog.Text = DuvarVeri.BETONYOG.ToString();
+			textIi.Text = DuvarVeri.II.ToString();
+			textFcd.Text = DuvarVeri.FCK_Mpa.ToString();
+			textFyd.Text = DuvarVeri.FYK_Mpa.ToString();
+			toolStripUsepas.Checked = DuvarVeri.USEPASSIVE;
+			tDolgSev.Text = DuvarVeri.DolguMalz.X.ToString();
+			tDolgOzk.Text = DuvarVeri.DolguMalz.Y.ToString();
+			tDolgSurt.Text = DuvarVeri.DolguMalz.Phi.ToString();
+			chkFill.Checked = DuvarVeri.DolguMalz.Kullan;
 			SyncSeismicMultiplier(fromModel: true);
-			o0tqr5rIMX.Checked = oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR == 1;
-			AdrqtoOGMo.Checked = oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR == 2;
-			aSKqOM5ufJ.Checked = oUCNH9aefb.oKKroPMfoG.FHnrHFN1iR == 3;
-			iULqcidx7Q.Checked = oUCNH9aefb.oKKroPMfoG.KCbr1IpRMa == 1;
-			v6qqThAkG4.Checked = oUCNH9aefb.oKKroPMfoG.KCbr1IpRMa == 2;
-			Lg09btpXgj.Checked = oUCNH9aefb.CvCalc < 0.0;
-			jnF9u1PLK6.Checked = !Lg09btpXgj.Checked;
-			if (jnF9u1PLK6.Checked)
+			radioBarOr1.Checked = DuvarVeri.EkAyar.KonsCekDonAdet == 1;
+			radioBarOr2.Checked = DuvarVeri.EkAyar.KonsCekDonAdet == 2;
+			radioBarOr3.Checked = DuvarVeri.EkAyar.KonsCekDonAdet == 3;
+			radioBarOr4.Checked = DuvarVeri.EkAyar.KonsBasDonAdet == 1;
+			radioBarOr5.Checked = DuvarVeri.EkAyar.KonsBasDonAdet == 2;
+			radCv2_3.Checked = DuvarVeri.CvCalc < 0.0;
+			radCvSpec.Checked = !radCv2_3.Checked;
+			if (radCvSpec.Checked)
 			{
-				CGe9Bpj8Mc.Text = oUCNH9aefb.CvCalc.ToString();
+				textCv.Text = DuvarVeri.CvCalc.ToString();
 			}
-			OAKNXXnHMf = false;
+			yukleniyor = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,48 +298,48 @@ namespace Istinat
 		{
 			if (fromModel)
 			{
-				if (oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
+				if (DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
 				{
-					ecVqLX4S58.SelectedIndex = 1;
+					comSoilASMult.SelectedIndex = 1;
 				}
-				else if (oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
+				else if (DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
 				{
-					ecVqLX4S58.SelectedIndex = 0;
+					comSoilASMult.SelectedIndex = 0;
 				}
 				else
 				{
-					ecVqLX4S58.Text = oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+					comSoilASMult.Text = DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp.ToString();
 				}
 			}
-			else if (!OAKNXXnHMf)
+			else if (!yukleniyor)
 			{
-				switch (ecVqLX4S58.SelectedIndex)
+				switch (comSoilASMult.SelectedIndex)
 				{
 				case 0:
-					oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+					DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
 					break;
 				case 1:
-					oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
+					DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
 					break;
 				default:
-					oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(ecVqLX4S58);
-					if (oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp <= 0.0)
+					DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(comSoilASMult);
+					if (DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp <= 0.0)
 					{
-						oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
-						ecVqLX4S58.Text = oUCNH9aefb.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+						DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+						comSoilASMult.Text = DuvarVeri.SolvingOpt.SeisSoilAlwStrMultp.ToString();
 					}
 					break;
 				}
-				oUCNH9aefb.SendEvent(oUCNH9aefb);
+				DuvarVeri.SendEvent(DuvarVeri);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void PassiveButton_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (!OAKNXXnHMf)
+			if (!yukleniyor)
 			{
-				oUCNH9aefb.USEPASSIVE = yMY9c5cFfQ.Checked;
+				DuvarVeri.USEPASSIVE = toolStripUsepas.Checked;
 			}
 		}
 
@@ -348,46 +347,46 @@ namespace Istinat
 		void RunAnalysis()
 		{
 			Genel.Arayuz.List2<ResInfo> list = new Genel.Arayuz.List2<ResInfo>();
-			if (oUCNH9aefb.SolvingOpt.CheckValues())
+			if (DuvarVeri.SolvingOpt.CheckValues())
 			{
-				oUCNH9aefb.Analiz(list);
-				tlFN8QcFv3.Clear();
-				tlFN8QcFv3.BackColor = Color.White;
+				DuvarVeri.Analiz(list);
+				richTextBox1.Clear();
+				richTextBox1.BackColor = Color.White;
 				foreach (ResInfo item in list)
 				{
 					switch (item.Flag)
 					{
 					case ResInfo.InfoTip.Hata:
-						tlFN8QcFv3.SelectionBackColor = Color.Red;
+						richTextBox1.SelectionBackColor = Color.Red;
 						break;
 					case ResInfo.InfoTip.Uyari:
-						tlFN8QcFv3.SelectionColor = Color.Red;
-						tlFN8QcFv3.SelectionBackColor = Color.LightGoldenrodYellow;
+						richTextBox1.SelectionColor = Color.Red;
+						richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
 						break;
 					case ResInfo.InfoTip.Baslik:
-						tlFN8QcFv3.SelectionColor = Color.Blue;
-						tlFN8QcFv3.SelectionBackColor = Color.LightGoldenrodYellow;
+						richTextBox1.SelectionColor = Color.Blue;
+						richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
 						break;
 					case ResInfo.InfoTip.Vurgu:
-						tlFN8QcFv3.SelectionColor = Color.Olive;
-						tlFN8QcFv3.SelectionBackColor = Color.LightGoldenrodYellow;
+						richTextBox1.SelectionColor = Color.Olive;
+						richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
 						break;
 					case ResInfo.InfoTip.Bilgi:
-						tlFN8QcFv3.SelectionColor = Color.Orange;
+						richTextBox1.SelectionColor = Color.Orange;
 						break;
 					}
 					if (item.Flag == ResInfo.InfoTip.Normal)
 					{
-						tlFN8QcFv3.AppendText("   " + item.Comment + "\n");
+						richTextBox1.AppendText("   " + item.Comment + "\n");
 					}
 					else
 					{
-						tlFN8QcFv3.SelectionFont = new Font("Verdana", 10f, FontStyle.Bold);
-						tlFN8QcFv3.AppendText(item.Comment + "\n");
+						richTextBox1.SelectionFont = new Font("Verdana", 10f, FontStyle.Bold);
+						richTextBox1.AppendText(item.Comment + "\n");
 					}
 				}
-				oUCNH9aefb.RaporluAnalizYapildi = true;
-				jAdTDj20Pp();
+				DuvarVeri.RaporluAnalizYapildi = true;
+				Trend2();
 			}
 			else
 			{
@@ -398,19 +397,19 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void Button_Click(object sender, System.EventArgs e)
 		{
-			if (yHPq73Lq55.Equals(sender))
+			if (butRet.Equals(sender))
 			{
-				aLBNm1lTiA.SelectedIndex = 0;
+				tabControl.SelectedIndex = 0;
 			}
-			else if (gdQqqK1GcM.Equals(sender))
+			else if (butRep.Equals(sender))
 			{
-				aLBNm1lTiA.SelectedIndex = 2;
+				tabControl.SelectedIndex = 2;
 			}
-			else if (c6Kq9dnLl6.Equals(sender) || DaiqQxXE2S.Equals(sender))
+			else if (butDrw.Equals(sender) || butGenDrw.Equals(sender))
 			{
-				if (oUCNH9aefb.RaporluAnalizYapildi)
+				if (DuvarVeri.RaporluAnalizYapildi)
 				{
-					aLBNm1lTiA.SelectedIndex = 3;
+					tabControl.SelectedIndex = 3;
 					sXScQg0Mk5();
 				}
 				else
@@ -418,29 +417,29 @@ namespace Istinat
 					MessageBox.Show(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
-			else if (o479JEVYby.Equals(sender))
+			else if (butSonuc.Equals(sender))
 			{
 				ShowPanel(1);
 			}
 			else
 			{
-				if (iZe9yFiOIM.Equals(sender))
+				if (butDims.Equals(sender))
 				{
-					FOVNTGqhRZ = umqbSE0geatZqEWZ7j.Negative;
+					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Geometry;
 				}
-				else if (M2Q9w6WZI1.Equals(sender))
+				else if (butDesign.Equals(sender))
 				{
-					FOVNTGqhRZ = umqbSE0geatZqEWZ7j.RockAnchor;
+					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Reinforcement;
 				}
-				else if (sDO9GXa57L.Equals(sender))
+				else if (butOvrtrn.Equals(sender))
 				{
-					FOVNTGqhRZ = umqbSE0geatZqEWZ7j.Cantilever;
+					aktifTur = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
 				}
-				else if (ndC9vPek5f.Equals(sender))
+				else if (butLoad.Equals(sender))
 				{
-					FOVNTGqhRZ = umqbSE0geatZqEWZ7j.DMP;
+					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Pressure;
 				}
-				else if (ngEqWELkF1.Equals(sender))
+				else if (butSaveDrw.Equals(sender))
 				{
 					if (Control.ModifierKeys == Keys.Control)
 					{
@@ -449,9 +448,9 @@ namespace Istinat
 						openFileDialog.ShowDialog(this);
 						if (openFileDialog.FileName != "")
 						{
-							PUbNosfq0k = new DrawingBase();
-							DrawingBase.LoadDXF(openFileDialog.FileName, PUbNosfq0k);
-							spycwVGh7y(d5VqvSi54w.Name.ToString());
+							Cizdir = new DrawingBase();
+							DrawingBase.LoadDXF(openFileDialog.FileName, Cizdir);
+							RunCommand(butZmAll.Name.ToString());
 							return;
 						}
 					}
@@ -481,7 +480,7 @@ namespace Istinat
 								DrawingBase.DXFSaveVer = SupportedDxfSave.DXF2000v3;
 								Settings.Default.LastDxfVerSaved = 2000;
 							}
-							if (!PUbNosfq0k.SaveCAD(fileName))
+							if (!Cizdir.SaveCAD(fileName))
 							{
 								DialogBox.MessageBox("Could not save file: " + fileName);
 							}
@@ -505,19 +504,19 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void RefreshSelectedTab(object sender, System.EventArgs e)
 		{
-			VNpq1leThG.Text = " ";
-			PUbNosfq0k.Entities.GroupSelect = HoNq2ZqE1s.Checked;
-			if (aLBNm1lTiA.SelectedTab == O31NLeIRuv)
+			labXY.Text = " ";
+			Cizdir.Entities.GroupSelect = chkGroupSelect.Checked;
+			if (tabControl.SelectedTab == tabPage2)
 			{
 				DrawWall();
 			}
-			else if (aLBNm1lTiA.SelectedTab == PRtNPpSeU6)
+			else if (tabControl.SelectedTab == tabPage4)
 			{
-				XXrcCf8DCa(true);
+				ResetCommand(true);
 			}
-			else if (aLBNm1lTiA.SelectedTab == SHbNnvI7W8)
+			else if (tabControl.SelectedTab == tabPage1)
 			{
-				K7j92KAWnH.Draw3D();
+				OpenGLCont.Draw3D();
 			}
 		}
 
@@ -527,23 +526,23 @@ namespace Istinat
 			switch (panel)
 			{
 			case 1:
-				if (P5kqoCGe0p.Visible && !rZQqA0GSuP.Visible)
+				if (panHesap.Visible && !panOutCiz.Visible)
 				{
 					return;
 				}
-				P5kqoCGe0p.Visible = true;
+				panHesap.Visible = true;
 				break;
 			case 2:
-				if (rZQqA0GSuP.Visible && !P5kqoCGe0p.Visible)
+				if (panOutCiz.Visible && !panHesap.Visible)
 				{
 					return;
 				}
-				P5kqoCGe0p.Visible = false;
+				panHesap.Visible = false;
 				break;
 			default:
 				throw new ArgumentException();
 			}
-			rZQqA0GSuP.Visible = !P5kqoCGe0p.Visible;
+			panOutCiz.Visible = !panHesap.Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

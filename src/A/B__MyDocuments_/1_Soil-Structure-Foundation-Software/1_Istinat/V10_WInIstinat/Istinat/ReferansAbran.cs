@@ -36,7 +36,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
             switch (Pcase)
             {
-                case umqbSE0geatZqEWZ7j.DxF4PE8NFc:
+                case umqbSE0geatZqEWZ7j.Geometry:
 
                     DrawingBase Dr = new DrawingBase();
 
@@ -130,7 +130,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                case umqbSE0geatZqEWZ7j.xaO76Nc1YK:
+                case umqbSE0geatZqEWZ7j.Pressure:
 
                     double tToRService, bToRService, Wedge;
 
@@ -344,7 +344,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 
 
-                case umqbSE0geatZqEWZ7j.BGg4a0z7O1:
+                case umqbSE0geatZqEWZ7j.SlipCircle:
 
                     double Radius = Sonuclar.data.ROverturn;
                     double CenX = Sonuclar.data.TopGocMer.X;
@@ -552,7 +552,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     break;
 
 
-                case umqbSE0geatZqEWZ7j.FwrNIkwp1P:
+                case umqbSE0geatZqEWZ7j.Reinforcement:
 
 
                     DrawingBase MinD = new DrawingBase();
@@ -750,7 +750,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
                     break;
 
-                case umqbSE0geatZqEWZ7j.MvNuNpEh4g:
+                case umqbSE0geatZqEWZ7j.Fem:
 
 
 
