@@ -32,6 +32,7 @@ namespace nDrawing
 			double vertexX = 0.0;
 			double lineStartZ = 0.0;
 			bool isMText = false;
+			double mtextDirX = 1.0;
 			CultureInfo cultureInfo = new CultureInfo("en-US");
 			cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
 			IFormatProvider formatProvider = cultureInfo.NumberFormat;
@@ -291,6 +292,10 @@ namespace nDrawing
 					{
 						drawing.Lines.Last.EndPnt.X = double.Parse(values[i], formatProvider);
 					}
+					else if (objType == DrwngObjTypes.Text && isMText)
+					{
+						mtextDirX = double.Parse(values[i], formatProvider);
+					}
 					else if (objType == DrwngObjTypes.Text)
 					{
 						drawing.Texts.Last.InsPnt = textBase + new Genel.Vec2(drawing.Texts.Last.RotationInRad) * double.Parse(values[i], formatProvider);
@@ -325,6 +330,11 @@ namespace nDrawing
 					if (objType == DrwngObjTypes.Line)
 					{
 						drawing.Lines.Last.EndPnt.Y = double.Parse(values[i], formatProvider);
+					}
+					else if (objType == DrwngObjTypes.Text && isMText)
+					{
+						// MTEXT 11/21: direction vector of the text
+						drawing.Texts.Last.RotationInRad = Math.Atan2(double.Parse(values[i], formatProvider), mtextDirX);
 					}
 					else if (objType == DrwngObjTypes.Text)
 					{
