@@ -750,7 +750,7 @@ namespace Istinat
       componentResourceManager.ApplyResources(this.groupBox4, "groupBox4");
       this.groupBox4.Name = "groupBox4";
       this.groupBox4.TabStop = false;
-      this.butGprRep.Image = Istinat.Properties.Resources.GetReportImage();
+      this.butGprRep.Image = Istinat.Properties.Resources.GPR;
       componentResourceManager.ApplyResources(this.butGprRep, "butGprRep");
       this.butGprRep.Name = "butGprRep";
       this.butGprRep.UseVisualStyleBackColor = true;

@@ -34,7 +34,7 @@ namespace Istinat {
         private bool ozelCalisma = true;
         private readonly string uygulamaAdi = Dil.PitWall;
         private WallGen.umqbSE0geatZqEWZ7j secilenTip;
-        private WallGen.umqbSE0geatZqEWZ7j varsayilanTip = WallGen.umqbSE0geatZqEWZ7j.Varsayilan;
+        private WallGen.umqbSE0geatZqEWZ7j varsayilanTip = WallGen.umqbSE0geatZqEWZ7j.Nothing;
         private Vec2 vektor = default(Vec2);
         private PointF[] cizgiNoktalari = new PointF[2];
         private Vec2[] vektorler = new Vec2[20];
@@ -103,8 +103,8 @@ namespace Istinat {
             OpenGLCont.GLProp.v.Light2Val = 0.8;
             OpenGLCont.GLProp.v.Light1Angle = 0;
             OpenGLCont.GLProp.v.Light2Angle = Math.PI / 4;
-            OpenGLCont.GLProp.BackColAlt = FAyarlar.GetBackColorBottom();
-            OpenGLCont.GLProp.BackColUst = FAyarlar.GetBackColorTop();
+            OpenGLCont.GLProp.BackColAlt = FAyarlar.BisqueRenk();
+            OpenGLCont.GLProp.BackColUst = FAyarlar.AcikMaviRenk();
             DilMetinleriniGuncelle();
             CadEdit.MouseWheel += xDloOlkw9s;
 
@@ -311,12 +311,12 @@ namespace Istinat {
         /// Sonuçlar sekmesindeki listeyi dolduruyor
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SonucListesiniDoldur() {
-            if (duvar.Sonuclar.WVIrVyQ9jZ()) {
+            if (duvar.Sonuclar.IsAdequate()) {
                 listWarn.Items.Clear();
                 listWarn.BackColor = Color.White;
             } else {
                 listWarn.Items.Clear();
-                List<string> errs = duvar.Sonuclar.Ucgr978OQY();
+                List<string> errs = duvar.Sonuclar.GetMessages();
                 foreach (string st in errs) {
                     if (st != "") listWarn.Items.Add(st);
                 }

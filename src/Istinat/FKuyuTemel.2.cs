@@ -15,14 +15,14 @@ namespace Istinat
         {
             if (tabControl.SelectedTab != tabPage2)
                 return;
-            if (skipIfUnchanged && varsayilanTip == secilenTip && varsayilanTip != WallGen.umqbSE0geatZqEWZ7j.a)
+            if (skipIfUnchanged && varsayilanTip == secilenTip && varsayilanTip != WallGen.umqbSE0geatZqEWZ7j.Nothing)
                 return;
             varsayilanTip = secilenTip;
 
             switch (secilenTip)
             {
-                case WallGen.umqbSE0geatZqEWZ7j.U:
-                    duvar.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.U);
+                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                    duvar.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
                     if (duvar.Sonuclar.solved)
                     {
                         listOut.Clear();
@@ -78,10 +78,10 @@ namespace Istinat
                     else if (listOut.Visible)
                         listOut.Visible = false;
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Q: case WallGen.umqbSE0geatZqEWZ7j.T: case WallGen.umqbSE0geatZqEWZ7j.W: case WallGen.umqbSE0geatZqEWZ7j.S:
+                case WallGen.umqbSE0geatZqEWZ7j.Geometry: case WallGen.umqbSE0geatZqEWZ7j.Pressure: case WallGen.umqbSE0geatZqEWZ7j.Reinforcement: case WallGen.umqbSE0geatZqEWZ7j.Fem:
                     this.vektorler = duvar.SekilCiz(drawOut.g, secilenTip); 
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.a:
+                case WallGen.umqbSE0geatZqEWZ7j.Nothing:
                     break;
                 default:
                     throw new ArgumentException();
@@ -110,12 +110,12 @@ namespace Istinat
             {
                 switch (secilenTip)
                 {
-                    case WallGen.umqbSE0geatZqEWZ7j.a: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.Q: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.T: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.U: flags[2] = 2; break;
-                    case WallGen.umqbSE0geatZqEWZ7j.W: flags[0] = 1; flags[3] = 1; break;
-                    case WallGen.umqbSE0geatZqEWZ7j.S: break;
+                    case WallGen.umqbSE0geatZqEWZ7j.Nothing: break;
+                    case WallGen.umqbSE0geatZqEWZ7j.Geometry: break;
+                    case WallGen.umqbSE0geatZqEWZ7j.Pressure: break;
+                    case WallGen.umqbSE0geatZqEWZ7j.SlipCircle: flags[2] = 2; break;
+                    case WallGen.umqbSE0geatZqEWZ7j.Reinforcement: flags[0] = 1; flags[3] = 1; break;
+                    case WallGen.umqbSE0geatZqEWZ7j.Fem: break;
                     default:
                         throw new ArgumentException();
                 }
@@ -149,7 +149,7 @@ namespace Istinat
                 groupBarNum1.Visible = flags[3] == 1;
             if (groupBarNum4.Visible != (flags[3] == 1))
                 groupBarNum4.Visible = flags[3] == 1;
-            this.labCetvel.Visible = secilenTip == WallGen.umqbSE0geatZqEWZ7j.T;
+            this.labCetvel.Visible = secilenTip == WallGen.umqbSE0geatZqEWZ7j.Pressure;
             if (labCetvel.Visible)
                 P8EoAORqeZ();
         }
@@ -371,7 +371,7 @@ namespace Istinat
             Byte column = (Byte)GridDemir.SelectedCells[0].OwningColumn.Tag;
             Single ratio = (Single)MyM.SayiYap(GridDemir.SelectedCells[0].OwningRow.Tag.ToString());
             ratio /= 100;
-            duvar.Sonuclar.bars[index].Section.f5bO4Q1CtA(column, ratio, 0f);
+            duvar.Sonuclar.bars[index].Section.SetByUser(column, ratio, 0f);
             XBgoayy4XH(index);
             MPyA8YL5a8(index);
             this.DXCAf3vKsp();

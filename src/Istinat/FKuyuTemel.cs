@@ -228,7 +228,7 @@ namespace Istinat
                 DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error);
                 return;
             }
-            nDocument.DocBase bs = duvar.Rapor.QExTNN7g14();
+            nDocument.DocBase bs = duvar.Rapor.GetSummary();
             bs.Page.FirmaIs = duvar.Rapor.FirmIsm;
             bs.Page.ProjeIsim = duvar.Rapor.FirmWorkTitle;
             bs.Page.HeadFontSize = 12;
@@ -263,18 +263,18 @@ namespace Istinat
             }
             Bitmap pc = new Bitmap(size[0], size[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu, 1);
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Geometry, 1);
             bs.ChangePicture("DuvarOlcu", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi, 1);
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Pressure, 1);
             bs.ChangePicture("DuvarYuk", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz, 1);
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.SlipCircle, 1);
             bs.ChangePicture("DuvTopGoc", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji, 1);
+            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Reinforcement, 1);
             bs.ChangePicture("DuvarMetraj", (Bitmap)pc.Clone());
             gr.Dispose();
             pc.Dispose();
             progressBar1.Value = 0;
-            bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.LantaViav13;
+            bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.Sta4CADv13;
             docView1.RenderDocument(bs);
         }
 
@@ -348,12 +348,12 @@ namespace Istinat
             }
             else if (sender.Equals(butLoad))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Deprem;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Pressure;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butFEModel))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Deprem_Zemindesuyu;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Fem;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDims))
@@ -362,17 +362,17 @@ namespace Istinat
             }
             else if (sender.Equals(butOvrtrn))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.ZeminYuzeyi;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDesign))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Zemin;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Reinforcement;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butMom))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Su_Yuzeyi;
+                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Geometry;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
@@ -636,12 +636,12 @@ namespace Istinat
         void hmnAZR8pvQ(int index)
         {
             WallResults.SectionDesign.DesignError kritikKesitKontrol = duvar.UOnYILRvJw(index);
-            if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.Ok &&
+            if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.No &&
                 duvar.Sonuclar.bars[index].Section.Notes == 0)
             {
                 return;
             }
-            List<string> uyarilar = duvar.Sonuclar.bars[index].Section.L22OZemYvm(kritikKesitKontrol, duvar.SolvingOpt);
+            List<string> uyarilar = duvar.Sonuclar.bars[index].Section.GetMessages(kritikKesitKontrol, duvar.SolvingOpt);
             listOut.Clear();
             listOut.Columns.Add(Dil.Demir);
             listOut.Columns[0].Width = 20;

@@ -345,7 +345,7 @@ namespace Istinat {
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
         void kynowyQDSh(Boolean leftButton, float X, float Y) {
-            if (secilenTip != umqbSE0geatZqEWZ7j.x5lTxqZZux) return;
+            if (secilenTip != umqbSE0geatZqEWZ7j.SlipCircle) return;
             if (leftButton == true) {
                 PointF[] gPts; drawOut.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(X, Y) }));
 
@@ -354,12 +354,12 @@ namespace Istinat {
                 double solSig, sagSig;
                 solSig = duvar.Sonuclar.adequacy.StaticStress.SigSol2; sagSig = duvar.Sonuclar.adequacy.StaticStress.SigSag2;
 
-                double gocme = duvar.CallToptanGocme(duvar.GeomPnts, gPts[0], ref duvar.Sonuclar.data.ROverturnUsr, solSig, sagSig, ref duvar.Sonuclar.data.KritikAcilarUsr, ref duvar.Sonuclar.data.SliceAnglesUsr, ref duvar.Sonuclar.data.SliceWeightsUsr, ref duvar.Sonuclar.data.CX9O3LEh9U);
+                double gocme = duvar.CallToptanGocme(duvar.GeomPnts, gPts[0], ref duvar.Sonuclar.data.ROverturnUsr, solSig, sagSig, ref duvar.Sonuclar.data.KritikAcilarUsr, ref duvar.Sonuclar.data.SliceAnglesUsr, ref duvar.Sonuclar.data.SliceWeightsUsr, ref duvar.Sonuclar.data.UnderWLUsr);
                 if (listOut.Visible) listOut.Visible = false;
                 duvar.Sonuclar.data.TopGocFSafetyUsr = gocme;
                 duvar.Sonuclar.data.ToptanGocMerUsrVar = true;
 
-                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
+                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.SlipCircle);
 
                 drawOut.Refresh();
             }
@@ -367,7 +367,7 @@ namespace Istinat {
                 duvar.Sonuclar.data.ToptanGocMerUsrVar = false;
                 if (listOut.Visible == false) listOut.Visible = true;
 
-                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.x5lTxqZZux);
+                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.SlipCircle);
 
                 drawOut.Refresh();
             }

@@ -260,7 +260,7 @@ namespace Istinat
                 pc.Dispose();
                 
                 TouAdErMoI.Value = 0;
-                bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.LantaViav13;
+                bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.Sta4CADv13;
                 l6BAqUqP5X.RenderDocument(bs);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

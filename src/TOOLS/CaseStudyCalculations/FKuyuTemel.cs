@@ -18,7 +18,7 @@ private void DataInpWin_NeedReDraw(object sender, EventArgs e){
     Brush FillQ = new TextureBrush(Properties.Resources.ConcreteTexture()),
 	FillElv = new TextureBrush(Properties.Resources.BackfillTexture()),
 	FillWe = new TextureBrush(Properties.Resources.GroundTexture());
-    var FillObj = new TextureBrush(Properties.Resources.FrontFillTexture()); var FillBack = new LinearGradientBrush(new PointF(0, 0), new PointF(0, height), FAyarlar.GetBackColorTop(), FAyarlar.GetBackColorBottom());
+    var FillObj = new TextureBrush(Properties.Resources.FrontFillTexture()); var FillBack = new LinearGradientBrush(new PointF(0, 0), new PointF(0, height), FAyarlar.AcikMaviRenk(), FAyarlar.BisqueRenk());
     Genel.Tools3D.WorkVolume vol = new Genel.Tools3D.WorkVolume();
 
 	float x1=2, x2=2, y1=-1, lp=5, lu=x1, lw=x1, lh=0.3f, ld;
