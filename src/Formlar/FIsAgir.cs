@@ -11,6 +11,7 @@ using j9V55fe6gG2TPykq7l;
 using nDrawing;
 using OpenTK;
 using OpenTK.Graphics;
+using OpenTK.Graphics.OpenGL;
 using Math = System.Math;
 
 namespace Istinat
@@ -94,12 +95,12 @@ namespace Istinat
 					Vec3 V = new Vec3(0.0, 0.0, -1.0) * (maxStress * scale);
 					for (int k = 0; k < pressureTriangles.Count; k++)
 					{
-						pressureTriangles[k] = pressureTriangles[k].Copy(V, hastag: false);
+						pressureTriangles[k] = pressureTriangles[k].Copy(V, TersCevir: false);
 					}
 					V = new Vec3(0.0, -2.0 * height, 0.0);
 					for (int index = pressureTriangles.Count - 1; index > -1; index--)
 					{
-						pressureTriangles.Add(pressureTriangles[index].Copy(V, hastag: true));
+						pressureTriangles.Add(pressureTriangles[index].Copy(V, TersCevir: true));
 					}
 				}
 			}
@@ -131,22 +132,22 @@ namespace Istinat
 				switch (toolName)
 				{
 				case "tool3D":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Special1, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Special1, false);
 					break;
 				case "toolSide":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Front, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Front, false);
 					break;
 				case "toolTop":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Top, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Top, false);
 					break;
 				case "toolButtom":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Bottom, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Bottom, false);
 					break;
 				case "toolBack":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Left, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Left, false);
 					break;
 				case "toolFront":
-					nRDMU8jQvS.SetView(GLProperties.CamPosDfn.Right, _animate: false);
+					OpenGLCont.SetView(GLProperties.CamPosDfn.Right, false);
 					break;
 				default:
 					throw new ArgumentException();
@@ -160,24 +161,24 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyDemoRestrictions()
 		{
-			cNx7cpBtbt.Enabled = !Arayuz.DemoMode;
-			kdj7qhHsgr.Enabled = !Arayuz.DemoMode;
-			KU17TRh78F.Enabled = !Arayuz.DemoMode;
+			txtGeomK.Enabled = !Arayuz.DemoMode;
+			txtGeomH.Enabled = !Arayuz.DemoMode;
+			txtGeomHt.Enabled = !Arayuz.DemoMode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DataInpWin_NeedReDraw(object sender, EventArgs e)
 		{
-			if (vyPMKDXbj4)
+			if (isBusy)
 			{
 				return;
 			}
-			Brush backgroundFill = new TextureBrush(Resources.OwJQ1iI3S1());
-			new TextureBrush(Resources.zJsQiHaU5F());
-			Brush wallFill = new TextureBrush(qLRKbu0V5J());
-			Graphics g = EC6M0vcT40.g;
+			Brush backgroundFill = new TextureBrush(Properties.Resources.BackfillTexture());
+			new TextureBrush(Properties.Resources.FrontFillTexture());
+			Brush wallFill = new TextureBrush(WallTexture);
+			Graphics g = DataInpWin.g;
 			g.ResetTransform();
-			LinearGradientBrush arkaBrush = new LinearGradientBrush(new PointF(0f, 0f), new PointF(0f, g.VisibleClipBounds.Height), FAyarlar.l0cRTDGGFr(), FAyarlar.JlQRO64x47());
+			LinearGradientBrush arkaBrush = new LinearGradientBrush(new PointF(0f, 0f), new PointF(0f, g.VisibleClipBounds.Height), FAyarlar.AcikMaviRenk(), FAyarlar.BisqueRenk());
 			DrawingBase drawingBase = new DrawingBase();
 			drawingBase.ArkaBrush = arkaBrush;
 			drawingBase.ActiveDimStyle.TextHeight = 0.15f;
@@ -186,22 +187,22 @@ namespace Istinat
 			drawingBase.ActiveDimStyle.ExtLineDist1 = 0.1;
 			drawingBase.ActiveDimStyle.ExtLineDist2 = 0.2;
 			drawingBase.Lines.Add(0.0, -1.0, 1.0, -1.0);
-			PoliLine fillLine = drawingBase.PoliLines.Add(new Vec2(1.3, 1.3), _imgfill: true);
+			PoliLine fillLine = drawingBase.PoliLines.Add(new Vec2(1.3, 1.3), Closed: true);
 			fillLine.Brush = backgroundFill;
-			PoliLine outline = drawingBase.PoliLines.Add(new Vec2(-0.5, 0.1), _imgfill: true);
+			PoliLine outline = drawingBase.PoliLines.Add(new Vec2(-0.5, 0.1), Closed: true);
 			PoliLine wallLine;
-			if (RFO7NJvCqd.Checked)
+			if (chkDis.Checked)
 			{
-				wallLine = drawingBase.PoliLines.Add(outline.Koord[0], _imgfill: true);
+				wallLine = drawingBase.PoliLines.Add(outline.Koord[0], Closed: true);
 			}
 			else
 			{
-				wallLine = drawingBase.PoliLines.Add(Vec2.Vec0, _imgfill: true);
+				wallLine = drawingBase.PoliLines.Add(Vec2.Vec0, Closed: true);
 			}
 			wallLine.Brush = wallFill;
 			Vec2 toeCorner = new Vec2(1.52, 0.0 - 0.3);
 			Vec2 circCorner = new Vec2(1.9, 0.0 - 0.375);
-			if (XgQ7OqtnZf.Checked)
+			if (chkSirt.Checked)
 			{
 				wallLine.Koord.Add(circCorner);
 			}
@@ -220,7 +221,7 @@ namespace Istinat
 			wallLine.Koord.Add(outline.Koord[outline.Koord.Count - 1]);
 			outline.Koord.Add(new Vec2(0.19, 0.98));
 			outline.Koord.Add(new Vec2(-0.39, 0.59));
-			if (RFO7NJvCqd.Checked)
+			if (chkDis.Checked)
 			{
 				wallLine.Koord.Add(outline.Koord[outline.Koord.Count - 2]);
 				wallLine.Koord.Add(outline.Koord[outline.Koord.Count - 1]);
@@ -241,13 +242,13 @@ namespace Istinat
 			drawingBase.Dimensions.AddRotated(new Vec2(0.0, outline.Koord[5].Y), outline.Koord[5], 0.3);
 			drawingBase.Dimensions.Last.Text = Math.Round(wall.H5, 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[5], outline.Koord[4], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(wall.n2haAksmSN(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.TepeGenisligi(), 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[4], new Vec2(outline.Koord[3].X, outline.Koord[4].Y), 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(wall.PFaaHPjerp(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.KNet(), 2).ToString();
 			Dimension dimensionK = drawingBase.Dimensions.AddRotated(new Vec2(outline.Koord[3].X, outline.Koord[4].Y), outline.Koord[5], 0.3);
 			dimensionK.Text = " ";
 			drawingBase.Dimensions.AddRotated(new Vec2(outline.Koord[3].X, outline.Koord[4].Y), outline.Koord[3], 0.3);
-			drawingBase.Dimensions.Last.Text = Math.Round(wall.PFaaHPjerp(), 2).ToString();
+			drawingBase.Dimensions.Last.Text = Math.Round(wall.KNet(), 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[3], outline.Koord[2], 0.3);
 			drawingBase.Dimensions.Last.Text = Math.Round(wall.H3, 2).ToString();
 			drawingBase.Dimensions.AddRotated(outline.Koord[2], new Vec2(outline.Koord[3].X, 0.0), 0.3);
@@ -264,43 +265,43 @@ namespace Istinat
 			drawingBase.ToGraphics(g);
 			MatGDI projection = drawingBase.Projection;
 			g.ResetTransform();
-			if (wall.EFxfAqbYQ())
+			if (wall.GetMalzTas())
 			{
-				projection.DrawLinePoli(g, Pens.Gray, _closed: true, wallLine.Koord, 3f);
+				projection.DrawLinePoli(g, Pens.Gray, Closed: true, wallLine.Koord, 3f);
 			}
 			else
 			{
-				projection.DrawLinePoli(g, Pens.LightGray, _closed: true, wallLine.Koord, 3f);
+				projection.DrawLinePoli(g, Pens.LightGray, Closed: true, wallLine.Koord, 3f);
 			}
 			Pen pen = new Pen(Brushes.White, 0.5f);
 			pen.DashStyle = DashStyle.DashDot;
-			if (RFO7NJvCqd.Checked)
+			if (chkDis.Checked)
 			{
 				projection.DrawLine(g, pen, new Vec2(0.19, 0.98), Vec2.Vec0, 5f);
 			}
-			if (XgQ7OqtnZf.Checked)
+			if (chkSirt.Checked)
 			{
 				projection.DrawLine(g, pen, toeCorner, outline.Koord[2], 5f);
 			}
 			g.Transform = projection.ToGDIMatrix;
 			Vec2 screenPos = projection.ModelToScreen((toeCorner * 3.0 + outline.Koord[2]) * 0.25);
-			XgQ7OqtnZf.Left = 10 + (int)screenPos.X;
-			XgQ7OqtnZf.Top = 20 + (int)screenPos.Y;
+			chkSirt.Left = 10 + (int)screenPos.X;
+			chkSirt.Top = 20 + (int)screenPos.Y;
 			screenPos = projection.ModelToScreen((Vec2.Vec0 + outline.Koord[6]) * 0.5);
-			RFO7NJvCqd.Left = (int)screenPos.X;
-			RFO7NJvCqd.Top = (int)screenPos.Y;
+			chkDis.Left = (int)screenPos.X;
+			chkDis.Top = (int)screenPos.Y;
 			screenPos = projection.ModelToScreen((dimensionD.LinePosition1 + dimensionD.LinePosition2) * 0.5);
-			aW273iMZIB.Left = (int)screenPos.X - aW273iMZIB.Width / 2;
-			aW273iMZIB.Top = (int)screenPos.Y - aW273iMZIB.Height / 2;
+			txtGeomD.Left = (int)screenPos.X - txtGeomD.Width / 2;
+			txtGeomD.Top = (int)screenPos.Y - txtGeomD.Height / 2;
 			screenPos = projection.ModelToScreen((dimensionH.LinePosition1 + dimensionH.LinePosition2) * 0.5);
-			kdj7qhHsgr.Left = (int)screenPos.X - kdj7qhHsgr.Width / 2;
-			kdj7qhHsgr.Top = (int)screenPos.Y - kdj7qhHsgr.Height / 2;
+			txtGeomH.Left = (int)screenPos.X - txtGeomH.Width / 2;
+			txtGeomH.Top = (int)screenPos.Y - txtGeomH.Height / 2;
 			screenPos = projection.ModelToScreen((dimensionBase.LinePosition1 + dimensionBase.LinePosition2) * 0.5);
-			KU17TRh78F.Left = (int)screenPos.X - KU17TRh78F.Width / 2;
-			KU17TRh78F.Top = (int)screenPos.Y - KU17TRh78F.Height / 2;
+			txtGeomHt.Left = (int)screenPos.X - txtGeomHt.Width / 2;
+			txtGeomHt.Top = (int)screenPos.Y - txtGeomHt.Height / 2;
 			screenPos = projection.ModelToScreen((dimensionK.LinePosition1 + dimensionK.LinePosition2) * 0.5);
-			cNx7cpBtbt.Left = (int)screenPos.X - cNx7cpBtbt.Width / 2;
-			cNx7cpBtbt.Top = (int)screenPos.Y - cNx7cpBtbt.Height / 2;
+			txtGeomK.Left = (int)screenPos.X - txtGeomK.Width / 2;
+			txtGeomK.Top = (int)screenPos.Y - txtGeomK.Height / 2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -321,16 +322,16 @@ namespace Istinat
 					wall.Analiz(null);
 				}
 				Build3DModel();
-				EC6M0vcT40.ForceReDraw();
+				DataInpWin.ForceReDraw();
 				if (wall.Rapor.FirmIsm == "")
 				{
-					veHAcHeoP5.Text = Arayuz.KilitIsim;
+					txtFirm.Text = Arayuz.KilitIsim;
 				}
 				else
 				{
-					veHAcHeoP5.Text = wall.Rapor.FirmIsm;
+					txtFirm.Text = wall.Rapor.FirmIsm;
 				}
-				oYhA34CsoO.Text = wall.Rapor.FirmWorkTitle;
+				txtWorkTitle.Text = wall.Rapor.FirmWorkTitle;
 				UpdateWarningList();
 			}
 			else
@@ -342,11 +343,11 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnWallGeomChanged(object sender, EventArgs e)
 		{
-			cvEMgXmgGO.Visible = !wall.CheckWallPoints();
-			bool animZoom = nRDMU8jQvS.AnimZoom;
-			nRDMU8jQvS.AnimZoom = false;
+			labError.Visible = !wall.CheckWallPoints();
+			bool animZoom = OpenGLCont.AnimZoom;
+			OpenGLCont.AnimZoom = false;
 			Build3DModel();
-			nRDMU8jQvS.AnimZoom = animZoom;
+			OpenGLCont.AnimZoom = animZoom;
 			UpdateControls();
 			UpdateWarningList();
 		}
@@ -354,7 +355,7 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToolParameters(object sender, EventArgs e)
 		{
-			if (tlY7iAQUEH.Equals(sender))
+			if (toolStripNew.Equals(sender))
 			{
 				if (DialogBox.MessageBox(Dil.Doyouwanttostartanewproject, Dil.New, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
 				{
@@ -364,7 +365,7 @@ namespace Istinat
 				Close();
 				return;
 			}
-			if (ysX7Kvwun7.Equals(sender))
+			if (toolStripSave.Equals(sender))
 			{
 				if (!Arayuz.DemoWarning())
 				{
@@ -375,13 +376,13 @@ namespace Istinat
 					if (fileName != "")
 					{
 						FBaslangic.SaveWall(fileName, wall, true);
-						Xl9MpvCMi2 = Environment.TickCount;
+						lastSaveTick = Environment.TickCount;
 					}
 					return;
 				}
 				return;
 			}
-			if (tft7MWmLJc.Equals(sender))
+			if (toolStripLoad.Equals(sender))
 			{
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = "Walls (*.ist)|*.ist|All files (*.*)|*.*";
@@ -402,47 +403,47 @@ namespace Istinat
 					{
 						wall = (XoVwkFXSdTp38FfZ3L)wallGen;
 						BindWall(true, !wall.Sonuclar.solved);
-						Text = openFileName + " - " + FnPKxe70Ye;
+						Text = openFileName + " - " + formTitle;
 					}
-					Xl9MpvCMi2 = Environment.TickCount;
+					lastSaveTick = Environment.TickCount;
 				}
 				return;
 			}
-			if (TK177vhljx.Equals(sender))
+			if (toolStripOptions.Equals(sender))
 			{
 				FOptions optionsForm = new FOptions(wall);
 				optionsForm.ShowDialog(this);
-				TKNKdiKRRk(_zemindegis: true);
+				ReadInput(zeminDegis: true);
 				wall.Analiz(null);
 				Build3DModel();
 				UpdateWarningList();
 				return;
 			}
-			if (!UUpAotuxhL.Equals(sender))
+			if (!toolStripOptimize.Equals(sender))
 			{
 				return;
 			}
 			int attempts = 0;
 			double originalK = wall.K;
-			if (wall.Sonuclar.WVIrVyQ9jZ())
+			if (wall.Sonuclar.IsAdequate())
 			{
 				do
 				{
 					wall.K -= 0.1;
 					attempts++;
-					j84M2OBvKG.Refresh();
+					listWarn.Refresh();
 					if (attempts > 50)
 					{
 						wall.K = originalK;
 						return;
 					}
 				}
-				while (wall.Sonuclar.WVIrVyQ9jZ());
-				while (!wall.Sonuclar.WVIrVyQ9jZ())
+				while (wall.Sonuclar.IsAdequate());
+				while (!wall.Sonuclar.IsAdequate())
 				{
 					wall.K += 0.01;
 					attempts++;
-					j84M2OBvKG.Refresh();
+					listWarn.Refresh();
 					if (attempts > 50)
 					{
 						wall.K = originalK;
@@ -452,11 +453,11 @@ namespace Istinat
 			}
 			else
 			{
-				while (!wall.Sonuclar.WVIrVyQ9jZ())
+				while (!wall.Sonuclar.IsAdequate())
 				{
 					wall.K += 0.1;
 					attempts++;
-					j84M2OBvKG.Refresh();
+					listWarn.Refresh();
 					if (attempts > 50)
 					{
 						wall.K = originalK;
@@ -472,17 +473,17 @@ namespace Istinat
 				{
 					wall.K -= 0.01;
 					attempts++;
-					j84M2OBvKG.Refresh();
+					listWarn.Refresh();
 					if (attempts > 50)
 					{
 						wall.K = originalK;
 						return;
 					}
 				}
-				while (wall.Sonuclar.WVIrVyQ9jZ());
+				while (wall.Sonuclar.IsAdequate());
 				wall.K += 0.01;
 			}
-			if (!wall.Sonuclar.WVIrVyQ9jZ())
+			if (!wall.Sonuclar.IsAdequate())
 			{
 				wall.K = originalK;
 			}
@@ -491,172 +492,172 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateWarningList()
 		{
-			if (wall.Sonuclar.WVIrVyQ9jZ())
+			if (wall.Sonuclar.IsAdequate())
 			{
-				j84M2OBvKG.Items.Clear();
-				j84M2OBvKG.BackColor = Color.White;
+				listWarn.Items.Clear();
+				listWarn.BackColor = Color.White;
 				return;
 			}
-			j84M2OBvKG.Items.Clear();
-			List<string> messages = wall.Sonuclar.Ucgr978OQY();
+			listWarn.Items.Clear();
+			List<string> messages = wall.Sonuclar.GetMessages();
 			foreach (string message in messages)
 			{
 				if (message != "")
 				{
-					j84M2OBvKG.Items.Add(message);
+					listWarn.Items.Add(message);
 				}
 			}
-			j84M2OBvKG.BackColor = Color.Coral;
+			listWarn.BackColor = Color.Coral;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateControls()
 		{
-			vyPMKDXbj4 = true;
-			if (lfCMYdZ4ch != TBjAYZ0EPA)
+			isBusy = true;
+			if (activeControl != radMalzRock)
 			{
-				TBjAYZ0EPA.Checked = wall.EFxfAqbYQ();
+				radMalzRock.Checked = wall.GetMalzTas();
 			}
-			if (lfCMYdZ4ch != QfSA179U9j)
+			if (activeControl != radMalzConc)
 			{
-				QfSA179U9j.Checked = !wall.EFxfAqbYQ();
+				radMalzConc.Checked = !wall.GetMalzTas();
 			}
-			switch (R1dMNyqCTB)
+			switch (materialType)
 			{
 			case 0:
-				ulPibADf8S(_yeni: true);
+				SetupTextures(create: true);
 				break;
 			case 1:
-				if (!wall.EFxfAqbYQ())
+				if (!wall.GetMalzTas())
 				{
-					ulPibADf8S(_yeni: false);
-					ulPibADf8S(_yeni: true);
+					SetupTextures(create: false);
+					SetupTextures(create: true);
 				}
 				break;
 			case 2:
-				if (wall.EFxfAqbYQ())
+				if (wall.GetMalzTas())
 				{
-					ulPibADf8S(_yeni: false);
-					ulPibADf8S(_yeni: true);
+					SetupTextures(create: false);
+					SetupTextures(create: true);
 				}
 				break;
 			default:
 				throw new ArgumentException();
 			}
-			if (lfCMYdZ4ch != aW273iMZIB)
+			if (activeControl != txtGeomD)
 			{
-				aW273iMZIB.Text = wall.D.ToString();
+				txtGeomD.Text = wall.D.ToString();
 			}
-			if (lfCMYdZ4ch != kdj7qhHsgr)
+			if (activeControl != txtGeomH)
 			{
-				kdj7qhHsgr.Text = wall.H.ToString();
+				txtGeomH.Text = wall.H.ToString();
 			}
-			if (lfCMYdZ4ch != KU17TRh78F)
+			if (activeControl != txtGeomHt)
 			{
-				KU17TRh78F.Text = wall.vVq5SOEJi().ToString();
+				txtGeomHt.Text = wall.GetHt().ToString();
 			}
-			if (lfCMYdZ4ch != cNx7cpBtbt)
+			if (activeControl != txtGeomK)
 			{
-				cNx7cpBtbt.Text = wall.K.ToString();
+				txtGeomK.Text = wall.K.ToString();
 			}
-			if (lfCMYdZ4ch != jXD79jNsK7)
+			if (activeControl != tWallWdth)
 			{
-				jXD79jNsK7.Text = wall.DUVARGEN.ToString();
+				tWallWdth.Text = wall.DUVARGEN.ToString();
 			}
-			if (lfCMYdZ4ch != Y6eMLGLvrs)
+			if (activeControl != textAo)
 			{
-				Y6eMLGLvrs.Text = wall.AO.ToString();
+				textAo.Text = wall.AO.ToString();
 			}
-			if (lfCMYdZ4ch != Pp3MPiX532)
+			if (activeControl != textIi)
 			{
-				Pp3MPiX532.Text = wall.II.ToString();
+				textIi.Text = wall.II.ToString();
 			}
-			if (lfCMYdZ4ch != ngGMEE2oZ6)
+			if (activeControl != textQ)
 			{
-				ngGMEE2oZ6.Text = wall.Q.ToString();
+				textQ.Text = wall.Q.ToString();
 			}
-			if (lfCMYdZ4ch != zXbMedJQAu)
+			if (activeControl != textBetonyog)
 			{
-				zXbMedJQAu.Text = wall.BETONYOG.ToString();
+				textBetonyog.Text = wall.BETONYOG.ToString();
 			}
-			if (lfCMYdZ4ch != OdCMxSiua1)
+			if (activeControl != textCoh)
 			{
-				OdCMxSiua1.Text = wall.COHESION.ToString();
+				textCoh.Text = wall.COHESION.ToString();
 			}
-			if (lfCMYdZ4ch != rMg7liyMt3)
+			if (activeControl != textDeltaDry)
 			{
-				rMg7liyMt3.Text = wall.DELTADRY.ToString();
+				textDeltaDry.Text = wall.DELTADRY.ToString();
 			}
-			if (lfCMYdZ4ch != VHrM8TEP4n)
+			if (activeControl != textDenmoist)
 			{
-				VHrM8TEP4n.Text = wall.DENMOIST.ToString();
+				textDenmoist.Text = wall.DENMOIST.ToString();
 			}
-			if (lfCMYdZ4ch != oUfMz8PPX7)
+			if (activeControl != textPhidry)
 			{
-				oUfMz8PPX7.Text = wall.PHIDRY.ToString();
+				textPhidry.Text = wall.PHIDRY.ToString();
 			}
-			if (lfCMYdZ4ch != Vei7aKGRjG)
+			if (activeControl != textMu)
 			{
-				Vei7aKGRjG.Text = wall.MU.ToString();
+				textMu.Text = wall.MU.ToString();
 			}
-			if (lfCMYdZ4ch != xvRMfaJQZ0)
+			if (activeControl != textFzd)
 			{
-				xvRMfaJQZ0.Text = wall.FZD.ToString();
+				textFzd.Text = wall.FZD.ToString();
 			}
-			if (lfCMYdZ4ch != ufWAMmnNnj)
+			if (activeControl != txtSAng)
 			{
-				ufWAMmnNnj.Text = wall.SANG.ToString();
+				txtSAng.Text = wall.SANG.ToString();
 			}
-			if (lfCMYdZ4ch != kxnAiQq08C)
+			if (activeControl != butEuS)
 			{
-				kxnAiQq08C.Text = "S=" + wall.ECodeS;
+				butEuS.Text = "S=" + wall.ECodeS;
 			}
-			if (lfCMYdZ4ch != A8xAl85qmE)
+			if (activeControl != radSlfQa1)
 			{
-				A8xAl85qmE.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6;
+				radSlfQa1.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6;
 			}
-			if (lfCMYdZ4ch != EfQAaR57Gg)
+			if (activeControl != radSlfQa2)
 			{
-				EfQAaR57Gg.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
+				radSlfQa2.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
 			}
-			if (lfCMYdZ4ch != DmTARJYWRe)
+			if (activeControl != radSlfQa3)
 			{
-				DmTARJYWRe.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
+				radSlfQa3.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
 			}
-			if (lfCMYdZ4ch != jVLAA4oomY)
+			if (activeControl != radSlfQa4)
 			{
-				jVLAA4oomY.Checked = wall.oeuaaI11AJ() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
+				radSlfQa4.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
 			}
-			kxnAiQq08C.Enabled = DmTARJYWRe.Checked;
-			if (XgQ7OqtnZf.Checked != wall.GetSirtVar())
+			butEuS.Enabled = radSlfQa3.Checked;
+			if (chkSirt.Checked != wall.GetSirtVar())
 			{
-				XgQ7OqtnZf.Checked = wall.GetSirtVar();
+				chkSirt.Checked = wall.GetSirtVar();
 			}
-			if (RFO7NJvCqd.Checked != wall.D > 0.0)
+			if (chkDis.Checked != wall.D > 0.0)
 			{
-				RFO7NJvCqd.Checked = wall.D > 0.0;
+				chkDis.Checked = wall.D > 0.0;
 			}
-			if (lfCMYdZ4ch != A3SMXZGsR2)
+			if (activeControl != comSoilASMult)
 			{
-				TKNKdiKRRk(_zemindegis: true);
+				ReadInput(zeminDegis: true);
 			}
-			lfCMYdZ4ch = null;
-			vyPMKDXbj4 = false;
-			EC6M0vcT40.ForceReDraw();
+			activeControl = null;
+			isBusy = false;
+			DataInpWin.ForceReDraw();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Analiz(object sender, EventArgs e)
 		{
-			lfCMYdZ4ch = (Control)sender;
-			TKNKdiKRRk(_zemindegis: false);
+			activeControl = (Control)sender;
+			ReadInput(zeminDegis: false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void comSoilASMult_KeyUp(object sender, KeyEventArgs e)
 		{
-			lfCMYdZ4ch = (Control)sender;
-			TKNKdiKRRk(_zemindegis: false);
+			activeControl = (Control)sender;
+			ReadInput(zeminDegis: false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -722,17 +723,17 @@ namespace Istinat
 			}
 			else if (sender.Equals(butLoad))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi;
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Pressure;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butDims))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu;
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Geometry;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butOvrtrn))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz;
+				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
@@ -741,7 +742,7 @@ namespace Istinat
 				{
 					tabControl.SelectedIndex = 3;
 					drawing = new DrawingBase();
-					wall.ilj4LD8YT8(drawing, MyM.SayiYap(txtDrain));
+					wall.DrenajCiz(drawing, MyM.SayiYap(txtDrain));
 					VbIK9nfmIy();
 				}
 				else
@@ -815,12 +816,260 @@ namespace Istinat
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnViewChanged(object sender, EventArgs e)
+		private void GlControl1DrawModelEvent(object sender, EventArgs e)
 		{
-			if (wall != null && COIKZPrclj != null)
+			if (wall != null && wallFaces != null)
 			{
-				BmVKMUu8X0(false);
+				DrawWall3D(false);
 			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ReadInput(bool zeminDegis)
+		{
+			if (zeminDegis)
+			{
+				if (wall.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
+				{
+					comSoilASMult.SelectedIndex = 1;
+				}
+				else if (wall.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
+				{
+					comSoilASMult.SelectedIndex = 0;
+				}
+				else
+				{
+					comSoilASMult.Text = wall.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+				}
+				return;
+			}
+			if (isBusy || isLoading || activeControl == null)
+			{
+				return;
+			}
+			if (activeControl == txtGeomH)
+			{
+				wall.H = MyM.SayiYap(txtGeomH);
+			}
+			else if (activeControl == txtGeomK)
+			{
+				wall.K = MyM.SayiYap(txtGeomK);
+			}
+			else if (activeControl == txtGeomHt)
+			{
+				wall.SetHt(MyM.SayiYap(txtGeomHt));
+			}
+			else if (activeControl == txtGeomD)
+			{
+				wall.D = MyM.SayiYap(txtGeomD);
+			}
+			else if (activeControl == tWallWdth)
+			{
+				wall.DUVARGEN = MyM.SayiYap(tWallWdth);
+			}
+			else if (activeControl == textAo)
+			{
+				wall.AO = MyM.SayiYap(textAo);
+			}
+			else if (activeControl == textIi)
+			{
+				wall.II = MyM.SayiYap(textIi);
+			}
+			else if (activeControl == textQ)
+			{
+				wall.Q = MyM.SayiYap(textQ);
+			}
+			else if (activeControl == textBetonyog)
+			{
+				wall.BETONYOG = MyM.SayiYap(textBetonyog);
+			}
+			else if (activeControl == textCoh)
+			{
+				wall.COHESION = MyM.SayiYap(textCoh);
+			}
+			else if (activeControl == textDeltaDry)
+			{
+				wall.DELTADRY = MyM.SayiYap(textDeltaDry);
+			}
+			else if (activeControl == textDenmoist)
+			{
+				wall.DENMOIST = MyM.SayiYap(textDenmoist);
+			}
+			else if (activeControl == textPhidry)
+			{
+				wall.PHIDRY = MyM.SayiYap(textPhidry);
+			}
+			else if (activeControl == textMu)
+			{
+				wall.MU = MyM.SayiYap(textMu);
+			}
+			else if (activeControl == textFzd)
+			{
+				wall.FZD = MyM.SayiYap(textFzd);
+			}
+			else if (activeControl == txtSAng)
+			{
+				wall.SANG = MyM.SayiYap(txtSAng);
+			}
+			else if (activeControl == butEuS)
+			{
+				wall.ECodeS = MyM.SayiYap(butEuS.Text.Replace("S=", ""));
+			}
+			else if (activeControl == radMalzConc || activeControl == radMalzRock)
+			{
+				if (wall.GetMalzTas() != radMalzRock.Checked)
+				{
+					wall.SetMalzTas(radMalzRock.Checked);
+				}
+			}
+			else if (activeControl == radSlfQa1 || activeControl == radSlfQa2 || activeControl == radSlfQa3 || activeControl == radSlfQa4)
+			{
+				if (!((RadioButton)activeControl).Checked)
+				{
+					return;
+				}
+				if (radSlfQa1.Checked)
+				{
+					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6);
+				}
+				else if (radSlfQa2.Checked)
+				{
+					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2);
+				}
+				else if (radSlfQa3.Checked)
+				{
+					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special);
+				}
+				else
+				{
+					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple);
+				}
+			}
+			else if (activeControl == chkSirt)
+			{
+				if (wall.GetSirtVar() != chkSirt.Checked)
+				{
+					wall.SetSirtVar(chkSirt.Checked);
+				}
+			}
+			else if (activeControl == chkDis)
+			{
+				if (wall.D > 0.0 != chkDis.Checked)
+				{
+					wall.D = chkDis.Checked ? 0.5 : 0.0;
+				}
+			}
+			else if (activeControl == comSoilASMult)
+			{
+				switch (comSoilASMult.SelectedIndex)
+				{
+				case 0:
+					wall.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+					break;
+				case 1:
+					wall.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
+					break;
+				default:
+					wall.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(comSoilASMult);
+					if (wall.SolvingOpt.SeisSoilAlwStrMultp <= 0.0)
+					{
+						wall.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
+						comSoilASMult.Text = wall.SolvingOpt.SeisSoilAlwStrMultp.ToString();
+					}
+					break;
+				}
+				wall.SendEvent(wall);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void DrawThreeBasic(object sender, EventArgs e)
+		{
+			ApplyViewTool(((ToolStripButton)sender).Name);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FIsAgirFormClosed(object sender, FormClosedEventArgs e)
+		{
+			if (radCadView.Checked)
+			{
+				Settings.Default.CadMode = 0;
+			}
+			else
+			{
+				Settings.Default.CadMode = 1;
+			}
+			FIsKonsol.ShowZemSevAci(this, false);
+			Settings.Default.KagitDoku = chkTxtBack.Checked;
+			OpenGLCont.Dispose();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void DrawWall3D(bool mutlakpost)
+		{
+			GLProperties glProp = OpenGLCont.GLProp;
+			Color wallColor = wall.GetMalzTas() ? Color.DarkGray : Color.Silver;
+			if (redrawPending)
+			{
+				OpenGLCont.MakeCurrent();
+			}
+			GL.Enable(EnableCap.PolygonOffsetFill);
+			GL.PolygonOffset(0.4f, 1f);
+			GL.Begin(BeginMode.Quads);
+			foreach (GLBuff4 face in wallFaces)
+			{
+				if (!mutlakpost)
+				{
+					GL.Color3(face.LightCol(wallColor, glProp));
+				}
+				face.CallGLVertex();
+			}
+			GL.End();
+			if (mutlakpost)
+			{
+				return;
+			}
+			GL.LineWidth(2f);
+			GL.Color3(Color.Gray);
+			foreach (List<Vec3> outline in wallOutlines)
+			{
+				GL.Begin(BeginMode.LineLoop);
+				foreach (Vec3 point in outline)
+				{
+					GL.Vertex3(point.X, point.Y, point.Z);
+				}
+				GL.End();
+			}
+			GL.LineWidth(1f);
+			GL.Begin(BeginMode.Quads);
+			foreach (GLBuff4 face in groundFaces)
+			{
+				GL.Color3(face.LightCol(Color.YellowGreen, glProp));
+				face.CallGLVertex();
+			}
+			GL.End();
+			Color stressColor = soilValid ? Color.GreenYellow : Color.OrangeRed;
+			GL.Begin(BeginMode.Triangles);
+			foreach (GLBuff3 triangle in soilTriangles)
+			{
+				GL.Color3(triangle.LightCol(stressColor, glProp));
+				triangle.CallGLVertex();
+			}
+			foreach (GLBuff arrow in loadArrow)
+			{
+				GL.Color3(arrow.LightCol(Color.Red, glProp));
+				arrow.CallGLVertex();
+			}
+			GL.End();
+			GL.Enable(EnableCap.Blend);
+			GL.Color4(new byte[4] { 150, 200, 100, 250 });
+			GL.Begin(BeginMode.Quads);
+			foreach (GLBuff4 face in soilFaces)
+			{
+				face.CallGLVertex();
+			}
+			GL.End();
+			GL.Disable(EnableCap.Blend);
 		}
 	}
 }

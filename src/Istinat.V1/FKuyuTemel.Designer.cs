@@ -1046,7 +1046,7 @@ namespace Istinat
             // 
             // butGprRep
             // 
-            this.butGprRep.Image = ((System.Drawing.Image)(global::Istinat.Properties.Resources.printer));
+            this.butGprRep.Image = ((System.Drawing.Image)(global::Istinat.Properties.Resources.GPR));
             resources.ApplyResources(this.butGprRep, "butGprRep");
             this.butGprRep.Name = "butGprRep";
             this.butGprRep.UseVisualStyleBackColor = true;

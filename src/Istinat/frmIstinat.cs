@@ -18,10 +18,10 @@ namespace Istinat
         {
             e.Graphics.ResetTransform();
 
-            if (this.qH970yf4AL.Checked)
+            if (this.radCadEdit.Checked)
             {
                 Pen pen;
-                if (this.Ayi7k6bSJM.Checked)
+                if (this.chkTxtBack.Checked)
                 {
                     pen = Pens.DarkBlue;
                 }
@@ -30,24 +30,24 @@ namespace Istinat
                     pen = Pens.AntiqueWhite;
                 }
 
-                e.Graphics.DrawRectangle(pen, (float)(WbZMqBQDQx - this.drawing.SelectPixel), (float)(JA3M9BHN9L - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
+                e.Graphics.DrawRectangle(pen, (float)(mouseX - this.drawing.SelectPixel), (float)(mouseY - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
 
-                if (this.krkMOhDJB8 == lppoNX5CU8iZUoOyKq.None)
+                if (this.toolMode == lppoNX5CU8iZUoOyKq.Idle)
                 {
-                    e.Graphics.DrawLine(pen, 0, JA3M9BHN9L, this.aYP7IU1dVn.Width, JA3M9BHN9L);
-                    e.Graphics.DrawLine(pen, WbZMqBQDQx, 0, WbZMqBQDQx, this.aYP7IU1dVn.Height);
+                    e.Graphics.DrawLine(pen, 0, mouseY, this.CadEdit.Width, mouseY);
+                    e.Graphics.DrawLine(pen, mouseX, 0, mouseX, this.CadEdit.Height);
                 }
                 else
                 {
                     int size = 50;
-                    e.Graphics.DrawLine(pen, WbZMqBQDQx - size, JA3M9BHN9L, WbZMqBQDQx + size, JA3M9BHN9L);
-                    e.Graphics.DrawLine(pen, WbZMqBQDQx, JA3M9BHN9L - size, WbZMqBQDQx, JA3M9BHN9L + size);
+                    e.Graphics.DrawLine(pen, mouseX - size, mouseY, mouseX + size, mouseY);
+                    e.Graphics.DrawLine(pen, mouseX, mouseY - size, mouseX, mouseY + size);
                 }
             }
             else
             {
                 Brush brush;
-                if (this.Ayi7k6bSJM.Checked)
+                if (this.chkTxtBack.Checked)
                 {
                     brush = Brushes.DarkBlue;
                 }
@@ -55,23 +55,23 @@ namespace Istinat
                 {
                     brush = Brushes.AntiqueWhite;
                 }
-                e.Graphics.FillEllipse(brush, (float)(WbZMqBQDQx - this.drawing.SelectPixel), (float)(JA3M9BHN9L - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
+                e.Graphics.FillEllipse(brush, (float)(mouseX - this.drawing.SelectPixel), (float)(mouseY - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
             }
 
-            switch (this.krkMOhDJB8)
+            switch (this.toolMode)
             {
-                case lppoNX5CU8iZUoOyKq.None:
-                case lppoNX5CU8iZUoOyKq.ZoomInWin:
+                case lppoNX5CU8iZUoOyKq.Idle:
+                case lppoNX5CU8iZUoOyKq.ZoomWindow1:
                     break;
-                case lppoNX5CU8iZUoOyKq.ZoomInWin2:
+                case lppoNX5CU8iZUoOyKq.SelectWindow:
                     {
-                        PointF[] p2 = new PointF[] { new PointF(SIFMtfsGqA[0], SIFMtfsGqA[1]) };
-                        this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, p2);
+                        PointF[] p2 = new PointF[] { new PointF(values[0], values[1]) };
+                        this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, p2);
 
                         float x = p2[0].X,
                               y = p2[0].Y,
-                              x2 = WbZMqBQDQx,
-                              y2 = JA3M9BHN9L;
+                              x2 = mouseX,
+                              y2 = mouseY;
 
                         bool largeToSmall = x > x2;
                         if (x > x2)
@@ -106,12 +106,12 @@ namespace Istinat
 
                         break;
                     }
-                case lppoNX5CU8iZUoOyKq.dikdortgenZoom:
+                case lppoNX5CU8iZUoOyKq.ZoomWindow2:
                     {
-                        float x = SIFMtfsGqA[0],
-                              y = SIFMtfsGqA[1],
-                              x2 = WbZMqBQDQx,
-                              y2 = JA3M9BHN9L;
+                        float x = values[0],
+                              y = values[1],
+                              x2 = mouseX,
+                              y2 = mouseY;
 
                         if (x > x2)
                         {
@@ -128,16 +128,16 @@ namespace Istinat
                         e.Graphics.DrawRectangle(Pens.AntiqueWhite, x, y, x2 - x, y2 - y);
                         break;
                     }
-                case lppoNX5CU8iZUoOyKq.MoveCad:
+                case lppoNX5CU8iZUoOyKq.Move:
                     {
-                        switch (this.fm4MdOVYXN)
+                        switch (this.moveStep)
                         {
                             case 1:
                                 break;
                             case 2:
                                 System.Drawing.Drawing2D.GraphicsState drawStart1 = e.Graphics.Save();
                                 this.drawing.CopyVisibleArea(e.Graphics);
-                                this.drawing.TranslDrw = new Vec2(USvMSR1RSK.X - SIFMtfsGqA[0], USvMSR1RSK.Y - SIFMtfsGqA[1]);
+                                this.drawing.TranslDrw = new Vec2(pointD.X - values[0], pointD.Y - values[1]);
                                 this.drawing.ToGraphics(e.Graphics, false, true);
                                 e.Graphics.Restore(drawStart1);
                                 break;
@@ -154,36 +154,36 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void CadEdit_MouseMove(object sender, MouseEventArgs e)
         {
-            this.aYP7IU1dVn.Focus();
+            this.CadEdit.Focus();
 
-            WbZMqBQDQx = e.X;
-            JA3M9BHN9L = e.Y;
+            mouseX = e.X;
+            mouseY = e.Y;
 
-            if (w6I7fIkqiG.Visible)
+            if (labDrwnHelp.Visible)
             {
-                if (WbZMqBQDQx < this.aYP7IU1dVn.Width / 2)
+                if (mouseX < this.CadEdit.Width / 2)
                 {
-                    w6I7fIkqiG.Left = WbZMqBQDQx;
+                    labDrwnHelp.Left = mouseX;
                 }
                 else
                 {
-                    w6I7fIkqiG.Left = WbZMqBQDQx - w6I7fIkqiG.Width;
+                    labDrwnHelp.Left = mouseX - labDrwnHelp.Width;
                 }
 
-                if (JA3M9BHN9L < this.aYP7IU1dVn.Height / 2)
+                if (mouseY < this.CadEdit.Height / 2)
                 {
-                    w6I7fIkqiG.Top = JA3M9BHN9L + 30 + aSM7QUXCpj.Height;
+                    labDrwnHelp.Top = mouseY + 30 + panCiz.Height;
                 }
                 else
                 {
-                    w6I7fIkqiG.Top = JA3M9BHN9L - 20 + aSM7QUXCpj.Height;
+                    labDrwnHelp.Top = mouseY - 20 + panCiz.Height;
                 }
             }
 
-            USvMSR1RSK = this.drawing.Cad2Screen(new PointF(WbZMqBQDQx, JA3M9BHN9L), false);
+            pointD = this.drawing.Cad2Screen(new PointF(mouseX, mouseY), false);
 
-            gKyA7OnHU1.Text = "X: " + Bir.Round4(Math.Round(USvMSR1RSK.X, MidpointRounding.AwayFromZero)) + "   Y: " + Bir.Round4(Math.Round(USvMSR1RSK.Y, MidpointRounding.AwayFromZero));
-            gKyA7OnHU1.Refresh();
+            labXY.Text = "X: " + Bir.Round4(Math.Round(pointD.X, MidpointRounding.AwayFromZero)) + "   Y: " + Bir.Round4(Math.Round(pointD.Y, MidpointRounding.AwayFromZero));
+            labXY.Refresh();
 
             if (e.Button == MouseButtons.Middle)
             {
@@ -191,41 +191,41 @@ namespace Istinat
             }
             else
             {
-                switch (this.krkMOhDJB8)
+                switch (this.toolMode)
                 {
-                    case lppoNX5CU8iZUoOyKq.None:
-                        if (e.Button == MouseButtons.Left && this.Hwa7XirFEh.Checked)
+                    case lppoNX5CU8iZUoOyKq.Idle:
+                        if (e.Button == MouseButtons.Left && this.radCadView.Checked)
                         {
                             PanToMouse();
                         }
                         break;
-                    case lppoNX5CU8iZUoOyKq.dikdortgenZoom:
+                    case lppoNX5CU8iZUoOyKq.ZoomWindow2:
                         break;
-                    case lppoNX5CU8iZUoOyKq.ZoomInWin:
+                    case lppoNX5CU8iZUoOyKq.ZoomWindow1:
                         break;
-                    case lppoNX5CU8iZUoOyKq.ZoomInWin2:
+                    case lppoNX5CU8iZUoOyKq.SelectWindow:
                         break;
-                    case lppoNX5CU8iZUoOyKq.MoveCad:
+                    case lppoNX5CU8iZUoOyKq.Move:
                         break;
                     default:
                         throw new NotImplementedException();
                 }
             }
 
-            this.aYP7IU1dVn.Refresh();
+            this.CadEdit.Refresh();
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void PanToMouse()
         {
-            this.drawing.SetVisibleArea(this.aYP7IU1dVn.g, -XIqMQELnyv.X, -XIqMQELnyv.Y);
-            PointF[] p = new PointF[] { new PointF(WbZMqBQDQx, JA3M9BHN9L) };
-            this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
-            XIqMQELnyv.X = p[0].X - PHfMVpjp2H.X;
-            XIqMQELnyv.Y = p[0].Y - PHfMVpjp2H.Y;
-            this.drawing.SetVisibleArea(this.aYP7IU1dVn.g, XIqMQELnyv.X, XIqMQELnyv.Y);
+            this.drawing.SetVisibleArea(this.CadEdit.g, -pointC.X, -pointC.Y);
+            PointF[] p = new PointF[] { new PointF(mouseX, mouseY) };
+            this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
+            pointC.X = p[0].X - pointA.X;
+            pointC.Y = p[0].Y - pointA.Y;
+            this.drawing.SetVisibleArea(this.CadEdit.g, pointC.X, pointC.Y);
 
-            this.drawing.ToGraphics(this.aYP7IU1dVn.g);
+            this.drawing.ToGraphics(this.CadEdit.g);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
@@ -243,9 +243,9 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void RunCommand(string commandName)
         {
-            if (krkMOhDJB8 == lppoNX5CU8iZUoOyKq.ZoomInWin || krkMOhDJB8 == lppoNX5CU8iZUoOyKq.dikdortgenZoom)
+            if (toolMode == lppoNX5CU8iZUoOyKq.ZoomWindow1 || toolMode == lppoNX5CU8iZUoOyKq.ZoomWindow2)
             {
-                krkMOhDJB8 = lppoNX5CU8iZUoOyKq.None;
+                toolMode = lppoNX5CU8iZUoOyKq.Idle;
             }
 
             switch (commandName)
@@ -256,10 +256,10 @@ namespace Istinat
                         MessageBox.Show(Dil.Noobjectselectedtomove, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    krkMOhDJB8 = lppoNX5CU8iZUoOyKq.MoveCad;
-                    fm4MdOVYXN = 1;
-                    w6I7fIkqiG.Text = Dil.MoveSelectbasepoint;
-                    w6I7fIkqiG.Visible = true;
+                    toolMode = lppoNX5CU8iZUoOyKq.Move;
+                    moveStep = 1;
+                    labDrwnHelp.Text = Dil.MoveSelectbasepoint;
+                    labDrwnHelp.Visible = true;
                     break;
                 case "butCadUndo":
                     break;
@@ -273,24 +273,24 @@ namespace Istinat
                     xiUKqQswFH(true);
                     break;
                 case "butZmWin":
-                    krkMOhDJB8 = lppoNX5CU8iZUoOyKq.ZoomInWin;
-                    w6I7fIkqiG.Text = Dil.ZoomWindowSelectFirstPoint;
-                    w6I7fIkqiG.Visible = true;
+                    toolMode = lppoNX5CU8iZUoOyKq.ZoomWindow1;
+                    labDrwnHelp.Text = Dil.ZoomWindowSelectFirstPoint;
+                    labDrwnHelp.Visible = true;
                     break;
                 case "butZmAll":
-                    PointF[] p = new PointF[] { new PointF(0, this.aYP7IU1dVn.Height) };
-                    this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
+                    PointF[] p = new PointF[] { new PointF(0, this.CadEdit.Height) };
+                    this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
 
-                    float xx = this.aYP7IU1dVn.g.VisibleClipBounds.Width;
-                    float yy = this.aYP7IU1dVn.g.VisibleClipBounds.Height;
+                    float xx = this.CadEdit.g.VisibleClipBounds.Width;
+                    float yy = this.CadEdit.g.VisibleClipBounds.Height;
 
-                    this.drawing.SetVisibleArea(this.aYP7IU1dVn.g);
+                    this.drawing.SetVisibleArea(this.CadEdit.g);
 
-                    PointF[] p2 = new PointF[] { new PointF(0, this.aYP7IU1dVn.Height) };
-                    this.aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p2);
+                    PointF[] p2 = new PointF[] { new PointF(0, this.CadEdit.Height) };
+                    this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p2);
 
-                    float xx2 = this.aYP7IU1dVn.g.VisibleClipBounds.Width;
-                    float yy2 = this.aYP7IU1dVn.g.VisibleClipBounds.Height;
+                    float xx2 = this.CadEdit.g.VisibleClipBounds.Width;
+                    float yy2 = this.CadEdit.g.VisibleClipBounds.Height;
 
                     DnGKV5SCEN(p[0].X, p[0].Y, xx, yy, p2[0].X, p2[0].Y, xx2, yy2);
 
@@ -303,9 +303,9 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void ChkShowLnWdth_CheckedChanged(object sender, EventArgs e)
         {
-            if (sender.Equals(this.Ayi7k6bSJM))
+            if (sender.Equals(this.chkTxtBack))
             {
-                if (this.Ayi7k6bSJM.Checked)
+                if (this.chkTxtBack.Checked)
                 {
                     this.drawing.ArkaFon = DialogBox.Kagit;
                 }
@@ -317,14 +317,14 @@ namespace Istinat
                 this.drawing.BlackOnly = !(this.drawing.ArkaFon == null);
                 VbIK9nfmIy();
             }
-            else if (sender.Equals(this.xg27JBiig1))
+            else if (sender.Equals(this.chkShowLnWdth))
             {
-                this.drawing.ShowLineWidth = xg27JBiig1.Checked;
+                this.drawing.ShowLineWidth = chkShowLnWdth.Checked;
                 VbIK9nfmIy();
             }
-            else if (sender.Equals(this.COY7v39KgC))
+            else if (sender.Equals(this.chkGroupSelect))
             {
-                this.drawing.Entities.GroupSelect = COY7v39KgC.Checked;
+                this.drawing.Entities.GroupSelect = chkGroupSelect.Checked;
             }
         }
 
@@ -333,42 +333,42 @@ namespace Istinat
         {
             if (e.X < 5)
             {
-                iJ3MrJRLp9 = -1;
-                BqbMiYOjFI[0].X = this.QGcAp07MRR.Width;
-                BqbMiYOjFI[0].Y = this.QGcAp07MRR.Height;
-                BqbMiYOjFI[1].X = e.X;
-                BqbMiYOjFI[1].Y = e.Y;
+                rulerMode = -1;
+                linePoints[0].X = this.labCetvel.Width;
+                linePoints[0].Y = this.labCetvel.Height;
+                linePoints[1].X = e.X;
+                linePoints[1].Y = e.Y;
             }
-            else if (e.X > this.QGcAp07MRR.Width - 5)
+            else if (e.X > this.labCetvel.Width - 5)
             {
-                iJ3MrJRLp9 = 1;
-                BqbMiYOjFI[0].X = this.QGcAp07MRR.Width;
-                BqbMiYOjFI[0].Y = this.QGcAp07MRR.Height;
-                BqbMiYOjFI[1].X = this.QGcAp07MRR.Width - e.X;
-                BqbMiYOjFI[1].Y = this.QGcAp07MRR.Height - e.Y;
+                rulerMode = 1;
+                linePoints[0].X = this.labCetvel.Width;
+                linePoints[0].Y = this.labCetvel.Height;
+                linePoints[1].X = this.labCetvel.Width - e.X;
+                linePoints[1].Y = this.labCetvel.Height - e.Y;
             }
             else
             {
-                iJ3MrJRLp9 = 0;
+                rulerMode = 0;
 
-                BqbMiYOjFI[0].X = e.X;
-                BqbMiYOjFI[0].Y = e.Y;
+                linePoints[0].X = e.X;
+                linePoints[0].Y = e.Y;
 
-                BqbMiYOjFI[1].X = this.QGcAp07MRR.Left + e.X;
-                BqbMiYOjFI[1].Y = this.QGcAp07MRR.Top + e.Y;
+                linePoints[1].X = this.labCetvel.Left + e.X;
+                linePoints[1].Y = this.labCetvel.Top + e.Y;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void LabCetvelMouseMove(object sender, MouseEventArgs e)
         {
-            if (e.X > this.QGcAp07MRR.Width - 5 || e.X < 5)
+            if (e.X > this.labCetvel.Width - 5 || e.X < 5)
             {
-                this.QGcAp07MRR.Cursor = Cursors.SizeWE;
+                this.labCetvel.Cursor = Cursors.SizeWE;
             }
             else
             {
-                this.QGcAp07MRR.Cursor = Cursors.NoMove2D;
+                this.labCetvel.Cursor = Cursors.NoMove2D;
             }
 
             if (e.Button != MouseButtons.Left)
@@ -376,35 +376,35 @@ namespace Istinat
                 return;
             }
 
-            if (iJ3MrJRLp9 < 0)
+            if (rulerMode < 0)
             {
-                int v = (int)(BqbMiYOjFI[1].X - e.X + this.QGcAp07MRR.Width);
-                if (v < 20 || v == this.QGcAp07MRR.Width)
+                int v = (int)(linePoints[1].X - e.X + this.labCetvel.Width);
+                if (v < 20 || v == this.labCetvel.Width)
                 {
                     return;
                 }
 
-                float right = this.QGcAp07MRR.Left + this.QGcAp07MRR.Width;
-                this.QGcAp07MRR.Width = v;
-                this.QGcAp07MRR.Left = (int)(right - this.QGcAp07MRR.Width);
+                float right = this.labCetvel.Left + this.labCetvel.Width;
+                this.labCetvel.Width = v;
+                this.labCetvel.Left = (int)(right - this.labCetvel.Width);
             }
-            else if (iJ3MrJRLp9 > 0)
+            else if (rulerMode > 0)
             {
-                int v = (int)(BqbMiYOjFI[1].X + e.X);
-                if (v < 20 || v == this.QGcAp07MRR.Width)
+                int v = (int)(linePoints[1].X + e.X);
+                if (v < 20 || v == this.labCetvel.Width)
                 {
                     return;
                 }
 
-                this.QGcAp07MRR.Width = v;
+                this.labCetvel.Width = v;
             }
             else
             {
-                float left = this.QGcAp07MRR.Left + e.X - BqbMiYOjFI[1].X;
-                float top = this.QGcAp07MRR.Top + e.Y - BqbMiYOjFI[1].Y;
+                float left = this.labCetvel.Left + e.X - linePoints[1].X;
+                float top = this.labCetvel.Top + e.Y - linePoints[1].Y;
 
-                this.QGcAp07MRR.Left = (int)(BqbMiYOjFI[1].X + left - BqbMiYOjFI[0].X);
-                this.QGcAp07MRR.Top = (int)(BqbMiYOjFI[1].Y + top - BqbMiYOjFI[0].Y);
+                this.labCetvel.Left = (int)(linePoints[1].X + left - linePoints[0].X);
+                this.labCetvel.Top = (int)(linePoints[1].Y + top - linePoints[0].Y);
             }
         }
 
@@ -453,9 +453,9 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.jCMMkAlcb5 != null))
+            if (disposing && (this.components != null))
             {
-                this.jCMMkAlcb5.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

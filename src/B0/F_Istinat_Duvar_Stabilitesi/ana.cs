@@ -21,27 +21,27 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RaporDiliGunle(bool onlyIfChanged)
         {
-            if(dc1MFm2Cuv.SelectedTab!=VLVMJy0Rv0) return;
-            if(onlyIfChanged == true && currentDrawing == selectedDrawing && selectedDrawing != WallGen.umqbSE0geatZqEWZ7j.BosDrm) return;
+            if(tabControl.SelectedTab!=tabPage2) return;
+            if(onlyIfChanged == true && currentDrawing == selectedDrawing && selectedDrawing != WallGen.umqbSE0geatZqEWZ7j.Nothing) return;
             currentDrawing = selectedDrawing;
-            G8L7haLtaR.Visible = false;
+            listOut.Visible = false;
             switch(selectedDrawing) 
             {
-                case WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz:
+                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
                 {
-                    wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
+                    wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
                     if(wall.Sonuclar.solved == true)
                     {
-                        G8L7haLtaR.Clear();
-                        G8L7haLtaR.Width = 326;
-                        G8L7haLtaR.Columns.Add(Dil.Dilim);
-                        G8L7haLtaR.Columns.Add(Dil.Angle + " 1");
-                        G8L7haLtaR.Columns.Add(Dil.Angle + " 2");
-                        G8L7haLtaR.Columns.Add("Wt");
-                        G8L7haLtaR.Columns.Add("Tan(PHI)");
-                        G8L7haLtaR.Columns.Add("Wt Sin(A2)");
-                        G8L7haLtaR.Columns.Add("Wt Cos(A2) Tan(PHI)");
-                        G8L7haLtaR.Columns[G8L7haLtaR.Columns.Count - 1].Width *= 2;
+                        listOut.Clear();
+                        listOut.Width = 326;
+                        listOut.Columns.Add(Dil.Dilim);
+                        listOut.Columns.Add(Dil.Angle + " 1");
+                        listOut.Columns.Add(Dil.Angle + " 2");
+                        listOut.Columns.Add("Wt");
+                        listOut.Columns.Add("Tan(PHI)");
+                        listOut.Columns.Add("Wt Sin(A2)");
+                        listOut.Columns.Add("Wt Cos(A2) Tan(PHI)");
+                        listOut.Columns[listOut.Columns.Count - 1].Width *= 2;
                         double TanPhiDry  = Math.Tan(wall.PhiDry);
                         double TanPhiWet = Math.Tan(wall.PhiWet);
                         double ttA = 0;
@@ -62,7 +62,7 @@ namespace Istinat
                                 itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceAngles[i],BirimCevir.DimensionEnum.Angle))
                                     .ToString());
                             }
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceWeights[i],BirimCevir.DimensionEnum.Weight)).ToString());
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(wall.Sonuclar.data.SliceWeights[i],BirimCevir.DimensionEnum.Force)).ToString());
                             ttA = wall.Sonuclar.data.SliceWeights[i] * System.Math.Cos(wall.Sonuclar.data.SliceAngles[i]);
                             double WSinA2 = wall.Sonuclar.data.SliceWeights[i] * System.Math.Sin(wall.Sonuclar.data.SliceAngles[i]);
                             if(wall.Sonuclar.data.UnderWL[i] == true) 
@@ -77,9 +77,9 @@ namespace Istinat
                             }
                             sumA += ttA;
                             sumP += WSinA2;
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(WSinA2,BirimCevir.DimensionEnum.Weight)).ToString());
-                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(ttA,BirimCevir.DimensionEnum.Weight)).ToString());
-                            G8L7haLtaR.Items.Add(itm);
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(WSinA2,BirimCevir.DimensionEnum.Force)).ToString());
+                            itm.SubItems.Add(Bir.Round4(BirimCevir.FromSI(ttA,BirimCevir.DimensionEnum.Force)).ToString());
+                            listOut.Items.Add(itm);
                         }
                         ListViewItem itm2 = new ListViewItem("");
                     
@@ -87,29 +87,29 @@ namespace Istinat
                         itm2.SubItems.Add("");
                         itm2.SubItems.Add("");
                         itm2.SubItems.Add(Dil.Toplam);
-                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumP,BirimCevir.DimensionEnum.Weight)).ToString());
-                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumA,BirimCevir.DimensionEnum.Weight)).ToString());
-                        G8L7haLtaR.Items.Add(itm2);
-                        if(G8L7haLtaR.Visible != true) G8L7haLtaR.Visible = true;
+                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumP,BirimCevir.DimensionEnum.Force)).ToString());
+                        itm2.SubItems.Add(Bir.Round4(BirimCevir.FromSI(sumA,BirimCevir.DimensionEnum.Force)).ToString());
+                        listOut.Items.Add(itm2);
+                        if(listOut.Visible != true) listOut.Visible = true;
                     }
                     else 
                     {
-                        if(G8L7haLtaR.Visible == true)  G8L7haLtaR.Visible = false;
+                        if(listOut.Visible == true)  listOut.Visible = false;
                     }
                     break;
                 }
-                case WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu:
-                case WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi:
-                case WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji:
-                    GllMRy5Cx3 = wall.SekilCiz(nnX7ZOjL9n.g,selectedDrawing);
+                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
+                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
+                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
+                    points = wall.SekilCiz(drawOut.g,selectedDrawing);
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.BosDrm:
+                case WallGen.umqbSE0geatZqEWZ7j.Nothing:
                     break;
                 default:throw new ArgumentException();
             }
-            QGcAp07MRR.Visible = selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi ? true : false;
-            if(QGcAp07MRR.Visible == true) pWKKN58X7c();
-            nnX7ZOjL9n.Refresh();
+            labCetvel.Visible = selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.Pressure ? true : false;
+            if(labCetvel.Visible == true) pWKKN58X7c();
+            drawOut.Refresh();
         }
         
         
@@ -119,16 +119,16 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         void pWKKN58X7c()
         {
-            if(GllMRy5Cx3 == null) return;
-            if(GllMRy5Cx3.Length < 5) return;
-            if(GllMRy5Cx3[0].X <= 0) return;
-            if(GllMRy5Cx3[0].Y <= 0) return;
-            double rt = (((double)QGcAp07MRR.Width-1)/GllMRy5Cx3[0].X);
-            string HrLinePerpenText = Bir.Round4(BirimCevir.FromSI(rt,BirimCevir.DimensionEnum.Fraction)) + BirimCevir.ElementInTxt;
-            string HrLinePerpenText2 = Bir.Round4(BirimCevir.FromSI(rt/GllMRy5Cx3[0].Y,BirimCevir.DimensionEnum.Weight)) + BirimCevir.Forcein;
-            gKyA7OnHU1.Text = HrLinePerpenText2 + " / " + HrLinePerpenText;
-            QGcAp07MRR.Text = HrLinePerpenText2;
-            if(QGcAp07MRR.Width > 70) QGcAp07MRR.Text += Genel.Arayuz.nl + HrLinePerpenText;
+            if(points == null) return;
+            if(points.Length < 5) return;
+            if(points[0].X <= 0) return;
+            if(points[0].Y <= 0) return;
+            double rt = (((double)labCetvel.Width-1)/points[0].X);
+            string HrLinePerpenText = Bir.Round4(BirimCevir.FromSI(rt,BirimCevir.DimensionEnum.Length)) + BirimCevir.ElementInTxt;
+            string HrLinePerpenText2 = Bir.Round4(BirimCevir.FromSI(rt/points[0].Y,BirimCevir.DimensionEnum.Force)) + BirimCevir.Forcein;
+            labXY.Text = HrLinePerpenText2 + " / " + HrLinePerpenText;
+            labCetvel.Text = HrLinePerpenText2;
+            if(labCetvel.Width > 70) labCetvel.Text += Genel.Arayuz.nl + HrLinePerpenText;
         }
         
         
@@ -141,12 +141,12 @@ namespace Istinat
             if(deselectAll == true) 
             {
                 drawing.SelectAll(false);
-                drawing.ToGraphics(aYP7IU1dVn.g);
+                drawing.ToGraphics(CadEdit.g);
             }
-            w6I7fIkqiG.Visible = false;
-            krkMOhDJB8 = lppoNX5CU8iZUoOyKq.Empty;
-            fm4MdOVYXN = 0;
-            aYP7IU1dVn.Refresh();
+            labDrwnHelp.Visible = false;
+            toolMode = lppoNX5CU8iZUoOyKq.Idle;
+            moveStep = 0;
+            CadEdit.Refresh();
         }
         
         /// <summary>
@@ -157,9 +157,9 @@ namespace Istinat
         {
             if(drawing.Entities.Count > 0) 
             {
-                drawing.SetVisibleArea(aYP7IU1dVn.g);
-                drawing.ToGraphics(aYP7IU1dVn.g);
-                aYP7IU1dVn.Refresh();
+                drawing.SetVisibleArea(CadEdit.g);
+                drawing.ToGraphics(CadEdit.g);
+                CadEdit.Refresh();
             }
         }
         
@@ -192,51 +192,51 @@ namespace Istinat
                 wY /= CntFrm;
                 wW /= CntFrm;
                 wH /= CntFrm;
-                drawing.SetVisibleArea(aYP7IU1dVn.g,wX,wY,wW,wH);
-                drawing.ToGraphics(aYP7IU1dVn.g);
-                aYP7IU1dVn.Refresh();
+                drawing.SetVisibleArea(CadEdit.g,wX,wY,wW,wH);
+                drawing.ToGraphics(CadEdit.g);
+                CadEdit.Refresh();
             }
         }
         #region Events
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void ButGprRep_Click(object sender, System.EventArgs e)
             {
-            wall.Rapor.FirmIsm = veHAcHeoP5.Text;
-            wall.Rapor.FirmWorkTitle = oYhA34CsoO.Text;
+            wall.Rapor.FirmIsm = txtFirm.Text;
+            wall.Rapor.FirmWorkTitle = txtWorkTitle.Text;
             Istinat.Properties.Settings.Default.Save();
             if(wall.RaporluAnalizYapildi == false) {Genel.DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin,Dil.Error);return;}
-            nDocument.DocBase bs = wall.Rapor.QExTNN7g14();
+            nDocument.DocBase bs = wall.Rapor.GetSummary();
             bs.Page.FirmaIs = wall.Rapor.FirmIsm;
             bs.Page.ProjeIsim = wall.Rapor.FirmWorkTitle;
             bs.Page.HeadFontSize = 12;
             bs.Page.ParagFontSize = 10;
             int[] size = new int[]{900,600};
                 
-            if(L7WAt3cGfq.Checked == true) 
+            if(chk3DWall.Checked == true) 
             {
                     Genel.GLControl2 glC2 = new Genel.GLControl2();
                     glC2.Width = size[0];
                     glC2.Height = size[1];
-                    if(yR7ArOAGGq.Checked) 
+                    if(chk3DWallWhite.Checked) 
                     {
                         glC2.GLProp.BackColAlt = Color.White;
                         glC2.GLProp.BackColUst = Color.White;
                     } 
                     else 
                     {
-                        glC2.GLProp.BackColAlt = nRDMU8jQvS.GLProp.BackColAlt;
-                        glC2.GLProp.BackColUst = nRDMU8jQvS.GLProp.BackColUst;
+                        glC2.GLProp.BackColAlt = OpenGLCont.GLProp.BackColAlt;
+                        glC2.GLProp.BackColUst = OpenGLCont.GLProp.BackColUst;
                     }
-                    UWNKsMQbm6 = false;
+                    redrawPending = false;
                     glC2.MakeCurrent();
-                    nRDMU8jQvS.CopyGLViewTo(glC2.GLProp);
+                    OpenGLCont.CopyGLViewTo(glC2.GLProp);
                     glC2.AnimZoom = false;
                     glC2.ZoomAll(false);
-                glC2.DrawModelEvent += new System.EventHandler(eisKK3kwNe);
+                glC2.DrawModelEvent += new System.EventHandler(GlControl1DrawModelEvent);
                 glC2.ColorUcs = Genel.GLControl2.UCSTypes.None;
-                ulPibADf8S(true);
+                SetupTextures(true);
                 glC2.Draw3D();
-                ulPibADf8S(false);
-                UWNKsMQbm6 = true;
+                SetupTextures(false);
+                redrawPending = true;
                 Bitmap pc3d;
                 pc3d = glC2.GrabScreenshot();
                 
@@ -247,21 +247,21 @@ namespace Istinat
             Bitmap pc = new Bitmap(size[0],size[1],System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
             
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarUzunlugu,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Geometry,1);
             bs.ChangePicture("DuvarOlcu",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarYuksekligi,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Pressure,1);
             bs.ChangePicture("DuvarYuk",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.SlipCircle,1);
             bs.ChangePicture("DuvTopGoc",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.DuvarMetraji,1);
+            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Reinforcement,1);
             bs.ChangePicture("DuvarMetraj",(Bitmap)pc.Clone());
                 
                 gr.Dispose();
                 pc.Dispose();
                 
-                TouAdErMoI.Value = 0;
+                progressBar1.Value = 0;
                 bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.Sta4CADv13;
-                l6BAqUqP5X.RenderDocument(bs);
+                docView1.RenderDocument(bs);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void CadEdit_NeedReDraw(object sender, System.EventArgs e)
@@ -274,11 +274,11 @@ namespace Istinat
             {
                 FExtLoad ff = new FExtLoad(wall);
                 ff.ShowDialog(this);
-                bool animZoomBackup = nRDMU8jQvS.AnimZoom;nRDMU8jQvS.AnimZoom = false;
+                bool animZoomBackup = OpenGLCont.AnimZoom;OpenGLCont.AnimZoom = false;
                 this.Refresh();
                 Build3DModel();
-                nRDMU8jQvS.Draw3D();
-                nRDMU8jQvS.AnimZoom = animZoomBackup;
+                OpenGLCont.Draw3D();
+                OpenGLCont.AnimZoom = animZoomBackup;
             }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -308,25 +308,25 @@ namespace Istinat
                 if(input == "") return;
                 double sValue = Genel.MyM.SayiYap(input);
                 if(sValue < 1) return;
-                kxnAiQq08C.Text = "S=" + sValue;
-                YVcKYTIqDa(kxnAiQq08C,null);
+                butEuS.Text = "S=" + sValue;
+                Analiz(butEuS,null);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void TabControl_SelectedIndexChanged(object sender, System.EventArgs e)
             {
-                gKyA7OnHU1.Text = " ";
-                drawing.Entities.GroupSelect = COY7v39KgC.Checked;
-                if(dc1MFm2Cuv.SelectedTab == VLVMJy0Rv0) 
+                labXY.Text = " ";
+                drawing.Entities.GroupSelect = chkGroupSelect.Checked;
+                if(tabControl.SelectedTab == tabPage2) 
                 {
-                    XSFKTMdjcp();
+                    RaporDiliGunle(false);
                 } 
-                else if(dc1MFm2Cuv.SelectedTab == GaXMypBeTF) 
+                else if(tabControl.SelectedTab == tabPage4) 
                 {
                     xiUKqQswFH(true);
                 } 
-                else if(dc1MFm2Cuv.SelectedTab == eVLMvI9d5j) 
+                else if(tabControl.SelectedTab == tabPage1) 
                 {
-                    nRDMU8jQvS.Draw3D();
+                    OpenGLCont.Draw3D();
                 }
             }
             
@@ -338,7 +338,7 @@ namespace Istinat
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void DrawOut_NeedReDraw(object sender, System.EventArgs e)
             {
-                XSFKTMdjcp();
+                RaporDiliGunle(false);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void DrawOut_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -348,31 +348,31 @@ namespace Istinat
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void agKKw7AGvK(bool isLeftButton,float x,float y)
             {
-                if(selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz) 
+                if(selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.SlipCircle) 
                 {
                     if(isLeftButton == true) 
                     {
                         System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(x,y)};
-                        nnX7ZOjL9n.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                        drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
                         wall.Sonuclar.data.TopGocMerUsr = (System.Drawing.PointF)curG[0];
                         
                         double sigSol2 = wall.Sonuclar.adequacy.StaticStress.SigSol2;
                         double sigSag2 = wall.Sonuclar.adequacy.StaticStress.SigSag2;
                         
-                        double safety =  wall.CallToptanGocme(wall.GeomPnts,curG[0],ref wall.Sonuclar.data.ROverturnUsr,sigSol2,sigSag2,ref wall.Sonuclar.data.KritikAcilarUsr,ref wall.Sonuclar.data.SliceAnglesUsr,ref wall.Sonuclar.data.SliceWeightsUsr,ref wall.Sonuclar.data.CX9O3LEh9U);
-                        if(G8L7haLtaR.Visible == true) G8L7haLtaR.Visible = false;
+                        double safety =  wall.CallToptanGocme(wall.GeomPnts,curG[0],ref wall.Sonuclar.data.ROverturnUsr,sigSol2,sigSag2,ref wall.Sonuclar.data.KritikAcilarUsr,ref wall.Sonuclar.data.SliceAnglesUsr,ref wall.Sonuclar.data.SliceWeightsUsr,ref wall.Sonuclar.data.UnderWLUsr);
+                        if(listOut.Visible == true) listOut.Visible = false;
                         
                         wall.Sonuclar.data.TopGocFSafetyUsr = safety;
                         wall.Sonuclar.data.ToptanGocMerUsrVar = true;
-                        wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
-                        nnX7ZOjL9n.Refresh();
+                        wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                        drawOut.Refresh();
                     } 
                     else 
                     {
                         wall.Sonuclar.data.ToptanGocMerUsrVar = false;
-                        if(G8L7haLtaR.Visible == false) G8L7haLtaR.Visible = true;
-                        wall.SekilCiz(nnX7ZOjL9n.g,WallGen.umqbSE0geatZqEWZ7j.TopAlanAnaliz);
-                        nnX7ZOjL9n.Refresh();
+                        if(listOut.Visible == false) listOut.Visible = true;
+                        wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                        drawOut.Refresh();
                     }
                 }
             }
@@ -384,9 +384,9 @@ namespace Istinat
                     agKKw7AGvK(true,e.X,e.Y);
                 }
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(e.X,e.Y)};
-                nnX7ZOjL9n.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
-                gKyA7OnHU1.Text = "X: " + Bir.Round4(BirimCevir.FromSI(curG[0].X,BirimCevir.DimensionEnum.Fraction)) + "   Y: " + Bir.Round4(BirimCevir.FromSI(curG[0].Y,BirimCevir.DimensionEnum.Fraction));
-                gKyA7OnHU1.Refresh();
+                drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                labXY.Text = "X: " + Bir.Round4(BirimCevir.FromSI(curG[0].X,BirimCevir.DimensionEnum.Length)) + "   Y: " + Bir.Round4(BirimCevir.FromSI(curG[0].Y,BirimCevir.DimensionEnum.Length));
+                labXY.Refresh();
             }
             
             
@@ -395,95 +395,95 @@ namespace Istinat
             {
                 switch(e.KeyCode)
                 {
-                    case Keys.A:qptKLr9fTI("butZmAll");return;
-                    case Keys.W:qptKLr9fTI("butZmWin");return;
-                    case Keys.M:qptKLr9fTI("butCadMove");return;
-                    case Keys.Delete:case Keys.D:qptKLr9fTI("butCadDel");return;
+                    case Keys.A:RunCommand("butZmAll");return;
+                    case Keys.W:RunCommand("butZmWin");return;
+                    case Keys.M:RunCommand("butCadMove");return;
+                    case Keys.Delete:case Keys.D:RunCommand("butCadDel");return;
                     case Keys.Escape:xiUKqQswFH(true);return;
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void CadEdit_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
-                System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(WbZMqBQDQx,JA3M9BHN9L)};
-                aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
-                jFdMI3oTds = PHfMVpjp2H;
-                PHfMVpjp2H = new System.Drawing.PointF(curG[0].X,curG[0].Y);
-                XIqMQELnyv = new System.Drawing.PointF();
+                System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(mouseX,mouseY)};
+                CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                pointB = pointA;
+                pointA = new System.Drawing.PointF(curG[0].X,curG[0].Y);
+                pointC = new System.Drawing.PointF();
                 switch(e.Button) 
                 {
                     case MouseButtons.Left:
-                        switch(krkMOhDJB8) 
+                        switch(toolMode) 
                         {
-                            case lppoNX5CU8iZUoOyKq.Empty:
-                                if(qH970yf4AL.Checked == false) return;
-                                if(drawing.Select(PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
+                            case lppoNX5CU8iZUoOyKq.Idle:
+                                if(radCadEdit.Checked == false) return;
+                                if(drawing.Select(pointA.X,pointA.Y,true) == true) 
                                 {
-                                    drawing.ToGraphics(aYP7IU1dVn.g);
-                                    aYP7IU1dVn.Refresh();
+                                    drawing.ToGraphics(CadEdit.g);
+                                    CadEdit.Refresh();
                                 } 
                                 else 
                                 {
-                                    krkMOhDJB8 = lppoNX5CU8iZUoOyKq.ZoomingPoint1;
-                                    SIFMtfsGqA = new float[]{PHfMVpjp2H.X,PHfMVpjp2H.Y,0,0};
-                                    w6I7fIkqiG.Text = Dil.SelectwinSelectsecondpoint;
-                                    w6I7fIkqiG.Visible = true;
+                                    toolMode = lppoNX5CU8iZUoOyKq.SelectWindow;
+                                    values = new float[]{pointA.X,pointA.Y,0,0};
+                                    labDrwnHelp.Text = Dil.SelectwinSelectsecondpoint;
+                                    labDrwnHelp.Visible = true;
                                 }
                                 break;
-                            case lppoNX5CU8iZUoOyKq.WindowSelectingPoint2:
-                                SIFMtfsGqA = new float[]{e.X,e.Y,0,0};
-                                w6I7fIkqiG.Visible = false;
-                                krkMOhDJB8 = lppoNX5CU8iZUoOyKq.WindowSelectingPoint1;
+                            case lppoNX5CU8iZUoOyKq.ZoomWindow1:
+                                values = new float[]{e.X,e.Y,0,0};
+                                labDrwnHelp.Visible = false;
+                                toolMode = lppoNX5CU8iZUoOyKq.ZoomWindow2;
                                 break;
-                            case lppoNX5CU8iZUoOyKq.WindowSelectingPoint1:
-                                SIFMtfsGqA[2] = e.X;
-                                SIFMtfsGqA[3] = e.Y;
-                                System.Drawing.PointF[] corners = new System.Drawing.PointF[]{new System.Drawing.PointF(SIFMtfsGqA[0],SIFMtfsGqA[1]),new System.Drawing.PointF(SIFMtfsGqA[2],SIFMtfsGqA[3]),new System.Drawing.PointF (0,aYP7IU1dVn.Height)};
-                                aYP7IU1dVn.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,corners);
+                            case lppoNX5CU8iZUoOyKq.ZoomWindow2:
+                                values[2] = e.X;
+                                values[3] = e.Y;
+                                System.Drawing.PointF[] corners = new System.Drawing.PointF[]{new System.Drawing.PointF(values[0],values[1]),new System.Drawing.PointF(values[2],values[3]),new System.Drawing.PointF (0,CadEdit.Height)};
+                                CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,corners);
                                 if(corners[0].X < corners[1].X) 
                                 {
-                                    SIFMtfsGqA[0] = corners[0].X;
-                                    SIFMtfsGqA[2] = corners[1].X;
+                                    values[0] = corners[0].X;
+                                    values[2] = corners[1].X;
                                 } 
                                 else 
                                 {
-                                    SIFMtfsGqA[0] = corners[1].X;
-                                    SIFMtfsGqA[2] = corners[0].X;
+                                    values[0] = corners[1].X;
+                                    values[2] = corners[0].X;
                                 }
                                 if(corners[0].Y < corners[1].Y) 
                                 {
-                                    SIFMtfsGqA[1] = corners[0].Y;
-                                    SIFMtfsGqA[3] = corners[1].Y;
+                                    values[1] = corners[0].Y;
+                                    values[3] = corners[1].Y;
                                 } 
                                 else 
                                 {
-                                    SIFMtfsGqA[1] = corners[1].Y;
-                                    SIFMtfsGqA[3] = corners[0].Y;
+                                    values[1] = corners[1].Y;
+                                    values[3] = corners[0].Y;
                                 }
                                 xiUKqQswFH(false);
-                                DnGKV5SCEN(corners[2].X,corners[2].Y,aYP7IU1dVn.g.VisibleClipBounds.Width,aYP7IU1dVn.g.VisibleClipBounds.Height,SIFMtfsGqA[0],SIFMtfsGqA[1],(SIFMtfsGqA[2] - SIFMtfsGqA[0]),(SIFMtfsGqA[3] - SIFMtfsGqA[1]));
+                                DnGKV5SCEN(corners[2].X,corners[2].Y,CadEdit.g.VisibleClipBounds.Width,CadEdit.g.VisibleClipBounds.Height,values[0],values[1],(values[2] - values[0]),(values[3] - values[1]));
                                 break;
-                            case lppoNX5CU8iZUoOyKq.MoveSelectingPoint1:
-                                if(qH970yf4AL.Checked == false) return;
-                                switch(fm4MdOVYXN) 
+                            case lppoNX5CU8iZUoOyKq.Move:
+                                if(radCadEdit.Checked == false) return;
+                                switch(moveStep) 
                                 {
                                     case 1:
-                                        fm4MdOVYXN += 1;
-                                        SIFMtfsGqA = new float[]{PHfMVpjp2H.X,PHfMVpjp2H.Y,0,0};
-                                        w6I7fIkqiG.Text = Dil.MoveSelectmovepoint;
+                                        moveStep += 1;
+                                        values = new float[]{pointA.X,pointA.Y,0,0};
+                                        labDrwnHelp.Text = Dil.MoveSelectmovepoint;
                                         break;
                                     case 2:
-                                        drawing.Entities.SelectedMove(PHfMVpjp2H.X - SIFMtfsGqA[0],PHfMVpjp2H.Y - SIFMtfsGqA[1]);
+                                        drawing.Entities.SelectedMove(pointA.X - values[0],pointA.Y - values[1]);
                                         xiUKqQswFH(true);
                                         break;
                                     default:
                                         throw new InvalidOperationException();
                                 }
                                 break;
-                            case lppoNX5CU8iZUoOyKq.ZoomingPoint1:
-                                if(drawing.Select(SIFMtfsGqA[0],SIFMtfsGqA[1],PHfMVpjp2H.X,PHfMVpjp2H.Y,true) == true) 
+                            case lppoNX5CU8iZUoOyKq.SelectWindow:
+                                if(drawing.Select(values[0],values[1],pointA.X,pointA.Y,true) == true) 
                                 {
-                                    drawing.ToGraphics(aYP7IU1dVn.g);
+                                    drawing.ToGraphics(CadEdit.g);
                                 }
                                 xiUKqQswFH(false);
                                 break;

@@ -8,10 +8,8 @@ using System.Drawing.Drawing2D;
 using OpenTK.Graphics.OpenGL;
 using Genel;
 using static Genel.Tools3D;
-using Genel.Ofset;
 using nDrawing;
 using nDocument;
-using Istinat.KutuphaneEklentisi;
 using Istinat.Properties;
 
 namespace Istinat
@@ -23,12 +21,12 @@ namespace Istinat
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				bool flag = this.wall.EFxfAqbYQ();
+				bool flag = this.wall.GetMalzTas();
 				if (flag)
 				{
-					return Resources.tPLQTlbuKZ();
+					return Properties.Resources.prisonrock1;
 				}
-				return Resources.ddLQNPOfEr();
+				return Properties.Resources.ConcreteTexture();
 			}
 		}
 
@@ -42,27 +40,27 @@ namespace Istinat
 			this.soilValid = true;
 			this.points = new Vec2[20];
 			this.linePoints = new PointF[2];
-			this.groundBitmap = Resources.aOEIB2PX7j();
-			this.selectedIndex = -1;
+			this.groundBitmap = Properties.Resources.GroundTexture();
+			this.moveStep = -1;
 			this.drawing = new DrawingBase();
-			this.selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Cizim;
-			this.uOxKucqX4d();
+			this.selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Geometry;
+			this.InitializeComponent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FIsAgir_Load(object sender, EventArgs e)
 		{
-			FIsKonsol.nSPTJsYT1V();
-			glControl.Dock = DockStyle.Fill;
-			glControl.ColorUcs = GLControl2.UCSTypes.Color;
-			glControl.GLProp.v.LightBrightness = 100.0;
-			glControl.GLProp.v.LightDiffusion = 1.0;
-			glControl.GLProp.v.Light1Val = 1.0;
-			glControl.GLProp.v.Light2Val = 0.8;
-			glControl.GLProp.v.Light1Angle = 0.0;
-			glControl.GLProp.v.Light2Angle = 5.497787143782138;
-			glControl.GLProp.BackColAlt = FAyarlar.JlQRO64x47();
-			glControl.GLProp.BackColUst = FAyarlar.l0cRTDGGFr();
+			FIsKonsol.OpenGLAyarla();
+			OpenGLCont.Dock = DockStyle.Fill;
+			OpenGLCont.ColorUcs = GLControl2.UCSTypes.Color;
+			OpenGLCont.GLProp.v.LightBrightness = 100.0;
+			OpenGLCont.GLProp.v.LightDiffusion = 1.0;
+			OpenGLCont.GLProp.v.Light1Val = 1.0;
+			OpenGLCont.GLProp.v.Light2Val = 0.8;
+			OpenGLCont.GLProp.v.Light1Angle = 0.0;
+			OpenGLCont.GLProp.v.Light2Angle = 5.497787143782138;
+			OpenGLCont.GLProp.BackColAlt = FAyarlar.BisqueRenk();
+			OpenGLCont.GLProp.BackColUst = FAyarlar.AcikMaviRenk();
 			this.ApplyLanguage();
 			bool flag = false;
 			if (FBaslangic.OpenPath != "")
@@ -82,23 +80,23 @@ namespace Istinat
 			if (!flag)
 			{
 				this.Build3DModel();
-				this.sHpiZ7BXiu(true);
+				this.BindWall(true);
 			}
-			drawingView.MouseWheel += this.drawingView_MouseWheel;
-			chkPaperTexture.Checked = Settings.Default.KagitDoku;
+			CadEdit.MouseWheel += this.drawingView_MouseWheel;
+			chkTxtBack.Checked = Settings.Default.KagitDoku;
 			if (Settings.Default.CadMode == 0)
 			{
-				rdoView.Checked = true;
+				radCadView.Checked = true;
 			}
 			else
 			{
-				rdoEdit.Checked = true;
+				radCadEdit.Checked = true;
 			}
 			this.UpdateModeButtons();
-			rdoDebug.Visible = Genel.Arayuz.Debugging;
-			glControl.SetView(GLProperties.CamPosDfn.Random, false);
-			glControl.AnimZoom = Settings.Default.UseAnimations;
-			glControl.DrawCube = Settings.Default.CevKupGos;
+			radSlfQa4.Visible = Genel.Arayuz.Debugging;
+			OpenGLCont.SetView(GLProperties.CamPosDfn.Random, false);
+			OpenGLCont.AnimZoom = Settings.Default.UseAnimations;
+			OpenGLCont.DrawCube = Settings.Default.CevKupGos;
 			this.ApplyDemoRestrictions();
 			Application.DoEvents();
 			this.isLoading = false;
@@ -112,85 +110,85 @@ namespace Istinat
 			if (flag)
 			{
 				Text = "Ağırlıklı İstinat Duvarı";
-				btnExtraLoad.Text = "Ek yük tanımla ...";
-				btnDelete.Text = "(D)Sil";
-				btnMove.Text = "(M)Kaydır";
-				btnUndo.Text = "(U)Geri Al";
-				btnDimensions.Text = "Ölçü";
-				btnDrawing.Text = "Çizim";
-				btnCreateDrawing.Text = "Çizim Oluştur";
-				btnCreateReport.Text = "Rapor Oluştur";
-				btnLoads.Text = "Yükler";
-				btnOverallStability.Text = "Top.Göç";
-				btnReport.Text = "Rapor";
-				btnInput.Text = "Veri Giriş";
-				btnSaveDrawing.Text = "Çizimi Sakla";
-				btnDetails.Text = "Detaylar";
-				btnZoomAll.Text = "(A)Hepsini göster";
-				btnZoomWindow.Text = "(W)Pencere ile yak.";
-				chkWall3D.Text = "3B Duvar";
-				chkWhiteBackground.Text = "3B Duvarda beyaz fon";
+				butAddLoad.Text = "Ek yük tanımla ...";
+				butCadDel.Text = "(D)Sil";
+				butCadMove.Text = "(M)Kaydır";
+				butCadUndo.Text = "(U)Geri Al";
+				butDims.Text = "Ölçü";
+				butDrw.Text = "Çizim";
+				butGenDrw.Text = "Çizim Oluştur";
+				butGprRep.Text = "Rapor Oluştur";
+				butLoad.Text = "Yükler";
+				butOvrtrn.Text = "Top.Göç";
+				butRep.Text = "Rapor";
+				butRet.Text = "Veri Giriş";
+				butSaveDrw.Text = "Çizimi Sakla";
+				butSonuc.Text = "Detaylar";
+				butZmAll.Text = "(A)Hepsini göster";
+				butZmWin.Text = "(W)Pencere ile yak.";
+				chk3DWall.Text = "3B Duvar";
+				chk3DWallWhite.Text = "3B Duvarda beyaz fon";
 				chkGroupSelect.Text = "Grup Seçim";
-				chkLineWidths.Text = "Çizgi Kalınlıkları";
-				chkPaperTexture.Text = "Kağıt dokusu";
-				grpSelectDrawing.Text = "Çizimi Seç";
-				grpMode.Text = "Mod";
-				grpWallSeismic.Text = "Duvar kütlesinin deprem yükü";
-				colSliceNo.Text = "Dilim No";
-				colAngle.Text = "Açı";
-				lblRuler.Text = "Cetvel";
-				lblWallLength.Text = "Duvar Gen.";
-				lblEngineer.Text = "Firma / Mühendis";
-				lblWallDensity.Text = "Duvar özkütlesi(kg/m³)";
-				lblSubject.Text = "Çalışma konusu";
-				lblSurfaceAngle.Text = "Zemin yüzeyi açısı";
-				lblGeometryError.Text = "Duvar geometrisi hatalı";
-				rdoEdit.Text = "Düzenle";
-				rdoView.Text = "Göster";
-				rdoConcrete.Text = "Beton";
-				rdoStone.Text = "Taş";
-				tabInput.Text = "Veri giriş";
-				tabResults.Text = "Sonuçlar";
-				tabReport.Text = "Rapor";
-				tabDrawing.Text = "Çizim";
-				tabWall.Text = "Duvar";
-				tabSoil.Text = "Zemin";
-				btnView3D.Text = "3B";
-				btnViewBack.Text = "Arka";
-				btnViewBottom.Text = "Alt";
-				btnViewFront.Text = "Ön";
-				btnViewSide.Text = "Yan";
-				btnAnalyze.Text = "Analiz";
-				btnOpen.Text = "Aç";
-				btnNew.Text = "Yeni";
-				btnSettings.Text = "Ayarlar";
-				btnSave.Text = "Kaydet";
-				btnPassive.Text = "Pasif kuvvetler";
-				btnViewTop.Text = "Üst";
-				cmbSoilClass.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
-				cmbSoilClass.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
+				chkShowLnWdth.Text = "Çizgi Kalınlıkları";
+				chkTxtBack.Text = "Kağıt dokusu";
+				groupBox1.Text = "Çizimi Seç";
+				groupBox2.Text = "Mod";
+				groupBox3.Text = "Duvar kütlesinin deprem yükü";
+				H1.Text = "Dilim No";
+				H2.Text = "Açı";
+				labCetvel.Text = "Cetvel";
+				labDuvGen.Text = "Duvar Gen.";
+				label1.Text = "Firma / Mühendis";
+				label15.Text = "Duvar özkütlesi(kg/m³)";
+				label2.Text = "Çalışma konusu";
+				label4.Text = "Zemin yüzeyi açısı";
+				labError.Text = "Duvar geometrisi hatalı";
+				radCadEdit.Text = "Düzenle";
+				radCadView.Text = "Göster";
+				radMalzConc.Text = "Beton";
+				radMalzRock.Text = "Taş";
+				tabPage1.Text = "Veri giriş";
+				tabPage2.Text = "Sonuçlar";
+				tabPage3.Text = "Rapor";
+				tabPage4.Text = "Çizim";
+				tabPage5.Text = "Duvar";
+				tabPage6.Text = "Zemin";
+				tool3D.Text = "3B";
+				toolBack.Text = "Arka";
+				toolButtom.Text = "Alt";
+				toolFront.Text = "Ön";
+				toolSide.Text = "Yan";
+				toolStripAnaliz.Text = "Analiz";
+				toolStripLoad.Text = "Aç";
+				toolStripNew.Text = "Yeni";
+				toolStripOptions.Text = "Ayarlar";
+				toolStripSave.Text = "Kaydet";
+				toolStripUsepas.Text = "Pasif kuvvetler";
+				toolTop.Text = "Üst";
+				comSoilASMult.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
+				comSoilASMult.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
 			}
-			SharedVariablesWorkaround.Space = "";
-			lblAo.Text = "Ao";
-			lblCohesion.Text = Dil.Cohesion + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
-			lblUnitWeight.Text = Dil.KuruZÖzk + " (" + SharedVariablesWorkaround.MassInElementIn3 + ")";
-			lblLiveLoad.Text = Dil.HareketliYük + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
-			lblFrictionCoef.Text = Dil.ZmnDvrsürtçarp;
-			lblWallFrictionAngle.Text = Dil.ZmnDvrsürtaçı + " (" + SharedVariablesWorkaround.AngleIn + ")";
-			lblSoilFrictionAngle.Text = Dil.ZeminSürtAçısı + " (" + SharedVariablesWorkaround.AngleIn + ")";
-			lblBearing.Text = Dil.ZeminEmnGer + " (" + SharedVariablesWorkaround.ForceInElementIn2 + ")";
-			lblImportance.Text = Dil.YapiOnemKats;
-			Label label = lblFrictionNote;
+			Optim.Services.Units.Space = "";
+			label5.Text = "Ao";
+			label6.Text = Dil.Cohesion + " (" + Optim.Services.Units.ForceInElementIn2 + ")";
+			label8.Text = Dil.KuruZÖzk + " (" + Optim.Services.Units.MassInElementIn3 + ")";
+			label10.Text = Dil.HareketliYük + " (" + Optim.Services.Units.ForceInElementIn2 + ")";
+			label11.Text = Dil.ZmnDvrsürtçarp;
+			label12.Text = Dil.ZmnDvrsürtaçı + " (" + Optim.Services.Units.AngleIn + ")";
+			label13.Text = Dil.ZeminSürtAçısı + " (" + Optim.Services.Units.AngleIn + ")";
+			label14.Text = Dil.ZeminEmnGer + " (" + Optim.Services.Units.ForceInElementIn2 + ")";
+			label16.Text = Dil.YapiOnemKats;
+			Label label = label22;
 			label.Text = label.Text + " (" + Dil.ZeminSürtAçısı + ")";
-			SharedVariablesWorkaround.Space = " ";
+			Optim.Services.Units.Space = " ";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateModeButtons()
 		{
-			this.toolMode = lppoNX5CU8iZUoOyKq.Genel;
-			btnMove.Enabled = rdoEdit.Checked;
-			btnDelete.Enabled = rdoEdit.Checked;
+			this.toolMode = lppoNX5CU8iZUoOyKq.Idle;
+			butCadMove.Enabled = radCadEdit.Checked;
+			butCadDel.Enabled = radCadEdit.Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,16 +214,16 @@ namespace Istinat
 			{
 				new PointF((float)this.mouseX, (float)this.mouseY)
 			};
-			drawingView.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array);
-			this.drawing.SetVisibleArea(drawingView.g, array[0], num);
+			CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array);
+			this.drawing.SetVisibleArea(CadEdit.g, array[0], num);
 			PointF[] array2 = new PointF[1]
 			{
 				new PointF((float)this.mouseX, (float)this.mouseY)
 			};
-			drawingView.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array2);
-			this.drawing.SetVisibleArea(drawingView.g, array2[0].X - array[0].X, array2[0].Y - array[0].Y);
-			this.drawing.ToGraphics(drawingView.g);
-			drawingView.Refresh();
+			CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array2);
+			this.drawing.SetVisibleArea(CadEdit.g, array2[0].X - array[0].X, array2[0].Y - array[0].Y);
+			this.drawing.ToGraphics(CadEdit.g);
+			CadEdit.Refresh();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +232,7 @@ namespace Istinat
 			bool flag = create;
 			if (flag)
 			{
-				bool flag2 = this.wall.EFxfAqbYQ();
+				bool flag2 = this.wall.GetMalzTas();
 				if (flag2)
 				{
 					this.materialType = 1;
@@ -327,11 +325,11 @@ namespace Istinat
 			WorkVolume workVolume = new WorkVolume();
 			workVolume.Add(this.wallFaces);
 			workVolume.Add(this.groundFaces);
-			glControl.GLProp.v.ChangeObjBox(workVolume.WrkVlm);
+			OpenGLCont.GLProp.v.ChangeObjBox(workVolume.WrkVlm);
 			bool loading = this.isLoading;
 			if (!loading)
 			{
-				glControl.ZoomAll(true);
+				OpenGLCont.ZoomAll(true);
 			}
 		}
 
@@ -395,15 +393,27 @@ namespace Istinat
 
 		private Control activeControl;
 
-		private int lastX;
+		private int lastSaveTick;
 
-		private int lastY;
+		private int rulerMode;
 
-		private int selectedIndex;
+		private int moveStep;
 
 		private float[] values;
 
 		private FIsAgir.lppoNX5CU8iZUoOyKq toolMode;
+
+		/// <summary>
+		/// çizim sekmesinde fare ile yürüyen komutun adımı
+		/// </summary>
+		private enum lppoNX5CU8iZUoOyKq
+		{
+			Idle,
+			SelectWindow,
+			ZoomWindow1,
+			ZoomWindow2,
+			Move
+		}
 
 		private DrawingBase drawing;
 
@@ -426,245 +436,5 @@ namespace Istinat
 		private PointF pointD;
 
 		private IContainer components;
-
-		private TabControl tabMain;
-
-		private TabPage tabInput;
-
-		private TabPage tabResults;
-
-		private Panel panelResults;
-
-		private TabPage tabReport;
-
-		private TabPage tabDrawing;
-
-		private SplitContainer splitResults;
-
-		private ListBox listResults;
-
-		private DrawingCtl drawingResults;
-
-		private ComboBox cmbSoilClass;
-
-		private GLControl2 glControl;
-
-		private Label lblGeometryError;
-
-		private TabControl tabInputs;
-
-		private TabPage tabWall;
-
-		private TextBox txtAo;
-
-		private Label lblAo;
-
-		private TextBox txtWallDensity;
-
-		private Label lblWallDensity;
-
-		private TextBox txtImportance;
-
-		private Label lblImportance;
-
-		private TextBox txtLiveLoad;
-
-		private Label lblLiveLoad;
-
-		private TabPage tabSoil;
-
-		private Label lblFrictionNote;
-
-		private Label lblWallFrictionAngle;
-
-		private Label lblSoilFrictionAngle;
-
-		private TextBox txtCohesion;
-
-		private Label lblCohesion;
-
-		private Label lblBearing;
-
-		private TextBox txtUnitWeight;
-
-		private Label lblUnitWeight;
-
-		private TextBox txtBearing;
-
-		private TextBox txtFrictionCoef;
-
-		private Label lblFrictionCoef;
-
-		private TextBox txtWallFrictionAngle;
-
-		private TextBox txtSoilFrictionAngle;
-
-		private ToolStrip toolMain;
-
-		private ToolStripButton btnNew;
-
-		private ToolStripButton btnSave;
-
-		private ToolStripButton btnOpen;
-
-		private ToolStripButton btnSettings;
-
-		private ToolStripButton btnPassive;
-
-		private ToolStripButton btnAnalyze;
-
-		private ToolStrip toolView;
-
-		private ToolStripButton btnView3D;
-
-		private ToolStripButton btnViewSide;
-
-		private ToolStripButton btnViewTop;
-
-		private ToolStripButton btnViewBottom;
-
-		private ToolStripButton btnViewFront;
-
-		private ToolStripButton btnViewBack;
-
-		private CheckBox checkBox1;
-
-		private TextBox textBox1;
-
-		private TextBox textBox2;
-
-		private TextBox textBox3;
-
-		private CheckBox checkBox2;
-
-		private TextBox textBox4;
-
-		private TextBox textBox5;
-
-		private Label lblWallLength;
-
-		private DrawingCtl drawingView;
-
-		private Panel panelDrawing;
-
-		private Label label1;
-
-		private CheckBox chkPaperTexture;
-
-		private TextBox textBox6;
-
-		private CheckBox chkGroupSelect;
-
-		private CheckBox chkLineWidths;
-
-		private Button btnSaveDrawing;
-
-		private Button btnUndo;
-
-		private Button btnDelete;
-
-		private Button btnMove;
-
-		private GroupBox grpMode;
-
-		private RadioButton rdoEdit;
-
-		private RadioButton rdoView;
-
-		private Button btnZoomAll;
-
-		private Button btnZoomWindow;
-
-		private Button btnCreateDrawing;
-
-		private Panel panelReport;
-
-		private RichTextBox rtbReport;
-
-		private GroupBox grpSelectDrawing;
-
-		private Button btnDrawing;
-
-		private Button btnDimensions;
-
-		private Button btnReport;
-
-		private Button btnInput;
-
-		private Button btnDetails;
-
-		private Button btnOverallStability;
-
-		private Button btnLoads;
-
-		private Panel panelSlices;
-
-		private ListView lvSlices;
-
-		private ColumnHeader colSliceNo;
-
-		private ColumnHeader colAngle;
-
-		private ColumnHeader colValue1;
-
-		private ColumnHeader colValue2;
-
-		private ColumnHeader colValue3;
-
-		private DrawingCtl drawingSlices;
-
-		private Label label2;
-
-		private Button btnExtraLoad;
-
-		private GroupBox grpWallSeismic;
-
-		private RadioButton rdoSeismic1;
-
-		private RadioButton rdoSeismic2;
-
-		private RadioButton rdoSeismic3;
-
-		private Button button1;
-
-		private Label lblSurfaceAngle;
-
-		private TextBox txtSurfaceAngle;
-
-		private Label label3;
-
-		private RadioButton rdoDebug;
-
-		private ToolStripButton toolStripButton1;
-
-		private GroupBox grpMaterial;
-
-		private RadioButton rdoConcrete;
-
-		private RadioButton rdoStone;
-
-		private Label lblRuler;
-
-		private ProgressBar progressBar;
-
-		private CheckBox chkWhiteBackground;
-
-		private CheckBox chkWall3D;
-
-		private Button btnCreateReport;
-
-		private TextBox txtSubject;
-
-		private Label lblSubject;
-
-		private TextBox txtEngineer;
-
-		private Label lblEngineer;
-
-		private DocView docView;
-
-		private GroupBox groupBox1;
-
-		private Button button2;
 	}
 }

@@ -196,7 +196,7 @@ namespace Istinat
     		this.radMalzConc.Name = "radMalzConc";
     		this.radMalzConc.TabStop = true;
     		this.radMalzConc.UseVisualStyleBackColor = true;
-    		this.radMalzConc.CheckedChanged += new System.EventHandler(this.radMalz_CheckedChanged);
+    		this.radMalzConc.CheckedChanged += new System.EventHandler(this.Analiz);
     		// 
     		// radMalzRock
     		// 
@@ -204,7 +204,7 @@ namespace Istinat
     		this.radMalzRock.Name = "radMalzRock";
     		this.radMalzRock.TabStop = true;
     		this.radMalzRock.UseVisualStyleBackColor = true;
-    		this.radMalzRock.CheckedChanged += new System.EventHandler(this.radMalz_CheckedChanged);
+    		this.radMalzRock.CheckedChanged += new System.EventHandler(this.Analiz);
     		// 
     		// tWallWdth
     		// 
@@ -231,7 +231,7 @@ namespace Istinat
     		this.chkDis.BackColor = System.Drawing.Color.SandyBrown;
     		this.chkDis.Name = "chkDis";
     		this.chkDis.UseVisualStyleBackColor = false;
-    		this.chkDis.CheckedChanged += new System.EventHandler(this.ChkImalat);
+    		this.chkDis.CheckedChanged += new System.EventHandler(this.Analiz);
     		// 
     		// txtGeomK
     		// 
@@ -257,7 +257,7 @@ namespace Istinat
     		this.chkSirt.BackColor = System.Drawing.Color.SandyBrown;
     		this.chkSirt.Name = "chkSirt";
     		this.chkSirt.UseVisualStyleBackColor = false;
-    		this.chkSirt.CheckedChanged += new System.EventHandler(this.ChkSirt_CheckedChanged);
+    		this.chkSirt.CheckedChanged += new System.EventHandler(this.Analiz);
     		// 
     		// comSoilASMult
     		// 
@@ -267,7 +267,7 @@ namespace Istinat
             resources.GetString("comSoilASMult.Items"),
             resources.GetString("comSoilASMult.Items1")});
     		this.comSoilASMult.Name = "comSoilASMult";
-    		this.comSoilASMult.SelectedIndexChanged += new System.EventHandler(this.ComSelectAsMult);
+    		this.comSoilASMult.SelectedIndexChanged += new System.EventHandler(this.Analiz);
     		this.comSoilASMult.KeyUp += new System.Windows.Forms.KeyEventHandler(this.comSoilASMult_KeyUp);
     		// 
     		// DataInpWin
