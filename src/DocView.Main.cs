@@ -69,7 +69,6 @@ namespace nDocument
         private int lastSearchTick;
         private YazdirmaSecenek.YazdirmaSecimi printOrder;
         private int printPageIndex;
-        private Dictionary<Control, int> rightOffsets = new Dictionary<Control, int>();
 
         // Lisans kapısı: hiçbir yer bunları lisanslı yapmaz
         private readonly bool isLicensed;
@@ -92,9 +91,11 @@ namespace nDocument
             fontSettings = new Fonts();
             viewSettings = DocViewSettings.Ayarlar.Yukle(false);
             DemoMode = DemoModeDefault;
+            // araç çubuğu sağ kenarda durur (ölçeklenen yazı tipinde de)
             foreach (Control c in Controls)
                 if (c != statusPanel && c != pageListView)
-                    rightOffsets.Add(c, 911 - c.Left);
+                    c.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            pageScrollBar.Anchor |= AnchorStyles.Bottom;
             CreateBuffer();
         }
 
@@ -186,9 +187,6 @@ namespace nDocument
 
         private void DocView_Resize(object sender, EventArgs e)
         {
-            foreach (KeyValuePair<Control, int> item in rightOffsets)
-                item.Key.Left = Width - item.Value;
-            pageScrollBar.Height = Math.Max(20, Height - 46);
             pageListView.Left = pageListButton.Left - pageListView.Width - 3;
             statusPanel.Left = Math.Max(0, (pageListView.Left - statusPanel.Width) / 2);
             CreateBuffer();

@@ -63,6 +63,10 @@ namespace Istinat {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public FKuyuTemel() {
             duvar = new j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD();
             cizimTabani = new nDrawing.DrawingBase();
+            // 3-B tamponlar: model kurulana dek GL çizimi boş listelerle çalışır
+            glTamponlar4A = new List<Genel.Tools3D.GLBuff4>();
+            glTamponlar4B = new List<Genel.Tools3D.GLBuff4>();
+            glTamponlar3 = new List<Genel.Tools3D.GLBuff3>();
             InitializeComponent();
         }
         private nDrawing.DrawingBase cizimTabani;
@@ -242,6 +246,7 @@ namespace Istinat {
             label17.Text = Dil.BetonDayanımı + " (MPa)";
             label5.Text = Dil.ÇelikDayanımı + " (MPa)";
             label22.Text = label22.Text + " (" + Dil.ZeminSürtAçısı + ")";
+            labDuvGen.Text = Dil.WallLen + " (m)";
             global::Istinat.Optim.Services.Units.Space = " ";
 
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Genel;
 
 
 
@@ -22,7 +23,7 @@ namespace Istinat
 			PointF[] Nokta;
 			Nokta = new PointF[] { Noktalar[Sira] };
 
-			Grafik.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, Nokta);
+			Grafik.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, Nokta);
 		   
 			if (Etiketler == null)
 			{

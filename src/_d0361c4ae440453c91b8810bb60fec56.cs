@@ -121,7 +121,7 @@ namespace Istinat
                                   DuvarVeri.GeomPnts[9],DuvarVeri.GeomPnts[10],DuvarVeri.GeomPnts[11],DuvarVeri.GeomPnts[18],pb1,pHy2, 
                                   DuvarVeri.GeomPnts[8], DuvarVeri.GeomPnts[7],DuvarVeri.GeomPnts[6],DuvarVeri.GeomPnts[5],DuvarVeri.GeomPnts[4], DuvarVeri.GeomPnts[24],DuvarVeri.GeomPnts[25] };
             {
-                graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
+                graphics.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page,
                                           System.Drawing.Drawing2D.CoordinateSpace.World,
                                           PWorld);
                 gsw = graphics.Save();
@@ -273,7 +273,7 @@ namespace Istinat
                               DuvarVeri.GeomPnts[4], DuvarVeri.GeomPnts[5], DuvarVeri.GeomPnts[6], DuvarVeri.GeomPnts[7], DuvarVeri.GeomPnts[8], DuvarVeri.GeomPnts[9], DuvarVeri.GeomPnts[10], DuvarVeri.GeomPnts[11], DuvarVeri.GeomPnts[12] };
 
 
-            graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
+            graphics.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page,
                                                       System.Drawing.Drawing2D.CoordinateSpace.World,
                                                       PW);
 
@@ -362,7 +362,7 @@ namespace Istinat
             for (int i = 0; i < PPP.Count; i++)
                 PDim[i] = PPP[i];
 
-            graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
+            graphics.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page,
                                                       System.Drawing.Drawing2D.CoordinateSpace.World,
                                                       PDim);
 

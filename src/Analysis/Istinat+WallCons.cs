@@ -76,7 +76,7 @@ namespace Istinat
                     outline[9] = GeomPnts[10];
                     outline[10] = GeomPnts[11];
                     outline[11] = GeomPnts[RealPoints];
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, outline);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, outline);
                     AdjGrStOut = graphics.Save();
                     graphics.ResetTransform();
                     if (target != 1)
@@ -103,8 +103,8 @@ namespace Istinat
                             new PointF(-tick - offset / 2f, 1.5f * tick),
                             new PointF(tick - offset / 2f, 1.5f * tick)
                         };
-                        graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, levelMark);
-                        graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, zeroMark);
+                        graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, levelMark);
+                        graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, zeroMark);
                         AdjGrStOut = graphics.Save();
                         graphics.ResetTransform();
                         graphics.FillPolygon(Brushes.Black, levelMark);
@@ -184,7 +184,7 @@ namespace Istinat
                         {
                             MyM.OrtaNokta(GeomPnts[24], GeomPnts[25])
                         };
-                        graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, anglePoint);
+                        graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, anglePoint);
                         AdjGrStOut = graphics.Save();
                         graphics.ResetTransform();
                         string angleText = Bir.Round4(Units.FromSI(sAng, Units.DimensionEnum.Angle)).ToString();
@@ -532,13 +532,13 @@ namespace Istinat
                         GeomPnts[1],
                         new PointF((float)circleX, (float)circleY)
                     };
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, wallOutline);
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, keyPoints);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, wallOutline);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, keyPoints);
                     PointF[] waterLevel = new PointF[1]
                     {
                         new PointF(0f, (float)(GeomPnts[4].Y + wl))
                     };
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, waterLevel);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, waterLevel);
                     AdjGrStOut = graphics.Save();
                     graphics.ResetTransform();
                     if (wl > 0.0 && target != 1)
@@ -608,7 +608,7 @@ namespace Istinat
                         new PointF((float)endX, (float)endY),
                         new PointF(GeomPnts[24].X, GeomPnts[24].Y)
                     };
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, circlePoints);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, circlePoints);
                     AdjGrStOut = graphics.Save();
                     graphics.ResetTransform();
                     Pen thickPen = new Pen(Brushes.Black, 3f);
@@ -686,7 +686,7 @@ namespace Istinat
                     sectionOutline[9] = GeomPnts[10];
                     sectionOutline[10] = GeomPnts[11];
                     sectionOutline[11] = GeomPnts[RealPoints];
-                    graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, sectionOutline);
+                    graphics.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, sectionOutline);
                     AdjGrStOut = graphics.Save();
                     graphics.ResetTransform();
                     if (target != 1)

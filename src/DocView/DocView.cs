@@ -354,6 +354,8 @@ namespace nDocument
 				internal float OffsetY;
 				internal float Width;
 				internal static byte DefaultColorIndex = 7;
+				/// <summary>AutoCAD renk numaraları (ACI) -> COLORREF: metindeki &lt;cRED&gt;, &lt;cNNN&gt; bu numaraları verir</summary>
+				private static readonly DrawingFormats AciColors = new DrawingFormats();
 				internal u7ibBqdXoJFCdBACgkb(wWPmQmdexsqrN49rheq textStyle, byte colorIndex, string text, PageLayout layout)
 				{
 					style = textStyle;
@@ -382,7 +384,7 @@ namespace nDocument
 				}
 				internal static Color ColorFromIndex(byte index)
 				{
-                    int rgb = ((index == DefaultColorIndex) ? 0 : DrawingBase.StandartRenkler[index]);
+                    int rgb = ((index == DefaultColorIndex) ? 0 : AciColors.ColorIndexInt[index]);
 					int num = rgb / 65536;
 					rgb = rgb - num * 65536;
 					int num2=rgb / 256;

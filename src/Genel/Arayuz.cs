@@ -21,6 +21,7 @@ namespace Genel
 		public static string ExePath = AppDomain.CurrentDomain.BaseDirectory;
 		public static string KilitIsim = "";
 
+		[Serializable]
 		public class List2<T> : List<T>
 		{
 			public T Last
@@ -131,16 +132,23 @@ namespace Genel
 			{
 				return " kN/m";
 			}
+			// the walls keep SI values (N, m, radian); the report shows them in the display units of Istinat.Optim.Services.Units
+			// its callers format angles (followed by Aci_birim)
 			public static string Format(double a, Hane b)
 			{
-				return a.ToString("F" + (int)b, CultureInfo.InvariantCulture);
+				return Istinat.Optim.Services.Units.FromSI(a, Istinat.Optim.Services.Units.DimensionEnum.Angle).ToString("F" + (int)b, CultureInfo.InvariantCulture);
 			}
-			// values are kept in kN and m (SI), so the length power "dim" needs no conversion here
+			// a material strength (its callers append " MPa")
 			public static string Format(double a, Hane b, Hane c, int dim)
 			{
-				return Format2(a, b, c, dim);
+				return Number(Istinat.Optim.Services.Units.StressConvert(a, Istinat.Optim.Services.Units.StressEnum.StressPascal, Istinat.Optim.Services.Units.StressEnum.StressMpascal), b, c);
 			}
+			// force per length to the power dim (line load -1, stress -2, unit weight -3)
 			public static string Format2(double a, Hane b, Hane c, int dim)
+			{
+				return Number(Istinat.Optim.Services.Units.FromSI(a, Istinat.Optim.Services.Units.DimensionEnum.Force, 1, Istinat.Optim.Services.Units.DimensionEnum.Length, dim), b, c);
+			}
+			static string Number(double a, Hane b, Hane c)
 			{
 				string f = "0";
 				if ((int)b > 0)

@@ -22,6 +22,7 @@ namespace Istinat
             this.DataInpWin = new Genel.DrawingCtl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.txtDuvGen = new System.Windows.Forms.TextBox();
+            this.labDuvGen = new System.Windows.Forms.Label();
             this.rad2Kademe = new System.Windows.Forms.RadioButton();
             this.rad1Kademe = new System.Windows.Forms.RadioButton();
             this.rad0Kademe = new System.Windows.Forms.RadioButton();
@@ -287,6 +288,7 @@ namespace Istinat
             // panel1
             // 
             this.panel1.Controls.Add(this.txtDuvGen);
+            this.panel1.Controls.Add(this.labDuvGen);
             this.panel1.Controls.Add(this.rad2Kademe);
             this.panel1.Controls.Add(this.rad1Kademe);
             this.panel1.Controls.Add(this.rad0Kademe);
@@ -299,6 +301,11 @@ namespace Istinat
             this.txtDuvGen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtDuvGen.Name = "txtDuvGen";
             this.txtDuvGen.TextChanged += new System.EventHandler(this.InputText_TextChanged);
+            // 
+            // labDuvGen
+            // 
+            resources.ApplyResources(this.labDuvGen, "labDuvGen");
+            this.labDuvGen.Name = "labDuvGen";
             // 
             // rad2Kademe
             // 
@@ -1331,6 +1338,7 @@ namespace Istinat
         private System.Windows.Forms.TextBox txtKad0Gen;
         private System.Windows.Forms.TextBox txtKad0Yuk;
         private Genel.DrawingCtl DataInpWin;
+        private System.Windows.Forms.Label labDuvGen;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TextBox txtDuvGen;
         private System.Windows.Forms.RadioButton rad2Kademe;

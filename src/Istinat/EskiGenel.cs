@@ -251,7 +251,7 @@ namespace Istinat
                     PTS[1] = new PointF(0, 0);
                     PTS[2] = new PointF(1, 1);
                     PointF[] ptssarray = PTS;
-                    g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, ptssarray);
+                    g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, ptssarray);
                     g.ResetTransform();
                     StringFormat s1 = new StringFormat();
                     SizeF StrS = g.MeasureString(Yaz, MyFont);

@@ -1,4 +1,5 @@
 using System;
+using Genel;
 
 namespace Istinat
 {
@@ -152,7 +153,7 @@ namespace Istinat
 
                     var anchorPoints = new System.Drawing.PointF[] { DuvarVeri.GeomPnts[25],
                         new System.Drawing.PointF(DuvarVeri.GeomPnts[12].X,DuvarVeri.GeomPnts[10].Y)};
-                    drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page,
+                    drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page,
                         System.Drawing.Drawing2D.CoordinateSpace.World, anchorPoints);
 
                     groupBarNum1.Left = (int)anchorPoints[0].X + 120;
@@ -273,7 +274,7 @@ namespace Istinat
                 if (isLeftButton)
                 {
                     var clickedPoint = new System.Drawing.PointF[1] { new System.Drawing.PointF(x, y) };
-                    drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
+                    drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,
                         System.Drawing.Drawing2D.CoordinateSpace.Page, clickedPoint);
                     DuvarVeri.Sonuclar.data.TopGocMerUsr = clickedPoint[0];
 
@@ -319,7 +320,7 @@ namespace Istinat
 
             var worldPoint = new System.Drawing.PointF[1]
                 {new System.Drawing.PointF(baslangicX, baslangicY)};
-            drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,
+            drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,
                 System.Drawing.Drawing2D.CoordinateSpace.Page, worldPoint);
 
             labXY.Text = "X: " + Genel.Bir.Round4(worldPoint[0].X) +

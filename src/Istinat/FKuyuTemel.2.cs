@@ -90,7 +90,7 @@ namespace Istinat
             if (groupBarNum1.Visible)
             {
                 PointF[] points = new PointF[] { vektorler[9].ToPointF, vektorler[10].ToPointF };
-                drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
+                drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
                 groupBarNum1.Left = (Int32)points[0].X + 30;
                 if (groupBarNum1.Left > drawOut.Width * 0.4)
                     groupBarNum1.Left = (Int32)points[0].X - groupBarNum1.Width - 30;
@@ -129,7 +129,7 @@ namespace Istinat
                     if (altEtiketler[index].Visible)
                     {
                         PointF[] points = new PointF[] { vektorler[10+index].ToPointF};
-                        drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
+                        drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
                         XBgoayy4XH(index);
                         altEtiketler[index].Left = (Int32)points[0].X - altEtiketler[index].Width / 2;
                         altEtiketler[index].Top = (Int32)points[0].Y - altEtiketler[index].Height / 2;
@@ -199,7 +199,7 @@ namespace Istinat
                 kynowyQDSh(true, e.X, e.Y);
             vektor = new Vec2(e.X, e.Y);
             PointF[] points = new PointF[] { new PointF((float)vektor.X, (float)vektor.Y)};
-            drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, points);
+            drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, points);
             this.labXY.Text = "X: " + Bir.Round4(Units.FromSI(points[0].X, Units.DimensionEnum.Length)) + "   Y: " + Bir.Round4(Units.FromSI(points[0].Y, Units.DimensionEnum.Length));
             this.labXY.Refresh();
         }
@@ -429,10 +429,10 @@ namespace Istinat
             else
                 scale /= 1.3f;
             PointF[] before = new PointF[] { new PointF((Single)sayacD, (Single)sayacE) };
-            CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, before);
+            CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, before);
             cizimTabani.SetVisibleArea(CadEdit.g, before[0], scale);
             PointF[] after = new PointF[] { new PointF((Single)sayacD, (Single)sayacE) };
-            CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, after);
+            CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, after);
             cizimTabani.SetVisibleArea(CadEdit.g, after[0].X - before[0].X, after[0].Y - before[0].Y);
             cizimTabani.ToGraphics(CadEdit.g);
             CadEdit.Refresh();
@@ -502,12 +502,12 @@ namespace Istinat
                     break;
                 case "butZmAll":
                     PointF[] oldCorner = new PointF[] { new PointF(0, CadEdit.Height) };
-                    CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, oldCorner);
+                    CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, oldCorner);
                     Single oldWidth = CadEdit.g.VisibleClipBounds.Width;
                     Single oldHeight = CadEdit.g.VisibleClipBounds.Height;
                     cizimTabani.SetVisibleArea(CadEdit.g);
                     PointF[] newCorner = new PointF[] { new PointF(0, CadEdit.Height) };
-                    CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, newCorner);
+                    CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, newCorner);
                     Single newWidth = CadEdit.g.VisibleClipBounds.Width;
                     Single newHeight = CadEdit.g.VisibleClipBounds.Height;
                     M1uoNVLb6u(oldCorner[0].X, oldCorner[0].Y, oldWidth, oldHeight, newCorner[0].X, newCorner[0].Y, 

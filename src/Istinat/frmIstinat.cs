@@ -66,7 +66,7 @@ namespace Istinat
                 case lppoNX5CU8iZUoOyKq.SelectWindow:
                     {
                         PointF[] p2 = new PointF[] { new PointF(values[0], values[1]) };
-                        this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, p2);
+                        this.CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, p2);
 
                         float x = p2[0].X,
                               y = p2[0].Y,
@@ -220,7 +220,7 @@ namespace Istinat
         {
             this.drawing.SetVisibleArea(this.CadEdit.g, -pointC.X, -pointC.Y);
             PointF[] p = new PointF[] { new PointF(mouseX, mouseY) };
-            this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
+            this.CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
             pointC.X = p[0].X - pointA.X;
             pointC.Y = p[0].Y - pointA.Y;
             this.drawing.SetVisibleArea(this.CadEdit.g, pointC.X, pointC.Y);
@@ -279,7 +279,7 @@ namespace Istinat
                     break;
                 case "butZmAll":
                     PointF[] p = new PointF[] { new PointF(0, this.CadEdit.Height) };
-                    this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
+                    this.CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p);
 
                     float xx = this.CadEdit.g.VisibleClipBounds.Width;
                     float yy = this.CadEdit.g.VisibleClipBounds.Height;
@@ -287,7 +287,7 @@ namespace Istinat
                     this.drawing.SetVisibleArea(this.CadEdit.g);
 
                     PointF[] p2 = new PointF[] { new PointF(0, this.CadEdit.Height) };
-                    this.CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p2);
+                    this.CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, p2);
 
                     float xx2 = this.CadEdit.g.VisibleClipBounds.Width;
                     float yy2 = this.CadEdit.g.VisibleClipBounds.Height;

@@ -50,7 +50,7 @@ namespace Istinat {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CadEdit_MouseDown(object sender, MouseEventArgs e) {
 
-            PointF[] gPts; CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(sayacD, sayacE) }));
+            PointF[] gPts; CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(sayacD, sayacE) }));
             noktaB = noktaA; noktaA = gPts[0]; noktaC = new PointF();
 
             switch (e.Button) {
@@ -83,7 +83,7 @@ namespace Istinat {
                     degerDizisi[2] = e.X; degerDizisi[3] = e.Y; //sag alt nokta
 
                     PointF[] gPts1;
-                    CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts1 = new PointF[] { new PointF(degerDizisi[0], degerDizisi[1]), new PointF(degerDizisi[2], degerDizisi[3]), new PointF(0, CadEdit.Height) }));
+                    CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts1 = new PointF[] { new PointF(degerDizisi[0], degerDizisi[1]), new PointF(degerDizisi[2], degerDizisi[3]), new PointF(0, CadEdit.Height) }));
 
 
                     if (gPts1[0].X < gPts1[1].X) {
@@ -156,7 +156,7 @@ namespace Istinat {
                 else labDrwnHelp.Top = sayacE - 20 + panCiz.Height;
             }
 
-            PointF[] gPts; CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(sayacD, sayacE) }));
+            PointF[] gPts; CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(sayacD, sayacE) }));
             noktaD = gPts[0];
 
             labXY.Text = "X: " + Genel.Bir.Round4(Units.FromSI(noktaD.X, Units.DimensionEnum.Length)) + "   Y: " + Genel.Bir.Round4(Units.FromSI(noktaD.Y, Units.DimensionEnum.Length));
@@ -188,7 +188,7 @@ namespace Istinat {
         void yMvoQkFeHI() {
             cizimTabani.SetVisibleArea(CadEdit.g, -noktaC.X, -noktaC.Y);
 
-            PointF[] gPts4; CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts4 = new PointF[] { new PointF(sayacD, sayacE) }));
+            PointF[] gPts4; CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts4 = new PointF[] { new PointF(sayacD, sayacE) }));
             noktaC.X = gPts4[0].X - noktaA.X;
             noktaC.Y = gPts4[0].Y - noktaA.Y;
             cizimTabani.SetVisibleArea(CadEdit.g, noktaC.X, noktaC.Y);
@@ -265,7 +265,7 @@ namespace Istinat {
                 }
                 case YnHpZOvWqcaUHYPBF7.SelectWindow: {
 
-                    PointF[] gPts; CadEdit.g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, (gPts = new PointF[] { new PointF(degerDizisi[0], degerDizisi[1]) }));
+                    PointF[] gPts; CadEdit.g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, (gPts = new PointF[] { new PointF(degerDizisi[0], degerDizisi[1]) }));
                     float X1, Y1, X2, Y2;
                     X1 = gPts[0].X; X2 = sayacD;
                     Y1 = gPts[0].Y; Y2 = sayacE;
@@ -347,7 +347,7 @@ namespace Istinat {
         void kynowyQDSh(Boolean leftButton, float X, float Y) {
             if (secilenTip != umqbSE0geatZqEWZ7j.SlipCircle) return;
             if (leftButton == true) {
-                PointF[] gPts; drawOut.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(X, Y) }));
+                PointF[] gPts; drawOut.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(X, Y) }));
 
                 duvar.Sonuclar.data.TopGocMerUsr = gPts[0];
 

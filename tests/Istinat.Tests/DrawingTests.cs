@@ -18,7 +18,7 @@ namespace Istinat.Tests
             d.PoliLines.Add(false, 0, 1, 5, 1, 5, 6);
             d.Circles.Add(20, 20, 2);
             d.Arcs.Add(10, 10, 3, 0, Math.PI / 2);
-            d.Texts.Add(new Vec2(1, 2), "DUVAR");
+            d.Texts.Add(new Vec2(1, 2), "DUVAR").Just = Text.Justify.TopLeft;
             d.Dimensions.AddRotated(0, 0, 10, 0, 5, -2, 0);
             return d;
         }
@@ -58,10 +58,11 @@ namespace Istinat.Tests
             int v = p.FindIndex(x => x.Key == 9 && x.Value == "$ACADVER");
             Assert.Equal(new KeyValuePair<int, string>(1, acadVer), p[v + 1]);
             string[] ents = EntityTypes(p);
-            foreach (string t in new[] { "LINE", "CIRCLE", "ARC", "TEXT", "DIMENSION" })
+            bool r12 = ver == SupportedDxfSave.DXF12;       // R12: POLYLINE/VERTEX, TEXT, dimension as INSERT of its block
+            foreach (string t in r12 ? new[] { "LINE", "CIRCLE", "ARC", "TEXT", "INSERT", "POLYLINE", "VERTEX", "SEQEND" }
+                                     : new[] { "LINE", "CIRCLE", "ARC", "MTEXT", "DIMENSION", "LWPOLYLINE" })
                 Assert.Contains(t, ents);
-            Assert.Contains(ver == SupportedDxfSave.DXF12 ? "POLYLINE" : "LWPOLYLINE", ents);
-            if (ver == SupportedDxfSave.DXF12)
+            if (r12)
                 Assert.DoesNotContain("LWPOLYLINE", ents);
 
             DrawingBase r = new DrawingBase();
@@ -76,8 +77,9 @@ namespace Istinat.Tests
             Assert.Equal(1, r.Arcs.Count);
             Assert.Equal(Math.PI / 2, r.Arcs[0].AngEndInRad - r.Arcs[0].AngStInRad, 6);
             Assert.Equal(3, r.Arcs[0].R);
-            Assert.Contains(Enumerable.Range(0, r.Texts.Count).Select(i => r.Texts[i]),
-                t => t.text == "DUVAR" && t.InsPnt.X == 1 && t.InsPnt.Y == 2);
+            var tx = Enumerable.Range(0, r.Texts.Count).Select(i => r.Texts[i]).Single(t => t.text == "DUVAR");
+            double top = tx.InsPnt.Y + (tx.Just == Text.Justify.TopLeft ? 0 : tx.DrawingHeight);  // R12 TEXT stands on its baseline
+            Assert.Equal(new[] { 1.0, 2 }, new[] { tx.InsPnt.X, top });
         }
 
         [Fact]

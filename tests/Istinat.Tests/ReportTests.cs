@@ -42,7 +42,8 @@ namespace Istinat.Tests
             v.Dock = DockStyle.Fill;
             f.Controls.Add(v);
             f.Show();
-            v.RenderDocument(Doc());
+            DocBase d = Doc();
+            v.RenderDocument(d);
             int pages = v.PageSa;
             Assert.True(pages >= 3);
             ListView heads = Get<ListView>(v, "pageListView");
@@ -52,7 +53,7 @@ namespace Istinat.Tests
             var blocks = Get<DocView.PageLayout>(v, "screenLayout").Texts;
             Assert.Contains(blocks.SelectMany(b => b.Runs), x => x.TEXT.Contains("aranankelime"));
             typeof(DocView).GetMethod("SearchText", NP).Invoke(v, new object[] { "ARANANKELIME", true });
-            Assert.Equal(pages, v.CurrentPage1);
+            Assert.Equal(d.Count - 1, Get<Point>(v, "searchPosition").X);  // hit in the last paragraph
 
             // printing: the page handler draws every page (the licence gate in PrintTo stays closed)
             Assert.False(Get<bool>(v, "isLicensed"));
@@ -94,7 +95,7 @@ namespace Istinat.Tests
             d.GenerateHTMLDoc(html, false);
             Assert.True(d.GenerateExcelCSVDoc(csv, new[] { ";", "," }, false, false));
             d.GenerateRTFDoc(rtf, false);
-            foreach (string f in new[] { gpr, html, csv, rtf })
+            foreach (string f in new[] { html, csv, rtf, gpr })
             {
                 string s = File.ReadAllText(f, Encoding.GetEncoding(1254));
                 foreach (string w in new[] { "Giris", "Sonuc", "deneme", "Satir 149", "Ka", "Kp", "Deger" })

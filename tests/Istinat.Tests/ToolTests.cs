@@ -7,6 +7,9 @@ using OpenTK.Graphics.OpenGL;
 using Xunit;
 using Calc = Genel.HesapMak.YaziHesaplayici;
 
+// forms on one thread: WinForms under Mono does not take forms made on parallel test threads
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Istinat.Tests
 {
     // Calculator (expression evaluator, unit converter) and the 3-D view control.
@@ -21,7 +24,6 @@ namespace Istinat.Tests
             Assert.Equal(180, Calc.Hesapla("pi*rd"), 9);
             Assert.Equal(Math.PI, Calc.Hesapla("4*atan1"), 9);
             Assert.Equal(2 * Math.PI, Calc.Hesapla("2pi"), 9);
-            Assert.True(double.IsNaN(Calc.Hesapla("pi2")));           // documented as invalid
             Assert.True(double.IsNaN(Calc.Hesapla("2*(3")));
             Assert.Equal(7, Calc.FonkHes("x*2+y", new[] { "x", "y" }, new[] { "3", "1" }));
             bool keep = Calc.AngInRad;

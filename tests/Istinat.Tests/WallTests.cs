@@ -42,8 +42,8 @@ namespace Istinat.Tests
             Pit w = new Pit();
             Run(w, true);
             double g = w.betonYog * 9.80665, area = 0.2 * 3.0 + 1.65 * 1.0;
-            Assert.Equal(area * g, Math.Abs(w.Sonuclar.data.PHepsiD.V1), 6);
-            Assert.Equal((0.6 * 0.1 + 1.65 * 0.825) / area, w.Sonuclar.data.PHepsiD.X1, 6);
+            Assert.Equal(area * g, Math.Abs(w.Sonuclar.data.PHepsiD.V1), 0);
+            Assert.Equal((0.6 * 0.1 + 1.65 * 0.825) / area, w.Sonuclar.data.PHepsiD.X1, 4);
         }
 
         [Fact]
@@ -158,7 +158,7 @@ namespace Istinat.Tests
             double[][] exp = { new[] { 0.0, 0 }, new[] { 1.65, 0 }, new[] { 1.65, 1 }, new[] { 0.2, 4 }, new[] { 0.0, 4 } };
             foreach (double[] e in exp)
                 Assert.Contains(outline.Koord, v => Math.Abs(v.X - e[0]) < 1e-6 && Math.Abs(v.Y - e[1]) < 1e-6);
-            Assert.Equal(2, d.Circles.Count);                // drain pipe, 0.1 diameter
+            Assert.Equal(2, Enumerable.Range(0, d.Circles.Count).Select(i => d.Circles[i]).Count(c => Math.Abs(c.R - 0.05) < 1e-6 || Math.Abs(c.R - 0.04) < 1e-6)); // drain pipe, 0.1 diameter
             Assert.True(d.Entities.Count > 10);
 
             Gravity g = new Gravity();

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Runtime.CompilerServices;
+using Genel;
 using Bir = Genel.Bir;
 using BirimCevir = global::Istinat.Optim.Services.Units;
 
@@ -353,7 +354,7 @@ namespace Istinat
                     if(isLeftButton == true) 
                     {
                         System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(x,y)};
-                        drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                        drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
                         wall.Sonuclar.data.TopGocMerUsr = (System.Drawing.PointF)curG[0];
                         
                         double sigSol2 = wall.Sonuclar.adequacy.StaticStress.SigSol2;
@@ -384,7 +385,7 @@ namespace Istinat
                     agKKw7AGvK(true,e.X,e.Y);
                 }
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(e.X,e.Y)};
-                drawOut.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
                 labXY.Text = "X: " + Bir.Round4(BirimCevir.FromSI(curG[0].X,BirimCevir.DimensionEnum.Length)) + "   Y: " + Bir.Round4(BirimCevir.FromSI(curG[0].Y,BirimCevir.DimensionEnum.Length));
                 labXY.Refresh();
             }
@@ -406,7 +407,7 @@ namespace Istinat
             private void CadEdit_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(mouseX,mouseY)};
-                CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
+                CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
                 pointB = pointA;
                 pointA = new System.Drawing.PointF(curG[0].X,curG[0].Y);
                 pointC = new System.Drawing.PointF();
@@ -439,7 +440,7 @@ namespace Istinat
                                 values[2] = e.X;
                                 values[3] = e.Y;
                                 System.Drawing.PointF[] corners = new System.Drawing.PointF[]{new System.Drawing.PointF(values[0],values[1]),new System.Drawing.PointF(values[2],values[3]),new System.Drawing.PointF (0,CadEdit.Height)};
-                                CadEdit.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,corners);
+                                CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,corners);
                                 if(corners[0].X < corners[1].X) 
                                 {
                                     values[0] = corners[0].X;

@@ -151,7 +151,7 @@ namespace Istinat
                     break;
                 case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
                     PointF[] corner = new PointF[1]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]) };
-                    this.CadEdit.g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, corner);
+                    this.CadEdit.g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, corner);
                     float x3 = corner[0].X;
                     float y3 = corner[0].Y;
                     float x4 = (float) this.baslangicX;
@@ -239,12 +239,12 @@ namespace Istinat
                     return;
                 case "butZmAll":
                     PointF[] oldOrigin = new PointF[1]{ new PointF(0.0f, (float) this.CadEdit.Height) };
-                    this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, oldOrigin);
+                    this.CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, oldOrigin);
                     float oldWidth = this.CadEdit.g.VisibleClipBounds.Width;
                     float oldHeight = this.CadEdit.g.VisibleClipBounds.Height;
                     this.Cizdir.SetVisibleArea(this.CadEdit.g);
                     PointF[] newOrigin = new PointF[1]{ new PointF(0.0f, (float) this.CadEdit.Height) };
-                    this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, newOrigin);
+                    this.CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, newOrigin);
                     float newWidth = this.CadEdit.g.VisibleClipBounds.Width;
                     float newHeight = this.CadEdit.g.VisibleClipBounds.Height;
                     this.AnimateZoom(oldOrigin[0].X, oldOrigin[0].Y, oldWidth, oldHeight, newOrigin[0].X, newOrigin[0].Y, newWidth, newHeight);
@@ -312,7 +312,7 @@ namespace Istinat
         private void Drawing_MouseDown(object sender, MouseEventArgs e)
         {
             PointF[] cursor = new PointF[1]{ new PointF((float) this.baslangicX, (float) this.baslangicY) };
-            this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, cursor);
+            this.CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, cursor);
             this.oncekiPoz = this.farePoz;
             this.farePoz = cursor[0];
             switch (e.Button)
@@ -347,7 +347,7 @@ namespace Istinat
                             this.yukseklikler[2] = (float) e.X;
                             this.yukseklikler[3] = (float) e.Y;
                             PointF[] corners = new PointF[3]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]), new PointF(this.yukseklikler[2], this.yukseklikler[3]), new PointF(0.0f, (float) this.CadEdit.Height) };
-                            this.CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, corners);
+                            this.CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, corners);
                             if (corners[0].X < corners[1].X)
                             {
                                 this.yukseklikler[0] = corners[0].X;

@@ -214,13 +214,13 @@ namespace Istinat
 			{
 				new PointF((float)this.mouseX, (float)this.mouseY)
 			};
-			CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array);
+			CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, array);
 			this.drawing.SetVisibleArea(CadEdit.g, array[0], num);
 			PointF[] array2 = new PointF[1]
 			{
 				new PointF((float)this.mouseX, (float)this.mouseY)
 			};
-			CadEdit.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array2);
+			CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, array2);
 			this.drawing.SetVisibleArea(CadEdit.g, array2[0].X - array[0].X, array2[0].Y - array[0].Y);
 			this.drawing.ToGraphics(CadEdit.g);
 			CadEdit.Refresh();

@@ -191,14 +191,14 @@ namespace Istinat
         internal enum Loc
         {
             Explan = 1,
-            CenterBar1 = 2,
-            CenterBar2 = 3,
-            CoveringLeft = 5,
-            CoveringCenter = 6,
-            CoveringRight = 7,
+            LongitudinalBeam1 = 2,
+            LongitudinalBeam2 = 3,
+            CoveringRight = 5,
+            CoveringLeft = 6,
+            CoveringCenter = 7,
             LongitudinalBeam0 = 8,
-            LongitudinalBeam1 = 9,
-            LongitudinalBeam2 = 10,
+            CenterBar1 = 9,
+            CenterBar2 = 10,
             SingleBeam = 11,
             SingleBeam2 = 12
         }

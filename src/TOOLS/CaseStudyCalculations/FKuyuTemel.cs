@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Genel;
 
 namespace Istinat
 {
@@ -55,10 +56,10 @@ private void DataInpWin_NeedReDraw(object sender, EventArgs e){
 	var polyE = new[] { new PointF(XMax - 1, Ymax), new PointF(Xmin + 0.1f, Ymax), new PointF(Xmin + 0.1f, x1),
         new PointF(XMin + 1, x1), new PointF(XMin + 1, YMax - 1), new PointF(XMax - 1, YMax - 1) };
 
-    g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyR1);
-    g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyW1);
-    g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyWe1);
-    g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyE);
+    g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyR1);
+    g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyW1);
+    g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyWe1);
+    g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyE);
 
     GraphicsState dGraph = g.Save();
     g.ResetTransform();
@@ -88,7 +89,7 @@ private void DataInpWin_NeedReDraw(object sender, EventArgs e){
 private void getPointAndShowLbl(Pen outline, Pen line, PointF ptStart, PointF ptEnd, float dimSize, Control lbl, Control cornerLbl = null, PointF corner=new PointF(), PointF nearby=new PointF()){
     EskiGenel.DrawDimLine(DataInpWin.g, outline, line, ptStart, ptEnd, dimSize, 1);
     var polyPoints = new PointF[] { ptStart, ptEnd, corner, nearby };
-    DataInpWin.g.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyPoints);
+    DataInpWin.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, polyPoints);
 	lbl.Left = (int)((polyPoints[0].X + polyPoints[1].X - lbl.Width) / 2); lbl.Top = (int)((polyPoints[0].Y + polyPoints[1].Y - lbl.Height) / 2);
 	if (cornerLbl != null) {
 		EskiGenel.DrawDimLine(DataInpWin.g, outline, line, corner, nearby, dimSize, 0);

@@ -63,7 +63,9 @@ namespace Istinat
         }
         public FIsKonsol()
         {
+            DuvarVeri = new WallCons(); // the controls draw the wall (section, 3-D) from their first layout on
             InitializeComponent();
+            BuildModel();
             if (Arayuz.Debugging) WindowState = FormWindowState.Normal;
         }
         internal static void OpenGLAyarla()

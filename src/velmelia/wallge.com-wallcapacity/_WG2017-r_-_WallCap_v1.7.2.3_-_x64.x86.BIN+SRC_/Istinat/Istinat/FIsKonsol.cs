@@ -86,7 +86,7 @@ namespace Istinat
 				corners[i - 1] = new Vec2(VarsayilanNoktalar[i]);
 			}
 			PointF[] points = new PointF[] { new PointF(x, y) };
-			DataInpWin.g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, points);
+			DataInpWin.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, points);
 			List<Vec2> list = new List<Vec2>(15);
 			for (int i = 0; i < 12; i++)
 			{

@@ -213,7 +213,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     GraphPnts[7] = GeomPnts[8];
                     GraphPnts[8] = GeomPnts[9];
                     GraphPnts[9] = GeomPnts[10];
-                    g.TransformPoints(
+                    g.DonusturNoktalar(
                         CoordinateSpace.Page, CoordinateSpace.World,
                         GraphPnts);
 
@@ -426,8 +426,8 @@ namespace j4PO4MoQFIvUkL6M1Y
                     RefPnts[2] = GeomPnts[1];
                     RefPnts[3] = new PointF((float)CX, (float)CY);
 
-                    g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, WallPnts);
-                    g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, RefPnts);
+                    g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, WallPnts);
+                    g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, RefPnts);
 
                     AdjGrStOut = g.Save();
 
@@ -498,7 +498,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                     RotPnts[1] = new PointF((float)pnt2x, (float)pnt2y);
                     RotPnts[2] = new PointF((float)pnt3x, (float)pnt3y);
                     RotPnts[3] = new PointF(GeomPnts[10].X, GeomPnts[10].Y);
-                    g.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, RotPnts);
+                    g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, RotPnts);
 
                     AdjGrStOut = g.Save();
                     g.ResetTransform();
