@@ -1062,7 +1062,7 @@ namespace nDocument
                             for (int row = 0; row < rowCount; row++)
                             {
                                 string line = "";
-                                if (row == 0)
+                                if (row == 0 || colCount > 1)
                                 {
                                     for (k = 0; k < colCount; k++)
                                     {

@@ -508,6 +508,7 @@ namespace nDrawing
 			a = a.Replace("²", "\\U+00B2");
 			a = a.Replace("³", "\\U+00B3");
 			a = a.Replace("½", "\\U+00BD");
+			a = a.Replace("°", "\\U+00B0");
 			a = a.Replace(DrawingUtulities.Ust_5, "{\\H0.5x;\\S5;}");
 			a = a.Replace("^", "^ ");
 			return a;
@@ -533,6 +534,7 @@ namespace nDrawing
 			a = a.Replace("\\U+00B2", "²");
 			a = a.Replace("\\U+00B3", "³");
 			a = a.Replace("\\U+00BD", "½");
+			a = a.Replace("\\U+00B0", "°");
 			a = a.Replace("\\U+" + 8309.ToString(), DrawingUtulities.Ust_5);
 			a = a.Replace("^ ", "^");
 			return a;

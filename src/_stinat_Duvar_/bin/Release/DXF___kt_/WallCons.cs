@@ -415,7 +415,7 @@ public partial class WallCons : WallGen {
 		try {
 			return DrawView(g, MyType, ref EkBilgi, ContFlag);
 		} catch {
-			base.SekilCiz(g, MyType, ContFlag);
+			base.SekilCiz(g, MyType, ref EkBilgi, ContFlag);
 			g.DrawString(Dil.Anerroroccuredpleasecheckwalldimensions, new Font("Arial", 12), Brushes.Red, 10, 10);
 			return new Genel.Vec2[1];
 		}
