@@ -1,3 +1,4 @@
+using Genel;
 #pragma warning disable 169, 219, 414
 using System;
 using System.Collections.Generic;
@@ -406,7 +407,7 @@ namespace nDocument
 	  }
 	  lastPopupTick = 0;
 	  var ps = new Point[] { new Point(e.X, e.Y) };
-	  viewGraphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, ps);
+	  viewGraphics.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, ps);
 	  var ps0 = ps[0];
 	  bool pageNoChanged = false;
 	  if (h3HGbqxCAx(ps0))

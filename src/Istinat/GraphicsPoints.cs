@@ -26,6 +26,17 @@ namespace Genel
         }
 
         /// <summary>
+        /// tamsayı noktalar için aynısı (sonuç yuvarlanır)
+        /// </summary>
+        public static void DonusturNoktalar(this Graphics g, CoordinateSpace dest, CoordinateSpace src, Point[] pts)
+        {
+            PointF[] f = System.Array.ConvertAll(pts, p => (PointF)p);
+            DonusturNoktalar(g, dest, src, f);
+            for (int i = 0; i < pts.Length; i++)
+                pts[i] = Point.Round(f[i]);
+        }
+
+        /// <summary>
         /// verilen uzaydan cihaz (piksel) uzayına giden matris
         /// </summary>
         static Matrix CihazaMatris(Graphics g, CoordinateSpace space)

@@ -139,7 +139,7 @@ namespace Genel
             }
             PointF[] P = new PointF[2] { this.ModelToScreen(PntA).ToPointF, this.ModelToScreen(PntB).ToPointF };
             g.ScaleTransform(LineTypeScale, LineTypeScale);
-            g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, P);
+            g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, P);
             g.DrawLine(Pen, P[0], P[1]);
             g.ResetTransform();
         }

@@ -1,3 +1,4 @@
+using Genel;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
@@ -27,7 +28,7 @@ namespace nDocument
 
             Point[] points = new Point[] { new Point(e.X, e.Y) };
 
-            viewGraphics.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, points);
+            viewGraphics.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, points);
 
             Point location = points[0];
 

@@ -1,3 +1,4 @@
+using Genel;
 namespace nDocument {
 	public partial class DocView : System.Windows.Forms.UserControl {
 		internal partial class i9MUn93j2Uy20I6xEn {
@@ -176,11 +177,11 @@ namespace nDocument {
 						return;
 					} else {
 						var points = new[] { new System.Drawing.PointF(Location.X + b, Location.Y + c), new System.Drawing.PointF(EndLocation.X + b, EndLocation.Y + c) };
-						a.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
+						a.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, points);
 						var state = a.Save();
 						a.ResetTransform();
 						a.ScaleTransform(4, 4);
-						a.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, points);
+						a.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, points);
 
 						a.DrawLine(Pen, points[0], points[1]);
 
