@@ -710,8 +710,8 @@ namespace Istinat
                 text_Opt13.Text = Math.Round(BirimCevir(op.DonKis.DagAraMax, Birimsiz.X, Birimsiz.mX)).ToString();
                 text_Opt14.Text = (op.DonKis.DagAraMaxKesYukOr).ToString();
                 text_Opt16.Text = (op.DonKis.PursantajMin).ToString();
-                text_Opt17.Text = (op.DonKis.RotreOranDus).ToString();
-                text_Opt18.Text = (op.DonKis.RotreOranYat).ToString();
+                text_Opt17.Text = (op.DonKis.RotreOranYat).ToString();
+                text_Opt18.Text = (op.DonKis.RotreOranDus).ToString();
                 text_Opt19.Text = (op.ToptanGocmeGuvFak).ToString();
                 text_Opt36.Text = Bir.cuD(op.DonKis.CirozCap, 1000.0).ToString();
                 text_Opt37.Text = Bir.cuD(op.DonKis.CirozAra, 100.0).ToString();
@@ -861,9 +861,9 @@ namespace Istinat
                 if (Istinat.Properties.Hesaplar.Default.text_Opt16 != "")
                     a.DonKis.PursantajMin = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt16);
                 if (Istinat.Properties.Hesaplar.Default.text_Opt17 != "")
-                    a.DonKis.RotreOranDus = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt17);
+                    a.DonKis.RotreOranYat = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt17);
                 if (Istinat.Properties.Hesaplar.Default.text_Opt18 != "")
-                    a.DonKis.RotreOranYat = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt18);
+                    a.DonKis.RotreOranDus = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt18);
                 if (Istinat.Properties.Hesaplar.Default.text_Opt19 != "")
                     a.ToptanGocmeGuvFak = MyM.SayiYap(Istinat.Properties.Hesaplar.Default.text_Opt19);
                 if (Istinat.Properties.Hesaplar.Default.text_Opt20 != "")

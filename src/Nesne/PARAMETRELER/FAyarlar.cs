@@ -160,7 +160,7 @@ namespace Istinat
 
             this.Close();
 
-            DonanimKilidi.DilEtiketiDegistiren(false);
+            Program.StaDil(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
