@@ -419,7 +419,7 @@ namespace Istinat
       componentResourceManager.ApplyResources(this.textPhidry, "textPhidry");
       this.textPhidry.Name = "textPhidry";
       this.textPhidry.TextChanged += new EventHandler(this.Kutu_Degisti);
-      this.textPhidry.Enter += new EventHandler(this.Kutu_Odaklandi);
+      this.textPhidry.Enter += new EventHandler(this.btnZeminTablo_Click);
       this.textPhidry.Leave += new EventHandler(this.textInput_Leave);
       componentResourceManager.ApplyResources(this.label11, "label11");
       this.label11.Name = "label11";

@@ -24,7 +24,8 @@ namespace Istinat
             {
                 if (durum == KILIT_DURUMLARI.OKUNMADI)
                 {
-                    DilEtiketiDegistiren(true);
+                    kilitNo = Koruma.HaspKilit.KilitNoOku();
+                    durum = kilitNo == "" ? KILIT_DURUMLARI.BULUNAMADI : KILIT_DURUMLARI.USB_BULUNDU;
                 }
                 return durum;
             }
@@ -39,18 +40,13 @@ namespace Istinat
         }
 
         /// <summary>
-        /// Ayarlar (dil) değişince kilit durumunu yeniler: kilidiOku ise kilit hemen okunur,
-        /// değilse durum bir sonraki soruluşta okunur
+        /// Ayarlar kapanınca seçilen dili programa uygular (etiketler yeni dilde yazılır) ve kilit durumunu
+        /// bir sonraki soruluşta yeniden okutur; otomatikDil ise dil sistemden alınır
         /// </summary>
-        internal static void DilEtiketiDegistiren(bool kilidiOku)
+        internal static void DilEtiketiDegistiren(bool otomatikDil)
         {
+            Program.StaDil(otomatikDil);
             durum = KILIT_DURUMLARI.OKUNMADI;
-            kilitNo = "";
-            if (kilidiOku)
-            {
-                kilitNo = Koruma.HaspKilit.KilitNoOku();
-                durum = kilitNo == "" ? KILIT_DURUMLARI.BULUNAMADI : KILIT_DURUMLARI.USB_BULUNDU;
-            }
         }
     }
 }

@@ -160,7 +160,7 @@ namespace Istinat
 
             this.Close();
 
-            Program.StaDil(false);
+            DonanimKilidi.DilEtiketiDegistiren(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
