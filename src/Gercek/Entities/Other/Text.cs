@@ -413,15 +413,19 @@ namespace nDrawing
                 Gnt = Gnt + (kek) * ((Hg) * (-0.1)) + (drd) * ((Upy) * (1.6));
             }
             // cell height lfHeight pixels, width by the style's width factor, lfEscapement in 1/10 degrees counterclockwise, top-left of the cell at Gnt
-            var OldGrState = g.Save();
-            g.TranslateTransform(Gnt.Xi, Gnt.Yi);
-            if (sHape.lfEscapement != 0)
-                g.RotateTransform(-sHape.lfEscapement / 10f);
-            g.ScaleTransform(TextStyle.WidthFactor > 0 ? TextStyle.WidthFactor : 1, 1);
+            // g's transform is set back by assignment, not Save/Restore: libgdiplus does not bring the clip
+            // back with Graphics.Restore, and IsOnScreen reads it
+            using (System.Drawing.Drawing2D.Matrix OldTransform = g.Transform)
             using (System.Drawing.Font f = DrawingUtulities.CellHeightFont(sHape.sFontName, sHape.lfHeight))
             using (System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(dwcolor))
+            {
+                g.TranslateTransform(Gnt.Xi, Gnt.Yi);
+                if (sHape.lfEscapement != 0)
+                    g.RotateTransform(-sHape.lfEscapement / 10f);
+                g.ScaleTransform(TextStyle.WidthFactor > 0 ? TextStyle.WidthFactor : 1, 1);
                 g.DrawString(text, f, b, 0, 0, System.Drawing.StringFormat.GenericTypographic);
-            g.Restore(OldGrState);
+                g.Transform = OldTransform;
+            }
             return true;
         }
 
