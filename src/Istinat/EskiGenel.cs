@@ -271,7 +271,7 @@ namespace Istinat
                         ptssarray[0].Y -= StrS.Height;
                         if ((Math.Abs(X1 - X2) + CapHd2) < StrS.Width * 1.2 * b) ptssarray[0].Y -= StrS.Height / 2;
                     }
-                    g.DrawString(Yaz, MyFont, Brushes.Black, ptssarray[0], s1);
+                    g.YaziCiz(Yaz, MyFont, Brushes.Black, ptssarray[0], s1);
                     g.Restore(gs);
                 }
                 #endregion

@@ -37,6 +37,28 @@ namespace Genel
         }
 
         /// <summary>
+        /// Graphics.DrawString'in yerine geçer: libgdiplus StringFormatFlags.DirectionVertical yazıları çizmez;
+        /// dikey yazı, yatay yazının 90° döndürülmesiyle çizilir
+        /// </summary>
+        public static void YaziCiz(this Graphics g, string s, Font f, Brush b, PointF p, StringFormat sf)
+        {
+            if ((sf.FormatFlags & StringFormatFlags.DirectionVertical) == 0)
+            {
+                g.DrawString(s, f, b, p, sf);
+                return;
+            }
+            using (Matrix eski = g.Transform)
+            using (StringFormat yatay = (StringFormat)sf.Clone())
+            {
+                yatay.FormatFlags &= ~StringFormatFlags.DirectionVertical;
+                g.TranslateTransform(p.X + f.GetHeight(g), p.Y);
+                g.RotateTransform(90);
+                g.DrawString(s, f, b, 0, 0, yatay);
+                g.Transform = eski;
+            }
+        }
+
+        /// <summary>
         /// verilen uzaydan cihaz (piksel) uzayına giden matris
         /// </summary>
         static Matrix CihazaMatris(Graphics g, CoordinateSpace space)
