@@ -66,5 +66,25 @@ namespace Istinat.Tests
             w.PExtHor[0] = 20000;                            // pushes with the earth: more driving force
             Assert.Equal(0.55 * N / (Pa + 20000), Run(w).adequacy.SlidingFactor, 4);
         }
+
+        [Fact]
+        public void ConstructionDrawingOutlinesTheWallAndSchedulesItsBars()
+        {
+            WallCons w = Wall(4);
+            Run(w);
+            var d = new nDrawing.DrawingBase();
+            w.DrenajCiz(d, 0.1);
+            // section outline from the input: base 0..Lt x 0..dt, stem a1..a1+0.4 up to dt+Ht
+            double[][] corners = { new[] { 0.0, 0 }, new[] { 4.0, 0 }, new[] { 4.0, 0.5 }, new[] { 1.4, 0.5 }, new[] { 1.4, 5 }, new[] { 1.0, 5 }, new[] { 1.0, 0.5 }, new[] { 0.0, 0.5 } };
+            foreach (double[] c in corners)
+                Assert.Contains(d.PoliLines[0].Koord, v => Math.Abs(v.X - c[0]) < 1e-5 && Math.Abs(v.Y - c[1]) < 1e-5);
+            // one schedule row (its mark) for every bar mark of the design
+            var texts = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < d.Texts.Count; i++) texts.Add(d.Texts[i].text);
+            var marks = new System.Collections.Generic.HashSet<int>();
+            foreach (var b in w.Sonuclar.bars) if (b.HasSection()) marks.Add(b.PozNo);
+            Assert.NotEmpty(marks);
+            foreach (int m in marks) Assert.Contains(m.ToString(), texts);
+        }
     }
 }
