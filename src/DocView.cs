@@ -39,7 +39,7 @@ namespace nDocument {
 				viewGraphics.DrawLine (arrowPen, screenLayout.Left () - 15, middle, screenLayout.Left () - 10, middle);
 			}
 			Point[] corners = new Point[] {new Point ((int)left, (int)top), new Point ((int)right, (int)bottom)};
-			viewGraphics.TransformPoints (CoordinateSpace.Page, CoordinateSpace.World, corners);
+			Genel.GraphicsPoints.DonusturNoktalar (viewGraphics, CoordinateSpace.Page, CoordinateSpace.World, corners);
 			int x1 = corners[0].X, x2 = corners[1].X, y1 = corners[0].Y, y2 = corners[1].Y;
 			Bitmap image = cache == null ? null : cache.HighlightImage;
 			if (image == null) {

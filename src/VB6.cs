@@ -239,7 +239,15 @@ Color.FromArgb(0x0000FFFF), Color.FromArgb(0x00FFFFFF) };
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static    void ShellExecute(string FileName)
         {
-            System.Diagnostics.Process.Start(FileName);
+            try
+            {
+                System.Diagnostics.Process.Start(FileName);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono hands no document on to the desktop's opener ("Access denied"): xdg-open does that on Linux
+                System.Diagnostics.Process.Start("xdg-open", "\"" + FileName + "\"");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

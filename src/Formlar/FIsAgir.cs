@@ -707,6 +707,7 @@ namespace Istinat
 			}
 			wall.RaporluAnalizYapildi = true;
 			Build3DModel();
+			ButGprRep_Click(null, null);
 			UpdateWarningList();
 			panHesap.Visible = true;
 			panOutCiz.Visible = false;

@@ -249,7 +249,7 @@ namespace Genel
 		{
 			for (int i = 0; i < Satir.Count; i++)
 			{
-				if (Satir[i] == name || Satir[i].StartsWith(name + " "))
+				if (Satir[i] == name || Satir[i] != null && Satir[i].StartsWith(name + " "))
 				{
 					return i;
 				}

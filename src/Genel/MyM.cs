@@ -310,7 +310,7 @@ namespace Genel
 		public static double PolyAlan(PointF[] p, int n, bool Mutlak)
 		{
 			List<Vec2> l = new List<Vec2>(n);
-			for (int i = 0; i < n; i++)
+			for (int i = 1; i <= n; i++)
 			{
 				l.Add(new Vec2(p[i].X, p[i].Y));
 			}
@@ -319,9 +319,9 @@ namespace Genel
 		public static double PolyCevre(Vec2[] p, int n)
 		{
 			double c = 0;
-			for (int i = 0; i < n; i++)
+			for (int i = 1; i <= n; i++)
 			{
-				Vec2 d = p[(i + 1) % n] - p[i];
+				Vec2 d = p[i % n + 1] - p[i];
 				c += Math.Sqrt(d.X * d.X + d.Y * d.Y);
 			}
 			return c;

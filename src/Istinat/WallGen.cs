@@ -1407,17 +1407,7 @@ namespace Istinat
         protected void ZemGerYukTas(double Ng, double Nq, double Ne, double Mg, double Mq, double Me,
             double At, double Wt, double LenTem)
         {
-            SolvingOpt.LoadFacInc.Clear();
-
-            foreach (var loadFac in SolvingOpt.LoadFac)
-            {
-                SolvingOpt.LoadFacInc.Add(loadFac);
-                if (loadFac.Yuk[2] != 0)
-                {
-                    SolvingOpt.LoadFacInc.Add(new WallOptions.YukKomb(loadFac.Yuk[0], loadFac.Yuk[1], -loadFac.Yuk[2]));
-                }
-            }
-
+            YukKombinasyonlariniKur();
 
             Sonuclar.adequacy.CombinationStresses = new WallResults.Yeterlilik.ZemGer[SolvingOpt.LoadFacInc.Count];
 
@@ -1433,6 +1423,23 @@ namespace Istinat
                     Me * SolvingOpt.LoadFacInc[i].Yuk[2] / ks;
                 Sonuclar.adequacy.CombinationStresses[i] = ZemGerBul(TopN, TopM,
                     At, Wt, LenTem, SolvingOpt.negatifzemingerilmesiduzelt, SolvingOpt.LoadFacInc[i]);
+            }
+        }
+
+        /// <summary>
+        /// Yük kombinasyonlarını, depremli olanların ters yönlüleriyle birlikte LoadFacInc'e kurar
+        /// </summary>
+        protected void YukKombinasyonlariniKur()
+        {
+            SolvingOpt.LoadFacInc.Clear();
+
+            foreach (var loadFac in SolvingOpt.LoadFac)
+            {
+                SolvingOpt.LoadFacInc.Add(loadFac);
+                if (loadFac.Yuk[2] != 0)
+                {
+                    SolvingOpt.LoadFacInc.Add(new WallOptions.YukKomb(loadFac.Yuk[0], loadFac.Yuk[1], -loadFac.Yuk[2]));
+                }
             }
         }
 

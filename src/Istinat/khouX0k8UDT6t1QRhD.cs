@@ -335,6 +335,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
             if (Sonuclar.data.HasElasticLength())
             {
+                YukKombinasyonlariniKur();
                 writer.SatirEkle(Dil.ThesystemsolvedwithfiniteelementmethodTherequiredcheckswillbedonefromtheresultsofFEM);
                 writer.SatirEkle(Dil.Thesoilstressesunderthefoundationcalculatedfromthespringreactions);
                 int leftJoint = 0;

@@ -72,6 +72,8 @@ namespace Istinat.Tests
         {
             WallCons w = Wall(4);
             Run(w);
+            // quantities: concrete = section (base 4 x 0.5 + stem 0.4 x 4.5 = 3.8 m2) x wall length
+            Assert.Equal(Math.Round(3.8 * w.DuvarGen, 2), w.IsMiktari.Beton, 2);
             var d = new nDrawing.DrawingBase();
             w.DrenajCiz(d, 0.1);
             // section outline from the input: base 0..Lt x 0..dt, stem a1..a1+0.4 up to dt+Ht

@@ -75,6 +75,29 @@ namespace Istinat.Tests
             f.Close();
         }
 
+        // the text lines of the report the viewer holds
+        static string[] ReportTexts(Form f)
+        {
+            var doc = (nDocument.DocBase)typeof(nDocument.DocView).GetField("document", NP).GetValue(Get(f, "docView1"));
+            return doc.Data.Cast<nDocument.DocObject>().Where(o => o.ot == nDocument.ObjType.Text).Select(o => o.o.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void GravityAnalyseRebuildsTheReport()
+        {
+            FIsAgir f = Open<FIsAgir>(new Gravity());
+            Gravity g = (Gravity)Get(f, "wall");
+            foreach (double q in new[] { 5000.0, 25000 })    // live load changed: the next Analyse reports its figures
+            {
+                g.q = q;
+                Analyse(f, "ToolStripAnaliz_Click", "wall");
+                string sliding = Genel.Bir.Round4(g.Sonuclar.adequacy.SlidingFactor);
+                Assert.Contains(ReportTexts(f), x => x.Contains(sliding + " ,"));   // "... (βk) 2.2085 , ..."
+            }
+            Assert.Equal(1, ((TabControl)Get(f, "tabControl")).SelectedIndex);
+            f.Close();
+        }
+
         [Fact]
         public void GravityOptimiseWidensTheBaseToTheSmallestAdequateWidth()
         {

@@ -95,6 +95,9 @@ namespace Istinat.Tests
                 Assert.Contains(s.Hatalar, x => x.StartsWith(Dil.Theversionoffileis + ": 2"));
                 File.Delete(f);
             }
+            string empty = Path.GetTempFileName();               // 0 bytes: read as one null line
+            Assert.Equal("", FBaslangic.GetFileProgram(empty));
+            File.Delete(empty);
         }
     }
 }

@@ -69,6 +69,25 @@ namespace Istinat.Tests
         }
 
         [Fact]
+        public void PitWallFiniteElementSolutionDesignsTheSectionWithNewOptions()
+        {
+            // 2 steps 3/3/3, the wall rotates (FE solution), phi 35, foundation 2 m high: an elastic soil length
+            Pit w = new Pit();
+            w.xYdpKArZbe(2); w.NysYgeYfPO(3); w.rSkYW0JECS(3); w.YaTYbcZNkT(3);
+            w.qRtYykkEND(false);
+            w.PhiDry = w.PhiWet = 35 * D2R;
+            w.PQ2Y8tkhRv(2);
+            var f = new FOptions(w);                         // Options -> OK puts in a new WallOptions
+            f.Show();
+            ((System.Windows.Forms.Button)typeof(FOptions).GetField("butOK", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+            Assert.Empty(w.SolvingOpt.LoadFacInc);
+            Run(w, true);
+            Assert.True(w.Sonuclar.data.HasElasticLength());
+            Assert.Equal(w.SolvingOpt.LoadFac.Count + w.SolvingOpt.LoadFac.Count(x => x.Yuk[2] != 0), w.SolvingOpt.LoadFacInc.Count);
+            Assert.Contains(w.Sonuclar.bars, b => b.HasSection());
+        }
+
+        [Fact]
         public void EarthPressureCoefficientsMatchRankineCoulombAndMononobeOkabe()
         {
             Pit w = new Pit();
