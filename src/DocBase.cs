@@ -153,11 +153,11 @@ namespace nDocument
         }
         public DocObject.PictInfo AddPicture(Bitmap Picture)
         {
-            return AddPicture("pic" + Environment.TickCount, Picture, DocObject.Flags.None);
+            return AddPicture("pic" + MyM.RandomID(), Picture, DocObject.Flags.None);
         }
         public DocObject.PictInfo AddPicture(Bitmap Picture,float SizeMultip)
         {
-            return AddPicture("pic" + Environment.TickCount, Picture, DocObject.Flags.None,SizeMultip);
+            return AddPicture("pic" + MyM.RandomID(), Picture, DocObject.Flags.None,SizeMultip);
         }
         public DocObject.PictInfo AddPicture(string PictureName, Bitmap Picture)
         {
@@ -679,7 +679,7 @@ namespace nDocument
         }
         private string HtmlKarakter(string a)
         {
-            return a.Replace("α", "&#945;").Replace("β", "&#946;").Replace("Δ", "&#916;");
+            return a.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("α", "&#945;").Replace("β", "&#946;").Replace("Δ", "&#916;");
         }
 
 
@@ -829,6 +829,7 @@ namespace nDocument
                     case ObjType.Heading1:
                     case ObjType.Heading2:
                     case ObjType.Heading3:
+                    case ObjType.Heading4:
                         {
                             string text = GprKarakter(Spcl.StripFormatting(Do1.Text));
                             if (text.Length < GPRMaxSatUz)
@@ -842,7 +843,7 @@ namespace nDocument
                                     layout.Advance(headingSpace);
                                     layout.NextLine();
                                 }
-                                else if (Do1.ot == ObjType.Heading2 || Do1.ot == ObjType.Heading3)
+                                else if (Do1.ot == ObjType.Heading2 || Do1.ot == ObjType.Heading3 || Do1.ot == ObjType.Heading4)
                                 {
                                     layout.NextLine();
                                     text = "- " + text + " -";
@@ -1287,7 +1288,7 @@ namespace nDocument
                         }
                         pict.Bitmap.Save(picPath, System.Drawing.Imaging.ImageFormat.Png);
                         string imgTag;
-                        imgTag = "<IMG SRC=" + '\u0022' + picFile + '\u0022' + " BORDER=0 ALT=" + '\u0022' + '\u0022' + "><br>";
+                        imgTag = "<IMG SRC=" + '\u0022' + "HTMLPict/" + picFile + '\u0022' + " BORDER=0 ALT=" + '\u0022' + '\u0022' + "><br>";
 
                         myStrmWrt.WriteLine(imgTag);
                         if(pict.Aciklama!="")
