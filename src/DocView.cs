@@ -61,7 +61,7 @@ namespace nDocument {
 				Graphics imageGraphics = Graphics.FromImage (image);
 				for (int row = 0; row < height; row++) {
 					for (int col = 0; col < width; col++) {
-						imageGraphics.FillRectangle (new SolidBrush (colors[col, row]), col, row, 1, 1);
+						image.SetPixel (col, row, colors[col, row]);
 					}
 				}
 				imageGraphics.Dispose ();
