@@ -56,7 +56,7 @@ namespace nDocument
                         Sonuc.PdfPrinter = PdfYaziciBul(AllPrinters);
                         Sonuc.AcceptedPdfPrinter = "8reh5v9sfsdh86465";
                     }
-                    if (sifirla || Sonuc.Printer == "" || Sonuc.PdfPrinter == "")
+                    if (sifirla || Sonuc.Printer == "")
                     {
                         Sonuc.Printer = "";
                         Sonuc.PdfPrinter = "";
