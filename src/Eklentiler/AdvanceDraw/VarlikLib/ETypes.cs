@@ -43,7 +43,7 @@ namespace nDrawing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Append(List<Vec2> v)
         {
-            for (int i = v.Count - 1; i > -1; i--)
+            for (int i = 0; i < v.Count; i++)
             {
                 if (Arayuz.Debugging)
                 if (double.IsNaN(v[i].X) || double.IsNaN(v[i].Y))
@@ -54,7 +54,7 @@ namespace nDrawing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Append(params Vec2[] v)
         {
-            for (int i = v.Length - 1; i > -1; i--)
+            for (int i = 0; i < v.Length; i++)
             {
                 if (Arayuz.Debugging)
                     if (double.IsNaN(v[i].X) || double.IsNaN(v[i].Y))
@@ -448,6 +448,7 @@ namespace nDrawing
             v[1].Rotate(asd);
             v2.Rotate(asd);
             v3.Rotate(asd);
+            Vec2 v4 = v[0];
             if (v[0].X > v[1].X)
                 v[0].X = v[1].X;
             if (v[0].X > v2.X)
@@ -468,6 +469,10 @@ namespace nDrawing
                 v[1].Y = v2.Y;
             if (v[1].Y < v3.Y)
                 v[1].Y = v3.Y;
+            if (v[1].X < v4.X)
+                v[1].X = v4.X;
+            if (v[1].Y < v4.Y)
+                v[1].Y = v4.Y;
             v[0] += InsPnt;
             v[1] += InsPnt;
         }
