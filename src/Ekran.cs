@@ -299,6 +299,10 @@ namespace nDocument
                             Img.CachedImage = ImgTmp;
                         }
                         graphics.DrawImage(ImgTmp, Rect);
+                        if (start <= 50)
+                        {
+                            ImgTmp.Dispose();
+                        }
                         }
                         else
                         {
