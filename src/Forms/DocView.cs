@@ -281,7 +281,7 @@ namespace nDocument
                         if (tocMode == 1)
                             headings.Insert(0, new object[] { DocViewText.TableOfContents(), -1 });
                         else
-                            headings.Add(new object[] { DocViewText.TableOfContents(), tocPage + 1 });
+                            headings.Add(new object[] { DocViewText.TableOfContents(), tocPage });
 
                         string mark = tocMode == 1 ? "_" : "";
                         foreach (object[] h in headings)
