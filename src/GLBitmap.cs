@@ -125,6 +125,7 @@ namespace Genel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            GC.SuppressFinalize(this);
             if (BeforeDispose != null)
                 BeforeDispose();
             if (WglCtxt != System.IntPtr.Zero)
@@ -209,7 +210,8 @@ namespace Genel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Windows.Media.Imaging.BitmapSource GenerateBitmapImage()
         {
-            return BitmapToImageSource(GenerateBitmap());
+            using (Bitmap bitmap = GenerateBitmap())
+                return BitmapToImageSource(bitmap);
         }
 
         #region "BmpToBmpSrc"
