@@ -634,7 +634,7 @@ namespace Genel
             {
                 txtIn.Text = s;
             }
-            else
+            else if (s != "")
             {
                 Clipboard.SetText(s);
             }
@@ -1827,7 +1827,7 @@ namespace Genel
                             }
                             else
                             {
-                                Denk[i] = new Terim(Math.Sinh((Denk[i + 1].Deger) * 0.0174532925199432957));
+                                Denk[i] = new Terim(Math.Sinh(Denk[i + 1].Deger));
                             }
                             Denk.RemoveAt(i + 1);
                         }
@@ -1839,7 +1839,7 @@ namespace Genel
                             }
                             else
                             {
-                                Denk[i] = new Terim(Math.Cosh((Denk[i + 1].Deger) * 0.0174532925199432957));
+                                Denk[i] = new Terim(Math.Cosh(Denk[i + 1].Deger));
                             }
                             Denk.RemoveAt(i + 1);
                         }
