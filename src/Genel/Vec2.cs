@@ -462,7 +462,7 @@ namespace Genel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double AciBul(Vec2 KoseyeGelen, Vec2 KosedenAyrilan, bool PiUstuDuzelt)
 		{
-			KoseyeGelen.Normalise(); KosedenAyrilan.Rotate(KoseyeGelen);
+			KoseyeGelen.Normalise(); KosedenAyrilan = KosedenAyrilan.Izdusum(KoseyeGelen);
 			if (PiUstuDuzelt) { double HSO_PiFROMAci = KosedenAyrilan.AciBul(); if (HSO_PiFROMAci > Math.PI) return 2 * Math.PI - HSO_PiFROMAci; else return HSO_PiFROMAci; } 
 			else return KosedenAyrilan.AciBul();
 		}
@@ -496,6 +496,8 @@ namespace Genel
 		{
 			foreach (Vec2 P in poly1)
 				if (MyM.PoligonIcindeMi(poly2, P)) return true;
+			foreach (Vec2 P in poly2)
+				if (MyM.PoligonIcindeMi(poly1, P)) return true;
 			Vec2 KesisimTemp = new Vec2();
 			for (int j = poly1.Count - 1, jh, k, h; j >= 0; j--)
 			{
