@@ -181,7 +181,7 @@ namespace nDrawing
                 Hgt = DrawingHeight;
 
                 double sagx = Wth * 0.5;
-                double sagy = -Hgt * 0.5;
+                double sagy = Just == Justify.BottomLeft ? Hgt * 0.5 : -Hgt * 0.5;
 
                 Vec2 esvektor = new Vec2(RotationInRad);
                 Vec2 Dikeydizi = esvektor;
@@ -248,7 +248,7 @@ namespace nDrawing
             {
                 RotationInRad -= 2 * Math.PI;
             }
-            InsPnt += ((Wth) * esvektor) - (Hgt) * Dikeydizi;
+            InsPnt += ((Wth) * esvektor) + (Just == Justify.BottomLeft ? Hgt : -Hgt) * Dikeydizi;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
