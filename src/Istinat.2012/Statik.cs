@@ -208,9 +208,13 @@ namespace Istinat
                 System.IO.FileStream fs = new System.IO.FileStream(FileName,
                     System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter f = new System.IO.StreamWriter(fs, System.Text.Encoding.ASCII);
+                System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+                try
+                {
                 f.WriteLine("$ LantaVia");
                 f.WriteLine("");
-                f.WriteLine("TABLE:  \"ACTIVE DEGREES OF FREEDOM");
+                f.WriteLine("TABLE:  \"ACTIVE DEGREES OF FREEDOM\"");
                 f.WriteLine("   UX=Yes   UY=No   UZ=Yes   RX=No   RY=Yes   RZ=No");
                 f.WriteLine("");
                 f.WriteLine("TABLE:  \"COORDINATE SYSTEMS\"");
@@ -251,8 +255,8 @@ namespace Istinat
                     switch (item.Type)
                     {
                         case Section.SectType.Unknown:
-                            Satýr += "  Shape=General   t3=" + item.Iner33 + "   t2=1   Area=" + item.Area11 +
-                                "   TorsConst=1   I33=10   I22=10   AS2=10   AS3=10";
+                            Satýr += "  Shape=General   t3=1   t2=1   Area=" + item.Area11 +
+                                "   TorsConst=1   I33=" + item.Iner33 + "   I22=10   AS2=10   AS3=10";
                             break;
                         case Section.SectType.Rectangle:
                             Section.Rectangle Recte = ((Istinat.Statik.Section.Rectangle)item);
@@ -380,6 +384,11 @@ namespace Istinat
                 f.WriteLine("END TABLE DATA");
                 f.Flush();
                 f.Close();
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+                }
             }
             public Statik.Model2D.Sonuc SolveDisplacements()
             {
