@@ -283,7 +283,7 @@ namespace nDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveTextToPos(Vec2 Tp)
         {
-            Vec2 u1 = (_defPoint2 - _defPoint1).NormalisedVal();
+            Vec2 u1 = (pnts[7] - pnts[4]).NormalisedVal();
             double mult = (Tp - _textPosition) % u1;
             if (mult != 0)
             {
@@ -851,6 +851,9 @@ namespace nDrawing
                     dist = _linePosition.Y - Yo;
                     dist *= Factor;
                     this._linePosition.Y = Yo + dist;
+                    if (Cuts != null)
+                        for (int i = Cuts.Count - 1; i > -1; i--)
+                            Cuts[i] = new Vec2(Xo + (Cuts[i].X - Xo) * Factor, Yo + (Cuts[i].Y - Yo) * Factor);
                     this.ChangePoint(true);
                     break;
                 case DimTypes.dim_Diameter:
