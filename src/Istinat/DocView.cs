@@ -180,6 +180,7 @@ namespace nDocument
         	if (justify) {
                 List<u7ibBqdXoJFCdBACgkb> lastLine= lines[lines.Count - 1];
                 foreach (List<u7ibBqdXoJFCdBACgkb> current in lines) {
+					if (current.Count == 0) { continue; }
 					int gapCount = 0;
 					foreach (u7ibBqdXoJFCdBACgkb r in current) { if (((int) r.GetStyle() & (int) u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) > 0) { gapCount++; } }
 					float used = current[current.Count - 1].PositionX + current[current.Count - 1].Width;
@@ -236,6 +237,7 @@ namespace nDocument
                         i = lastSpace;
                     }
                     start = i;
+                    lastSpace = start;
                 }
             }
         }
