@@ -217,7 +217,7 @@ namespace Istinat
                 }
                 else
                 {
-                    TepNokEtiketi[i].Visible = (flags[0] == 1);
+                    TepNokEtiketi[i].Visible = (flags[0] == 1) && (Array.IndexOf(new int[] { 6, 7, 8, 9, 10, 14, 15 }, i) < 0);
                 }
             };
 
@@ -495,7 +495,8 @@ namespace Istinat
                     do
                     {
                         barTypeIndex++;
-                    } while (DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex].acik == false);
+                    } while ((DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex].acik == false)
+                        || !(DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex].CAP > 0));
 
                     var barType = DuvarVeri.SolvingOpt.IstDon.Boyuna[barTypeIndex];
 
