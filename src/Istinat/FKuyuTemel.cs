@@ -569,7 +569,7 @@ namespace Istinat
                 while (true)
                 {
                     nm10++;
-                    if (!duvar.SolvingOpt.IstDon.Boyuna[nm10].acik)
+                    if (!duvar.SolvingOpt.IstDon.Boyuna[nm10].acik || duvar.SolvingOpt.IstDon.Boyuna[nm10].CAP <= 0)
                     {
                         continue;
                     }
@@ -590,7 +590,7 @@ namespace Istinat
                     {
                         GridDemir.Rows[nm].Cells[nm11].Style.BackColor = Color.LightSalmon;
                     }
-                    if (nm10 == duvar.SolvingOpt.IstDon.Boyuna.Count)
+                    if (nm10 == duvar.SolvingOpt.IstDon.Boyuna.Count - 1)
                     {
                         break;
                     }
