@@ -693,7 +693,7 @@ namespace nDocument
             {
                 if (e.Button == MouseButtons.Right)
                 {
-                    if (targetPage < 1)
+                    if (targetPage < 1 && document != null)
                         if (Genel.DialogBox.MessageBox(DocViewText.CreateTocPrompt(), "",
                             MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
