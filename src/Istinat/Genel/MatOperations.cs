@@ -370,6 +370,9 @@ namespace Genel
                         {
                             int l = iPivot1[j];
                             BasyergeDizi[m, l] = (BasyergeDizi[m, l] - z * BasyergeDizi[k, l]);
+                        }
+                        for (int l = 0; l <= k; l++)
+                        {
                             result[m, l] = (result[m, l] - z * result[k, l]);
                         }
                     }
