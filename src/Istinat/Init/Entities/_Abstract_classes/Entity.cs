@@ -55,7 +55,7 @@ namespace nDrawing
                 if (tt == typeof(int)) Color = (int)o;
                 else if (tt == typeof(DrawinColors)) Color = (int)o;
                 else if (tt == typeof(Layer)) Layer = (Layer)o;
-                else if (tt == typeof(Brush)) Brush = (Brush)o;
+                else if (o is Brush) Brush = (Brush)o;
                 else if (tt == typeof(Linetype)) Linetype = (Linetype)o;
             }
         }
