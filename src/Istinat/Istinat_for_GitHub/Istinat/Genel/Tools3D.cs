@@ -428,6 +428,10 @@ namespace Genel
                                                 {
                                                     tamam = true;
                                                 }
+                                                else if (!eklendi)
+                                                {
+                                                    return null;
+                                                }
                                                 continue;
                                             }
                                             son = Kenarlar[k][1];
