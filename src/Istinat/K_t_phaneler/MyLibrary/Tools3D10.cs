@@ -157,8 +157,8 @@ namespace Genel
 
                     var CopyA = new Alan(this, AlanSource);
 
-                    Alanlar.Add(CopyA);
-                    CopyA.Cev2DYukle(Alan, ref NormIzd, ref Right, ref Up);
+                    if (CopyA.Cev2DYukle(Alan, ref NormIzd, ref Right, ref Up))
+                        Alanlar.Add(CopyA);
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public Surface(IList<Vec3> circm, Tools3D.Solid Tanim)
