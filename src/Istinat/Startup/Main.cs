@@ -125,6 +125,9 @@ namespace Istinat
             System.Threading.Thread.CurrentThread.CurrentUICulture =
                 new System.Globalization.CultureInfo(Genel.Arayuz.DilGenel.DilNo == sta.Dil.Turkce ? "tr-TR" : "en-US", true);
             System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator = ".";
+            System.Globalization.CultureInfo sayiKultur = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            sayiKultur.NumberFormat.NumberDecimalSeparator = ".";
+            System.Threading.Thread.CurrentThread.CurrentCulture = sayiKultur;
         }
     }
 }
