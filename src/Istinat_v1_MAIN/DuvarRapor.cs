@@ -49,8 +49,8 @@ namespace Istinat
             this.CalculationInput = new DocBase();
             this.AnalysisMethod = new DocBase();
             SetData(MyWall);
-            this.CalculationInput = DB_set_load_save.Load2(KayitBilgisi, 0);
-            this.AnalysisMethod = DB_set_load_save.Load2(KayitBilgisi, 1);
+            this.CalculationInput = DB_set_load_save.Load2(KayitBilgisi, 0) ?? this.CalculationInput;
+            this.AnalysisMethod = DB_set_load_save.Load2(KayitBilgisi, 1) ?? this.AnalysisMethod;
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void SaveReport(StreamWriter outfile)
