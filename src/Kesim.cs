@@ -112,7 +112,7 @@ namespace nDrawing
                                 if (str_ust > ept_ust) { double d_1 = str_ust; str_ust = ept_ust; ept_ust = d_1; var v2_1 = StrPnt; StrPnt = Endpnt; Endpnt = v2_1; }
                                 if (str_ust < usti_cep)
                                 {
-                                    if (StrPnt != p0 && StrPnt != VisibleLines[i][0] && p0 != VisibleLines[i][1])
+                                    if (StrPnt != p0 && !(StrPnt == VisibleLines[i][0] && p0 == VisibleLines[i][1]))
                                         VisibleLines.Add(new Vec2[] { StrPnt, p0 });
                                     if (ept_ust <= usti_cep_al)
                                     {
@@ -121,7 +121,7 @@ namespace nDrawing
                                     else
                                     {
                                         if (p0 != p1) UnVisibleLines.Add(new Vec2[] { p0, p1 });
-                                        if (p1 != Endpnt && p1 != VisibleLines[i][0] && Endpnt != VisibleLines[i][1])
+                                        if (p1 != Endpnt && !(p1 == VisibleLines[i][0] && Endpnt == VisibleLines[i][1]))
                                             VisibleLines.Add(new Vec2[] { p1, Endpnt });
                                     }
                                 }
@@ -132,7 +132,7 @@ namespace nDrawing
                                 else
                                 {
                                     if (StrPnt != p1) UnVisibleLines.Add(new Vec2[] { StrPnt, p1 });
-                                    if (p1 != Endpnt && p1 != VisibleLines[i][0] && Endpnt != VisibleLines[i][1])
+                                    if (p1 != Endpnt && !(p1 == VisibleLines[i][0] && Endpnt == VisibleLines[i][1]))
                                         VisibleLines.Add(new Vec2[] { p1, Endpnt });
                                 }
                                 VisibleLines.RemoveAt(i);
@@ -658,7 +658,7 @@ namespace nDrawing
             {
                 var oklklk = (BoslukDirIzd.Last().Y + BoslukDirIzd[0].X - WdHg.X) * 0.5;
                 var soloklk = oklklk + WdHg.X;
-                if (BoslukDirIzd.Count == 1) { nok = (Dik * DikUzak) + (Yon * oklklk); return true; }
+                if (BoslukDirIzd.Count == 1 && BoslukDirIzd[0].Y - BoslukDirIzd[0].X >= WdHg.X) { nok = (Dik * DikUzak) + (Yon * oklklk); return true; }
                 var r = double.MaxValue; var l = double.MinValue;
                 foreach (var item2 in BoslukDirIzd)
                 {
@@ -1033,7 +1033,7 @@ namespace nDrawing
                     {
                         if (yon[k] == Vec2.Vec0) yon[k] = (a1 - a0).NormalisedVal();
                         if (yon[m] == Vec2.Vec0) yon[m] = (b1 - b0).NormalisedVal();
-                        if (Math.Abs(yon[k] % yon[m]) == 1)
+                        if (Math.Abs(yon[k] % yon[m]) > 0.99 && Math.Abs((a0 - b0) % yon[m].RotatedPIb2Val()) <= Tol && Math.Abs((a1 - b0) % yon[m].RotatedPIb2Val()) <= Tol)
                         {
                             if (dikUz[m] == 0)
                             {
@@ -1068,7 +1068,7 @@ namespace nDrawing
                     if (yon[k] == Vec2.Vec0) yon[k] = (a1 - a0).NormalisedVal();
                     if (yon[m] == Vec2.Vec0) yon[m] = (b1 - b0).NormalisedVal();
                     double dot = yon[k] % yon[m];
-                    if (Math.Abs(dot) != 1) continue;
+                    if (Math.Abs(dot) <= 0.99 || Math.Abs((a0 - b0) % yon[m].RotatedPIb2Val()) > Tol || Math.Abs((a1 - b0) % yon[m].RotatedPIb2Val()) > Tol) continue;
                     if (dikUz[k] == 0)
                     {
                         Vec2 dik = yon[k].RotatedPIb2Val();
@@ -1559,15 +1559,10 @@ namespace nDrawing
                     case DrwngEnts.Arc:
                         {
                             var arc = (Arc)(object)e;
-                            int steps = (int)Math.Max(10, CellTolerans * arc.R);
-                            Vec2 lstpnt = new Vec2(arc.CenPnt.X + arc.R, arc.CenPnt.Y);
-                            Vec2 gttvec2 = new Vec2(arc.R, 0), adddt = new Vec2(Math.PI * 2 / steps);
-                            for (int i = 0; i < steps; i++)
+                            var pnts = arc.LineRepresent().ToArray();
+                            for (int i = pnts.Length - 1; i > 0; i--)
                             {
-                                gttvec2.Rotate(adddt);
-                                Vec2 nw_pnt = arc.CenPnt + gttvec2;
-                                MarkLineAsFilled(lstpnt, nw_pnt);
-                                lstpnt = nw_pnt;
+                                MarkLineAsFilled(pnts[i], pnts[i - 1]);
                             }
                             return;
                         }
