@@ -2225,7 +2225,7 @@ namespace Istinat
             }
             internal string Format()
             {
-                int num = this.CombinationStresses.Length;
+                int num = this.CombinationStresses == null ? 0 : this.CombinationStresses.Length;
                 string text = "1 2 0 0 " + num + " " + this.AllowableStress + " " + this.AllowableStressSeismic + " " + this.SlidingFactor + " " + this.SlidingSafety + " " + this.SlidingFactorSeismic + " " + this.SlidingSafetySeismic + " " + this.OverturningFactor + " " + this.OverturningSafety + " " + this.OverturningFactorSeismic + " " + this.OverturningSafetySeismic + " " + this.GlobalFactor + " " + this.GlobalSafety;
                 text = string.Concat(new object[]
                 {
