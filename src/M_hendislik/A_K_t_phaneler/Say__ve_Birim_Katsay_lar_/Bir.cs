@@ -198,10 +198,10 @@ namespace Genel
                     kat_mm2 = Bir.inc2; this._mm2 = "inch²";
                     kat_kg = Bir.pound; this._kg = "pnd";
                     kat_t = Bir.pound; this._t = "pnd";
-                    kat_N_mm2 = Bir.pound / Bir.inc2; this._N_mm2 = "pnd/inch²";
-                    kat_kN_cm2 = Bir.pound / Bir.inc2; this._kN_cm2 = "pnd/inch²";
-                    kat_kN_m2 = pound / inc2; this._kN_m2 = "pnd/inch²";
-                    kat_kNé_m2 = Bir.pound / Bir.inc2; this._kNé_m2 = "pnd/inch²";
+                    kat_N_mm2 = Bir.Pa_pndéin2; this._N_mm2 = "pnd/inch²";
+                    kat_kN_cm2 = Bir.Pa_pndéin2; this._kN_cm2 = "pnd/inch²";
+                    kat_kN_m2 = Pa_pndéin2; this._kN_m2 = "pnd/inch²";
+                    kat_kNé_m2 = Bir.Pa_pndéin2; this._kNé_m2 = "pnd/inch²";
                     break;
                 default:
                     throw new System.NotImplementedException();
