@@ -474,10 +474,10 @@ namespace Istinat
                 {
                     WallResults.Yeterlilik.ZemGer zg = Sonuclar.adequacy.CombinationStresses[i];
                     combTable[i + 1, 0] = opt.LoadFacInc[i].ToString();
-                    combTable[i + 1, 1] = Bir.Round4(Units.FromSI(zg.SigSol2, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2));
-                    combTable[i + 1, 2] = Bir.Round4(Units.FromSI(zg.SigSag2, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2));
-                    combTable[i + 1, 3] = Bir.Round4(Units.FromSI(zg.SigSol, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2));
-                    combTable[i + 1, 4] = Bir.Round4(Units.FromSI(zg.SigSag, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2));
+                    combTable[i + 1, 1] = Bir.Round4(Units.FromSI(zg.SigSol2, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
+                    combTable[i + 1, 2] = Bir.Round4(Units.FromSI(zg.SigSag2, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
+                    combTable[i + 1, 3] = Bir.Round4(Units.FromSI(zg.SigSol, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
+                    combTable[i + 1, 4] = Bir.Round4(Units.FromSI(zg.SigSag, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2));
                     combTable[i + 1, 5] = Bir.Round4(Units.FromSI(zg.YerSol, Units.DimensionEnum.Length));
                     combTable[i + 1, 6] = Bir.Round4(Units.FromSI(zg.YerSag, Units.DimensionEnum.Length));
                 }
@@ -848,10 +848,10 @@ namespace Istinat
                 doc.Add("<b>" + asildi);
             }
             doc.Add(Dil.StresscheckMaxandMinstressesare + " :"
-                + Bir.Round4(Units.FromSI(sigMax, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2)) + " / "
-                + Bir.Round4(Units.FromSI(sigMin, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2)) + ", "
+                + Bir.Round4(Units.FromSI(sigMax, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2)) + " / "
+                + Bir.Round4(Units.FromSI(sigMin, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2)) + ", "
                 + Dil.Allowablevalues + " : "
-                + Bir.Round4(Units.FromSI(izin, Units.DimensionEnum.Force, Units.DimensionEnum.Length, 2)) + " / 0 "
+                + Bir.Round4(Units.FromSI(izin, Units.DimensionEnum.Force, Units.DimensionEnum.Length, -2)) + " / 0 "
                 + (uygun ? Dil.aresatisfied + "<b>...√</b>" : Dil.areNOTsatisfied + "<b>...X</b>"));
             r.Add(new ResInfo(uygun ? ResInfo.InfoTip.Baslik : ResInfo.InfoTip.Hata, doc.LastText));
         }
