@@ -176,6 +176,11 @@ namespace Genel
             {
                 if (ThreadAktif == 1) { return; }
                 while (ThreadAktif == 2) { Thread.Sleep(50); }
+                lock (Liste)
+                {
+                    if (ThreadAktif == 1) { return; }
+                    ThreadAktif = 1;
+                }
                 this.SleepAdim = SleepAdim;
                 Liste.Clear();
                 Thread Th = new Thread(new ParameterizedThreadStart(TH));
@@ -185,7 +190,7 @@ namespace Genel
             {
                 lock (Liste)
                 {
-                    ThreadAktif = 2;
+                    if (ThreadAktif == 1) { ThreadAktif = 2; }
                 }
                 if (WaitForClose)
                 {
@@ -221,7 +226,7 @@ namespace Genel
             {
                 Bilgi ll = (Bilgi)a;
                 MTProgress MTp = new MTProgress(); MTp.Show();
-                int j = 0; ll.ThreadAktif = 1;
+                int j = 0;
                 while (ll.ThreadAktif == 1)
                 {
                     lock (ll.Liste)
