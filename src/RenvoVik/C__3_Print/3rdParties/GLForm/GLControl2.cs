@@ -179,11 +179,18 @@ namespace Genel
             if (screenBitmap == null || screenBitmap.PixelWidth != ClientSize.Width || screenBitmap.PixelHeight != ClientSize.Height)
             {
                 screenBitmap =
-                    new System.Windows.Media.Imaging.WriteableBitmap(GLBitmap.BitmapToImageSource(GrabScreenshot()));
+                    new System.Windows.Media.Imaging.WriteableBitmap(new System.Windows.Media.Imaging.FormatConvertedBitmap(GLBitmap.BitmapToImageSource(GrabScreenshot()), System.Windows.Media.PixelFormats.Bgra32, null, 0));
             }
             else
             {
-                GL.ReadPixels(0, 0, ClientSize.Width, ClientSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, screenBitmap.BackBuffer);
+                using (Bitmap shot = GrabScreenshot())
+                {
+                    System.Drawing.Imaging.BitmapData shotData = shot.LockBits(new Rectangle(0, 0, ClientSize.Width, ClientSize.Height),
+                                              System.Drawing.Imaging.ImageLockMode.ReadOnly,
+                                              System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    screenBitmap.WritePixels(new System.Windows.Int32Rect(0, 0, ClientSize.Width, ClientSize.Height), shotData.Scan0, shotData.Stride * ClientSize.Height, shotData.Stride);
+                    shot.UnlockBits(shotData);
+                }
                 screenBitmap.Lock();
                 screenBitmap.AddDirtyRect(new System.Windows.Int32Rect(0, 0, ClientSize.Width, ClientSize.Height));
                 screenBitmap.Unlock();
