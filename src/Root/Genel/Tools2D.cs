@@ -31,7 +31,7 @@ namespace Genel
             {
                 New = (poli[I == L ? 0 : I + 1] - poli[I]).NormalisedVal();
                 Ort = (Last + New).NormalisedVal().RotatedPIb2Val();
-                v.Add(poli[I] + Ort * offset);
+                v.Add(poli[I] + Ort * (offset / (Ort % Last.RotatedPIb2Val())));
                 Last = New;
             }
             return v;
@@ -206,7 +206,7 @@ namespace Genel
                 if (double.IsNaN(uzaklik) || uzaklik <= 0 || uzaklik >= v[2].X)
                     continue;
 
-                uzaklik = (v[0] + v[1] * uzaklik) % yon;
+                uzaklik = (v[0] + v[1] * uzaklik - nok) % yon;
                 if (!kesistugug.Contains(uzaklik))
                     kesistugug.Add(uzaklik);
             }
