@@ -21,12 +21,12 @@ namespace Genel
         public static string[] Chr = CreateCharTable();
         public static char[] Sup = new char[] { '⁰', '¹', '²', '³', '⁴', '⁵', '⁶', '⁷', '⁸', '⁹' };
         public static char[] Sub = new char[] { '₀', '₁', '₂', '₃', '₄', '₅', '₆', '₇', '₈', '₉' };
-        public static Color[] QBColor = { Color.FromArgb(0x00000000), Color.FromArgb(0x00800000),
-Color.FromArgb(0x00008000), Color.FromArgb(0x00808000), Color.FromArgb(0x00000080),
-Color.FromArgb(0x00800080), Color.FromArgb(0x00008080), Color.FromArgb(0x00C0C0C0),
-Color.FromArgb(0x00808080), Color.FromArgb(0x00FF0000), Color.FromArgb(0x0000FF00),
-Color.FromArgb(0x00FFFF00), Color.FromArgb(0x000000FF), Color.FromArgb(0x00FF00FF),
-Color.FromArgb(0x0000FFFF), Color.FromArgb(0x00FFFFFF) };
+        public static Color[] QBColor = { ColorTranslator.FromWin32(0x00000000), ColorTranslator.FromWin32(0x00800000),
+ColorTranslator.FromWin32(0x00008000), ColorTranslator.FromWin32(0x00808000), ColorTranslator.FromWin32(0x00000080),
+ColorTranslator.FromWin32(0x00800080), ColorTranslator.FromWin32(0x00008080), ColorTranslator.FromWin32(0x00C0C0C0),
+ColorTranslator.FromWin32(0x00808080), ColorTranslator.FromWin32(0x00FF0000), ColorTranslator.FromWin32(0x0000FF00),
+ColorTranslator.FromWin32(0x00FFFF00), ColorTranslator.FromWin32(0x000000FF), ColorTranslator.FromWin32(0x00FF00FF),
+ColorTranslator.FromWin32(0x0000FFFF), ColorTranslator.FromWin32(0x00FFFFFF) };
 		#endregion
 
 		#region String
