@@ -198,8 +198,8 @@ namespace j9V55fe6gG2TPykq7l
 
             var angleFlag = Istinat.WallGen.ZeminKatsayilari.DurumTip.Gecersiz;
             bool angleError = (zone1.Durum & angleFlag) != 0;
-            angleError = angleError && (zone2.Durum & angleFlag) != 0;
-            angleError = angleError && (zone3.Durum & angleFlag) != 0;
+            angleError = angleError || (zone2.Durum & angleFlag) != 0;
+            angleError = angleError || (zone3.Durum & angleFlag) != 0;
 
             if (r != null)
             {
@@ -871,7 +871,7 @@ namespace j9V55fe6gG2TPykq7l
 
             normal += resE.Y;
             driving -= eWallT.X + pad1T.X + pad2aT.X + pad2bT.X + pad3T.X + qad1T.X + qad2T.X + qad3T.X;
-            resisting = ppsT.X - Mu * normal;
+            resisting = ppsT.X - Mu * normal + Math.Max(extGT.X, 0d) + Math.Max(extQT.X, 0d) + Math.Max(extVGT.X, 0d) + Math.Max(extVQT.X, 0d);
             if (extET.X > 0d)
             {
                 resisting += extET.X;
