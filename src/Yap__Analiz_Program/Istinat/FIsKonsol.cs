@@ -527,7 +527,7 @@ namespace Istinat
                 return;
             }
 
-            if (acikForm == null)
+            if (acikForm == null || acikForm.IsDisposed)
             {
                 acikForm = new Form();
                 acikForm.ControlBox = false;
