@@ -574,6 +574,12 @@ namespace Genel
     {
       public static List<int> Indices;
       private static bool TessHatasi = false;
+      private static readonly BeginDelegate BeginCb = new BeginDelegate(BeginCallback);
+      private static readonly EdgeFlagDelegate EdgeFlagCb = new EdgeFlagDelegate(EdgeFlagCallback);
+      private static readonly VertexDelegate VertexCb = new VertexDelegate(VertexCallback);
+      private static readonly EndDelegate EndCb = new EndDelegate(EndCallback);
+      private static unsafe readonly CombineDelegate CombineCb = new CombineDelegate(CombineCallback);
+      private static readonly ErrorDelegate ErrorCb = new ErrorDelegate(ErrorCallback);
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public static bool Triangulate(IList<Vec2> cev, List<List<Vec2>> Delikler, IglControl glControl, out List<Vec2> AllNodes)
@@ -620,12 +626,12 @@ namespace Genel
         {
           throw e;
         }
-        Glu.TessCallback(tess, TessCallback.Begin, new BeginDelegate(BeginCallback));
-        Glu.TessCallback(tess, TessCallback.EdgeFlag, new EdgeFlagDelegate(EdgeFlagCallback));
-        Glu.TessCallback(tess, TessCallback.Vertex, new VertexDelegate(VertexCallback));
-        Glu.TessCallback(tess, TessCallback.End, new EndDelegate(EndCallback));
-        Glu.TessCallback(tess, TessCallback.Combine, new CombineDelegate(CombineCallback));
-        Glu.TessCallback(tess, TessCallback.Error, new ErrorDelegate(ErrorCallback));
+        Glu.TessCallback(tess, TessCallback.Begin, BeginCb);
+        Glu.TessCallback(tess, TessCallback.EdgeFlag, EdgeFlagCb);
+        Glu.TessCallback(tess, TessCallback.Vertex, VertexCb);
+        Glu.TessCallback(tess, TessCallback.End, EndCb);
+        Glu.TessCallback(tess, TessCallback.Combine, CombineCb);
+        Glu.TessCallback(tess, TessCallback.Error, ErrorCb);
         double[] data = new double[VertexCount0 * 3];
         int i;
         for (i = 0; i < VertexCount0; i++)
@@ -671,7 +677,7 @@ namespace Genel
           Glu.TessEndPolygon(tess);
           Glu.DeleteTess(tess);
           tess = IntPtr.Zero;
-          return true;
+          return !TessHatasi;
         }
         catch { return false; }
       }
