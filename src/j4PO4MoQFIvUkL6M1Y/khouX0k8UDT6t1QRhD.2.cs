@@ -70,7 +70,7 @@ namespace j4PO4MoQFIvUkL6M1Y
                                     break;
                                 case 2:
                                 case 3:
-                                    Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line = Sonuclar.sections[(int)WallResults.Loc.Explan].Line;
+                                    Sonuclar.sections[(int)WallResults.Loc.Explan].Line.CopyTo(Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line, 0);
                                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[0].Y += deltaX;
                                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[1].Y = Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[0].Y;
                                     break;
