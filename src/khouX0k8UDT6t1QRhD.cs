@@ -159,6 +159,7 @@ namespace j4PO4MoQFIvUkL6M1Y {
             SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
             Vec2 uTop, uBottom;
             Vec2 corner, ptA, ptB, ptC, ptD, ptE;
+            float lapLen13, hookLen13, lapLen15, hookLen15;
             uTop = new Vec2(corners[4].X - cover, corners[1].Y + cover);
             uBottom = new Vec2(corners[9].X - cover, corners[9].Y - cover);
             switch (MTFpTTC12C) {
@@ -185,7 +186,7 @@ namespace j4PO4MoQFIvUkL6M1Y {
                     Sonuclar.bars[13].Code = barNo;
                     Sonuclar.bars[13].Points = new List2<PointF>();
                     Sonuclar.bars[13].Section = Sonuclar.sections[6];
-                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[13].Section.Diameter, out lapLen13, out hookLen13);
 
                     ptA = new Vec2(corners[7].X - cover, uTop.Y);
                     Sonuclar.bars[4].Points.Add(startPt.ToPointF);
@@ -193,7 +194,7 @@ namespace j4PO4MoQFIvUkL6M1Y {
                     if (K33pOw8KTm == 0) {
                         ptB = (uTop + uBottom) / 2;
                         ptC = ptB + dirs[2] * lapLen / 2;
-                        ptD = ptB + dirs[6] * lapLen / 2;
+                        ptD = ptB + dirs[6] * lapLen13 / 2;
                         Sonuclar.bars[4].Points.Add(ptC.ToPointF);
                         Sonuclar.bars[13].Points.Add(ptD.ToPointF);
                     } else {
@@ -205,7 +206,7 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         Sonuclar.bars[4].Points.Add(ptE.ToPointF);
                         corner = new Vec2(corners[8]);
                         corner.X -= cover;
-                        corner.Y -= lapLen;
+                        corner.Y -= lapLen13;
                         Sonuclar.bars[13].Points.Add(corner.ToPointF);
                     }
                     Sonuclar.bars[13].Points.Add(uBottom.ToPointF);
@@ -217,7 +218,7 @@ namespace j4PO4MoQFIvUkL6M1Y {
                     Sonuclar.bars[4].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     Sonuclar.bars[13].TextPos = MyM.OrtaNokta(Sonuclar.bars[13].Points[0], Sonuclar.bars[13].Points[1], .3f);
                     if (hasHook) {
-                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[7], hookLen13, true);
                     }
                     Sonuclar.bars[13].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     break;
@@ -233,16 +234,17 @@ namespace j4PO4MoQFIvUkL6M1Y {
                     Sonuclar.bars[15].Code = barNo;
                     Sonuclar.bars[15].Points = new List2<PointF>();
                     Sonuclar.bars[15].Section = Sonuclar.sections[7];
-                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[4].Section.Diameter, out lapLen, out hookLen);
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[13].Section.Diameter, out lapLen13, out hookLen13);
+                    SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[15].Section.Diameter, out lapLen15, out hookLen15);
                     Sonuclar.bars[4].Points.Add(startPt.ToPointF);
                     Sonuclar.bars[4].Points.Add(uTop.ToPointF);
                     if (K33pOw8KTm == 0) {
                         ptA = (uTop * 2 + uBottom) / 3;
                         ptB = (uTop + uBottom * 2) / 3;
                         ptC = ptA + dirs[2] * lapLen / 2;
-                        ptD = ptA + dirs[6] * lapLen / 2;
-                        ptE = ptB + dirs[2] * lapLen / 2;
-                        Vec2 ptF = ptB + dirs[6] * lapLen / 2;
+                        ptD = ptA + dirs[6] * lapLen13 / 2;
+                        ptE = ptB + dirs[2] * lapLen13 / 2;
+                        Vec2 ptF = ptB + dirs[6] * lapLen15 / 2;
                         Sonuclar.bars[4].Points.Add(ptC.ToPointF);
                         Sonuclar.bars[13].Points.Add(ptD.ToPointF);
                         Sonuclar.bars[13].Points.Add(ptE.ToPointF);
@@ -255,8 +257,8 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         tieBottom.X -= cover;
                         Vec2 tieMid = (tieTop + uTop) / 2;
                         Vec2 tieMidUp = tieMid + dirs[2] * lapLen / 2;
-                        Vec2 tieMidDown = tieMid + dirs[6] * lapLen / 2;
-                        Vec2 lapStart = tieBottom + dirs[6] * lapLen;
+                        Vec2 tieMidDown = tieMid + dirs[6] * lapLen13 / 2;
+                        Vec2 lapStart = tieBottom + dirs[6] * lapLen15;
                         Sonuclar.bars[4].Points.Add(tieMidUp.ToPointF);
                         Sonuclar.bars[13].Points.Add(tieMidDown.ToPointF);
                         Sonuclar.bars[13].Points.Add(tieTop.ToPointF);
@@ -274,8 +276,8 @@ namespace j4PO4MoQFIvUkL6M1Y {
                         pt7.Y -= cover;
                         Vec2 pt8 = new Vec2(corners[8]);
                         pt8.X -= cover;
-                        Vec2 lap6 = pt6 + dirs[6] * lapLen;
-                        Vec2 lap8 = pt8 + dirs[6] * lapLen;
+                        Vec2 lap6 = pt6 + dirs[6] * lapLen13;
+                        Vec2 lap8 = pt8 + dirs[6] * lapLen15;
                         Sonuclar.bars[4].Points.Add(pt5.ToPointF);
                         Sonuclar.bars[13].Points.Add(lap6.ToPointF);
                         Sonuclar.bars[13].Points.Add(pt7.ToPointF);
@@ -292,12 +294,12 @@ namespace j4PO4MoQFIvUkL6M1Y {
                     Sonuclar.bars[4].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     Sonuclar.bars[13].TextPos = MyM.OrtaNokta(Sonuclar.bars[13].Points[0], Sonuclar.bars[13].Points[1], .3f);
                     if (hasHook) {
-                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[5], hookLen, true);
+                        Sonuclar.bars[13].AddHooks(dirs[3], dirs[5], hookLen13, true);
                     }
                     Sonuclar.bars[13].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     Sonuclar.bars[15].TextPos = MyM.OrtaNokta(Sonuclar.bars[15].Points[0], Sonuclar.bars[15].Points[1], .3f);
                     if (hasHook) {
-                        Sonuclar.bars[15].AddHooks(dirs[3], dirs[7], hookLen, true);
+                        Sonuclar.bars[15].AddHooks(dirs[3], dirs[7], hookLen15, true);
                     }
                     Sonuclar.bars[15].RoundLength(SolvingOpt.DonKis.AnaDonUzunYuvarla, -4);
                     break;
