@@ -668,7 +668,7 @@ namespace nDrawing
             {
                 if (Genel.VB6.GetSetting("GALTEVIK", "Settings", "VdproDwg2013", "0") == "1" || Genel.VB6.GetSetting(false, "TeltaVel\\GALTEVIK\\Settings", true, "VdproDwg2013", "0") == "1")
                 {
-                    FileNameDXF = FileName.Substring(0, FileName.Length - 3) + "dxf";
+                    FileNameDXF = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
                     FileNameDWG = FileName;
                 }
                 else
