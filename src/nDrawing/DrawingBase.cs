@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using Genel;
 using Istinat;
 
@@ -338,7 +339,7 @@ namespace nDrawing
 					}
 					else if (objType == DrwngObjTypes.Text)
 					{
-						drawing.Texts.Last.InsPnt = textBase + new Genel.Vec2(drawing.Texts.Last.RotationInRad).RotatedPIb2Val() * double.Parse(values[i], formatProvider);
+						drawing.Texts.Last.InsPnt = drawing.Texts.Last.InsPnt + new Genel.Vec2(drawing.Texts.Last.RotationInRad).RotatedPIb2Val() * double.Parse(values[i], formatProvider);
 					}
 					break;
 				case 30:
@@ -438,7 +439,7 @@ namespace nDrawing
 				case 70:
 					if (objType == DrwngObjTypes.PLine || objType == DrwngObjTypes.PLine2)
 					{
-						drawing.PoliLines.Last.Closed = (values[i] == "1");
+						drawing.PoliLines.Last.Closed = ((int.Parse(values[i]) & 1) == 1);
 					}
 					break;
 				case 71:
@@ -517,7 +518,7 @@ namespace nDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string DecodeDxfText(string a)
 		{
-			a = a.ToUpper();
+			a = Regex.Replace(a, @"\\[Uu]\+[0-9A-Fa-f]{4}", m => m.Value.ToUpperInvariant());
 			a = a.Replace("\\U+00F8", "ø");
 			a = a.Replace("\\U+0131", "ı");
 			a = a.Replace("\\U+011F", "ğ");
