@@ -84,9 +84,39 @@ namespace Istinat.Tests
         }
 
         [Fact]
+        public void TableOfContentsAtTheEndGivesItsOwnPage()
+        {
+            Form f = new Form();
+            DocView v = new DocView();
+            v.Dock = DockStyle.Fill;
+            f.Controls.Add(v);
+            f.Show();
+            DocBase d = Doc();
+            d.Page.AutoAddIndexOnRender = 2;                  // contents appended after the last page
+            v.RenderDocument(d);
+            int pages = v.PageSa;
+            var last = Get<DocView.PageLayout>(v, "screenLayout").Texts.SelectMany(b => b.Runs).Where(x => x.Page == pages - 1).Select(x => x.TEXT).ToList();
+            Assert.Contains(pages.ToString(), last);             // its own row: the page it stands on
+            Assert.DoesNotContain((pages + 1).ToString(), last);
+            f.Close();
+        }
+
+        [Fact]
+        public void ViewerSettingsKeepTheUsersPrintChoiceWithoutAKnownPdfPrinter()
+        {
+            // the CUPS printer "PDF" is not one of the PDF programs the viewer knows
+            Genel.VB6.SaveSetting("DocView", "Ayarlar", "EnableRenderForPrint", 1);
+            try { Assert.True(DocViewSettings.Ayarlar.Yukle(false).EnableRenderForPrint); }
+            finally { Genel.VB6.SaveSetting("DocView", "Ayarlar", "EnableRenderForPrint", 0); }
+        }
+
+        [Fact]
         public void ExportsHoldTheTextAndTableCells()
         {
             DocBase d = Doc();
+            d.AddHeading(4, "Alt baslik");
+            d.Add("a < b & c");
+            Assert.NotEqual(d.AddPicture(new Bitmap(4, 4)).Name, d.AddPicture(new Bitmap(4, 4)).Name);
             string dir = Path.Combine(Path.GetTempPath(), "t12rep");
             Directory.CreateDirectory(dir);
             string gpr = Path.Combine(dir, "r.gpr"), html = Path.Combine(dir, "r.html"),
@@ -105,6 +135,10 @@ namespace Istinat.Tests
             }
             Assert.Contains("\"Ka\";\"0,333\";", File.ReadAllLines(csv, Encoding.GetEncoding(1254)));
             Assert.Contains("<H1>Giris</H1>", File.ReadAllText(html));
+            // pictures are saved in HTMLPict beside the page; markup characters of the text are escaped
+            Assert.Contains("<IMG SRC=\"HTMLPict/Resim.png\"", File.ReadAllText(html));
+            Assert.Contains("a &lt; b &amp; c<br>", File.ReadAllText(html));
+            Assert.Contains("Alt baslik", File.ReadAllText(gpr, Encoding.GetEncoding(1254)));
             Directory.Delete(dir, true);
         }
 
