@@ -69,6 +69,19 @@ namespace Istinat.Tests
         }
 
         [Fact]
+        public void GravityWallExternalLoadAgainstSlidingCountsAlsoUnderQuake()
+        {
+            Gravity w = new Gravity();
+            w.Ao = 0.4;
+            Run(w, true);
+            double st = w.Sonuclar.adequacy.SlidingFactor, eq = w.Sonuclar.adequacy.SlidingFactorSeismic;
+            w.PExtHor[0] = -20000;                           // dead load pushing the wall back against the fill
+            Run(w, true);
+            Assert.True(w.Sonuclar.adequacy.SlidingFactor > st);
+            Assert.True(w.Sonuclar.adequacy.SlidingFactorSeismic > eq);
+        }
+
+        [Fact]
         public void PitWallFiniteElementSolutionDesignsTheSectionWithNewOptions()
         {
             // 2 steps 3/3/3, the wall rotates (FE solution), phi 35, foundation 2 m high: an elastic soil length
