@@ -20,7 +20,7 @@ namespace Istinat {
     /// </summary>
     public partial class FKuyuTemel : Form {
         #region alanlar
-        internal j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD duvar;
+        internal WallPit duvar;
         private Label[] altEtiketler = new Label[20];
         private int sayacA;
         private int sayacB;
@@ -61,7 +61,7 @@ namespace Istinat {
         /// ana ekranı işleme hazırlar
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public FKuyuTemel() {
-            duvar = new j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD();
+            duvar = new WallPit();
             cizimTabani = new nDrawing.DrawingBase();
             // 3-B tamponlar: model kurulana dek GL çizimi boş listelerle çalışır
             glTamponlar4A = new List<Genel.Tools3D.GLBuff4>();
@@ -118,7 +118,7 @@ namespace Istinat {
 
             if (FBaslangic.OpenPath != "") {
                 Arayuz.DosyaOkumaSonucu dosok;
-                j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD c = (j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)FBaslangic.OpenWall(FBaslangic.OpenPath, out dosok);
+                WallPit c = (WallPit)FBaslangic.OpenWall(FBaslangic.OpenPath, out dosok);
                 dosok.HataUyariBildir(FBaslangic.OpenPath);
                 dosyaAcildiMi = (c != null);
                 if (c != null) {

@@ -1,11 +1,11 @@
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
     using System;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Runtime.CompilerServices;
 
-    internal partial class khouX0k8UDT6t1QRhD : Istinat.WallGen
+    internal partial class WallPit : Istinat.WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double[,] TkvYGGjAxc(int type, double zi)

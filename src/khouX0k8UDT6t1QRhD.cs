@@ -4,8 +4,8 @@ using System.Drawing;
 using Genel;
 using static Genel.Arayuz;
 
-namespace j4PO4MoQFIvUkL6M1Y {
-    internal partial class khouX0k8UDT6t1QRhD : WallGen {
+namespace Istinat {
+    internal partial class WallPit : WallGen {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         override public void FindBarLocations(PointF[] corners, PointF[] extraCorners) {

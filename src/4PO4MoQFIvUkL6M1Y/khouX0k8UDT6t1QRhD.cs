@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
 	[Serializable]
-	partial class khouX0k8UDT6t1QRhD:Istinat.WallGen
+	partial class WallPit:Istinat.WallGen
 	{
 		#region Parameters
 		private double XZIp74VZH1;
@@ -25,7 +25,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 		#endregion
 		#region Constructors
 
-		internal khouX0k8UDT6t1QRhD()
+		internal WallPit()
 			: base()
 		{
 			HTdpcDooky = true;
@@ -228,7 +228,7 @@ namespace j4PO4MoQFIvUkL6M1Y
 
 		#region Interface
 
-        public khouX0k8UDT6t1QRhD(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu okumaSonucu)
+        public WallPit(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu okumaSonucu)
             : base()
         {
             HTdpcDooky = true;

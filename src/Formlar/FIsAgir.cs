@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Genel;
 using static Genel.Tools3D;
 using Istinat.Properties;
-using j9V55fe6gG2TPykq7l;
 using nDrawing;
 using OpenTK;
 using OpenTK.Graphics;
@@ -401,7 +400,7 @@ namespace Istinat
 					_sonuc.HataUyariBildir(FBaslangic.OpenPath);
 					if (wallGen != null)
 					{
-						wall = (XoVwkFXSdTp38FfZ3L)wallGen;
+						wall = (WallGravity)wallGen;
 						BindWall(true, !wall.Sonuclar.solved);
 						Text = openFileName + " - " + formTitle;
 					}
@@ -614,19 +613,19 @@ namespace Istinat
 			}
 			if (activeControl != radSlfQa1)
 			{
-				radSlfQa1.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6;
+				radSlfQa1.Checked = wall.GetWallSelfQuakeLoad() == WallGravity.ForceEqnType.EUROCODE7_1_eq_10_6;
 			}
 			if (activeControl != radSlfQa2)
 			{
-				radSlfQa2.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
+				radSlfQa2.Checked = wall.GetWallSelfQuakeLoad() == WallGravity.ForceEqnType.EUROCODE7_1_eq_10_5_DA2;
 			}
 			if (activeControl != radSlfQa3)
 			{
-				radSlfQa3.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
+				radSlfQa3.Checked = wall.GetWallSelfQuakeLoad() == WallGravity.ForceEqnType.EUROCODE7_1_eq_10_5_Special;
 			}
 			if (activeControl != radSlfQa4)
 			{
-				radSlfQa4.Checked = wall.GetWallSelfQuakeLoad() == XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple;
+				radSlfQa4.Checked = wall.GetWallSelfQuakeLoad() == WallGravity.ForceEqnType.Simple;
 			}
 			butEuS.Enabled = radSlfQa3.Checked;
 			if (chkSirt.Checked != wall.GetSirtVar())
@@ -931,19 +930,19 @@ namespace Istinat
 				}
 				if (radSlfQa1.Checked)
 				{
-					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_6);
+					wall.SetWallSelfQuakeLoad((byte)WallGravity.ForceEqnType.EUROCODE7_1_eq_10_6);
 				}
 				else if (radSlfQa2.Checked)
 				{
-					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_DA2);
+					wall.SetWallSelfQuakeLoad((byte)WallGravity.ForceEqnType.EUROCODE7_1_eq_10_5_DA2);
 				}
 				else if (radSlfQa3.Checked)
 				{
-					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.EUROCODE7_1_eq_10_5_Special);
+					wall.SetWallSelfQuakeLoad((byte)WallGravity.ForceEqnType.EUROCODE7_1_eq_10_5_Special);
 				}
 				else
 				{
-					wall.SetWallSelfQuakeLoad((byte)XoVwkFXSdTp38FfZ3L.ForceEqnType.Simple);
+					wall.SetWallSelfQuakeLoad((byte)WallGravity.ForceEqnType.Simple);
 				}
 			}
 			else if (activeControl == chkSirt)

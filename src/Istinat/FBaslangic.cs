@@ -256,10 +256,10 @@ namespace Istinat
                     wall = new WallCons(lines, out d);
                     break;
                 case "KuyuTem":
-                    wall = new j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD(lines, out d);
+                    wall = new WallPit(lines, out d);
                     break;
                 case "AgirDuv":
-                    wall = new j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L(lines, out d);
+                    wall = new WallGravity(lines, out d);
                     break;
                 default:
                     break;

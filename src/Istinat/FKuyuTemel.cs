@@ -118,7 +118,7 @@ namespace Istinat
                         SonucDegeri.HataUyariBildir(FBaslangic.OpenPath);
                         if (okunan != null)
                         {
-                            duvar = (j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)(object)okunan;
+                            duvar = (WallPit)(object)okunan;
                             VeriyiGuncelle(true, !duvar.Sonuclar.solved);
                             this.Text = path + " - " + uygulamaAdi;
                         }

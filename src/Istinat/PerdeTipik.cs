@@ -5,21 +5,21 @@ using System.IO;
 using Genel;
 
 
-namespace j9V55fe6gG2TPykq7l
+namespace Istinat
 {
     using Istinat;
     [Serializable]
-    partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
+    partial class WallGravity : Istinat.WallGen
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public XoVwkFXSdTp38FfZ3L()
+        public WallGravity()
         {
             malzTas = true;
             VarsayilanDegerler();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public XoVwkFXSdTp38FfZ3L(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu sonuc)
+        public WallGravity(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu sonuc)
         {
             malzTas = true;
             VarsayilanDegerler();

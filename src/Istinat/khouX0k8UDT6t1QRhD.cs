@@ -1,4 +1,4 @@
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
     using System;
     using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace j4PO4MoQFIvUkL6M1Y
     using WallLoad = Istinat.WallResults.WallLoad;
     using SoilFemModel = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB;
 
-    internal partial class khouX0k8UDT6t1QRhD : WallGen
+    internal partial class WallPit : WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool OZtYSQZL2F(Genel.Arayuz.List2<ResInfo> r)

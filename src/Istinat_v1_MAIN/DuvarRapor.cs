@@ -75,7 +75,7 @@ namespace Istinat
                 Out.AddHeading(1, Dil.LantaViaconsolewallcalculations);
             }
 
-            else if (this.DataIn is j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD)
+            else if (this.DataIn is WallPit)
             {
 
 

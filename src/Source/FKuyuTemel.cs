@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using Istinat.Optim.Services;
-using j4PO4MoQFIvUkL6M1Y;
 using static Istinat.WallGen;
 
 namespace Istinat {

@@ -6,10 +6,10 @@ using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using Istinat;
 
-namespace j9V55fe6gG2TPykq7l
+namespace Istinat
 {
     //---------------------------------Class name :  "Ykılmış Üst Tarafı Geniş Duvar"
-    internal partial class XoVwkFXSdTp38FfZ3L : WallGen
+    internal partial class WallGravity : WallGen
     {
 
 

@@ -7,11 +7,10 @@ using nDocument;
 using System.Drawing.Drawing2D;
 using Genel;
 using Istinat.Optim.Services;
-using j4PO4MoQFIvUkL6M1Y;
 
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
-    partial class khouX0k8UDT6t1QRhD : WallGen
+    partial class WallPit : WallGen
     {
         public override bool KesitHesap(List2<ResInfo> r)
         {

@@ -1,10 +1,10 @@
-namespace j4PO4MoQFIvUkL6M1Y {
+namespace Istinat {
 using System;
 using System.Windows.Forms;
 using OpenTK;
 using Genel;
 
-partial class khouX0k8UDT6t1QRhD : Istinat.WallGen {
+partial class WallPit : Istinat.WallGen {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Analiz(Genel.Arayuz.List2<Istinat.ResInfo> r) {
         if (Genel.Arayuz.Debugging) {

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using Pit = j4PO4MoQFIvUkL6M1Y.khouX0k8UDT6t1QRhD;
-using Gravity = j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L;
+using Pit = Istinat.WallPit;
+using Gravity = Istinat.WallGravity;
 
 namespace Istinat.Tests
 {

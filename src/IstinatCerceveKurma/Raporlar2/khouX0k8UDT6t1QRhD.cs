@@ -1,6 +1,6 @@
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
-	internal partial class khouX0k8UDT6t1QRhD : global::Istinat.WallGen
+	internal partial class WallPit : global::Istinat.WallGen
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal override string KesitAdi(int a)

@@ -33,7 +33,7 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FIsAgir()
 		{
-			this.wall = new j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L();
+			this.wall = new WallGravity();
 			this.formTitle = Dil.GravWall;
 			this.isLoading = true;
 			this.redrawPending = true;
@@ -71,7 +71,7 @@ namespace Istinat
 				flag = (wallGen != null);
 				if (wallGen != null)
 				{
-					this.wall = (j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L)wallGen;
+					this.wall = (WallGravity)wallGen;
 					this.BindWall(true, !this.wall.Sonuclar.solved);
 					Text = FBaslangic.OpenPath + " - " + this.formTitle;
 				}
@@ -351,7 +351,7 @@ namespace Istinat
 			return list2;
 		}
 
-		internal j9V55fe6gG2TPykq7l.XoVwkFXSdTp38FfZ3L wall;
+		internal WallGravity wall;
 
 		private readonly string formTitle;
 

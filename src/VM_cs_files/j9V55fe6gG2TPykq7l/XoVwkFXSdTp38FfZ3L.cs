@@ -11,9 +11,9 @@ using System.Linq;
 using UnitFmt = global::Istinat.Optim.Services.Units;
 using UnitKind = global::Istinat.Optim.Services.Units.DimensionEnum;
 using WallLoad = Istinat.WallResults.WallLoad;
-namespace j9V55fe6gG2TPykq7l
+namespace Istinat
 {
-    internal partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
+    internal partial class WallGravity : Istinat.WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool LK7PjBO9E(Genel.Arayuz.List2<Istinat.ResInfo> r)

@@ -1,8 +1,8 @@
 using System;
 
-namespace j9V55fe6gG2TPykq7l
+namespace Istinat
 {
-    internal partial class XoVwkFXSdTp38FfZ3L : Istinat.WallGen
+    internal partial class WallGravity : Istinat.WallGen
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal override void DrenajCiz(nDrawing.DrawingBase dwgbase,double scl)

@@ -10,9 +10,9 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace j9V55fe6gG2TPykq7l
+namespace Istinat
 {
-	internal partial class XoVwkFXSdTp38FfZ3L : WallGen
+	internal partial class WallGravity : WallGen
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Vec2[] MW7WDorPq(Graphics graph, umqbSE0geatZqEWZ7j plottype, ref object _bmp, int mono)

@@ -6,9 +6,9 @@ using Genel;
 using nDrawing;
 using UnitConv = global::Istinat.Optim.Services.Units;
 
-namespace j4PO4MoQFIvUkL6M1Y
+namespace Istinat
 {
-    partial class khouX0k8UDT6t1QRhD : Istinat.WallGen
+    partial class WallPit : Istinat.WallGen
     {
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         #pragma warning disable 612, 618
