@@ -47,7 +47,7 @@ namespace nDocument
         private List<WordBox> selectedWords = new List<WordBox>();
         private int selectionStamp;
         private bool hasSelection;
-        private List<i9MUn93j2Uy20I6xEn.LinkItem> linkAreas = new List<i9MUn93j2Uy20I6xEn.LinkItem>();
+        private List<DocBlock.LinkItem> linkAreas = new List<DocBlock.LinkItem>();
         private List<int> visiblePages = new List<int>();
         private List<string> hiddenSections = new List<string>();
         internal List<string> openSections = new List<string>();
@@ -247,9 +247,9 @@ namespace nDocument
             internal float Bottom;
             internal float Width;
             internal Bitmap HighlightImage;
-            internal i9MUn93j2Uy20I6xEn.DocItem Item;
+            internal DocBlock.DocItem Item;
 
-            internal WordBox(float x, float y, string text, i9MUn93j2Uy20I6xEn.DocItem item)
+            internal WordBox(float x, float y, string text, DocBlock.DocItem item)
             {
                 Left = x;
                 Top = y;
@@ -258,16 +258,16 @@ namespace nDocument
             }
         }
 
-        internal partial class i9MUn93j2Uy20I6xEn
+        internal partial class DocBlock
         {
             internal abstract partial class DocItem
             {
-                internal enum td7lHk2UYOBKnOOUM8 { Text, Textbox, Field, Link, Image, Marker, Draw }
+                internal enum ItemType { Text, Textbox, Field, Link, Image, Marker, Draw }
             }
             internal partial class TextboxItem
             {
                 [Flags]
-                internal enum URQTb47CqgB4pigbrq { text = 0, baslik = 1, Heading1 = 2, Heading2 = 4, Heading3 = 8, Heading4 = 16 }
+                internal enum BoxKind { text = 0, baslik = 1, Heading1 = 2, Heading2 = 4, Heading3 = 8, Heading4 = 16 }
             }
             internal partial class LinkItem
             {
@@ -278,10 +278,10 @@ namespace nDocument
                 [Flags]
                 internal enum sgLWC2dxBoN6LkRDyin { Duz = 0, EE = 1, C0uC1C = 2 }
             }
-            internal partial class u7ibBqdXoJFCdBACgkb
+            internal partial class TextRun
             {
                 [Flags]
-                internal enum wWPmQmdexsqrN49rheq
+                internal enum RunStyle
                 {
                     None = 0, Bold = 1, Italic = 2, Underline = 4, Overline = 8, Superscript = 16, Subscript = 32, SubSup = 64,
                     Math = 128, MouseOver = 256, Disabled = 512, Spacer = 1024, SpaceBefore = 2048, RefLink = 4096
@@ -289,9 +289,9 @@ namespace nDocument
                 internal void SetSpaceBefore(bool on)
                 {
                     if (on)
-                        style |= wWPmQmdexsqrN49rheq.SpaceBefore;
+                        style |= RunStyle.SpaceBefore;
                     else
-                        style &= ~wWPmQmdexsqrN49rheq.SpaceBefore;
+                        style &= ~RunStyle.SpaceBefore;
                 }
             }
         }

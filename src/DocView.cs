@@ -15,7 +15,7 @@ namespace nDocument {
 
 		#region draw
 
-		void DrawInvertedHighlight (i9MUn93j2Uy20I6xEn.DocItem run, bool showArrow, int start, int length, WordBox cache) {
+		void DrawInvertedHighlight (DocBlock.DocItem run, bool showArrow, int start, int length, WordBox cache) {
 			float left; float top; float bottom; float right;
 			if (start == 0 && length == run.TEXT.Length) {
 				left = pageLeft + run.Location.X;
@@ -75,14 +75,14 @@ namespace nDocument {
 			viewGraphics.Restore (state);
 		}
 
-		internal partial class i9MUn93j2Uy20I6xEn {
+		internal partial class DocBlock {
 			internal List<DocItem> Runs = new List<DocItem> ();
 			internal Point Origin;
 
 			static float[] cachedValues;
 
 			[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			internal i9MUn93j2Uy20I6xEn (DocObject document, Graphics graphics, PageLayout settings, PageLocation options) {
+			internal DocBlock (DocObject document, Graphics graphics, PageLayout settings, PageLocation options) {
 				aTyyebFHim (settings, graphics, document, options);
 			}
 		}

@@ -8,7 +8,7 @@ namespace nDocument
 {
     public partial class DocView
     {
-        internal partial class i9MUn93j2Uy20I6xEn
+        internal partial class DocBlock
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void aTyyebFHim(PageLayout docViewParameters, Graphics graphics, DocObject docObj, PageLocation konum)
@@ -488,25 +488,25 @@ namespace nDocument
                     case ObjType.Heading1:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading1, docViewParameters.Left() + 30, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading1, docViewParameters.Left() + 30, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading2:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading2, docViewParameters.Left() + 10, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading2, docViewParameters.Left() + 10, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading3:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading3, docViewParameters.Left() + 5, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading3, docViewParameters.Left() + 5, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading4:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left() + 2, konum, docViewParameters, true);
+                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left() + 2, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Picture:
@@ -534,10 +534,10 @@ namespace nDocument
                             if (picInfo.Aciklama != null && picInfo.Aciklama != "")
                             {
                                 docViewParameters.Index += 1;
-                                var kk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold, u7ibBqdXoJFCdBACgkb.DefaultColorIndex, "" +
+                                var kk = new TextRun(TextRun.RunStyle.Bold, TextRun.DefaultColorIndex, "" +
                                     Arayuz.DilGenel.cl("Şekil ", "Figure ") + docViewParameters.Index + ":", docViewParameters);
 
-                                var kkk = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None, u7ibBqdXoJFCdBACgkb.DefaultColorIndex,
+                                var kkk = new TextRun(TextRun.RunStyle.None, TextRun.DefaultColorIndex,
                                    (picInfo.Aciklama.EndsWith(".") ? picInfo.Aciklama : picInfo.Aciklama + "."), docViewParameters);
 
                                 kk.Width = jWqyLaeF3L(graphics, kk.Text, kk.GetFont(docViewParameters)).Right;
@@ -601,7 +601,7 @@ namespace nDocument
                             if (yoyo == "")
                             {
                                 if (docViewParameters.HeaderText == "" && Arayuz.Debugging)
-                                    RQuy0gfpak(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold,
+                                    RQuy0gfpak(new TextRun(TextRun.RunStyle.Bold,
                                         1, "Gizli alan açılmadan bitirme komutu verildi.", docViewParameters), konum, docViewParameters.Left(),
                                         docViewParameters, true);
 
@@ -611,7 +611,7 @@ namespace nDocument
                             else
                             {
                                 if (docViewParameters.HeaderText != "" && Arayuz.Debugging)
-                                    RQuy0gfpak(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold,
+                                    RQuy0gfpak(new TextRun(TextRun.RunStyle.Bold,
                                         1, docViewParameters.HeaderText + " alanı açıkken " + yoyo + " açılması komutu verildi.", docViewParameters), konum, docViewParameters.Left(),
                                         docViewParameters, true);
                             }
@@ -622,9 +622,9 @@ namespace nDocument
                             if (docViewParameters.ForPrinting)
                             {
                                 if (docViewParameters.View.openSections.Contains(docViewParameters.HeaderText))
-                                    HM4yw0P1SG(yoyo.Split('_')[0], TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
+                                    HM4yw0P1SG(yoyo.Split('_')[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
                                 else
-                                    HM4yw0P1SG("", TextboxItem.URQTb47CqgB4pigbrq.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
+                                    HM4yw0P1SG("", TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
 
                                 break;
                             }
@@ -684,7 +684,7 @@ namespace nDocument
                                 var zzC = DocObject.EquationSystem.Main.ShowRef(ref ref2);
                                 var refLinkBuRA = jWqyLaeF3L(graphics, zzC, docViewParameters.MathFont);
 
-                                var linkInfo = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.RefLink, 0, zzC, docViewParameters);
+                                var linkInfo = new TextRun(TextRun.RunStyle.RefLink, 0, zzC, docViewParameters);
 
                                 Runs.Add(new FieldItem(linkInfo, docViewParameters.Right() - refLinkBuRA.Right - yesyes, eee - (refLinkBuRA.Height / 2) - 1, konum.Page));
 

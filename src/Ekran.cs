@@ -9,9 +9,9 @@ namespace nDocument
 {
     public partial class DocView : UserControl
     {
-        internal partial class i9MUn93j2Uy20I6xEn
+        internal partial class DocBlock
         {
-            static i9MUn93j2Uy20I6xEn()
+            static DocBlock()
             {
             cachedValues = new float[] { 0.1f, 0.9f };
             }
@@ -47,22 +47,22 @@ namespace nDocument
             DocObject.EquationSystem.String Chr = assembly as DocObject.EquationSystem.String;
             if (Chr != null)
             {
-            u7ibBqdXoJFCdBACgkb FontSet;
+            TextRun FontSet;
             if (Chr.SubSup)
             {
-                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SubSup, 0, Chr.s, setting);
+                FontSet = new TextRun(TextRun.RunStyle.SubSup, 0, Chr.s, setting);
             }
             else if (Chr.Bold)
             {
-                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold, 0, Chr.s, setting);
+                FontSet = new TextRun(TextRun.RunStyle.Bold, 0, Chr.s, setting);
             }
             else if (Chr.Italic)
             {
-                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic, 0, Chr.s, setting);
+                FontSet = new TextRun(TextRun.RunStyle.Italic, 0, Chr.s, setting);
             }
             else
             {
-                FontSet = new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None, 0, Chr.s, setting);
+                FontSet = new TextRun(TextRun.RunStyle.None, 0, Chr.s, setting);
             }
             Runs.Add(new FieldItem(FontSet, x, y - AssmSize.Ascent - 1, layout.Page));
             }
@@ -272,7 +272,7 @@ namespace nDocument
                 {
                 switch (item.Type)
                 {
-                    case DocItem.td7lHk2UYOBKnOOUM8.Image:
+                    case DocItem.ItemType.Image:
                     {
                     SmoothingMode smoothing = graphics.SmoothingMode;
                     graphics.SmoothingMode = SmoothingMode.Default;
@@ -316,7 +316,7 @@ namespace nDocument
                     graphics.SmoothingMode = smoothing;
                     }
                     break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Text:
+                    case DocItem.ItemType.Text:
                     {
                         WordBox wordItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, ((TextItem)item).Content, item);
                         graphics.DrawString(wordItem.Text, setting.NormalFont, System.Drawing.Brushes.Black, wordItem.Left, wordItem.Top);
@@ -326,11 +326,11 @@ namespace nDocument
                         }
                     }
                     break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Field:
+                    case DocItem.ItemType.Field:
                     {
-                    u7ibBqdXoJFCdBACgkb fontSet = ((FieldItem)item).Field;
+                    TextRun fontSet = ((FieldItem)item).Field;
                     WordBox styledItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, fontSet.Text, item);
-                        if (fontSet.ColorIndex == u7ibBqdXoJFCdBACgkb.DefaultColorIndex)
+                        if (fontSet.ColorIndex == TextRun.DefaultColorIndex)
                         {
                         graphics.DrawString(styledItem.Text, fontSet.GetFont(setting), System.Drawing.Brushes.Black, styledItem.Left, styledItem.Top);
                         }
@@ -344,7 +344,7 @@ namespace nDocument
                         }
                     }
                     break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Marker:
+                    case DocItem.ItemType.Marker:
                     {
                     MarkerItem line = (MarkerItem)item;
                     PointF end = line.Location2;
@@ -356,25 +356,25 @@ namespace nDocument
                         }
                     }
                         break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Draw:
+                    case DocItem.ItemType.Draw:
                     ((DrawItem)item).ToGraphics(graphics, offsetX, offsetY);
                     break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Textbox:
+                    case DocItem.ItemType.Textbox:
                     TextboxItem symbol = (TextboxItem)item;
                     WordBox symbolItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, symbol.Content, item);
-                    if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading1) > 0)
+                    if ((symbol.BoxType & TextboxItem.BoxKind.Heading1) > 0)
                     {
                         graphics.DrawString(symbolItem.Text, setting.TitleFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading2) > 0)
+                    else if ((symbol.BoxType & TextboxItem.BoxKind.Heading2) > 0)
                     {
                         graphics.DrawString(symbolItem.Text, setting.HeadingFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.Heading3) > 0)
+                    else if ((symbol.BoxType & TextboxItem.BoxKind.Heading3) > 0)
                     {
                         graphics.DrawString(symbolItem.Text, setting.SubHeadingFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
-                    else if ((symbol.BoxType & TextboxItem.URQTb47CqgB4pigbrq.baslik) > 0)
+                    else if ((symbol.BoxType & TextboxItem.BoxKind.baslik) > 0)
                     {
                         graphics.DrawString(symbolItem.Text, setting.BoldFont, System.Drawing.Brushes.Black, symbolItem.Left, symbolItem.Top);
                     }
@@ -387,7 +387,7 @@ namespace nDocument
                         VisibleWords.Add(symbolItem);
                     }
                     break;
-                    case DocItem.td7lHk2UYOBKnOOUM8.Link:
+                    case DocItem.ItemType.Link:
                     {
                     LinkItem field = (LinkItem)item;
                     WordBox fieldItem = new WordBox(item.Location.X + offsetX, item.Location.Y + offsetY, field.GetLinkText(), item);

@@ -33,8 +33,8 @@ namespace Istinat {
         private bool surekliCiz;
         private bool ozelCalisma = true;
         private readonly string uygulamaAdi = Dil.PitWall;
-        private WallGen.umqbSE0geatZqEWZ7j secilenTip;
-        private WallGen.umqbSE0geatZqEWZ7j varsayilanTip = WallGen.umqbSE0geatZqEWZ7j.Nothing;
+        private WallGen.SekilTuru secilenTip;
+        private WallGen.SekilTuru varsayilanTip = WallGen.SekilTuru.Nothing;
         private Vec2 vektor = default(Vec2);
         private PointF[] cizgiNoktalari = new PointF[2];
         private Vec2[] vektorler = new Vec2[20];

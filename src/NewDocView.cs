@@ -56,7 +56,7 @@ namespace nDocument
 	  }
 	  if (view.activeLayout.Texts != null)
 	  {
-		foreach (i9MUn93j2Uy20I6xEn item in view.activeLayout.Texts)
+		foreach (DocBlock item in view.activeLayout.Texts)
 		{
 		  if (item.Origin.X > startPageIndex)
 		  {
@@ -69,11 +69,11 @@ namespace nDocument
 			  item.VVTyBeKHp9(view.activeLayout, view.viewSettings, gr, startPageIndex, x, y, view.pageWords);
 			  foreach (var element in item.Runs)
 			  {
-				if (element.Type == i9MUn93j2Uy20I6xEn.DocItem.td7lHk2UYOBKnOOUM8.Link)
+				if (element.Type == DocBlock.DocItem.ItemType.Link)
 				{
 				  if (element.Page == startPageIndex)
 				  {
-					view.linkAreas.Add((i9MUn93j2Uy20I6xEn.LinkItem)(object)element);
+					view.linkAreas.Add((DocBlock.LinkItem)(object)element);
 				  }
 				}
 			  }
@@ -423,7 +423,7 @@ namespace nDocument
 
 	  if (!pageNoChanged)
 	  {
-		foreach (i9MUn93j2Uy20I6xEn.LinkItem link in linkAreas)
+		foreach (DocBlock.LinkItem link in linkAreas)
 		{
 		  if (link.Anchor.X < ps0.X && link.Anchor.Y < ps0.Y && link.Anchor.X + link.Extent.X > ps0.X && link.Anchor.Y + link.Extent.Y > ps0.Y)
 		  {

@@ -373,21 +373,21 @@ namespace Istinat
 
 		#region Draw
 
-        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.SekilTuru Fi)
         {
             object cizimVerisi = null;
             return SekilCiz(g, Fi, ref cizimVerisi);
         }
-        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.SekilTuru Fi, ref object cizimVerisi)
         {
             return SekilCiz(g, Fi, ref cizimVerisi, 0);
         }
-        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, int donusum)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.SekilTuru Fi, int donusum)
         {
             object cizimVerisi = null;
             return SekilCiz(g, Fi, ref cizimVerisi, donusum);
         }
-        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.umqbSE0geatZqEWZ7j Fi, ref object cizimVerisi, int donusum)
+        internal override Genel.Vec2[] SekilCiz(Graphics g, Istinat.WallGen.SekilTuru Fi, ref object cizimVerisi, int donusum)
         {
             base.SekilCiz(g, Fi, ref cizimVerisi, donusum);
 

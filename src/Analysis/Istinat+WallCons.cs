@@ -11,7 +11,7 @@ namespace Istinat
     public partial class WallCons : WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Vec2[] DrawView(Graphics graphics, WallGen.umqbSE0geatZqEWZ7j viewType, ref object labels, int target)
+        private Vec2[] DrawView(Graphics graphics, WallGen.SekilTuru viewType, ref object labels, int target)
         {
             Font font = new Font("Arial", 12f);
             double width = 0.0;
@@ -36,7 +36,7 @@ namespace Istinat
             Pen outlinePen;
             switch (viewType)
             {
-                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
+                case WallGen.SekilTuru.Geometry:
                     width = Lt + 3.0 * DT;
                     height = -GeomPnts[3].Y + Math.Max(GeomPnts[25].Y, GeomPnts[9].Y) + 2.0 * DT;
                     double minHeight = -GeomPnts[3].Y + GeomPnts[9].Y + 3.0 * DT;
@@ -196,7 +196,7 @@ namespace Istinat
                         graphics.Restore(AdjGrStOut);
                     }
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
+                case WallGen.SekilTuru.Pressure:
                     nDrawing.DrawingBase drawing = new nDrawing.DrawingBase();
                     nDrawing.Layer layer = drawing.Layers.Add("Siyah");
                     layer.Color = 0;
@@ -431,7 +431,7 @@ namespace Istinat
                         DrawLegend(graphics, target, font, earthBrush, earthBrush2, earthBrush3, loadBrush, loadBrush2, curveBrush, curveBrush2, extraBrush, extraBrush2, lastBrush, valueScale, scale);
                     }
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                case WallGen.SekilTuru.SlipCircle:
                     double radius = Sonuclar.data.ROverturn;
                     double centerX = Sonuclar.data.TopGocMer.X;
                     double centerY = Sonuclar.data.TopGocMer.Y;
@@ -655,7 +655,7 @@ namespace Istinat
                         graphics.Restore(AdjGrStOut);
                     }
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
+                case WallGen.SekilTuru.Reinforcement:
                     width = Lt;
                     height = Ht + 3.0 * dt + 3.0 * Hd;
                     if (areaWidth / width < areaHeight / height)

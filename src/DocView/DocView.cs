@@ -188,8 +188,8 @@ namespace nDocument
 		{
 			internal class TableInfo
 			{
-                internal i9MUn93j2Uy20I6xEn.PageLocation Start;
-				internal i9MUn93j2Uy20I6xEn.PageLocation End;
+                internal DocBlock.PageLocation Start;
+				internal DocBlock.PageLocation End;
 				internal float[] ColumnWidths;
 				internal List<string[]> Rows;
 				internal int ColumnCount;
@@ -204,7 +204,7 @@ namespace nDocument
 			internal PointF MarginLeftTop;
 			internal PointF MarginRightBottom;
 			internal bool ForPrinting;
-			internal List<i9MUn93j2Uy20I6xEn> Texts;
+			internal List<DocBlock> Texts;
 			internal List<TableInfo> Tables;
 			internal int PageCount;
 			internal int Index;
@@ -225,7 +225,7 @@ namespace nDocument
 			internal float ExtraLeft;
 			internal float ExtraRight;
 			internal string HeaderText;
-			internal i9MUn93j2Uy20I6xEn.PageLocation LastPosition;
+			internal DocBlock.PageLocation LastPosition;
 			internal System.Drawing.Drawing2D.GraphicsPath[] Paths;
 			internal System.Drawing.Drawing2D.GraphicsPath Path;
 			internal System.Drawing.Drawing2D.GraphicsPath DemoPath;
@@ -240,7 +240,7 @@ namespace nDocument
 				Scale = 1f;
 				LineHeight = -1f;
 				HeaderText = "";
-				LastPosition = new i9MUn93j2Uy20I6xEn.PageLocation(-1, -1f);
+				LastPosition = new DocBlock.PageLocation(-1, -1f);
 				ForPrinting = forPrinting;
 				View = view;
 			}
@@ -333,7 +333,7 @@ namespace nDocument
 		#endregion
 
 		#region About Single Text
-		internal partial class i9MUn93j2Uy20I6xEn
+		internal partial class DocBlock
 		{
 			internal partial class TextDrawItem : DrawItem
 			{
@@ -345,10 +345,10 @@ namespace nDocument
 					}
 				}
 			}
-			internal partial class u7ibBqdXoJFCdBACgkb
+			internal partial class TextRun
 			{
 				internal string Text;
-				private wWPmQmdexsqrN49rheq style;
+				private RunStyle style;
 				internal byte ColorIndex;
 				internal float PositionX;
 				internal float OffsetY;
@@ -356,27 +356,27 @@ namespace nDocument
 				internal static byte DefaultColorIndex = 7;
 				/// <summary>AutoCAD renk numaraları (ACI) -> COLORREF: metindeki &lt;cRED&gt;, &lt;cNNN&gt; bu numaraları verir</summary>
 				private static readonly DrawingFormats AciColors = new DrawingFormats();
-				internal u7ibBqdXoJFCdBACgkb(wWPmQmdexsqrN49rheq textStyle, byte colorIndex, string text, PageLayout layout)
+				internal TextRun(RunStyle textStyle, byte colorIndex, string text, PageLayout layout)
 				{
 					style = textStyle;
 					ColorIndex = colorIndex;
 					Text = text;
-					if ((style & wWPmQmdexsqrN49rheq.Superscript) != 0)
+					if ((style & RunStyle.Superscript) != 0)
 					{
 						OffsetY = layout.NormalFont.Height * -0.05f;
 					}
-					else if ((style & wWPmQmdexsqrN49rheq.Subscript) != 0)
+					else if ((style & RunStyle.Subscript) != 0)
 					{
 						OffsetY = layout.NormalFont.Height * 0.35f;
 					}
 				}
-				internal wWPmQmdexsqrN49rheq GetStyle()
+				internal RunStyle GetStyle()
 				{
 					return style;
 				}
 				internal bool IsPlain()
 				{
-					return (GetStyle() == 0 || GetStyle() == wWPmQmdexsqrN49rheq.MouseOver) && ColorIndex == DefaultColorIndex;
+					return (GetStyle() == 0 || GetStyle() == RunStyle.MouseOver) && ColorIndex == DefaultColorIndex;
 				}
 				internal Color GetColor()
 				{
@@ -393,35 +393,35 @@ namespace nDocument
 				}
 				internal Font GetFont(PageLayout layout)
 				{
-					if ((GetStyle() & wWPmQmdexsqrN49rheq.Subscript) != 0)
+					if ((GetStyle() & RunStyle.Subscript) != 0)
 					{
 						return layout.SmallFont;
 					}
-					if ((GetStyle() & wWPmQmdexsqrN49rheq.Superscript) != 0)
+					if ((GetStyle() & RunStyle.Superscript) != 0)
 					{
 						return layout.SmallFont;
 					}
-					if ((GetStyle() & wWPmQmdexsqrN49rheq.Math) != 0)
+					if ((GetStyle() & RunStyle.Math) != 0)
 					{
-						if ((GetStyle() & wWPmQmdexsqrN49rheq.Bold) != 0)
+						if ((GetStyle() & RunStyle.Bold) != 0)
 						{
 							return layout.MathBoldFont;
 						}
-						if ((GetStyle() & wWPmQmdexsqrN49rheq.Italic) != 0)
+						if ((GetStyle() & RunStyle.Italic) != 0)
 						{
 							return layout.MathItalicFont;
 						}
 						return layout.MathFont;
 					}
-					if ((GetStyle() & wWPmQmdexsqrN49rheq.Bold) != 0)
+					if ((GetStyle() & RunStyle.Bold) != 0)
 					{
-						if ((GetStyle() & wWPmQmdexsqrN49rheq.Italic) != 0)
+						if ((GetStyle() & RunStyle.Italic) != 0)
 						{
 							return new Font(layout.View.fontSettings.FontName, layout.View.fontSettings.FontSize, FontStyle.Bold | FontStyle.Italic);
 						}
 						return layout.BoldFont;
 					}
-					if ((GetStyle() & wWPmQmdexsqrN49rheq.Italic) != 0)
+					if ((GetStyle() & RunStyle.Italic) != 0)
 					{
 						return layout.ItalicFont;
 					}
@@ -435,14 +435,14 @@ namespace nDocument
 				{
 					if (over)
 					{
-						if (style != wWPmQmdexsqrN49rheq.Disabled)
+						if (style != RunStyle.Disabled)
 						{
-							style |= wWPmQmdexsqrN49rheq.MouseOver;
+							style |= RunStyle.MouseOver;
 						}
 					}
-					else if ((style & wWPmQmdexsqrN49rheq.MouseOver) != 0)
+					else if ((style & RunStyle.MouseOver) != 0)
 					{
-						style ^= wWPmQmdexsqrN49rheq.MouseOver;
+						style ^= RunStyle.MouseOver;
 					}
 				}
 			}

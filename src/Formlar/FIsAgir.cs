@@ -723,17 +723,17 @@ namespace Istinat
 			}
 			else if (sender.Equals(butLoad))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Pressure;
+				selectedDrawing = WallGen.SekilTuru.Pressure;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butDims))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Geometry;
+				selectedDrawing = WallGen.SekilTuru.Geometry;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butOvrtrn))
 			{
-				selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
+				selectedDrawing = WallGen.SekilTuru.SlipCircle;
 				RaporDiliGunle(e != null);
 			}
 			else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Genel;
-using List2 = Genel.Arayuz.List2<nDocument.DocView.i9MUn93j2Uy20I6xEn>;
+using List2 = Genel.Arayuz.List2<nDocument.DocView.DocBlock>;
 
 namespace nDocument
 {
@@ -22,7 +22,7 @@ namespace nDocument
             firstPageNo = 1;
 
             if (doc == null)
-                activeLayout.Texts = new List<i9MUn93j2Uy20I6xEn>();
+                activeLayout.Texts = new List<DocBlock>();
             else
             {
                 if (doc.Page.PreferredBckGrnd >= 0)
@@ -35,7 +35,7 @@ namespace nDocument
                 foreach (DocObject d in doc.Data)
                 {
                     if (d.ot == ObjType.GizliAlan && d.o.ToString() != "")
-                        hiddenSections.Add(i9MUn93j2Uy20I6xEn.UT1yu9OkR9(d.o.ToString()));
+                        hiddenSections.Add(DocBlock.UT1yu9OkR9(d.o.ToString()));
                 }
                 LayoutDocument(viewGraphics);
             }
@@ -69,8 +69,8 @@ namespace nDocument
         private void LayoutDocument(Graphics cGrph)
         {
             int lstIdx;
-            i9MUn93j2Uy20I6xEn.PageLocation sctx;
-            List<i9MUn93j2Uy20I6xEn> dt;
+            DocBlock.PageLocation sctx;
+            List<DocBlock> dt;
 
             DocBase.PageSettings.PageFormats pf = document.Page.PageFormat;
             switch (pf)
@@ -88,9 +88,9 @@ namespace nDocument
                 case DocBase.PageSettings.PageFormats.None:
                     lstIdx = 0;
                     activeLayout.Index = 0;
-                    sctx = new i9MUn93j2Uy20I6xEn.PageLocation(0,
+                    sctx = new DocBlock.PageLocation(0,
                         activeLayout.MarginLeftTop.Y);
-                    dt = new List<i9MUn93j2Uy20I6xEn>(document.Data.Count);
+                    dt = new List<DocBlock>(document.Data.Count);
                     activeLayout.Texts = dt;
                     activeLayout.Tables.Clear();
 
@@ -188,7 +188,7 @@ namespace nDocument
 
                     foreach (DocObject o in document.Data)
                     {
-                        dt.Add(new i9MUn93j2Uy20I6xEn(o, cGrph, activeLayout, sctx));
+                        dt.Add(new DocBlock(o, cGrph, activeLayout, sctx));
                         if (o.ot == ObjType.Heading1)
                         {
                             string[] txt = (string[])o.o;
@@ -258,20 +258,20 @@ namespace nDocument
 
                         int tocStart = dt.Count;
                         List2 tocItems = new List2();
-                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(ObjType.NewPage), cGrph, activeLayout, sctx)));
+                        dt.Add(tocItems.Add2(new DocBlock(new DocObject(ObjType.NewPage), cGrph, activeLayout, sctx)));
                         int tocPage = sctx.Page;
                         switch (topLevel)
                         {
                             case 1:
                             case 2:
                             case 3:
-                                dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(
+                                dt.Add(tocItems.Add2(new DocBlock(
                                     new DocObject((byte)topLevel, DocViewText.TableOfContents()), cGrph, activeLayout, sctx)));
                                 break;
                             default:
                                 if (Genel.Arayuz.Debugging && Genel.Arayuz.DebugHelp == "")
                                     throw new Exception();
-                                dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(
+                                dt.Add(tocItems.Add2(new DocBlock(
                                     new DocObject(Spcl._BLD(DocViewText.TableOfContents())), cGrph, activeLayout, sctx)));
                                 break;
                         }
@@ -292,17 +292,17 @@ namespace nDocument
                             toc.ConvToLink(0, new PageLink(page));
                             toc.ConvToLink(1, new PageLink(page));
                         }
-                        dt.Add(tocItems.Add2(new i9MUn93j2Uy20I6xEn(new DocObject(toc), cGrph, activeLayout, sctx)));
+                        dt.Add(tocItems.Add2(new DocBlock(new DocObject(toc), cGrph, activeLayout, sctx)));
 
                         if (tocMode == 1)
                         {
                             int shift = sctx.Page - tocPage + 1;
                             dt.RemoveRange(tocStart, tocItems.Count);
-                            foreach (i9MUn93j2Uy20I6xEn item in dt)
+                            foreach (DocBlock item in dt)
                             {
                                 item.Origin.X += shift;
                                 item.Origin.Y += shift;
-                                foreach (i9MUn93j2Uy20I6xEn.DocItem part in item.Runs)
+                                foreach (DocBlock.DocItem part in item.Runs)
                                     part.Page += shift;
                             }
                             foreach (PageLayout.TableInfo link in activeLayout.Tables)
@@ -317,17 +317,17 @@ namespace nDocument
                             }
 
                             tocItems.RemoveAt(0);
-                            List<i9MUn93j2Uy20I6xEn.LinkItem> fixedLinks =
-                                new List<i9MUn93j2Uy20I6xEn.LinkItem>();
-                            foreach (i9MUn93j2Uy20I6xEn item in tocItems)
+                            List<DocBlock.LinkItem> fixedLinks =
+                                new List<DocBlock.LinkItem>();
+                            foreach (DocBlock item in tocItems)
                             {
                                 item.Origin.X -= tocPage;
                                 item.Origin.Y -= tocPage;
-                                foreach (i9MUn93j2Uy20I6xEn.DocItem part in item.Runs)
+                                foreach (DocBlock.DocItem part in item.Runs)
                                 {
                                     part.Page -= tocPage;
-                                    i9MUn93j2Uy20I6xEn.LinkItem pageLink =
-                                        part as i9MUn93j2Uy20I6xEn.LinkItem;
+                                    DocBlock.LinkItem pageLink =
+                                        part as DocBlock.LinkItem;
                                     if (pageLink == null)
                                         continue;
 
@@ -343,10 +343,10 @@ namespace nDocument
                                         ((PageLink)pageLink.Link.AutoRun).pageIndex = newPage;
                                         fixedLinks.Add(pageLink);
 
-                                        foreach (i9MUn93j2Uy20I6xEn.DocItem other in item.Runs)
+                                        foreach (DocBlock.DocItem other in item.Runs)
                                         {
-                                            i9MUn93j2Uy20I6xEn.LinkItem textLink =
-                                                other as i9MUn93j2Uy20I6xEn.LinkItem;
+                                            DocBlock.LinkItem textLink =
+                                                other as DocBlock.LinkItem;
                                             if (textLink != null && textLink.GetLinkText().EndsWith(mark)
                                                 && !fixedLinks.Contains(textLink))
                                             {

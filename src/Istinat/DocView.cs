@@ -8,16 +8,16 @@ namespace nDocument
 {
     public partial class DocView : System.Windows.Forms.UserControl
     {
-    internal partial class i9MUn93j2Uy20I6xEn
+    internal partial class DocBlock
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private List<List<u7ibBqdXoJFCdBACgkb>> LayoutRuns(String text,Boolean justify, Graphics graphics, PageLayout settings, out List<List<Vec2f>>[] decorations) {
+        private List<List<TextRun>> LayoutRuns(String text,Boolean justify, Graphics graphics, PageLayout settings, out List<List<Vec2f>>[] decorations) {
         if (text.Trim() == "") {
-            u7ibBqdXoJFCdBACgkb blankRun= new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None,0," ",settings);
+            TextRun blankRun= new TextRun(TextRun.RunStyle.None,0," ",settings);
             blankRun.PositionX = 0; blankRun.Width = 10;
-            List<u7ibBqdXoJFCdBACgkb> blankLine = new List<u7ibBqdXoJFCdBACgkb>();
+            List<TextRun> blankLine = new List<TextRun>();
             blankLine.Add(blankRun);
-            List<List<u7ibBqdXoJFCdBACgkb>> blankLines = new List<List<u7ibBqdXoJFCdBACgkb>>();
+            List<List<TextRun>> blankLines = new List<List<TextRun>>();
             blankLines.Add(blankLine);
             decorations = new List<List<Vec2f>>[] { new List<List<Vec2f>>(),new List<List<Vec2f>>() };
             decorations[0].Add(new List<Vec2f>()); decorations[1].Add(new List<Vec2f>());
@@ -81,96 +81,96 @@ namespace nDocument
             }
         if (word != "") { tokens.Add(word); }
 
-        List<u7ibBqdXoJFCdBACgkb> runs = new List<u7ibBqdXoJFCdBACgkb>();
-        u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq style = u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.None;
+        List<TextRun> runs = new List<TextRun>();
+        TextRun.RunStyle style = TextRun.RunStyle.None;
             int spaces = 0;
-        byte color = u7ibBqdXoJFCdBACgkb.DefaultColorIndex;
+        byte color = TextRun.DefaultColorIndex;
         foreach (Object token in tokens) {
             if (token.GetType() == typeof(Int32)) {
                 int code = (int) token;
                 switch (code) {
                     case -100:
-                        color = u7ibBqdXoJFCdBACgkb.DefaultColorIndex;
+                        color = TextRun.DefaultColorIndex;
                         break;
                     case 0:
                         spaces++;
                         break;
                     case 1:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold;
+                        style |= TextRun.RunStyle.Bold;
                         break;
                     case -1:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Bold;
+                        if ((style & TextRun.RunStyle.Bold) == 0) { break; }
+                        style ^= TextRun.RunStyle.Bold;
                         break;
                     case 2:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic;
+                        style |= TextRun.RunStyle.Italic;
                         break;
                     case -2:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Italic;
+                        if ((style & TextRun.RunStyle.Italic) == 0) { break; }
+                        style ^= TextRun.RunStyle.Italic;
                         break;
                     case 3:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline;
+                        style |= TextRun.RunStyle.Underline;
                         break;
                     case -3:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline;
+                        if ((style & TextRun.RunStyle.Underline) == 0) { break; }
+                        style ^= TextRun.RunStyle.Underline;
                         break;
                     case 4:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript;
+                        style |= TextRun.RunStyle.Superscript;
                         break;
                     case -4:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Superscript;
+                        if ((style & TextRun.RunStyle.Superscript) == 0) { break; }
+                        style ^= TextRun.RunStyle.Superscript;
                         break;
                     case 5:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript;
+                        style |= TextRun.RunStyle.Subscript;
                         break;
                     case -5:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Subscript;
+                        if ((style & TextRun.RunStyle.Subscript) == 0) { break; }
+                        style ^= TextRun.RunStyle.Subscript;
                         break;
                     case 6:
-                        style |= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
+                        style |= TextRun.RunStyle.Overline;
                         break;
                     case -6:
-                        if ((style & u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline) == 0) { break; }
-                        style ^= u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
+                        if ((style & TextRun.RunStyle.Overline) == 0) { break; }
+                        style ^= TextRun.RunStyle.Overline;
                         break;
                     default:
                         if (code > 99 && code < 356) {
                             color = (byte)(code - 100);
                         } else if (code > 399 && code < 601) {
-                            runs.Add(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer, (byte)(code - 400), "",settings));
+                            runs.Add(new TextRun(TextRun.RunStyle.Spacer, (byte)(code - 400), "",settings));
                         } else {
                             throw new Exception();
                         }
                         break;
                 }
             } else {
-                if (spaces > 0) { runs.Add(new u7ibBqdXoJFCdBACgkb(u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer, 0, "", settings)); spaces = 0; }
-                runs.Add(new u7ibBqdXoJFCdBACgkb(style, color, token.ToString(),settings));
+                if (spaces > 0) { runs.Add(new TextRun(TextRun.RunStyle.Spacer, 0, "", settings)); spaces = 0; }
+                runs.Add(new TextRun(style, color, token.ToString(),settings));
             }
         }
 
         float lineWidth = settings.Width();
         float spaceWidth = settings.NormalFont.Size * 0.6f;
-        List<List<u7ibBqdXoJFCdBACgkb>> lines = new List<List<u7ibBqdXoJFCdBACgkb>>();
-        List<u7ibBqdXoJFCdBACgkb> line = new List<u7ibBqdXoJFCdBACgkb>();
+        List<List<TextRun>> lines = new List<List<TextRun>>();
+        List<TextRun> line = new List<TextRun>();
         lines.Add(line);
         float x = 0;
         for (int count = runs.Count, idx = 0; idx < count; idx++) {
-            u7ibBqdXoJFCdBACgkb run = runs[idx];
-            if (run.GetStyle() == u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Spacer) {
+            TextRun run = runs[idx];
+            if (run.GetStyle() == TextRun.RunStyle.Spacer) {
                 if (run.ColorIndex > 0) { x += run.ColorIndex * spaceWidth; } else {
                     int next = idx + 1;
                     if (next != count) { runs[next].SetSpaceBefore(true); }
                 }
             } else {
-                if (((int)run.GetStyle() & (int)u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) >0) { x += spaceWidth; }
+                if (((int)run.GetStyle() & (int)TextRun.RunStyle.SpaceBefore) >0) { x += spaceWidth; }
                 run.Width = jWqyLaeF3L(graphics, run.Text, run.GetFont(settings)).Right+1f;
                 float end = x + run.Width;
-                if (end > lineWidth) { x = 0; end = run.Width; if (line.Count > 0) { line = new List<u7ibBqdXoJFCdBACgkb>(); lines.Add(line); } run.SetSpaceBefore(false); }
+                if (end > lineWidth) { x = 0; end = run.Width; if (line.Count > 0) { line = new List<TextRun>(); lines.Add(line); } run.SetSpaceBefore(false); }
                 run.PositionX = x;
                 line.Add(run);
                 x = end;
@@ -178,18 +178,18 @@ namespace nDocument
         }
 
         	if (justify) {
-                List<u7ibBqdXoJFCdBACgkb> lastLine= lines[lines.Count - 1];
-                foreach (List<u7ibBqdXoJFCdBACgkb> current in lines) {
+                List<TextRun> lastLine= lines[lines.Count - 1];
+                foreach (List<TextRun> current in lines) {
 					if (current.Count == 0) { continue; }
 					int gapCount = 0;
-					foreach (u7ibBqdXoJFCdBACgkb r in current) { if (((int) r.GetStyle() & (int) u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) > 0) { gapCount++; } }
+					foreach (TextRun r in current) { if (((int) r.GetStyle() & (int) TextRun.RunStyle.SpaceBefore) > 0) { gapCount++; } }
 					float used = current[current.Count - 1].PositionX + current[current.Count - 1].Width;
 					float free = lineWidth - used - 5;
 					if (free > 70 && current==lastLine) { continue; }
 					if (gapCount != 0) {
 						float step = free / gapCount;
 						int seen = 0;
-						foreach (u7ibBqdXoJFCdBACgkb r in current) { if (((int) r.GetStyle() & (int) u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.SpaceBefore) > 0) { seen++; } if (seen > 0) { r.PositionX += seen * step; } }
+						foreach (TextRun r in current) { if (((int) r.GetStyle() & (int) TextRun.RunStyle.SpaceBefore) > 0) { seen++; } if (seen > 0) { r.PositionX += seen * step; } }
 					}
 				}
 			}
@@ -197,8 +197,8 @@ namespace nDocument
         decorations = new List<List<Vec2f>>[] { new List<List<Vec2f>>(lines.Count) ,new List<List<Vec2f>>(lines.Count) };
         for (int kind = 0; kind < 2; kind++) {
             List<List<Vec2f>> segmentsByLine = decorations[kind];
-            u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq mask= kind== 0? u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Underline: u7ibBqdXoJFCdBACgkb.wWPmQmdexsqrN49rheq.Overline;
-            foreach (List<u7ibBqdXoJFCdBACgkb> current in lines) {
+            TextRun.RunStyle mask= kind== 0? TextRun.RunStyle.Underline: TextRun.RunStyle.Overline;
+            foreach (List<TextRun> current in lines) {
                 bool open= false;
                 float start= 0;
                 List<Vec2f> segments= new List<Vec2f>();

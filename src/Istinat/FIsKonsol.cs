@@ -14,12 +14,12 @@ namespace Istinat
 
             switch (aktifTur)
             {
-                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
-                    yardimciNoktalar = DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Pressure);
+                case WallGen.SekilTuru.Pressure:
+                    yardimciNoktalar = DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.Pressure);
                     break;
 
-                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
-                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                case WallGen.SekilTuru.SlipCircle:
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.SlipCircle);
 
                     if (DuvarVeri.Sonuclar.solved)
                     {
@@ -103,10 +103,10 @@ namespace Istinat
                     };
 
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
+                case WallGen.SekilTuru.Reinforcement:
 
                     object labels = TepNokEtiketi;
-                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Reinforcement, ref labels);
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.Reinforcement, ref labels);
 
                     for (int i = 0; i < TepNokEtiketi.Length; i++)
                     {
@@ -164,8 +164,8 @@ namespace Istinat
 
                     break;
 
-                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
-                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.Geometry);
+                case WallGen.SekilTuru.Geometry:
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.Geometry);
 
                     break;
 
@@ -183,23 +183,23 @@ namespace Istinat
             {
                 switch (aktifTur)
                 {
-                    case WallGen.umqbSE0geatZqEWZ7j.Pressure:
+                    case WallGen.SekilTuru.Pressure:
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.Geometry:
+                    case WallGen.SekilTuru.Geometry:
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.Fem:
+                    case WallGen.SekilTuru.Fem:
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.Nothing:
+                    case WallGen.SekilTuru.Nothing:
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                    case WallGen.SekilTuru.SlipCircle:
                         flags[2] = 2;
                         break;
 
-                    case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
+                    case WallGen.SekilTuru.Reinforcement:
                         flags[0] = 1;
                         flags[3] = 1;
                         break;
@@ -238,7 +238,7 @@ namespace Istinat
                 groupBarNum4.Visible = flags[3] == 1;
             }
 
-            labCetvel.Visible = (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Pressure);
+            labCetvel.Visible = (aktifTur == WallGen.SekilTuru.Pressure);
             if (labCetvel.Visible) { OlcekYaz(); };
         }
         private void HfTcKWy76V(int index)
@@ -269,7 +269,7 @@ namespace Istinat
         }
         private void DDfc7KtT21(bool isLeftButton, float x, float y)
         {
-            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.SlipCircle)
+            if (aktifTur == WallGen.SekilTuru.SlipCircle)
             {
                 if (isLeftButton)
                 {
@@ -293,7 +293,7 @@ namespace Istinat
 
                     DuvarVeri.Sonuclar.data.TopGocFSafetyUsr = safetyFactor;
                     DuvarVeri.Sonuclar.data.ToptanGocMerUsrVar = true;
-                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.SlipCircle);
                     drawOut.Refresh();
                 }
                 else
@@ -303,7 +303,7 @@ namespace Istinat
                     {
                         listOut.Visible = true;
                     }
-                    DuvarVeri.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                    DuvarVeri.SekilCiz(drawOut.g, WallGen.SekilTuru.SlipCircle);
                     drawOut.Refresh();
                 }
             }
@@ -624,7 +624,7 @@ namespace Istinat
 
         private void KOxc9VU0X9(object sender, System.EventArgs e)
         {
-            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Reinforcement)
+            if (aktifTur == WallGen.SekilTuru.Reinforcement)
             {
                 BtFcOeqUZJ(sender, e);
             }
@@ -632,7 +632,7 @@ namespace Istinat
 
         private void YK5cVJJNHJ(object sender, System.EventArgs e)
         {
-            if (aktifTur == WallGen.umqbSE0geatZqEWZ7j.Reinforcement)
+            if (aktifTur == WallGen.SekilTuru.Reinforcement)
             {
                 KXScrGRW6f(sender, e);
             }

@@ -15,14 +15,14 @@ namespace Istinat
         {
             if (tabControl.SelectedTab != tabPage2)
                 return;
-            if (skipIfUnchanged && varsayilanTip == secilenTip && varsayilanTip != WallGen.umqbSE0geatZqEWZ7j.Nothing)
+            if (skipIfUnchanged && varsayilanTip == secilenTip && varsayilanTip != WallGen.SekilTuru.Nothing)
                 return;
             varsayilanTip = secilenTip;
 
             switch (secilenTip)
             {
-                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
-                    duvar.SekilCiz(drawOut.g, WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                case WallGen.SekilTuru.SlipCircle:
+                    duvar.SekilCiz(drawOut.g, WallGen.SekilTuru.SlipCircle);
                     if (duvar.Sonuclar.solved)
                     {
                         listOut.Clear();
@@ -78,10 +78,10 @@ namespace Istinat
                     else if (listOut.Visible)
                         listOut.Visible = false;
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Geometry: case WallGen.umqbSE0geatZqEWZ7j.Pressure: case WallGen.umqbSE0geatZqEWZ7j.Reinforcement: case WallGen.umqbSE0geatZqEWZ7j.Fem:
+                case WallGen.SekilTuru.Geometry: case WallGen.SekilTuru.Pressure: case WallGen.SekilTuru.Reinforcement: case WallGen.SekilTuru.Fem:
                     this.vektorler = duvar.SekilCiz(drawOut.g, secilenTip); 
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Nothing:
+                case WallGen.SekilTuru.Nothing:
                     break;
                 default:
                     throw new ArgumentException();
@@ -110,12 +110,12 @@ namespace Istinat
             {
                 switch (secilenTip)
                 {
-                    case WallGen.umqbSE0geatZqEWZ7j.Nothing: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.Geometry: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.Pressure: break;
-                    case WallGen.umqbSE0geatZqEWZ7j.SlipCircle: flags[2] = 2; break;
-                    case WallGen.umqbSE0geatZqEWZ7j.Reinforcement: flags[0] = 1; flags[3] = 1; break;
-                    case WallGen.umqbSE0geatZqEWZ7j.Fem: break;
+                    case WallGen.SekilTuru.Nothing: break;
+                    case WallGen.SekilTuru.Geometry: break;
+                    case WallGen.SekilTuru.Pressure: break;
+                    case WallGen.SekilTuru.SlipCircle: flags[2] = 2; break;
+                    case WallGen.SekilTuru.Reinforcement: flags[0] = 1; flags[3] = 1; break;
+                    case WallGen.SekilTuru.Fem: break;
                     default:
                         throw new ArgumentException();
                 }
@@ -149,7 +149,7 @@ namespace Istinat
                 groupBarNum1.Visible = flags[3] == 1;
             if (groupBarNum4.Visible != (flags[3] == 1))
                 groupBarNum4.Visible = flags[3] == 1;
-            this.labCetvel.Visible = secilenTip == WallGen.umqbSE0geatZqEWZ7j.Pressure;
+            this.labCetvel.Visible = secilenTip == WallGen.SekilTuru.Pressure;
             if (labCetvel.Visible)
                 P8EoAORqeZ();
         }

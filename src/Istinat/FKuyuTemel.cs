@@ -263,13 +263,13 @@ namespace Istinat
             }
             Bitmap pc = new Bitmap(size[0], size[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Geometry, 1);
+            duvar.SekilCiz(gr, WallGen.SekilTuru.Geometry, 1);
             bs.ChangePicture("DuvarOlcu", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Pressure, 1);
+            duvar.SekilCiz(gr, WallGen.SekilTuru.Pressure, 1);
             bs.ChangePicture("DuvarYuk", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.SlipCircle, 1);
+            duvar.SekilCiz(gr, WallGen.SekilTuru.SlipCircle, 1);
             bs.ChangePicture("DuvTopGoc", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Reinforcement, 1);
+            duvar.SekilCiz(gr, WallGen.SekilTuru.Reinforcement, 1);
             bs.ChangePicture("DuvarMetraj", (Bitmap)pc.Clone());
             gr.Dispose();
             pc.Dispose();
@@ -348,12 +348,12 @@ namespace Istinat
             }
             else if (sender.Equals(butLoad))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Pressure;
+                secilenTip = WallGen.SekilTuru.Pressure;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butFEModel))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Fem;
+                secilenTip = WallGen.SekilTuru.Fem;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDims))
@@ -362,17 +362,17 @@ namespace Istinat
             }
             else if (sender.Equals(butOvrtrn))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
+                secilenTip = WallGen.SekilTuru.SlipCircle;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDesign))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Reinforcement;
+                secilenTip = WallGen.SekilTuru.Reinforcement;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butMom))
             {
-                secilenTip = WallGen.umqbSE0geatZqEWZ7j.Geometry;
+                secilenTip = WallGen.SekilTuru.Geometry;
                 LKxAzBCi2t(e != null);
             }
             else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))

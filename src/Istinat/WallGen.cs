@@ -1010,7 +1010,7 @@ namespace Istinat
             }
         }
 
-        internal enum umqbSE0geatZqEWZ7j
+        internal enum SekilTuru
         {
             Geometry,
             Pressure,
@@ -1020,24 +1020,24 @@ namespace Istinat
             Nothing
         }
 
-        internal virtual Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j MyType)
+        internal virtual Vec2[] SekilCiz(Graphics g, SekilTuru MyType)
         {
             object EkBilgi = null;
             return SekilCiz(g, MyType, ref EkBilgi);
         }
 
-        internal virtual Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j MyType, ref object MyO)
+        internal virtual Vec2[] SekilCiz(Graphics g, SekilTuru MyType, ref object MyO)
         {
             return SekilCiz(g, MyType, ref MyO, 0);
         }
 
-        internal virtual Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j MyType, int ContFlag)
+        internal virtual Vec2[] SekilCiz(Graphics g, SekilTuru MyType, int ContFlag)
         {
             object EkBilgi = 1;
             return SekilCiz(g, MyType, ref EkBilgi, ContFlag);
         }
 
-        internal virtual Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j MyType,
+        internal virtual Vec2[] SekilCiz(Graphics g, SekilTuru MyType,
             ref object EkBilgi, int ContFlag)
         {
             g.ResetTransform();

@@ -344,7 +344,7 @@ namespace Istinat {
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
         void kynowyQDSh(Boolean leftButton, float X, float Y) {
-            if (secilenTip != umqbSE0geatZqEWZ7j.SlipCircle) return;
+            if (secilenTip != SekilTuru.SlipCircle) return;
             if (leftButton == true) {
                 PointF[] gPts; drawOut.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts = new PointF[] { new PointF(X, Y) }));
 
@@ -358,7 +358,7 @@ namespace Istinat {
                 duvar.Sonuclar.data.TopGocFSafetyUsr = gocme;
                 duvar.Sonuclar.data.ToptanGocMerUsrVar = true;
 
-                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.SlipCircle);
+                duvar.SekilCiz(drawOut.g, SekilTuru.SlipCircle);
 
                 drawOut.Refresh();
             }
@@ -366,7 +366,7 @@ namespace Istinat {
                 duvar.Sonuclar.data.ToptanGocMerUsrVar = false;
                 if (listOut.Visible == false) listOut.Visible = true;
 
-                duvar.SekilCiz(drawOut.g, umqbSE0geatZqEWZ7j.SlipCircle);
+                duvar.SekilCiz(drawOut.g, SekilTuru.SlipCircle);
 
                 drawOut.Refresh();
             }

@@ -50,21 +50,21 @@ namespace Istinat
         #region SekilCiz
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings)
+        internal override Vec2[] SekilCiz(Graphics g, SekilTuru settings)
         {
             object state = null;
             return SekilCiz( g, settings, ref state);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, ref object state)
+        internal override Vec2[] SekilCiz(Graphics g, SekilTuru settings, ref object state)
         {
             return SekilCiz(g, settings, ref state, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, int mode)
+        internal override Vec2[] SekilCiz(Graphics g, SekilTuru settings, int mode)
         {
             object state = null;
             return SekilCiz(g, settings, ref state, mode);
@@ -72,7 +72,7 @@ namespace Istinat
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        internal override Vec2[] SekilCiz(Graphics g, umqbSE0geatZqEWZ7j settings, ref object state, int mode)
+        internal override Vec2[] SekilCiz(Graphics g, SekilTuru settings, ref object state, int mode)
         {
             base.SekilCiz(g, settings, ref state, mode);
 

@@ -23,14 +23,14 @@ namespace Istinat
         void RaporDiliGunle(bool onlyIfChanged)
         {
             if(tabControl.SelectedTab!=tabPage2) return;
-            if(onlyIfChanged == true && currentDrawing == selectedDrawing && selectedDrawing != WallGen.umqbSE0geatZqEWZ7j.Nothing) return;
+            if(onlyIfChanged == true && currentDrawing == selectedDrawing && selectedDrawing != WallGen.SekilTuru.Nothing) return;
             currentDrawing = selectedDrawing;
             listOut.Visible = false;
             switch(selectedDrawing) 
             {
-                case WallGen.umqbSE0geatZqEWZ7j.SlipCircle:
+                case WallGen.SekilTuru.SlipCircle:
                 {
-                    wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                    wall.SekilCiz(drawOut.g,WallGen.SekilTuru.SlipCircle);
                     if(wall.Sonuclar.solved == true)
                     {
                         listOut.Clear();
@@ -99,16 +99,16 @@ namespace Istinat
                     }
                     break;
                 }
-                case WallGen.umqbSE0geatZqEWZ7j.Geometry:
-                case WallGen.umqbSE0geatZqEWZ7j.Pressure:
-                case WallGen.umqbSE0geatZqEWZ7j.Reinforcement:
+                case WallGen.SekilTuru.Geometry:
+                case WallGen.SekilTuru.Pressure:
+                case WallGen.SekilTuru.Reinforcement:
                     points = wall.SekilCiz(drawOut.g,selectedDrawing);
                     break;
-                case WallGen.umqbSE0geatZqEWZ7j.Nothing:
+                case WallGen.SekilTuru.Nothing:
                     break;
                 default:throw new ArgumentException();
             }
-            labCetvel.Visible = selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.Pressure ? true : false;
+            labCetvel.Visible = selectedDrawing == WallGen.SekilTuru.Pressure ? true : false;
             if(labCetvel.Visible == true) pWKKN58X7c();
             drawOut.Refresh();
         }
@@ -248,13 +248,13 @@ namespace Istinat
             Bitmap pc = new Bitmap(size[0],size[1],System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(pc);
             
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Geometry,1);
+            wall.SekilCiz(gr,WallGen.SekilTuru.Geometry,1);
             bs.ChangePicture("DuvarOlcu",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Pressure,1);
+            wall.SekilCiz(gr,WallGen.SekilTuru.Pressure,1);
             bs.ChangePicture("DuvarYuk",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.SlipCircle,1);
+            wall.SekilCiz(gr,WallGen.SekilTuru.SlipCircle,1);
             bs.ChangePicture("DuvTopGoc",(Bitmap)pc.Clone());
-            wall.SekilCiz(gr,WallGen.umqbSE0geatZqEWZ7j.Reinforcement,1);
+            wall.SekilCiz(gr,WallGen.SekilTuru.Reinforcement,1);
             bs.ChangePicture("DuvarMetraj",(Bitmap)pc.Clone());
                 
                 gr.Dispose();
@@ -349,7 +349,7 @@ namespace Istinat
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void agKKw7AGvK(bool isLeftButton,float x,float y)
             {
-                if(selectedDrawing == WallGen.umqbSE0geatZqEWZ7j.SlipCircle) 
+                if(selectedDrawing == WallGen.SekilTuru.SlipCircle) 
                 {
                     if(isLeftButton == true) 
                     {
@@ -365,14 +365,14 @@ namespace Istinat
                         
                         wall.Sonuclar.data.TopGocFSafetyUsr = safety;
                         wall.Sonuclar.data.ToptanGocMerUsrVar = true;
-                        wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                        wall.SekilCiz(drawOut.g,WallGen.SekilTuru.SlipCircle);
                         drawOut.Refresh();
                     } 
                     else 
                     {
                         wall.Sonuclar.data.ToptanGocMerUsrVar = false;
                         if(listOut.Visible == false) listOut.Visible = true;
-                        wall.SekilCiz(drawOut.g,WallGen.umqbSE0geatZqEWZ7j.SlipCircle);
+                        wall.SekilCiz(drawOut.g,WallGen.SekilTuru.SlipCircle);
                         drawOut.Refresh();
                     }
                 }

@@ -43,7 +43,7 @@ namespace nDocument
 
             bool overLink = h3HGbqxCAx(location);
 
-            foreach (i9MUn93j2Uy20I6xEn.LinkItem area in linkAreas)
+            foreach (DocBlock.LinkItem area in linkAreas)
                 if (area.Anchor.X < location.X && area.Anchor.Y < location.Y && area.Anchor.X + area.Extent.X > location.X && area.Anchor.Y + area.Extent.Y > location.Y)
                 {
                     overLink = true;
@@ -777,7 +777,7 @@ namespace nDocument
                     Genel.DialogBox.MessageBox(DocViewText.NoSpaceInSearch());
                 else
                 {
-                    List<i9MUn93j2Uy20I6xEn>
+                    List<DocBlock>
                         blocks = screenLayout.Texts;
 
                     int
@@ -788,7 +788,7 @@ namespace nDocument
 
                     for (int blockIndex = 0; blockIndex < count && !found; blockIndex++)
                     {
-                        foreach (i9MUn93j2Uy20I6xEn.DocItem item in blocks[blockIndex].Runs)
+                        foreach (DocBlock.DocItem item in blocks[blockIndex].Runs)
                             if (item.Page >= currentPage)
                             {
                                 searchPosition = new Point(blockIndex, 0);
@@ -814,7 +814,7 @@ namespace nDocument
             char[]
                 pattern = NormalizeChars(text);
 
-            List<i9MUn93j2Uy20I6xEn>
+            List<DocBlock>
                 blocks = activeLayout.Texts;
 
             int
@@ -838,7 +838,7 @@ namespace nDocument
 
                 do
                 {
-                    List<i9MUn93j2Uy20I6xEn.DocItem>
+                    List<DocBlock.DocItem>
                         items = blocks[blockIndex].Runs;
 
                     int itemCount = items.Count;
@@ -898,13 +898,13 @@ namespace nDocument
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HighlightWord(i9MUn93j2Uy20I6xEn.DocItem item, WordBox word)
+        private void HighlightWord(DocBlock.DocItem item, WordBox word)
         {
             DrawInvertedHighlight(item, false, 0, item.TEXT.Length, word);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HighlightMatch(i9MUn93j2Uy20I6xEn.DocItem item, bool isSearchHit, int start, int length)
+        private void HighlightMatch(DocBlock.DocItem item, bool isSearchHit, int start, int length)
         {
             DrawInvertedHighlight(item, isSearchHit, start, length, null);
         }

@@ -17,10 +17,10 @@ namespace nDocument
             internal float X, Y;
             internal float W, H;
             internal string Key;
-            internal DocView.i9MUn93j2Uy20I6xEn.DocItem Kind;
+            internal DocView.DocBlock.DocItem Kind;
             internal System.Drawing.Bitmap Image;
 
-            internal PlacedImage(float X_, float Y_, string key, DocView.i9MUn93j2Uy20I6xEn.DocItem kind)
+            internal PlacedImage(float X_, float Y_, string key, DocView.DocBlock.DocItem kind)
             {
                 W = -1; X = X_; Y = Y_; Key = key; Kind = kind;
             }

@@ -43,7 +43,7 @@ namespace Istinat
 			this.groundBitmap = Properties.Resources.GroundTexture();
 			this.moveStep = -1;
 			this.drawing = new DrawingBase();
-			this.selectedDrawing = WallGen.umqbSE0geatZqEWZ7j.Geometry;
+			this.selectedDrawing = WallGen.SekilTuru.Geometry;
 			this.InitializeComponent();
 		}
 
@@ -417,9 +417,9 @@ namespace Istinat
 
 		private DrawingBase drawing;
 
-		private WallGen.umqbSE0geatZqEWZ7j currentDrawing;
+		private WallGen.SekilTuru currentDrawing;
 
-		private WallGen.umqbSE0geatZqEWZ7j selectedDrawing;
+		private WallGen.SekilTuru selectedDrawing;
 
 		private int materialType;
 

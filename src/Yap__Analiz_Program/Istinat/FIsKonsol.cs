@@ -668,7 +668,7 @@ namespace Istinat
 
             Bitmap resim = new Bitmap(boyut[0], boyut[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gr = Graphics.FromImage(resim);
-            DuvarVeri.SekilCiz(gr, WallGen.umqbSE0geatZqEWZ7j.Geometry, 1);
+            DuvarVeri.SekilCiz(gr, WallGen.SekilTuru.Geometry, 1);
             rapor.ChangePicture("DuvarOlcu", (Bitmap)resim.Clone());
             gr.Dispose();
             resim.Dispose();

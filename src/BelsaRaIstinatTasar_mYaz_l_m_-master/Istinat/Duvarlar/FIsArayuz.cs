@@ -23,8 +23,8 @@ namespace Istinat
         float[] yukseklikler = new float[2];
         int seciliNokta;
         int seciliDilim = -1;
-        WallGen.umqbSE0geatZqEWZ7j aktifTur;
-        WallGen.umqbSE0geatZqEWZ7j varsayilanTur = (WallGen.umqbSE0geatZqEWZ7j)4;
+        WallGen.SekilTuru aktifTur;
+        WallGen.SekilTuru varsayilanTur = (WallGen.SekilTuru)4;
         int baslangicX, baslangicY, seciliIndeks;
         PointF farePoz, oncekiPoz, kaydirma;
         PointF[] secimKutusu = { new PointF(), new PointF() };

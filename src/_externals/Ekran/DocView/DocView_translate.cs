@@ -1,7 +1,7 @@
 using Genel;
 namespace nDocument {
 	public partial class DocView : System.Windows.Forms.UserControl {
-		internal partial class i9MUn93j2Uy20I6xEn {
+		internal partial class DocBlock {
 			internal class PageLocation {
 				internal int Page;
 				internal float LocY;
@@ -22,7 +22,7 @@ namespace nDocument {
 			}
 
 			internal abstract partial class DocItem {
-				internal virtual td7lHk2UYOBKnOOUM8 Type { get { throw new System.Exception(); } }
+				internal virtual ItemType Type { get { throw new System.Exception(); } }
 				internal System.Drawing.PointF Location;
 				internal int Page;
 
@@ -36,7 +36,7 @@ namespace nDocument {
 					this.Content = a;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Text; } }
+				internal override ItemType Type { get { return ItemType.Text; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  " + Content; }
 
@@ -45,11 +45,11 @@ namespace nDocument {
 			}
 
 			internal partial class TextboxItem : TextItem {
-				internal URQTb47CqgB4pigbrq BoxType;
+				internal BoxKind BoxType;
 
-				internal TextboxItem(string a, URQTb47CqgB4pigbrq b, float c, float d, int e) : base(a, c, d, e) { this.BoxType = b; }
+				internal TextboxItem(string a, BoxKind b, float c, float d, int e) : base(a, c, d, e) { this.BoxType = b; }
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Textbox; } }
+				internal override ItemType Type { get { return ItemType.Textbox; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  t:" + BoxType + "  " + Content; }
 
@@ -57,15 +57,15 @@ namespace nDocument {
 			}
 
 			internal class FieldItem : DocItem {
-				internal u7ibBqdXoJFCdBACgkb Field;
+				internal TextRun Field;
 
-				internal FieldItem(u7ibBqdXoJFCdBACgkb a, float b, float c, int d) {
+				internal FieldItem(TextRun a, float b, float c, int d) {
 					this.Location = new System.Drawing.PointF(b, c);
 					this.Page = d;
 					this.Field = a;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Field; } }
+				internal override ItemType Type { get { return ItemType.Field; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  " + Field.Text; }
 
@@ -90,7 +90,7 @@ namespace nDocument {
 					this.LinkKind = g;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Link; } }
+				internal override ItemType Type { get { return ItemType.Link; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + "  Link:" + GetLinkText(); }
 
@@ -116,7 +116,7 @@ namespace nDocument {
 					this.Scale = b;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Image; } }
+				internal override ItemType Type { get { return ItemType.Image; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + " Pic:" + Image.Width.ToString() + "/" + Image.Height.ToString(); }
 			}
@@ -138,13 +138,13 @@ namespace nDocument {
 					this.MarkerKind = f;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Marker; } }
+				internal override ItemType Type { get { return ItemType.Marker; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + " Loc2:" + Location2.X.ToString() + "/" + Location2.Y.ToString(); }
 			}
 
 			internal class DrawItem : DocItem {
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Draw; } }
+				internal override ItemType Type { get { return ItemType.Draw; } }
 				internal System.Drawing.Pen Pen;
 				internal virtual void ToGraphics(System.Drawing.Graphics a, float b, float c) { throw new System.Exception(); }
 				public DrawItem() { }
@@ -243,7 +243,7 @@ namespace nDocument {
 					this.Radius = c;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Draw; } }
+				internal override ItemType Type { get { return ItemType.Draw; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + " rad:" + Radius.ToString(); }
 
@@ -270,7 +270,7 @@ namespace nDocument {
 					this.angle = e;
 				}
 
-				internal override td7lHk2UYOBKnOOUM8 Type { get { return td7lHk2UYOBKnOOUM8.Draw; } }
+				internal override ItemType Type { get { return ItemType.Draw; } }
 
 				public override string ToString() { return "Page:" + Page.ToString() + " Loc:" + Location.X.ToString() + "/" + Location.Y.ToString() + " str:" + text; }
 

@@ -15,7 +15,7 @@ namespace Istinat
 	internal partial class WallGravity : WallGen
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Vec2[] MW7WDorPq(Graphics graph, umqbSE0geatZqEWZ7j plottype, ref object _bmp, int mono)
+		private Vec2[] MW7WDorPq(Graphics graph, SekilTuru plottype, ref object _bmp, int mono)
 		{
 			Font f = new Font("Arial", 12);
 			Vec2[] result = new Vec2[30];
@@ -58,7 +58,7 @@ namespace Istinat
 
 			switch (plottype)
 			{
-			case umqbSE0geatZqEWZ7j.Geometry:
+			case SekilTuru.Geometry:
 				ayerler_siyah = d.Layers.Add("Siyah");
 				d.TextStyles[0].Height = 0.1F;
 				d.DimStyles[0].ExtLineDist1 = 0.1;
@@ -135,7 +135,7 @@ namespace Istinat
 				d.SetVisibleArea(graph);
 				d.ToGraphics(graph, false, false);
 				break;
-			case umqbSE0geatZqEWZ7j.Pressure:
+			case SekilTuru.Pressure:
 			{
 				if (mono == 1)
 				{
@@ -405,7 +405,7 @@ namespace Istinat
 				d.ToGraphics(graph, false, false);
 				break;
 			}
-			case umqbSE0geatZqEWZ7j.SlipCircle:
+			case SekilTuru.SlipCircle:
 			{
 				Layer ayerler_bu2 = d.Layers.Add("Siyah");
 				d.TextStyles[0].Height = 0.1F;

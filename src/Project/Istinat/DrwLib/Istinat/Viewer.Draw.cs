@@ -10,7 +10,7 @@ namespace nDocument
 {
     public partial class DocView
     {
-        internal partial class i9MUn93j2Uy20I6xEn
+        internal partial class DocBlock
         {
             //Parçalar
             #region Parçalar
@@ -48,13 +48,13 @@ namespace nDocument
                 }
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void HM4yw0P1SG(string text, TextboxItem.URQTb47CqgB4pigbrq kind, float x, PageLocation cursor, PageLayout page, bool isHeading)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void HM4yw0P1SG(string text, TextboxItem.BoxKind kind, float x, PageLocation cursor, PageLayout page, bool isHeading)
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
                 if (isHeading)
                 {
-                    if (cursor.LocY + (kind == TextboxItem.URQTb47CqgB4pigbrq.text ? page.Height() * 0.5f : 6 * lh) > sp)
+                    if (cursor.LocY + (kind == TextboxItem.BoxKind.text ? page.Height() * 0.5f : 6 * lh) > sp)
                     {
                         fURyX6n6jk(page, cursor);
                     }
@@ -96,7 +96,7 @@ namespace nDocument
                 if (advance) { cursor.LocY += lh; }
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void RQuy0gfpak(u7ibBqdXoJFCdBACgkb word, PageLocation cursor, float x, PageLayout page, bool advance)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void RQuy0gfpak(TextRun word, PageLocation cursor, float x, PageLayout page, bool advance)
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
@@ -249,22 +249,22 @@ namespace nDocument
             [MethodImplAttribute(MethodImplOptions.NoInlining)] private void jW4ynF2tJh(string text, SizeF size, float left, float right, PageLocation cursor, PageLayout page, Graphics graphics)
             {
                 if (text == null) { return; }
-                if (text.StartsWith("~b")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.URQTb47CqgB4pigbrq.baslik, left, cursor.LocY, cursor.Page)); }
+                if (text.StartsWith("~b")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.BoxKind.baslik, left, cursor.LocY, cursor.Page)); }
                 else if (text.StartsWith("~m")) { Runs.Add(new TextItem(text.Substring(2, text.Length - 2), left + (right - left - size.Width) * 0.5f, cursor.LocY, cursor.Page)); }
-                else if (text.StartsWith("~w")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.URQTb47CqgB4pigbrq.baslik, left + (right - left - size.Width) * 0.5f, cursor.LocY, cursor.Page)); }
+                else if (text.StartsWith("~w")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.BoxKind.baslik, left + (right - left - size.Width) * 0.5f, cursor.LocY, cursor.Page)); }
                 else if (text.StartsWith("~r")) { Runs.Add(new TextItem(text.Substring(2, text.Length - 2), right - size.Width, cursor.LocY, cursor.Page)); }
-                else if (text.StartsWith("~q")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.URQTb47CqgB4pigbrq.baslik, right - size.Width, cursor.LocY, cursor.Page)); }
+                else if (text.StartsWith("~q")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.BoxKind.baslik, right - size.Width, cursor.LocY, cursor.Page)); }
                 else if (text.Trim() != "")
                 {
                     List<List<Vec2f>>[] lines;
-                    List<u7ibBqdXoJFCdBACgkb> words = LayoutRuns(text, false, graphics, page, out lines)[0];
+                    List<TextRun> words = LayoutRuns(text, false, graphics, page, out lines)[0];
                     bool allPlain = true;
-                    foreach (u7ibBqdXoJFCdBACgkb word in words)
+                    foreach (TextRun word in words)
                     { if (!word.IsPlain()) { allPlain = false; break; } }
                     if (allPlain)
                     {
                         string joined = "";
-                        foreach (u7ibBqdXoJFCdBACgkb word in words)
+                        foreach (TextRun word in words)
                         { joined += word.Text + " "; }
                         Runs.Add(new TextItem(joined, left, cursor.LocY, cursor.Page));
                     }

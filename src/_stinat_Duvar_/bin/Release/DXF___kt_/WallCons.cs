@@ -391,21 +391,21 @@ public partial class WallCons : WallGen {
 		}
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, SekilTuru MyType) {
 		object o = null;
 		return SekilCiz(g, MyType, ref o);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, ref object MyO) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, SekilTuru MyType, ref object MyO) {
 		return SekilCiz(g, MyType, ref MyO, 0);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, int ContFlag) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, SekilTuru MyType, int ContFlag) {
 		object o = null;
 		return SekilCiz(g, MyType, ref o, ContFlag);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, umqbSE0geatZqEWZ7j MyType, ref object EkBilgi, int ContFlag) {
+	internal override Genel.Vec2[] SekilCiz(System.Drawing.Graphics g, SekilTuru MyType, ref object EkBilgi, int ContFlag) {
 		base.SekilCiz(g, MyType, ref EkBilgi, ContFlag);
 		if (Sonuclar.solved == false) {
 			g.DrawString(Dil.Thesystemisunsolvable, new Font("Arial", 12), Brushes.Red, 10, 10);

@@ -425,19 +425,19 @@ namespace Istinat
 			{
 				if (butDims.Equals(sender))
 				{
-					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Geometry;
+					aktifTur = WallGen.SekilTuru.Geometry;
 				}
 				else if (butDesign.Equals(sender))
 				{
-					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Reinforcement;
+					aktifTur = WallGen.SekilTuru.Reinforcement;
 				}
 				else if (butOvrtrn.Equals(sender))
 				{
-					aktifTur = WallGen.umqbSE0geatZqEWZ7j.SlipCircle;
+					aktifTur = WallGen.SekilTuru.SlipCircle;
 				}
 				else if (butLoad.Equals(sender))
 				{
-					aktifTur = WallGen.umqbSE0geatZqEWZ7j.Pressure;
+					aktifTur = WallGen.SekilTuru.Pressure;
 				}
 				else if (butSaveDrw.Equals(sender))
 				{

@@ -12,7 +12,7 @@ namespace Istinat
     {
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         #pragma warning disable 612, 618
-        Genel.Vec2[] X8TYQKneJY(Graphics g, umqbSE0geatZqEWZ7j Pcase, ref object ClickedSoilObJ, int Mode)
+        Genel.Vec2[] X8TYQKneJY(Graphics g, SekilTuru Pcase, ref object ClickedSoilObJ, int Mode)
         {
             Font fn = new Font("Arial", 12);
             double Width = 0, hs = 0, hk = 0;
@@ -36,7 +36,7 @@ namespace Istinat
 
             switch (Pcase)
             {
-                case umqbSE0geatZqEWZ7j.Geometry:
+                case SekilTuru.Geometry:
 
                     DrawingBase Dr = new DrawingBase();
 
@@ -130,7 +130,7 @@ namespace Istinat
 
 
 
-                case umqbSE0geatZqEWZ7j.Pressure:
+                case SekilTuru.Pressure:
 
                     double tToRService, bToRService, Wedge;
 
@@ -344,7 +344,7 @@ namespace Istinat
 
 
 
-                case umqbSE0geatZqEWZ7j.SlipCircle:
+                case SekilTuru.SlipCircle:
 
                     double Radius = Sonuclar.data.ROverturn;
                     double CenX = Sonuclar.data.TopGocMer.X;
@@ -552,7 +552,7 @@ namespace Istinat
                     break;
 
 
-                case umqbSE0geatZqEWZ7j.Reinforcement:
+                case SekilTuru.Reinforcement:
 
 
                     DrawingBase MinD = new DrawingBase();
@@ -750,7 +750,7 @@ namespace Istinat
 
                     break;
 
-                case umqbSE0geatZqEWZ7j.Fem:
+                case SekilTuru.Fem:
 
 
 
