@@ -39,7 +39,7 @@ namespace Istinat {
         private PointF[] cizgiNoktalari = new PointF[2];
         private Vec2[] vektorler = new Vec2[20];
         private Timer gizlemeZamanlayici = new Timer();
-        private YnHpZOvWqcaUHYPBF7 yardimci;
+        private ToolMode yardimci;
         private float[] degerDizisi;
         private int sayacC;
         private int sayacD;
@@ -52,7 +52,7 @@ namespace Istinat {
         /// <summary>
         /// çizim sekmesinde fare ile yürüyen komutun adımı
         /// </summary>
-        private enum YnHpZOvWqcaUHYPBF7 { Idle, SelectWindow, ZoomWindow1, ZoomWindow2, Move }
+        private enum ToolMode { Idle, SelectWindow, ZoomWindow1, ZoomWindow2, Move }
         #endregion
 
         #region "işlem başlangıcı"

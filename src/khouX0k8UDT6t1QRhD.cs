@@ -43,7 +43,7 @@ namespace Istinat {
             lapPt = startPt + dirs[0] * lapLen;
             endPt = verts[10] + dirs[0] * cover + dirs[6] * cover;
             tailPt = verts[9] + dirs[4] * cover + dirs[6] * cover;
-            switch (O3gp32N3P9) {
+            switch (KonsCekDonAdet) {
                 case 1:
                     barNo++;
                     Sonuclar.bars[1].Code = barNo;
@@ -64,7 +64,7 @@ namespace Istinat {
                     Sonuclar.bars[1].Points = new List2<PointF>();
                     Sonuclar.bars[1].Points.Add(lapPt.ToPointF);
                     Sonuclar.bars[1].Points.Add(startPt.ToPointF);
-                    switch (K33pOw8KTm) {
+                    switch (kademeSay) {
                         case 0:
                             midPt = (startPt + endPt) / 2;
                             break;
@@ -104,7 +104,7 @@ namespace Istinat {
                     Sonuclar.bars[1].Points = new List2<PointF>();
                     Sonuclar.bars[1].Points.Add(lapPt.ToPointF);
                     Sonuclar.bars[1].Points.Add(startPt.ToPointF);
-                    switch (K33pOw8KTm) {
+                    switch (kademeSay) {
                         case 0:
                             thirdPt1 = (startPt * 2 + endPt) / 3;
                             thirdPt2 = (startPt + endPt * 2) / 3;
@@ -162,7 +162,7 @@ namespace Istinat {
             float lapLen13, hookLen13, lapLen15, hookLen15;
             uTop = new Vec2(corners[4].X - cover, corners[1].Y + cover);
             uBottom = new Vec2(corners[9].X - cover, corners[9].Y - cover);
-            switch (MTFpTTC12C) {
+            switch (KonsBasDonAdet) {
                 case 1:
                     barNo++;
                     Sonuclar.bars[4].Code = barNo;
@@ -191,7 +191,7 @@ namespace Istinat {
                     ptA = new Vec2(corners[7].X - cover, uTop.Y);
                     Sonuclar.bars[4].Points.Add(startPt.ToPointF);
                     Sonuclar.bars[4].Points.Add(ptA.ToPointF);
-                    if (K33pOw8KTm == 0) {
+                    if (kademeSay == 0) {
                         ptB = (uTop + uBottom) / 2;
                         ptC = ptB + dirs[2] * lapLen / 2;
                         ptD = ptB + dirs[6] * lapLen13 / 2;
@@ -238,7 +238,7 @@ namespace Istinat {
                     SolvingOpt.DonKis.KenetKancaBoy(Sonuclar.bars[15].Section.Diameter, out lapLen15, out hookLen15);
                     Sonuclar.bars[4].Points.Add(startPt.ToPointF);
                     Sonuclar.bars[4].Points.Add(uTop.ToPointF);
-                    if (K33pOw8KTm == 0) {
+                    if (kademeSay == 0) {
                         ptA = (uTop * 2 + uBottom) / 3;
                         ptB = (uTop + uBottom * 2) / 3;
                         ptC = ptA + dirs[2] * lapLen / 2;
@@ -249,7 +249,7 @@ namespace Istinat {
                         Sonuclar.bars[13].Points.Add(ptD.ToPointF);
                         Sonuclar.bars[13].Points.Add(ptE.ToPointF);
                         Sonuclar.bars[15].Points.Add(ptF.ToPointF);
-                    } else if (K33pOw8KTm == 1) {
+                    } else if (kademeSay == 1) {
                         Vec2 tieTop = new Vec2(corners[7]);
                         tieTop.X -= cover;
                         tieTop.Y -= cover;
@@ -265,7 +265,7 @@ namespace Istinat {
                         tieTop.X = corners[1].X + cover;
                         Sonuclar.bars[13].Points.Add(tieTop.ToPointF);
                         Sonuclar.bars[15].Points.Add(lapStart.ToPointF);
-                    } else if (K33pOw8KTm == 2) {
+                    } else if (kademeSay == 2) {
                         Vec2 pt5 = new Vec2(corners[5]);
                         pt5.X -= cover;
                         pt5.Y -= cover;
@@ -313,7 +313,7 @@ namespace Istinat {
             Sonuclar.bars[8].Points = new List2<PointF>();
             float tieOffset = (float)(cover + Sonuclar.sections[1].DiameterMeters());
             Sonuclar.bars[8].StirrupLength = corners[4].X - corners[1].X - 2 * tieOffset;
-            switch (K33pOw8KTm) {
+            switch (kademeSay) {
                 case 0:
                     Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[9].Y - tieOffset));
                     break;
@@ -328,12 +328,12 @@ namespace Istinat {
             }
             Sonuclar.bars[8].Points.Add(new PointF(corners[1].X + tieOffset, corners[4].Y));
             Sonuclar.bars[8].TextPos = MyM.OrtaNokta(Sonuclar.bars[8].Points[0], Sonuclar.bars[8].Points[1], .3f);
-            if (K33pOw8KTm > 0) {
+            if (kademeSay > 0) {
                 Sonuclar.bars[9].Section = Sonuclar.sections[9];
                 barNo++;
                 Sonuclar.bars[9].Code = barNo;
                 Sonuclar.bars[9].Points = new List2<PointF>();
-                if (K33pOw8KTm > 1) {
+                if (kademeSay > 1) {
                     Sonuclar.bars[9].StirrupLength = corners[6].X - corners[1].X - 2f * tieOffset;
                     Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[7].Y - tieOffset));
                     Sonuclar.bars[9].Points.Add(new PointF(corners[1].X + tieOffset, corners[6].Y));
@@ -344,7 +344,7 @@ namespace Istinat {
                 }
                 Sonuclar.bars[9].TextPos = MyM.OrtaNokta(Sonuclar.bars[9].Points[0], Sonuclar.bars[9].Points[1], .3f);
             }
-            if (K33pOw8KTm > 1) {
+            if (kademeSay > 1) {
                 Sonuclar.bars[10].Section = Sonuclar.sections[10];
                 barNo++;
                 Sonuclar.bars[10].Code = barNo;

@@ -9,49 +9,49 @@ namespace Istinat
 	partial class WallPit:Istinat.WallGen
 	{
 		#region Parameters
-		private double XZIp74VZH1;
-		private double TMmpA68sIt;
-		private double aDxpoO200R;
-		private double s27pH8NkG2;
-		private double AEup1y2FDl;
-		private double kcZpYiboo7;
-		private double kkEppkY2jp;
-		private double yS1pdVridb;
-		private double c3fprgU9mG;
-		private double trapt2CCsx;
-		private int K33pOw8KTm;
-		internal int O3gp32N3P9, MTFpTTC12C;
-		private bool HTdpcDooky;
+		private double kad0Gen;
+		private double kad1Gen;
+		private double kad2Gen;
+		private double kad0Yuk;
+		private double kad1Yuk;
+		private double kad2Yuk;
+		private double temGen;
+		private double temYuk;
+		private double binaDer;
+		private double pasKuvCarp;
+		private int kademeSay;
+		internal int KonsCekDonAdet, KonsBasDonAdet;
+		private bool kaymaIleHesap;
 		#endregion
 		#region Constructors
 
 		internal WallPit()
 			: base()
 		{
-			HTdpcDooky = true;
-			YILYVwT2qE();
+			kaymaIleHesap = true;
+			VarsayilanDegerler();
 		}
 
-        private void YILYVwT2qE()
+        private void VarsayilanDegerler()
         {
-            this.XZIp74VZH1 = 0.2;
-            this.TMmpA68sIt = 0.050;
-            this.aDxpoO200R = 0.050;
-            this.s27pH8NkG2 = 3.0;
-            this.AEup1y2FDl = 3.0;
-            this.kcZpYiboo7 = 3.00;
-            this.kkEppkY2jp = 1.65;
-            this.yS1pdVridb = 1.0;
-            this.c3fprgU9mG = 0.6;
+            this.kad0Gen = 0.2;
+            this.kad1Gen = 0.050;
+            this.kad2Gen = 0.050;
+            this.kad0Yuk = 3.0;
+            this.kad1Yuk = 3.0;
+            this.kad2Yuk = 3.00;
+            this.temGen = 1.65;
+            this.temYuk = 1.0;
+            this.binaDer = 0.6;
             this.DuvarGen = 2.0;
-            this.K33pOw8KTm = 0;
-            this.HTdpcDooky = true;
-            this.trapt2CCsx = 1;
+            this.kademeSay = 0;
+            this.kaymaIleHesap = true;
+            this.pasKuvCarp = 1;
             this.sAng = 0.0;
             this.Ao = 0.0;
             this.SolvingOpt.TopGocYarOran = 0.10;
-            this.O3gp32N3P9 = 1;
-            this.MTFpTTC12C = 1;
+            this.KonsCekDonAdet = 1;
+            this.KonsBasDonAdet = 1;
             this.usepassive = true;
             GeomPnts = CalculateGeomPoints();
         }
@@ -59,167 +59,167 @@ namespace Istinat
 		#endregion
 		#region Get Set Methods
 
-		internal bool aM1YwuxZCd()
+		internal bool GetKaymaIleHesap()
 		{
-			return HTdpcDooky;
+			return kaymaIleHesap;
 		}
 
-		internal void qRtYykkEND(bool value)
+		internal void SetKaymaIleHesap(bool value)
 		{
-			HTdpcDooky = value;
+			kaymaIleHesap = value;
 			SendEvent(this);
 		}
 
-        internal double Yh8Y2d82nJ()
+        internal double GetKad0Gen()
 		{
-			return this.XZIp74VZH1;
+			return this.kad0Gen;
 		}
 
-        internal void S2YY0VtYvw(double value)
+        internal void SetKad0Gen(double value)
 		{
 			if (value > 0)
 			{
-				this.XZIp74VZH1 = value;
+				this.kad0Gen = value;
 			  SendEvent(this);
 			}
 		}
         
-        internal double TLyYUoWOQn()
+        internal double GetKad0Yuk()
 		{
-			return s27pH8NkG2;
+			return kad0Yuk;
 		}
 
-        internal void NysYgeYfPO(double value)
+        internal void SetKad0Yuk(double value)
 		{
 			if (value > 0)
 			{
-				s27pH8NkG2 = value;
+				kad0Yuk = value;
             SendEvent(this);
 			}
 		}
 
-        internal double eSjYnfJWUR()
+        internal double GetKad1Gen()
 		{
-			return this.TMmpA68sIt;
+			return this.kad1Gen;
 		}
 
-        internal void LE2YLEdP2m(double value)
+        internal void SetKad1Gen(double value)
 		{
 			if (value > 0)
 			{
-				this.TMmpA68sIt = value;
+				this.kad1Gen = value;
             SendEvent(this);
 			}
 		}
 
-        internal double SBbYPGgtgY()
+        internal double GetKad1Yuk()
 		{
-			return AEup1y2FDl;
+			return kad1Yuk;
 		}
 
-        internal void rSkYW0JECS(double value)
+        internal void SetKad1Yuk(double value)
 		{
 			if (value > 0)
 			{
-				AEup1y2FDl = value;
+				kad1Yuk = value;
             SendEvent(this);
 			}
 		}
 
-        internal double HJFYjN8ggm()
+        internal double GetKad2Gen()
 		{
-			return this.aDxpoO200R;
+			return this.kad2Gen;
 		}
 
-        internal void t6uYEiPnuO(double value)
+        internal void SetKad2Gen(double value)
 		{
 			if (value > 0)
 			{
-				this.aDxpoO200R = value;
+				this.kad2Gen = value;
             SendEvent(this);
 			}
 		}
 
-        internal double XMSYu7BWoA()
+        internal double GetKad2Yuk()
 		{
-			return this.kcZpYiboo7;
+			return this.kad2Yuk;
 		}
 
-        internal void YaTYbcZNkT(double value)
+        internal void SetKad2Yuk(double value)
 		{
 			if (value > 0)
 			{
-				this.kcZpYiboo7 = value;
+				this.kad2Yuk = value;
             SendEvent(this);
 			}
 		}
 
-        internal double QYbY5FtBkg()
+        internal double GetTemGen()
 		{
-			return this.kkEppkY2jp;
+			return this.temGen;
 		}
 
-        internal void iB8Yxo33kq(double value)
+        internal void SetTemGen(double value)
 		{
 			if (value > 0)
 			{
-				this.kkEppkY2jp = value;
+				this.temGen = value;
             SendEvent(this);
 			}
 		}
 
-        internal double cKSYs41jQJ()
+        internal double GetTemYuk()
 		{
-			return this.yS1pdVridb;
+			return this.temYuk;
 		}
 
-        internal void PQ2Y8tkhRv(double value)
+        internal void SetTemYuk(double value)
 		{
 			if (value > 0)
 			{
-				this.yS1pdVridb = value;
+				this.temYuk = value;
             SendEvent(this);
 			}
 		}
 
-        internal double CDoYfK6i8o()
+        internal double GetBinaDer()
 		{
-			return this.c3fprgU9mG;
+			return this.binaDer;
 		}
 
-        internal void WvHYzoN9gE(double value)
+        internal void SetBinaDer(double value)
 		{
 			if (value >= 0)
 			{
-				this.c3fprgU9mG = value;
+				this.binaDer = value;
             SendEvent(this);
 			}
 		}
 		
-        internal double aH2paCb4Gy()
+        internal double GetPasKuvCarp()
 		{
-			return trapt2CCsx;
+			return pasKuvCarp;
 		}
 
-        internal void BCCplvH14I(double value)
+        internal void SetPasKuvCarp(double value)
 		{
 			if (value > 0)
 			{
-				trapt2CCsx = value;
+				pasKuvCarp = value;
             SendEvent(this);
 			}
 		}
 
-        internal int LZTpi60H37()
+        internal int GetKademeSay()
 		{
-			return K33pOw8KTm;
+			return kademeSay;
 		}
 
-        internal void xYdpKArZbe(int value)
+        internal void SetKademeSay(int value)
 		{
 			if (value == 0 || value == 1 || value == 2)
 			{
-				K33pOw8KTm = value;
+				kademeSay = value;
             SendEvent(this);
 			}
 		}
@@ -231,29 +231,29 @@ namespace Istinat
         public WallPit(List<string> Satir, out Genel.Arayuz.DosyaOkumaSonucu okumaSonucu)
             : base()
         {
-            HTdpcDooky = true;
-            YILYVwT2qE();
+            kaymaIleHesap = true;
+            VarsayilanDegerler();
             okumaSonucu = DosyaOku(Satir);
-            Genel.Arayuz.DegisOku(Satir, "kademesay", ref this.K33pOw8KTm);
-            Genel.Arayuz.DegisOku(Satir, "kad0gen", ref this.XZIp74VZH1);
-            Genel.Arayuz.DegisOku(Satir, "kad1gen", ref this.TMmpA68sIt);
-            Genel.Arayuz.DegisOku(Satir, "kad2gen", ref this.aDxpoO200R);
-            Genel.Arayuz.DegisOku(Satir, "kad0yuk", ref this.s27pH8NkG2);
-            Genel.Arayuz.DegisOku(Satir, "kad1yuk", ref this.AEup1y2FDl);
-            Genel.Arayuz.DegisOku(Satir, "kad2yuk", ref this.kcZpYiboo7);
-            Genel.Arayuz.DegisOku(Satir, "temgen", ref this.kkEppkY2jp);
-            Genel.Arayuz.DegisOku(Satir, "temyuk", ref this.yS1pdVridb);
-            Genel.Arayuz.DegisOku(Satir, "binader", ref this.c3fprgU9mG);
-            Genel.Arayuz.DegisOku(Satir, "paskuvcarp", ref this.trapt2CCsx);
-            if (trapt2CCsx <= 0) trapt2CCsx = 0.6667;
-            Genel.Arayuz.DegisOku(Satir, "KonsCekDonAdet", ref O3gp32N3P9, 1);
-            Genel.Arayuz.DegisOku(Satir, "KonsBasDonAdet", ref MTFpTTC12C, 1);
-            Genel.Arayuz.DegisOku(Satir, "kaymailehesap", ref HTdpcDooky);
-            double CozumCheck1 = 0, CozumCheck2 = Math.Log10(2 * XZIp74VZH1 + 3 * s27pH8NkG2 + 4 * kkEppkY2jp + 5 * yS1pdVridb + 6 * c3fprgU9mG);
+            Genel.Arayuz.DegisOku(Satir, "kademesay", ref this.kademeSay);
+            Genel.Arayuz.DegisOku(Satir, "kad0gen", ref this.kad0Gen);
+            Genel.Arayuz.DegisOku(Satir, "kad1gen", ref this.kad1Gen);
+            Genel.Arayuz.DegisOku(Satir, "kad2gen", ref this.kad2Gen);
+            Genel.Arayuz.DegisOku(Satir, "kad0yuk", ref this.kad0Yuk);
+            Genel.Arayuz.DegisOku(Satir, "kad1yuk", ref this.kad1Yuk);
+            Genel.Arayuz.DegisOku(Satir, "kad2yuk", ref this.kad2Yuk);
+            Genel.Arayuz.DegisOku(Satir, "temgen", ref this.temGen);
+            Genel.Arayuz.DegisOku(Satir, "temyuk", ref this.temYuk);
+            Genel.Arayuz.DegisOku(Satir, "binader", ref this.binaDer);
+            Genel.Arayuz.DegisOku(Satir, "paskuvcarp", ref this.pasKuvCarp);
+            if (pasKuvCarp <= 0) pasKuvCarp = 0.6667;
+            Genel.Arayuz.DegisOku(Satir, "KonsCekDonAdet", ref KonsCekDonAdet, 1);
+            Genel.Arayuz.DegisOku(Satir, "KonsBasDonAdet", ref KonsBasDonAdet, 1);
+            Genel.Arayuz.DegisOku(Satir, "kaymailehesap", ref kaymaIleHesap);
+            double CozumCheck1 = 0, CozumCheck2 = Math.Log10(2 * kad0Gen + 3 * kad0Yuk + 4 * temGen + 5 * temYuk + 6 * binaDer);
             Genel.Arayuz.DegisOku(Satir, "CozumData", ref CozumCheck1);
             bool CheckSuc = Math.Abs(CozumCheck1 - CozumCheck2) > 1e-8;
             if (CheckSuc)
-                YILYVwT2qE();
+                VarsayilanDegerler();
             GeomPnts = CalculateGeomPoints();
             if (CheckSuc)
                 okumaSonucu.Hatalar.Add(Istinat.Dil.Thefileisnotconsistentitmaybedamaged);
@@ -266,24 +266,24 @@ namespace Istinat
             try
             {
                 Genel.Arayuz.DegisYaz(sw, "Program", IsimKuyuTem);
-                double CozumCheck = Math.Log10(2 * XZIp74VZH1 + 3 * s27pH8NkG2 + 4 * kkEppkY2jp + 5 * yS1pdVridb + 6 * c3fprgU9mG);
+                double CozumCheck = Math.Log10(2 * kad0Gen + 3 * kad0Yuk + 4 * temGen + 5 * temYuk + 6 * binaDer);
                 Genel.Arayuz.DegisYaz(sw, "CozumData", CozumCheck);
                 sonuc = base.Kaydet(sw);
                 if (sonuc.HataVar) return sonuc;
-                Genel.Arayuz.DegisYaz(sw, "kademesay", this.K33pOw8KTm);
-                Genel.Arayuz.DegisYaz(sw, "kad0gen", this.XZIp74VZH1);
-                Genel.Arayuz.DegisYaz(sw, "kad1gen", this.TMmpA68sIt);
-                Genel.Arayuz.DegisYaz(sw, "kad2gen", this.aDxpoO200R);
-                Genel.Arayuz.DegisYaz(sw, "kad0yuk", this.s27pH8NkG2);
-                Genel.Arayuz.DegisYaz(sw, "kad1yuk", this.AEup1y2FDl);
-                Genel.Arayuz.DegisYaz(sw, "kad2yuk", this.kcZpYiboo7);
-                Genel.Arayuz.DegisYaz(sw, "temgen", this.kkEppkY2jp);
-                Genel.Arayuz.DegisYaz(sw, "temyuk", this.yS1pdVridb);
-                Genel.Arayuz.DegisYaz(sw, "binader", this.c3fprgU9mG);
-                Genel.Arayuz.DegisYaz(sw, "paskuvcarp", this.trapt2CCsx);
-                Genel.Arayuz.DegisYaz(sw, "KonsCekDonAdet", O3gp32N3P9);
-                Genel.Arayuz.DegisYaz(sw, "KonsBasDonAdet", MTFpTTC12C);
-                Genel.Arayuz.DegisYaz(sw, "kaymailehesap", HTdpcDooky);
+                Genel.Arayuz.DegisYaz(sw, "kademesay", this.kademeSay);
+                Genel.Arayuz.DegisYaz(sw, "kad0gen", this.kad0Gen);
+                Genel.Arayuz.DegisYaz(sw, "kad1gen", this.kad1Gen);
+                Genel.Arayuz.DegisYaz(sw, "kad2gen", this.kad2Gen);
+                Genel.Arayuz.DegisYaz(sw, "kad0yuk", this.kad0Yuk);
+                Genel.Arayuz.DegisYaz(sw, "kad1yuk", this.kad1Yuk);
+                Genel.Arayuz.DegisYaz(sw, "kad2yuk", this.kad2Yuk);
+                Genel.Arayuz.DegisYaz(sw, "temgen", this.temGen);
+                Genel.Arayuz.DegisYaz(sw, "temyuk", this.temYuk);
+                Genel.Arayuz.DegisYaz(sw, "binader", this.binaDer);
+                Genel.Arayuz.DegisYaz(sw, "paskuvcarp", this.pasKuvCarp);
+                Genel.Arayuz.DegisYaz(sw, "KonsCekDonAdet", KonsCekDonAdet);
+                Genel.Arayuz.DegisYaz(sw, "KonsBasDonAdet", KonsBasDonAdet);
+                Genel.Arayuz.DegisYaz(sw, "kaymailehesap", kaymaIleHesap);
             }
             catch (Exception e)
             {
@@ -299,12 +299,12 @@ namespace Istinat
             Genel.Arayuz.List2<Genel.Vec2> tmppnts = new Genel.Arayuz.List2<Genel.Vec2>();
             tmppnts.Add(new Genel.Vec2(0, 0));
             tmppnts.Add(new Genel.Vec2(0, 0));
-            tmppnts.Add(tmppnts.Last + new Genel.Vec2(kkEppkY2jp, 0));
-            tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, yS1pdVridb));
-            switch (K33pOw8KTm)
+            tmppnts.Add(tmppnts.Last + new Genel.Vec2(temGen, 0));
+            tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, temYuk));
+            switch (kademeSay)
             {
                 case 0://kademesiz
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(XZIp74VZH1 - kkEppkY2jp, 0));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(kad0Gen - temGen, 0));
                     tmppnts.Add(tmppnts.Last);
                     tmppnts.Add(tmppnts.Last);
                     tmppnts.Add(tmppnts.Last);
@@ -312,25 +312,25 @@ namespace Istinat
                     break;
 
                 case 1://tek kademeli
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(XZIp74VZH1 + TMmpA68sIt - kkEppkY2jp, 0));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(kad0Gen + kad1Gen - temGen, 0));
                     tmppnts.Add(tmppnts.Last);
                     tmppnts.Add(tmppnts.Last);
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, AEup1y2FDl));
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-TMmpA68sIt, 0));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, kad1Yuk));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-kad1Gen, 0));
                     break;
 
                 case 2://cift kademeli
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(XZIp74VZH1 + TMmpA68sIt + aDxpoO200R - kkEppkY2jp, 0)); //TOE
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, kcZpYiboo7));
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-aDxpoO200R, 0));
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, AEup1y2FDl));
-                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-TMmpA68sIt, 0));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(kad0Gen + kad1Gen + kad2Gen - temGen, 0)); //TOE
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, kad2Yuk));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-kad2Gen, 0));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, kad1Yuk));
+                    tmppnts.Add(tmppnts.Last + new Genel.Vec2(-kad1Gen, 0));
                     break;
                 default:
                     throw new NotImplementedException();
             }
-            tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, s27pH8NkG2));
-            tmppnts.Add(tmppnts.Last + new Genel.Vec2(-XZIp74VZH1, 0));
+            tmppnts.Add(tmppnts.Last + new Genel.Vec2(0, kad0Yuk));
+            tmppnts.Add(tmppnts.Last + new Genel.Vec2(-kad0Gen, 0));
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[8].Y));
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[6].Y));
             tmppnts.Add(new Genel.Vec2(tmppnts[1].X, tmppnts[4].Y));
@@ -340,28 +340,28 @@ namespace Istinat
         }
         public override bool CheckWallPoints()
         {
-            if (XZIp74VZH1 <= 0) return false;
-            if (TMmpA68sIt <= 0) return false;
-            if (aDxpoO200R <= 0) return false;
-            if (s27pH8NkG2 <= 0) return false;
-            if (AEup1y2FDl <= 0) return false;
-            if (kcZpYiboo7 <= 0) return false;
-            switch (K33pOw8KTm)
+            if (kad0Gen <= 0) return false;
+            if (kad1Gen <= 0) return false;
+            if (kad2Gen <= 0) return false;
+            if (kad0Yuk <= 0) return false;
+            if (kad1Yuk <= 0) return false;
+            if (kad2Yuk <= 0) return false;
+            switch (kademeSay)
             {
                 case 0:
-                    if (XZIp74VZH1 >= kkEppkY2jp) return false;
+                    if (kad0Gen >= temGen) return false;
                     break;
                 case 1:
-                    if (XZIp74VZH1 + TMmpA68sIt >= kkEppkY2jp) return false;
+                    if (kad0Gen + kad1Gen >= temGen) return false;
                     break;
                 case 2:
-                    if (XZIp74VZH1 + TMmpA68sIt + aDxpoO200R >= kkEppkY2jp) return false;
+                    if (kad0Gen + kad1Gen + kad2Gen >= temGen) return false;
                     break;
                 default:
                     throw new ArgumentException();
             }
-            if (kkEppkY2jp <= 0) return false;
-            if (yS1pdVridb <= 0) return false;
+            if (temGen <= 0) return false;
+            if (temYuk <= 0) return false;
             return true;
         }
 

@@ -9,7 +9,7 @@ namespace Istinat
 {
 	public partial class FIsKonsol : Form
 	{
-		internal enum x1WMmOq0ewDFErlnhT
+		internal enum DragStep
 		{
 			Nothing,
 			Beginning,

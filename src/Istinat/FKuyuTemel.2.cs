@@ -326,27 +326,27 @@ namespace Istinat
                 return;
             Int32 flag = (Int32)(Math.Pow(2, 1) + Math.Pow(2, 11) + Math.Pow(2, 12));            
             if (radioBarOr1.Equals(sender))            
-                duvar.O3gp32N3P9 = 1;
+                duvar.KonsCekDonAdet = 1;
             
             else if (radioBarOr2.Equals(sender))
-                duvar.O3gp32N3P9 = 2;
+                duvar.KonsCekDonAdet = 2;
             
             else if (radioBarOr3.Equals(sender))
-                duvar.O3gp32N3P9 = 3;
+                duvar.KonsCekDonAdet = 3;
             
             else if (radioBarOr4.Equals(sender))
             {
-                duvar.MTFpTTC12C = 1;
+                duvar.KonsBasDonAdet = 1;
                 flag = (Int32)Math.Pow(2, 5);
             }
             else if (radioBarOr5.Equals(sender))
             {
-                duvar.MTFpTTC12C = 2;
+                duvar.KonsBasDonAdet = 2;
                 flag = (Int32)(Math.Pow(2, 5) + Math.Pow(2, 6));
             }
             else if (radioBarOr6.Equals(sender))
             {
-                duvar.MTFpTTC12C = 3;
+                duvar.KonsBasDonAdet = 3;
                 flag = (Int32)(Math.Pow(2, 5) + Math.Pow(2, 6) + Math.Pow(2,7));
             }
             else
@@ -448,7 +448,7 @@ namespace Istinat
                 cizimTabani.ToGraphics(CadEdit.g);
             }
             labDrwnHelp.Visible = false;
-            yardimci = YnHpZOvWqcaUHYPBF7.Idle;
+            yardimci = ToolMode.Idle;
             sayacC = 0;            
             this.CadEdit.Refresh();
         }
@@ -467,8 +467,8 @@ namespace Istinat
     )]
         void uAZocrpTIq(String command)
         {
-            if(yardimci == YnHpZOvWqcaUHYPBF7.ZoomWindow1 || yardimci == YnHpZOvWqcaUHYPBF7.ZoomWindow2)
-                yardimci = YnHpZOvWqcaUHYPBF7.Idle;
+            if(yardimci == ToolMode.ZoomWindow1 || yardimci == ToolMode.ZoomWindow2)
+                yardimci = ToolMode.Idle;
             switch (command)
             {
                 case "butCadMove":
@@ -477,7 +477,7 @@ namespace Istinat
                             Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                     {
-                        yardimci = YnHpZOvWqcaUHYPBF7.Move;
+                        yardimci = ToolMode.Move;
                         sayacC = 1;                       
                         labDrwnHelp.Text = Dil.MoveSelectbasepoint;
                         labDrwnHelp.Visible = true;
@@ -496,7 +496,7 @@ namespace Istinat
                     }
                     break;
                 case "butZmWin":
-                    yardimci = YnHpZOvWqcaUHYPBF7.ZoomWindow1;                
+                    yardimci = ToolMode.ZoomWindow1;                
                     labDrwnHelp.Text = Dil.ZoomWindowSelectFirstPoint;                
                     labDrwnHelp.Visible = true;
                     break;

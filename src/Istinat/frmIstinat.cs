@@ -32,7 +32,7 @@ namespace Istinat
 
                 e.Graphics.DrawRectangle(pen, (float)(mouseX - this.drawing.SelectPixel), (float)(mouseY - this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel), (float)(2 * this.drawing.SelectPixel));
 
-                if (this.toolMode == lppoNX5CU8iZUoOyKq.Idle)
+                if (this.toolMode == ToolMode.Idle)
                 {
                     e.Graphics.DrawLine(pen, 0, mouseY, this.CadEdit.Width, mouseY);
                     e.Graphics.DrawLine(pen, mouseX, 0, mouseX, this.CadEdit.Height);
@@ -60,10 +60,10 @@ namespace Istinat
 
             switch (this.toolMode)
             {
-                case lppoNX5CU8iZUoOyKq.Idle:
-                case lppoNX5CU8iZUoOyKq.ZoomWindow1:
+                case ToolMode.Idle:
+                case ToolMode.ZoomWindow1:
                     break;
-                case lppoNX5CU8iZUoOyKq.SelectWindow:
+                case ToolMode.SelectWindow:
                     {
                         PointF[] p2 = new PointF[] { new PointF(values[0], values[1]) };
                         this.CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, p2);
@@ -106,7 +106,7 @@ namespace Istinat
 
                         break;
                     }
-                case lppoNX5CU8iZUoOyKq.ZoomWindow2:
+                case ToolMode.ZoomWindow2:
                     {
                         float x = values[0],
                               y = values[1],
@@ -128,7 +128,7 @@ namespace Istinat
                         e.Graphics.DrawRectangle(Pens.AntiqueWhite, x, y, x2 - x, y2 - y);
                         break;
                     }
-                case lppoNX5CU8iZUoOyKq.Move:
+                case ToolMode.Move:
                     {
                         switch (this.moveStep)
                         {
@@ -193,19 +193,19 @@ namespace Istinat
             {
                 switch (this.toolMode)
                 {
-                    case lppoNX5CU8iZUoOyKq.Idle:
+                    case ToolMode.Idle:
                         if (e.Button == MouseButtons.Left && this.radCadView.Checked)
                         {
                             PanToMouse();
                         }
                         break;
-                    case lppoNX5CU8iZUoOyKq.ZoomWindow2:
+                    case ToolMode.ZoomWindow2:
                         break;
-                    case lppoNX5CU8iZUoOyKq.ZoomWindow1:
+                    case ToolMode.ZoomWindow1:
                         break;
-                    case lppoNX5CU8iZUoOyKq.SelectWindow:
+                    case ToolMode.SelectWindow:
                         break;
-                    case lppoNX5CU8iZUoOyKq.Move:
+                    case ToolMode.Move:
                         break;
                     default:
                         throw new NotImplementedException();
@@ -243,9 +243,9 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void RunCommand(string commandName)
         {
-            if (toolMode == lppoNX5CU8iZUoOyKq.ZoomWindow1 || toolMode == lppoNX5CU8iZUoOyKq.ZoomWindow2)
+            if (toolMode == ToolMode.ZoomWindow1 || toolMode == ToolMode.ZoomWindow2)
             {
-                toolMode = lppoNX5CU8iZUoOyKq.Idle;
+                toolMode = ToolMode.Idle;
             }
 
             switch (commandName)
@@ -256,7 +256,7 @@ namespace Istinat
                         MessageBox.Show(Dil.Noobjectselectedtomove, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    toolMode = lppoNX5CU8iZUoOyKq.Move;
+                    toolMode = ToolMode.Move;
                     moveStep = 1;
                     labDrwnHelp.Text = Dil.MoveSelectbasepoint;
                     labDrwnHelp.Visible = true;
@@ -273,7 +273,7 @@ namespace Istinat
                     xiUKqQswFH(true);
                     break;
                 case "butZmWin":
-                    toolMode = lppoNX5CU8iZUoOyKq.ZoomWindow1;
+                    toolMode = ToolMode.ZoomWindow1;
                     labDrwnHelp.Text = Dil.ZoomWindowSelectFirstPoint;
                     labDrwnHelp.Visible = true;
                     break;

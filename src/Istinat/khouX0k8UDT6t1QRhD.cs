@@ -69,9 +69,9 @@ namespace Istinat
             writer.BelgeyeEkle(Dil.Wallweight + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.V1, (UnitPrecision)2, 1)) + UnitFormat.Forcein);
             writer.BelgeyeEkle(Dil.WallCenterofGravity + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PHepsiD.X1, (UnitPrecision)1)) + UnitFormat.ElementInTxt);
             WallGen.ZeminKatsayilari coef = base.ZeminKatsayiBul(0d);
-            double passiveStatic = coef.KpKuru * this.trapt2CCsx;
-            double passiveDynamic = coef.dKpKuru * this.trapt2CCsx;
-            double passiveTotal = coef.KpeKuru * this.trapt2CCsx;
+            double passiveStatic = coef.KpKuru * this.pasKuvCarp;
+            double passiveDynamic = coef.dKpKuru * this.pasKuvCarp;
+            double passiveTotal = coef.KpeKuru * this.pasKuvCarp;
             if (r != null)
             {
                 double soilSlope = this.sAng;
@@ -131,12 +131,12 @@ namespace Istinat
                     report.Add(r.Last.Comment);
                     r.Add(new ResInfo(Dil.Passivepressuredynamiccoefficient + " KpdDry = KptDry - KpsDry = " + Genel.Bir.Round4(coef.dKpKuru)));
                     report.Add(r.Last.Comment);
-                    writer.SatirEkle(Dil.Passiveforcemultiplier + this.trapt2CCsx);
+                    writer.SatirEkle(Dil.Passiveforcemultiplier + this.pasKuvCarp);
                     writer.SatirEkle(Dil.Newpassiveloadmultipliers + Genel.Bir.Round4(passiveTotal) + " / " + Genel.Bir.Round4(passiveStatic) + " / " + Genel.Bir.Round4(passiveDynamic));
                 }
             }
             double moistWeight = base.DenMoist * 9.80665;
-            double activeTop = pts[10].Y - this.c3fprgU9mG;
+            double activeTop = pts[10].Y - this.binaDer;
             double cohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(coef.KaKuru);
             double passiveCohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(passiveStatic);
             if (base.cohesion > 0d)
@@ -164,8 +164,8 @@ namespace Istinat
                 r.Add(new ResInfo("PpsMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PpsMoiYuk1.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
                 r.Add(new ResInfo("QasMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.QasMoiYuk.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
             }
-            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, this.kkEppkY2jp, this.yS1pdVridb, base.betonYog * 9.80665);
-            bool assumeSliding = this.HTdpcDooky;
+            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, this.temGen, this.temYuk, base.betonYog * 9.80665);
+            bool assumeSliding = this.kaymaIleHesap;
             if (!assumeSliding && this.Ao != 0d)
             {
                 writer.SatirEkle(Dil.FiniteelementanalysiscanbedoneonlyifseismicmultiplierAoiszerousingforceequilibrium);
@@ -202,7 +202,7 @@ namespace Istinat
                     double elasticBottom = equalPressureLevel - elasticHeight;
                     double activeAtBottom = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
                     double passiveAtBottom = Sonuclar.data.PpsMoiYuk1.V2 * (Sonuclar.data.PpsMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
-                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.kkEppkY2jp, this.yS1pdVridb, base.betonYog * 9.80665);
+                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.temGen, this.temYuk, base.betonYog * 9.80665);
                     fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
                     if (pts[6].X != pts[5].X)
                     {
@@ -329,7 +329,7 @@ namespace Istinat
                     polygon.Add(new Vec2(0d, Sonuclar.data.ZKuvDenge));
                     double totalLoad = MyM.PolyAlan(polygon, true);
                     writer.SatirEkle(Dil.Totalloadinequilibrium + Genel.Bir.Round4(UnitFormat.FromSI(totalLoad, (UnitPrecision)2)) + UnitFormat.Forcein);
-                    writer.SatirEkle(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + this.yS1pdVridb) + UnitFormat.ElementInTxt);
+                    writer.SatirEkle(Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + this.temYuk) + UnitFormat.ElementInTxt);
                 }
             }
 
@@ -375,7 +375,7 @@ namespace Istinat
                 double stressLeft = -fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY) * base.Ko;
                 double stressRight = -fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY) * base.Ko;
                 writer.SatirEkle(Dil.Soilstressesaccordingtospringreactions + Genel.Bir.Round4(UnitFormat.FromSI(stressLeft, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2 + " / " + Genel.Bir.Round4(UnitFormat.FromSI(stressRight, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2);
-                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(this.kkEppkY2jp, stressLeft, stressRight, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(this.temGen, stressLeft, stressRight, default(WallOptions.YukKomb));
                 Sonuclar.adequacy.SeismicStress = Sonuclar.adequacy.StaticStress;
                 double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
                 double minStress = Sonuclar.adequacy.StaticStress.SigMin();
@@ -405,8 +405,8 @@ namespace Istinat
                     }
                     Sonuclar.data.PpsMoiYuk1.Scale(forceRatio);
                 }
-                double area = 1d * this.kkEppkY2jp;
-                double sectionModulus = 1d * this.kkEppkY2jp * this.kkEppkY2jp / 6d;
+                double area = 1d * this.temGen;
+                double sectionModulus = 1d * this.temGen * this.temGen / 6d;
                 double activeForce = 0d;
                 double activeMoment = 0d;
                 double liveForce = 0d;
@@ -514,7 +514,7 @@ namespace Istinat
                 }
                 Sonuclar.adequacy.AllowableStress = base.Fzd;
                 Sonuclar.adequacy.AllowableStressSeismic = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
-                Sonuclar.adequacy.StaticStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, this.kkEppkY2jp, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.StaticStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum, area, sectionModulus, this.temGen, this.SolvingOpt.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
                 double maxStress = Sonuclar.adequacy.StaticStress.SigMax();
                 double minStress = Sonuclar.adequacy.StaticStress.SigMin();
                 if (r != null)
@@ -539,7 +539,7 @@ namespace Istinat
                     r.Add(new ResInfo(Dil.NMatpointOunder + " (1G+1Q+1E) = " + Genel.Bir.Round4(UnitFormat.FromSI(deadNormal + liveNormal, (UnitPrecision)2)) + UnitFormat.Forcein + " / " + Genel.Bir.Round4(UnitFormat.FromSI(seismicMoment + deadMoment + liveMomentSum, (UnitPrecision)2, (UnitPrecision)1)) + UnitFormat.ElementInForceIn));
                     report.Add(r.Last.Comment);
                 }
-                Sonuclar.adequacy.SeismicStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, this.kkEppkY2jp, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
+                Sonuclar.adequacy.SeismicStress = WallGen.ZemGerBul(deadNormal + liveNormal, deadMoment + liveMomentSum + seismicMoment, area, sectionModulus, this.temGen, options.negatifzemingerilmesiduzelt, default(WallOptions.YukKomb));
                 maxStress = Sonuclar.adequacy.SeismicStress.SigMax();
                 minStress = Sonuclar.adequacy.SeismicStress.SigMin();
                 if (r != null)
@@ -556,7 +556,7 @@ namespace Istinat
                         r.Add(new ResInfo(ResInfo.InfoTip.Hata, report.LastText));
                     }
                 }
-                ZemGerYukTas(deadNormal, liveNormal, 0d, deadMoment, liveMomentSum, seismicMoment, area, sectionModulus, this.kkEppkY2jp);
+                ZemGerYukTas(deadNormal, liveNormal, 0d, deadMoment, liveMomentSum, seismicMoment, area, sectionModulus, this.temGen);
                 double normalForce = Sonuclar.data.PHepsiD.TotalForce();
                 double slidingForce = Sonuclar.data.PasMoiYuk1.TotalForce() + Sonuclar.data.QasMoiYuk.TotalForce();
                 double resistingForce = this.Mu * normalForce - Sonuclar.data.PpsMoiYuk1.TotalForce();

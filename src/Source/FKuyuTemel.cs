@@ -55,30 +55,30 @@ namespace Istinat {
             switch (e.Button) {
                 case System.Windows.Forms.MouseButtons.Left:
                 switch (yardimci) {
-                    case YnHpZOvWqcaUHYPBF7.Idle:
+                    case ToolMode.Idle:
                     if (!radCadEdit.Checked) break;
                     if (cizimTabani.Select(noktaA.X, noktaA.Y, true)) {
                         cizimTabani.ToGraphics(CadEdit.g);
                         CadEdit.Refresh();
                         break;
                     }
-                    yardimci = YnHpZOvWqcaUHYPBF7.SelectWindow;
+                    yardimci = ToolMode.SelectWindow;
                     degerDizisi = new float[] { noktaA.X, noktaA.Y, 0, 0 };
                     labDrwnHelp.Text = Dil.SelectwinSelectsecondpoint;
                     labDrwnHelp.Visible = true;
                     break;
-                    case YnHpZOvWqcaUHYPBF7.SelectWindow:
+                    case ToolMode.SelectWindow:
                     if (cizimTabani.Select(degerDizisi[0], degerDizisi[1], noktaA.X, noktaA.Y, true)) {
                         cizimTabani.ToGraphics(CadEdit.g);
                     }
                     x7Uo3q9Axs(false);
                     break;
-                    case YnHpZOvWqcaUHYPBF7.ZoomWindow1:
+                    case ToolMode.ZoomWindow1:
                     degerDizisi = new float[] { e.X, e.Y, 0, 0 };
                     labDrwnHelp.Visible = false;
-                    yardimci = YnHpZOvWqcaUHYPBF7.ZoomWindow2;
+                    yardimci = ToolMode.ZoomWindow2;
                     break;
-                    case YnHpZOvWqcaUHYPBF7.ZoomWindow2:
+                    case ToolMode.ZoomWindow2:
                     degerDizisi[2] = e.X; degerDizisi[3] = e.Y; //sag alt nokta
 
                     PointF[] gPts1;
@@ -106,7 +106,7 @@ namespace Istinat {
                     x7Uo3q9Axs(false);
                     M1uoNVLb6u(gPts1[2].X, gPts1[2].Y, CadEdit.g.VisibleClipBounds.Width, CadEdit.g.VisibleClipBounds.Height, degerDizisi[0], degerDizisi[1], degerDizisi[2] - degerDizisi[0], degerDizisi[3] - degerDizisi[1]);
                     break;
-                    case YnHpZOvWqcaUHYPBF7.Move:
+                    case ToolMode.Move:
                     if (!radCadEdit.Checked) break;
                     switch (sayacC) {
                         case 1:
@@ -166,12 +166,12 @@ namespace Istinat {
                 yMvoQkFeHI();
             }
             else switch (yardimci) {
-                    case YnHpZOvWqcaUHYPBF7.Move:
-                    case YnHpZOvWqcaUHYPBF7.ZoomWindow1:
-                    case YnHpZOvWqcaUHYPBF7.ZoomWindow2:
-                    case YnHpZOvWqcaUHYPBF7.SelectWindow:
+                    case ToolMode.Move:
+                    case ToolMode.ZoomWindow1:
+                    case ToolMode.ZoomWindow2:
+                    case ToolMode.SelectWindow:
                     break;
-                    case YnHpZOvWqcaUHYPBF7.Idle:
+                    case ToolMode.Idle:
                     if (e.Button == System.Windows.Forms.MouseButtons.Left) {
                         if (radCadView.Checked) {
                             yMvoQkFeHI();
@@ -214,7 +214,7 @@ namespace Istinat {
                     pen = System.Drawing.Pens.AntiqueWhite;
                 }
                 e.Graphics.DrawRectangle(pen, sayacD - cizimTabani.SelectPixel, sayacE - cizimTabani.SelectPixel, 2 * cizimTabani.SelectPixel, 2 * cizimTabani.SelectPixel);
-                if (yardimci == YnHpZOvWqcaUHYPBF7.Idle) {
+                if (yardimci == ToolMode.Idle) {
                     e.Graphics.DrawLine(pen, 0, sayacE, CadEdit.Width, sayacE);
                     e.Graphics.DrawLine(pen, sayacD, 0, sayacD, CadEdit.Height);
                 }
@@ -236,7 +236,7 @@ namespace Istinat {
             }
 
             switch (yardimci) {
-                case YnHpZOvWqcaUHYPBF7.Move:
+                case ToolMode.Move:
                 switch (sayacC) {
                     case 1:
                     break;
@@ -249,7 +249,7 @@ namespace Istinat {
                     return;
                 }
                 break;
-                case YnHpZOvWqcaUHYPBF7.ZoomWindow2: {
+                case ToolMode.ZoomWindow2: {
                     float x1, y1, x2, y2;
                     x1 = degerDizisi[0];
                     y1 = degerDizisi[1];
@@ -262,7 +262,7 @@ namespace Istinat {
                     e.Graphics.DrawRectangle(System.Drawing.Pens.AntiqueWhite, x1, y1, x2 - x1, y2 - y1);
                     return;
                 }
-                case YnHpZOvWqcaUHYPBF7.SelectWindow: {
+                case ToolMode.SelectWindow: {
 
                     PointF[] gPts; CadEdit.g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, (gPts = new PointF[] { new PointF(degerDizisi[0], degerDizisi[1]) }));
                     float X1, Y1, X2, Y2;
@@ -288,9 +288,9 @@ namespace Istinat {
                         return;
                     }
                 }
-                case YnHpZOvWqcaUHYPBF7.Idle:
+                case ToolMode.Idle:
                 break;
-                case YnHpZOvWqcaUHYPBF7.ZoomWindow1:
+                case ToolMode.ZoomWindow1:
                 break;
             }
         }
@@ -298,7 +298,7 @@ namespace Istinat {
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void quvoFPHKYT() {
-            yardimci = YnHpZOvWqcaUHYPBF7.Idle;
+            yardimci = ToolMode.Idle;
             butCadMove.Enabled = radCadEdit.Checked;
             butCadDel.Enabled = radCadEdit.Checked;
         }

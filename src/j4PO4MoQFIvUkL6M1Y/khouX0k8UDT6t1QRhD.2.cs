@@ -49,19 +49,19 @@ namespace Istinat
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.SingleBeam)) != 0) : calcDepth == 0;
             if (doIt)
             {
-                if (O3gp32N3P9 > 1 || K33pOw8KTm > 0)
+                if (KonsCekDonAdet > 1 || kademeSay > 0)
                 {
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam] = new WallResults.SectionDesign((int)WallResults.Loc.SingleBeam + 2, this);
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line = new PointF[2];
-                    switch (K33pOw8KTm)
+                    switch (kademeSay)
                     {
                         case 0:
-                            float f = 1 - 1f / (O3gp32N3P9 + 1);
+                            float f = 1 - 1f / (KonsCekDonAdet + 1);
                             Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[0] = MyM.OrtaNokta(ppnt[13], ppnt[10], f);
                             Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[1] = MyM.OrtaNokta(ppnt[4], ppnt[9], f); ;
                             break;
                         case 1:
-                            switch (O3gp32N3P9)
+                            switch (KonsCekDonAdet)
                             {
                                 case 1:
                                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[0] = ppnt[11];
@@ -104,14 +104,14 @@ namespace Istinat
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.SingleBeam2)) != 0) : calcDepth == 0;
             if (doIt)
             {
-                if (O3gp32N3P9 == 3 || (O3gp32N3P9 == 2 && K33pOw8KTm > 0 || O3gp32N3P9 == 1 && K33pOw8KTm == 2))
+                if (KonsCekDonAdet == 3 || (KonsCekDonAdet == 2 && kademeSay > 0 || KonsCekDonAdet == 1 && kademeSay == 2))
                 {
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam2] = new WallResults.SectionDesign((int)WallResults.Loc.SingleBeam2 + 2, this);
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam2].Line = new PointF[2];
-                    switch (K33pOw8KTm)
+                    switch (kademeSay)
                     {
                         case 0:
-                            float f2 = 1 - 2f / (O3gp32N3P9 + 1);
+                            float f2 = 1 - 2f / (KonsCekDonAdet + 1);
                             Sonuclar.sections[(int)WallResults.Loc.SingleBeam2].Line[0] = MyM.OrtaNokta(ppnt[13], ppnt[10], f2);
                             Sonuclar.sections[(int)WallResults.Loc.SingleBeam2].Line[1] = MyM.OrtaNokta(ppnt[4], ppnt[9], f2); ;
                             break;
@@ -165,7 +165,7 @@ namespace Istinat
             }
 
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.CoveringLeft)) != 0) : calcDepth == 0;
-            if (doIt && MTFpTTC12C > 1)
+            if (doIt && KonsBasDonAdet > 1)
             {
                 Sonuclar.sections[(int)WallResults.Loc.CoveringLeft] = new WallResults.SectionDesign(-1, this);
                 Sonuclar.sections[(int)WallResults.Loc.CoveringLeft].Line = new PointF[2];
@@ -173,7 +173,7 @@ namespace Istinat
             }
 
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.CoveringCenter)) != 0) : calcDepth == 0;
-            if (doIt && MTFpTTC12C > 2)
+            if (doIt && KonsBasDonAdet > 2)
             {
                 Sonuclar.sections[(int)WallResults.Loc.CoveringCenter] = new WallResults.SectionDesign(-1, this);
                 Sonuclar.sections[(int)WallResults.Loc.CoveringCenter].Line = new PointF[2];
@@ -189,7 +189,7 @@ namespace Istinat
             }
 
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.CenterBar1)) != 0) : calcDepth == 0;
-            if (doIt && K33pOw8KTm > 0)
+            if (doIt && kademeSay > 0)
             {
                 Sonuclar.sections[(int)WallResults.Loc.CenterBar1] = new WallResults.SectionDesign(-1, this);
                 Sonuclar.sections[(int)WallResults.Loc.CenterBar1].Line = new PointF[2];
@@ -197,7 +197,7 @@ namespace Istinat
             }
 
             doIt = calcDepth > 0 ? ((calcDepth & (int)Math.Pow(2, (int)WallResults.Loc.CenterBar2)) != 0) : calcDepth == 0;
-            if (doIt && K33pOw8KTm > 1)
+            if (doIt && kademeSay > 1)
             {
                 Sonuclar.sections[(int)WallResults.Loc.CenterBar2] = new WallResults.SectionDesign(-1, this);
                 Sonuclar.sections[(int)WallResults.Loc.CenterBar2].Line = new PointF[2];
@@ -349,7 +349,7 @@ namespace Istinat
 
             if (calcDepth >= 0)
             {
-                switch (O3gp32N3P9)
+                switch (KonsCekDonAdet)
                 {
                     case 3: break;
                     case 1:

@@ -73,12 +73,12 @@ namespace Istinat.Tests
             WallCons c = new WallCons();
             c.Lt = 3.7;
             Pit p = new Pit();
-            p.S2YY0VtYvw(0.25);                              // stem width
+            p.SetKad0Gen(0.25);                              // stem width
             Gravity g = new Gravity();
             g.H = 5;
             var cases = new (WallGen w, string prog, System.Func<WallGen, double> key, double val)[] {
                 (c, "Konsol", x => ((WallCons)x).Lt, 3.7),
-                (p, "KuyuTem", x => ((Pit)x).Yh8Y2d82nJ(), 0.25),
+                (p, "KuyuTem", x => ((Pit)x).GetKad0Gen(), 0.25),
                 (g, "AgirDuv", x => ((Gravity)x).H, 5) };
             foreach (var k in cases)
             {

@@ -86,10 +86,10 @@ namespace Istinat.Tests
         {
             // 2 steps 3/3/3, the wall rotates (FE solution), phi 35, foundation 2 m high: an elastic soil length
             Pit w = new Pit();
-            w.xYdpKArZbe(2); w.NysYgeYfPO(3); w.rSkYW0JECS(3); w.YaTYbcZNkT(3);
-            w.qRtYykkEND(false);
+            w.SetKademeSay(2); w.SetKad0Yuk(3); w.SetKad1Yuk(3); w.SetKad2Yuk(3);
+            w.SetKaymaIleHesap(false);
             w.PhiDry = w.PhiWet = 35 * D2R;
-            w.PQ2Y8tkhRv(2);
+            w.SetTemYuk(2);
             var f = new FOptions(w);                         // Options -> OK puts in a new WallOptions
             f.Show();
             ((System.Windows.Forms.Button)typeof(FOptions).GetField("butOK", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
@@ -143,13 +143,13 @@ namespace Istinat.Tests
         public void ProjectFileReadsBackTheSame()
         {
             Pit p = new Pit();
-            p.xYdpKArZbe(1); p.S2YY0VtYvw(0.25); p.LE2YLEdP2m(0.1); p.iB8Yxo33kq(1.8); p.WvHYzoN9gE(0.7);
+            p.SetKademeSay(1); p.SetKad0Gen(0.25); p.SetKad1Gen(0.1); p.SetTemGen(1.8); p.SetBinaDer(0.7);
             p.PhiDry = 0.6; p.q = 7000;
             Arayuz.DosyaOkumaSonucu s;
             Pit p2 = new Pit(Save(p), out s);
             Assert.False(s.HataVar);
             Assert.Equal(new[] { 1.0, 0.25, 0.1, 1.8, 0.7, 0.6, 7000 },
-                new[] { p2.LZTpi60H37(), p2.Yh8Y2d82nJ(), p2.eSjYnfJWUR(), p2.QYbY5FtBkg(), p2.CDoYfK6i8o(), p2.PhiDry, p2.q });
+                new[] { p2.GetKademeSay(), p2.GetKad0Gen(), p2.GetKad1Gen(), p2.GetTemGen(), p2.GetBinaDer(), p2.PhiDry, p2.q });
 
             Gravity g = new Gravity();
             g.H = 5; g.K = 1.5; g.D = 0.4; g.SetHt(2);
@@ -162,11 +162,11 @@ namespace Istinat.Tests
         public void DamagedFileResetsGeometryAndSaysSo()
         {
             Pit p = new Pit();
-            p.S2YY0VtYvw(0.3);
+            p.SetKad0Gen(0.3);
             List<string> L = Save(p).Select(x => x.StartsWith("kad0gen ") ? "kad0gen 0.35" : x).ToList();
             Arayuz.DosyaOkumaSonucu s;
             Pit p2 = new Pit(L, out s);
-            Assert.Equal(0.2, p2.Yh8Y2d82nJ());
+            Assert.Equal(0.2, p2.GetKad0Gen());
             Assert.Contains(Dil.Thefileisnotconsistentitmaybedamaged, s.Hatalar);
 
             Gravity g = new Gravity();

@@ -145,7 +145,7 @@ namespace Istinat
                 drawing.ToGraphics(CadEdit.g);
             }
             labDrwnHelp.Visible = false;
-            toolMode = lppoNX5CU8iZUoOyKq.Idle;
+            toolMode = ToolMode.Idle;
             moveStep = 0;
             CadEdit.Refresh();
         }
@@ -416,7 +416,7 @@ namespace Istinat
                     case MouseButtons.Left:
                         switch(toolMode) 
                         {
-                            case lppoNX5CU8iZUoOyKq.Idle:
+                            case ToolMode.Idle:
                                 if(radCadEdit.Checked == false) return;
                                 if(drawing.Select(pointA.X,pointA.Y,true) == true) 
                                 {
@@ -425,18 +425,18 @@ namespace Istinat
                                 } 
                                 else 
                                 {
-                                    toolMode = lppoNX5CU8iZUoOyKq.SelectWindow;
+                                    toolMode = ToolMode.SelectWindow;
                                     values = new float[]{pointA.X,pointA.Y,0,0};
                                     labDrwnHelp.Text = Dil.SelectwinSelectsecondpoint;
                                     labDrwnHelp.Visible = true;
                                 }
                                 break;
-                            case lppoNX5CU8iZUoOyKq.ZoomWindow1:
+                            case ToolMode.ZoomWindow1:
                                 values = new float[]{e.X,e.Y,0,0};
                                 labDrwnHelp.Visible = false;
-                                toolMode = lppoNX5CU8iZUoOyKq.ZoomWindow2;
+                                toolMode = ToolMode.ZoomWindow2;
                                 break;
-                            case lppoNX5CU8iZUoOyKq.ZoomWindow2:
+                            case ToolMode.ZoomWindow2:
                                 values[2] = e.X;
                                 values[3] = e.Y;
                                 System.Drawing.PointF[] corners = new System.Drawing.PointF[]{new System.Drawing.PointF(values[0],values[1]),new System.Drawing.PointF(values[2],values[3]),new System.Drawing.PointF (0,CadEdit.Height)};
@@ -464,7 +464,7 @@ namespace Istinat
                                 xiUKqQswFH(false);
                                 DnGKV5SCEN(corners[2].X,corners[2].Y,CadEdit.g.VisibleClipBounds.Width,CadEdit.g.VisibleClipBounds.Height,values[0],values[1],(values[2] - values[0]),(values[3] - values[1]));
                                 break;
-                            case lppoNX5CU8iZUoOyKq.Move:
+                            case ToolMode.Move:
                                 if(radCadEdit.Checked == false) return;
                                 switch(moveStep) 
                                 {
@@ -481,7 +481,7 @@ namespace Istinat
                                         throw new InvalidOperationException();
                                 }
                                 break;
-                            case lppoNX5CU8iZUoOyKq.SelectWindow:
+                            case ToolMode.SelectWindow:
                                 if(drawing.Select(values[0],values[1],pointA.X,pointA.Y,true) == true) 
                                 {
                                     drawing.ToGraphics(CadEdit.g);

@@ -79,15 +79,15 @@ namespace Istinat
             {
                 switch (this.dokunmaUzakligi)
                 {
-                    case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
+                    case FIsKonsol.DragStep.Beginning:
                         break;
-                    case FIsKonsol.x1WMmOq0ewDFErlnhT.Select:
+                    case FIsKonsol.DragStep.Select:
                         break;
-                    case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
+                    case FIsKonsol.DragStep.Move:
                         break;
-                    case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
+                    case FIsKonsol.DragStep.MoveDone:
                         break;
-                    case FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing:
+                    case FIsKonsol.DragStep.Nothing:
                         if (e.Button == MouseButtons.Left && this.radCadView.Checked)
                         {
                             this.Cizdir.SetVisibleArea(this.CadEdit.g, e, this.farePoz);
@@ -112,7 +112,7 @@ namespace Istinat
                 else
                     pen = Pens.AntiqueWhite;
                 e.Graphics.DrawRectangle(pen, (float) (this.baslangicX - this.Cizdir.SelectPixel), (float) (this.baslangicY - this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel), (float) (2 * this.Cizdir.SelectPixel));
-                if (this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing)
+                if (this.dokunmaUzakligi == FIsKonsol.DragStep.Nothing)
                 {
                     e.Graphics.DrawLine(pen, 0, this.baslangicY, this.CadEdit.Width, this.baslangicY);
                     e.Graphics.DrawLine(pen, this.baslangicX, 0, this.baslangicX, this.CadEdit.Height);
@@ -135,9 +135,9 @@ namespace Istinat
             }
             switch (this.dokunmaUzakligi)
             {
-                case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
+                case FIsKonsol.DragStep.Beginning:
                     break;
-                case FIsKonsol.x1WMmOq0ewDFErlnhT.Select:
+                case FIsKonsol.DragStep.Select:
                     float x1 = this.yukseklikler[0];
                     float y1 = this.yukseklikler[1];
                     float x2 = (float) this.baslangicX;
@@ -149,7 +149,7 @@ namespace Istinat
                     e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(100, Color.Yellow)), x1, y1, x2 - x1, y2 - y1);
                     e.Graphics.DrawRectangle(Pens.AntiqueWhite, x1, y1, x2 - x1, y2 - y1);
                     break;
-                case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
+                case FIsKonsol.DragStep.Move:
                     PointF[] corner = new PointF[1]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]) };
                     this.CadEdit.g.DonusturNoktalar(CoordinateSpace.Page, CoordinateSpace.World, corner);
                     float x3 = corner[0].X;
@@ -175,7 +175,7 @@ namespace Istinat
                     e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(100, Color.Cyan)), x3, y3, x4 - x3, y4 - y3);
                     e.Graphics.DrawRectangle(Pens.AntiqueWhite, x3, y3, x4 - x3, y4 - y3);
                     break;
-                case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
+                case FIsKonsol.DragStep.MoveDone:
                     switch (this.seciliDilim)
                     {
                         case 1:
@@ -189,7 +189,7 @@ namespace Istinat
                             break;
                     }
                     break;
-                case FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing:
+                case FIsKonsol.DragStep.Nothing:
                     break;
             }
         }
@@ -206,8 +206,8 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunCommand(string command)
         {
-            if (this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning || this.dokunmaUzakligi == FIsKonsol.x1WMmOq0ewDFErlnhT.Select)
-                this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            if (this.dokunmaUzakligi == FIsKonsol.DragStep.Beginning || this.dokunmaUzakligi == FIsKonsol.DragStep.Select)
+                this.dokunmaUzakligi = FIsKonsol.DragStep.Nothing;
             switch (command)
             {
                 case "butCadMove":
@@ -216,7 +216,7 @@ namespace Istinat
                         MessageBox.Show(Dil.Noobjectselectedtomove, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone;
+                    this.dokunmaUzakligi = FIsKonsol.DragStep.MoveDone;
                     this.seciliDilim = 1;
                     this.labDrwnHelp.Text = Dil.MoveSelectbasepoint;
                     this.labDrwnHelp.Visible = true;
@@ -233,7 +233,7 @@ namespace Istinat
                     this.ResetCommand(true);
                     return;
                 case "butZmWin":
-                    this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning;
+                    this.dokunmaUzakligi = FIsKonsol.DragStep.Beginning;
                     this.labDrwnHelp.Text = Dil.ZoomWindowSelectFirstPoint;
                     this.labDrwnHelp.Visible = true;
                     return;
@@ -269,7 +269,7 @@ namespace Istinat
                 this.Cizdir.ToGraphics(this.CadEdit.g);
             }
             this.labDrwnHelp.Visible = false;
-            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            this.dokunmaUzakligi = FIsKonsol.DragStep.Nothing;
             this.seciliDilim = 0;
             this.CadEdit.Refresh();
         }
@@ -320,7 +320,7 @@ namespace Istinat
                 case MouseButtons.Left:
                     switch (this.dokunmaUzakligi)
                     {
-                        case FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing:
+                        case FIsKonsol.DragStep.Nothing:
                             if (!this.radCadEdit.Checked)
                                 return;
                             if (this.Cizdir.Select((double)this.farePoz.X, (double)this.farePoz.Y, true))
@@ -329,21 +329,21 @@ namespace Istinat
                                 this.CadEdit.Refresh();
                                 return;
                             }
-                            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Move;
+                            this.dokunmaUzakligi = FIsKonsol.DragStep.Move;
                             this.yukseklikler = new float[4];
                             this.yukseklikler[0] = this.farePoz.X;
                             this.yukseklikler[1] = this.farePoz.Y;
                             this.labDrwnHelp.Text = Dil.SelectwinSelectsecondpoint;
                             this.labDrwnHelp.Visible = true;
                             return;
-                        case FIsKonsol.x1WMmOq0ewDFErlnhT.Beginning:
+                        case FIsKonsol.DragStep.Beginning:
                             this.yukseklikler = new float[4];
                             this.yukseklikler[0] = (float) e.X;
                             this.yukseklikler[1] = (float) e.Y;
                             this.labDrwnHelp.Visible = false;
-                            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Select;
+                            this.dokunmaUzakligi = FIsKonsol.DragStep.Select;
                             return;
-                        case FIsKonsol.x1WMmOq0ewDFErlnhT.Select:
+                        case FIsKonsol.DragStep.Select:
                             this.yukseklikler[2] = (float) e.X;
                             this.yukseklikler[3] = (float) e.Y;
                             PointF[] corners = new PointF[3]{ new PointF(this.yukseklikler[0], this.yukseklikler[1]), new PointF(this.yukseklikler[2], this.yukseklikler[3]), new PointF(0.0f, (float) this.CadEdit.Height) };
@@ -371,7 +371,7 @@ namespace Istinat
                             this.ResetCommand(false);
                             this.AnimateZoom(corners[2].X, corners[2].Y, this.CadEdit.g.VisibleClipBounds.Width, this.CadEdit.g.VisibleClipBounds.Height, this.yukseklikler[0], this.yukseklikler[1], this.yukseklikler[2] - this.yukseklikler[0], this.yukseklikler[3] - this.yukseklikler[1]);
                             return;
-                        case FIsKonsol.x1WMmOq0ewDFErlnhT.MoveDone:
+                        case FIsKonsol.DragStep.MoveDone:
                             if (!this.radCadEdit.Checked)
                                 return;
                             switch (this.seciliDilim)
@@ -389,7 +389,7 @@ namespace Istinat
                                     return;
                             }
                             return;
-                        case FIsKonsol.x1WMmOq0ewDFErlnhT.Move:
+                        case FIsKonsol.DragStep.Move:
                             if (this.Cizdir.Select((double) this.yukseklikler[0], (double) this.yukseklikler[1], (double) this.farePoz.X, (double) this.farePoz.Y, true))
                                 this.Cizdir.ToGraphics(this.CadEdit.g);
                             this.ResetCommand(false);
@@ -426,7 +426,7 @@ namespace Istinat
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateModeButtons()
         {
-            this.dokunmaUzakligi = FIsKonsol.x1WMmOq0ewDFErlnhT.Nothing;
+            this.dokunmaUzakligi = FIsKonsol.DragStep.Nothing;
             this.butCadMove.Enabled = this.radCadEdit.Checked;
             this.butCadDel.Enabled = this.radCadEdit.Checked;
         }

@@ -284,7 +284,7 @@ namespace Istinat
 			if (this.Sonuclar.bars[3].HasSection())
 			{
 				int num10 = 3;
-				this.GenerateDrawingBarBoyuna(num10, new global::Genel.Vec2(-(this.kkEppkY2jp + 0.3), 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
+				this.GenerateDrawingBarBoyuna(num10, new global::Genel.Vec2(-(this.temGen + 0.3), 0.0), Dr, layer2, layer4, textStyle2, textStyle3, false, true);
 				if (list.IndexOf(this.Sonuclar.bars[num10].PozNo) == -1)
 				{
 					list.Add(this.Sonuclar.bars[num10].PozNo);

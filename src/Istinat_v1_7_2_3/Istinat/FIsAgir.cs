@@ -186,7 +186,7 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateModeButtons()
 		{
-			this.toolMode = lppoNX5CU8iZUoOyKq.Idle;
+			this.toolMode = ToolMode.Idle;
 			butCadMove.Enabled = radCadEdit.Checked;
 			butCadDel.Enabled = radCadEdit.Checked;
 		}
@@ -401,12 +401,12 @@ namespace Istinat
 
 		private float[] values;
 
-		private FIsAgir.lppoNX5CU8iZUoOyKq toolMode;
+		private FIsAgir.ToolMode toolMode;
 
 		/// <summary>
 		/// çizim sekmesinde fare ile yürüyen komutun adımı
 		/// </summary>
-		private enum lppoNX5CU8iZUoOyKq
+		private enum ToolMode
 		{
 			Idle,
 			SelectWindow,

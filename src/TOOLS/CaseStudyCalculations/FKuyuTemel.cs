@@ -100,16 +100,16 @@ private void getPointAndShowLbl(Pen outline, Pen line, PointF ptStart, PointF pt
         #region Veri Aktarımı
 private void UpdateModel(object sender){
 	if (yukleniyor) { return; }
-    if (sender.Equals(txtKad0Gen)) { duvar.S2YY0VtYvw(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtKad0Yuk)) { duvar.NysYgeYfPO(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtKad1Gen)) { duvar.LE2YLEdP2m(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtKad1Yuk)) { duvar.rSkYW0JECS(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtKad2Gen)) { duvar.t6uYEiPnuO(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtKad2Yuk)) { duvar.YaTYbcZNkT(Genel.MyM.SayiYap(sender)); }
-    else if (sender.Equals(txtTemGen)) { duvar.iB8Yxo33kq(Genel.MyM.SayiYap(sender)); }
-	else if (sender.Equals(txtTemYuk)) { duvar.PQ2Y8tkhRv(Genel.MyM.SayiYap(sender)); }
+    if (sender.Equals(txtKad0Gen)) { duvar.SetKad0Gen(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad0Yuk)) { duvar.SetKad0Yuk(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad1Gen)) { duvar.SetKad1Gen(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad1Yuk)) { duvar.SetKad1Yuk(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad2Gen)) { duvar.SetKad2Gen(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtKad2Yuk)) { duvar.SetKad2Yuk(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtTemGen)) { duvar.SetTemGen(Genel.MyM.SayiYap(sender)); }
+	else if (sender.Equals(txtTemYuk)) { duvar.SetTemYuk(Genel.MyM.SayiYap(sender)); }
     else if (sender.Equals(txtDuvGen)) { duvar.DUVARGEN = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(txtBinaTem)) { duvar.WvHYzoN9gE(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(txtBinaTem)) { duvar.SetBinaDer(Genel.MyM.SayiYap(sender)); }
     else if (sender.Equals(textAo)) { duvar.AO = Genel.MyM.SayiYap(sender); }
     else if (sender.Equals(textQ)) { duvar.Q = Genel.MyM.SayiYap(sender); }
 	else if (sender.Equals(textBetonyog)) { duvar.BETONYOG = Genel.MyM.SayiYap(sender); }
@@ -124,29 +124,29 @@ private void UpdateModel(object sender){
 	else if (sender.Equals(textPhidry)) { duvar.PHIDRY = Genel.MyM.SayiYap(sender); }
 	else if (sender.Equals(textFzd)) { duvar.FZD = Genel.MyM.SayiYap(sender); }
 	else if (sender.Equals(textZemYatKats)) { duvar.KO_MPa = Genel.MyM.SayiYap(sender); }
-    else if (sender.Equals(textPasKuvCarp)) { duvar.BCCplvH14I(Genel.MyM.SayiYap(sender)); }
+    else if (sender.Equals(textPasKuvCarp)) { duvar.SetPasKuvCarp(Genel.MyM.SayiYap(sender)); }
     else if (sender.Equals(rad0Kademe) || sender.Equals(rad1Kademe) || sender.Equals(rad2Kademe)) {
-		if (rad0Kademe.Checked) { duvar.xYdpKArZbe(0); }
-		else if (rad1Kademe.Checked) { duvar.xYdpKArZbe(1); }
-		else if (rad2Kademe.Checked) { duvar.xYdpKArZbe(2); }
-	} else if (sender.Equals(radSlideDisp) || sender.Equals(radRotDisp)) { duvar.qRtYykkEND(radSlideDisp.Checked); }
+		if (rad0Kademe.Checked) { duvar.SetKademeSay(0); }
+		else if (rad1Kademe.Checked) { duvar.SetKademeSay(1); }
+		else if (rad2Kademe.Checked) { duvar.SetKademeSay(2); }
+	} else if (sender.Equals(radSlideDisp) || sender.Equals(radRotDisp)) { duvar.SetKaymaIleHesap(radSlideDisp.Checked); }
 }
 void radDisp_CheckedChanged(object sender, EventArgs e) {
 	UpdateModel(sender);
 }
 private void LoadFromModel() {
 	yukleniyor = true;
-	switch (duvar.LZTpi60H37()) {
+	switch (duvar.GetKademeSay()) {
 		case 0: { rad0Kademe.Checked = true; break; }
 		case 1: { rad1Kademe.Checked = true; break; }
 		case 2: { rad2Kademe.Checked = true; break; }
 		default: { throw new ArgumentException(); } // Hata
 	}
-    txtKad0Gen.Text = duvar.Yh8Y2d82nJ().ToString(); txtKad0Yuk.Text = duvar.TLyYUoWOQn().ToString();
-	txtKad1Gen.Text = duvar.eSjYnfJWUR().ToString(); txtKad1Yuk.Text = duvar.SBbYPGgtgY().ToString();
-	txtKad2Gen.Text = duvar.HJFYjN8ggm().ToString(); txtKad2Yuk.Text = duvar.XMSYu7BWoA().ToString();
-    txtTemGen.Text = duvar.QYbY5FtBkg().ToString(); txtTemYuk.Text = duvar.cKSYs41jQJ().ToString();
-    txtDuvGen.Text = duvar.DUVARGEN.ToString(); txtBinaTem.Text = duvar.CDoYfK6i8o().ToString();
+    txtKad0Gen.Text = duvar.GetKad0Gen().ToString(); txtKad0Yuk.Text = duvar.GetKad0Yuk().ToString();
+	txtKad1Gen.Text = duvar.GetKad1Gen().ToString(); txtKad1Yuk.Text = duvar.GetKad1Yuk().ToString();
+	txtKad2Gen.Text = duvar.GetKad2Gen().ToString(); txtKad2Yuk.Text = duvar.GetKad2Yuk().ToString();
+    txtTemGen.Text = duvar.GetTemGen().ToString(); txtTemYuk.Text = duvar.GetTemYuk().ToString();
+    txtDuvGen.Text = duvar.DUVARGEN.ToString(); txtBinaTem.Text = duvar.GetBinaDer().ToString();
     textAo.Text = duvar.AO.ToString(); textQ.Text = duvar.Q.ToString();
 	textBetonyog.Text = duvar.BETONYOG.ToString(); textBetonElas.Text = duvar.EBeton_Gpa.ToString();
 	textIi.Text = duvar.II.ToString(); textFcd.Text = duvar.FCK_Mpa.ToString();
@@ -154,11 +154,11 @@ private void LoadFromModel() {
 	textDenmoist.Text = duvar.DENMOIST.ToString(); textMu.Text = duvar.MU.ToString();
 	textDeltaDry.Text = duvar.DELTADRY.ToString(); textPhidry.Text = duvar.PHIDRY.ToString();
 	textFzd.Text = duvar.FZD.ToString(); textZemYatKats.Text = duvar.KO_MPa.ToString();
-	textPasKuvCarp.Text = duvar.aH2paCb4Gy().ToString();
-	a2JALRQsq4(true); radSlideDisp.Checked = duvar.aM1YwuxZCd(); radRotDisp.Checked = !radSlideDisp.Checked;
-	radioBarOr1.Checked = (duvar.O3gp32N3P9 == 1); radioBarOr2.Checked = (duvar.O3gp32N3P9 == 2);
-	radioBarOr3.Checked = (duvar.O3gp32N3P9 == 3); radioBarOr4.Checked = (duvar.MTFpTTC12C == 1);
-	radioBarOr5.Checked = (duvar.MTFpTTC12C == 2); radioBarOr6.Checked = (duvar.MTFpTTC12C == 3);
+	textPasKuvCarp.Text = duvar.GetPasKuvCarp().ToString();
+	a2JALRQsq4(true); radSlideDisp.Checked = duvar.GetKaymaIleHesap(); radRotDisp.Checked = !radSlideDisp.Checked;
+	radioBarOr1.Checked = (duvar.KonsCekDonAdet == 1); radioBarOr2.Checked = (duvar.KonsCekDonAdet == 2);
+	radioBarOr3.Checked = (duvar.KonsCekDonAdet == 3); radioBarOr4.Checked = (duvar.KonsBasDonAdet == 1);
+	radioBarOr5.Checked = (duvar.KonsBasDonAdet == 2); radioBarOr6.Checked = (duvar.KonsBasDonAdet == 3);
 	yukleniyor = false;
 }
   #endregion

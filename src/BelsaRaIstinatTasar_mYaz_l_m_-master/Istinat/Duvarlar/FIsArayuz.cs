@@ -19,7 +19,7 @@ namespace Istinat
         public static HesapMak hmak;
         static Form acikForm;
         List<Vec2> noktalar;
-        FIsKonsol.x1WMmOq0ewDFErlnhT dokunmaUzakligi;
+        FIsKonsol.DragStep dokunmaUzakligi;
         float[] yukseklikler = new float[2];
         int seciliNokta;
         int seciliDilim = -1;

@@ -160,10 +160,10 @@ namespace Istinat
                     NoOfSysmteel = 5;
                     NoOfWedge = 2;
 
-                    Spacing = (float)(kkEppkY2jp) / (NoOfSysmteel + NoOfWedge);
-                    MidDist = (float)(kkEppkY2jp * 1.0f / tToRService * 2.0f);
+                    Spacing = (float)(temGen) / (NoOfSysmteel + NoOfWedge);
+                    MidDist = (float)(temGen * 1.0f / tToRService * 2.0f);
                     vrO = -(float)(NoOfSysmteel * Spacing + MidDist * bToRService);
-                    hrO = (float)(NoOfWedge * Spacing + kkEppkY2jp + MidDist * Wedge);
+                    hrO = (float)(NoOfWedge * Spacing + temGen + MidDist * Wedge);
 
                     float[] GraphGeomSizes = Arayuz.FitToGraphics(g, vrO, hrO, (GeomPnts[10].Y), GeomPnts[1].Y);
                     float GraphScale = GraphGeomSizes[0];
@@ -261,7 +261,7 @@ namespace Istinat
                     float yuk, sol;
 
                     yuk = -Spacing;
-                    sol = (float)kkEppkY2jp + Spacing;
+                    sol = (float)temGen + Spacing;
 
                     if (Sonuclar.data.PasMoiYuk1.IsActive())
                     {
@@ -613,7 +613,7 @@ namespace Istinat
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
-                        Vec2 Vcs = new Vec2(kkEppkY2jp + 0.5, 0);
+                        Vec2 Vcs = new Vec2(temGen + 0.5, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
                         v[4 + 10] = new Vec2(Sonuclar.bars[4].TextPos) + Vcs;
                     }
@@ -625,7 +625,7 @@ namespace Istinat
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
-                        Vec2 Vcs = new Vec2(kkEppkY2jp + 0.4, 0);
+                        Vec2 Vcs = new Vec2(temGen + 0.4, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
                         v[13 + 10] = new Vec2(Sonuclar.bars[13].TextPos) + Vcs;
                     }
@@ -639,7 +639,7 @@ namespace Istinat
                         {
                             MinD.PoliLines.Last.Append(item);
                         }
-                        Vec2 Vcs = new Vec2(kkEppkY2jp + 0.5, 0);
+                        Vec2 Vcs = new Vec2(temGen + 0.5, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
                         v[15 + 10] = new Vec2(Sonuclar.bars[15].TextPos) + Vcs;
                     }
@@ -659,7 +659,7 @@ namespace Istinat
                         }
 
                         double frSpc = MinD.FindFreeDistanceAtRightSide(-100, 100);
-                        Vec2 Vcs = new Vec2(frSpc - kkEppkY2jp - 0.1, 0);
+                        Vec2 Vcs = new Vec2(frSpc - temGen - 0.1, 0);
                         Lstp.Add((PoliLine)MinD.PoliLines.Last.CopyTo(Vcs));
                         v[3 + 10] = new Vec2(Sonuclar.bars[3].TextPos) + Vcs;
                     }
@@ -754,7 +754,7 @@ namespace Istinat
 
 
 
-                    if (HTdpcDooky) g.DrawString(Istinat.Dil.ThesystemwasnotsolvedwithFEM, fn, Brushes.Red, 10, 10);
+                    if (kaymaIleHesap) g.DrawString(Istinat.Dil.ThesystemwasnotsolvedwithFEM, fn, Brushes.Red, 10, 10);
                     else
                     {
                         DrawingBase kDi = new DrawingBase();
@@ -832,9 +832,9 @@ namespace Istinat
 
                             double UxsPL_dpy = Sonuclar.data.PpsMoiYuk1.V2 * Dpy_dbl;
 
-                            double DplScale = kkEppkY2jp / Math.Max(Math.Abs(UxsYL_dpy), Math.Abs(UxsPL_dpy));
+                            double DplScale = temGen / Math.Max(Math.Abs(UxsYL_dpy), Math.Abs(UxsPL_dpy));
 
-                            double AK = kkEppkY2jp / 5;
+                            double AK = temGen / 5;
 
                             double Yz_Dgns = Sonuclar.data.LElast + 0.03;
 
@@ -851,9 +851,9 @@ namespace Istinat
 
                             kDi.PoliLines.Add();
 
-                            kDi.PoliLines.Last.Append(kkEppkY2jp + AK, Yz_Dgns);
+                            kDi.PoliLines.Last.Append(temGen + AK, Yz_Dgns);
                             kDi.PoliLines.Last.AppendDelta(-UxsPL_dpy * DplScale, 0);
-                            kDi.PoliLines.Last.Append(kkEppkY2jp + AK, yS1pdVridb);
+                            kDi.PoliLines.Last.Append(temGen + AK, temYuk);
                             kDi.PoliLines.Last.Closed = true;
 
 
@@ -861,7 +861,7 @@ namespace Istinat
 
 
 
-                            double xDlt = 0, yDlt = kkEppkY2jp / 10;
+                            double xDlt = 0, yDlt = temGen / 10;
                             double yy1 = kDi.FindFreeDistanceAtLeftSide(-1, 20) + AK;
 
                             for (int ia = 0; ia < Sonuclar.data.FEDispcts.Length; ia++)
@@ -950,11 +950,11 @@ namespace Istinat
                                 }
                             }
 
-                            double RDpl = kkEppkY2jp / 2 / MxDpl;
+                            double RDpl = temGen / 2 / MxDpl;
 
                             for (int ia = 0; ia < Strt; ia++)
                             {
-                                var rdlMsnt = new Genel.Vec2(Sonuclar.data.FEJoints[ia].X + kkEppkY2jp + AK, Sonuclar.data.FEJoints[ia].Y);
+                                var rdlMsnt = new Genel.Vec2(Sonuclar.data.FEJoints[ia].X + temGen + AK, Sonuclar.data.FEJoints[ia].Y);
 
                                 if (XDpl[ia] != 0)
                                     kDi.PoliLines.AddArrow(rdlMsnt.X + XDpl[ia] * RDpl, rdlMsnt.Y, rdlMsnt.X, rdlMsnt.Y, 0.03, false);
@@ -1167,7 +1167,7 @@ namespace Istinat
                             var stt = g.Save();
 
                             g.ResetTransform();
-                            g.DrawString(Istinat.Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + yS1pdVridb) + UnitConv.ElementInTxt, fn, Brushes.Black, 10f, g.VisibleClipBounds.Height - 25);
+                            g.DrawString(Istinat.Dil.Theneededheightofthefoundationforforceequilibrium + Genel.Bir.Round4(-Sonuclar.data.ZKuvDenge + temYuk) + UnitConv.ElementInTxt, fn, Brushes.Black, 10f, g.VisibleClipBounds.Height - 25);
 
                             g.Restore(stt);
                         }
