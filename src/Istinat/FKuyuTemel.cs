@@ -1,664 +1,350 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing.Drawing2D;
-using System.Windows.Forms;
-using Genel;
-using static Genel.Tools3D;
 using System.Drawing;
-using nDrawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
 using OpenTK.Graphics.OpenGL;
+using Genel;
+using Istinat.Properties;
 
-namespace Istinat
-{
-    public partial class FKuyuTemel : Form
-    {
-        void OpenGLCont_DrawModelEvent(object sender, EventArgs e)
-        {
-            Color faceColor = Color.Silver;
-            Color wireColor = Color.Gray;
-            GLProperties glProp = OpenGLCont.GLProp;
-            if (bayrakB)
-            {
-                OpenGLCont.MakeCurrent();
-            }
-            GL.Enable(EnableCap.PolygonOffsetFill);
-            GL.PolygonOffset(0.4f, 1);
-            GL.Color3(wireColor);
-            GL.Begin(BeginMode.Lines);
-            foreach (var item in glTamponlar4A)
-            {
-                item.CallGLVertexWireFrame();
-            }
-            GL.End();
+#pragma warning disable 169
 
-            GL.Begin(BeginMode.Quads);
-            foreach (var item in glTamponlar4A)
-            {
-                GL.Color3(item.LightCol(faceColor, glProp));
-                item.CallGLVertex();
-            }
-            GL.End();
-            {
-                Color renk;
-                if (bayrakA)
-                {
-                    renk = Color.GreenYellow;
-                }
-                else
-                {
-                    renk = Color.OrangeRed;
-                }
+/////////////////////
+////
+//// Başlangıç
+////
+/////////////////////
 
-                GL.Begin(BeginMode.Triangles);
-                foreach (var item in glTamponlar3)
-                {
-                    GL.Color3(item.LightCol(renk, OpenGLCont.GLProp));
-                    item.CallGLVertex();
-                }
-                GL.End();
+namespace Istinat {
+    /// <summary>
+    /// ekranın temel işlemlerini yürütür
+    /// </summary>
+    public partial class FKuyuTemel : Form {
+        #region alanlar
+        internal WallPit duvar;
+        private Label[] altEtiketler = new Label[20];
+        private int sayacA;
+        private int sayacB;
+        private bool bayrakA;
+        private bool bayrakB = true;
+        private List<Genel.Tools3D.GLBuff4> glTamponlar4A;
+        private List<Genel.Tools3D.GLBuff4> glTamponlar4B;
+        private List<Genel.Tools3D.GLBuff3> glTamponlar3;
+        private bool mouseAnldi;
+        private bool surekliCiz;
+        private bool ozelCalisma = true;
+        private readonly string uygulamaAdi = Dil.PitWall;
+        private WallGen.SekilTuru secilenTip;
+        private WallGen.SekilTuru varsayilanTip = WallGen.SekilTuru.Nothing;
+        private Vec2 vektor = default(Vec2);
+        private PointF[] cizgiNoktalari = new PointF[2];
+        private Vec2[] vektorler = new Vec2[20];
+        private Timer gizlemeZamanlayici = new Timer();
+        private ToolMode yardimci;
+        private float[] degerDizisi;
+        private int sayacC;
+        private int sayacD;
+        private int sayacE;
+        private PointF noktaA;
+        private PointF noktaB;
+        private PointF noktaC;
+        private PointF noktaD;
+        private System.ComponentModel.IContainer components;
+        /// <summary>
+        /// çizim sekmesinde fare ile yürüyen komutun adımı
+        /// </summary>
+        private enum ToolMode { Idle, SelectWindow, ZoomWindow1, ZoomWindow2, Move }
+        #endregion
 
-                byte[] renk3b = new byte[] { 150, 200, 100, 250 };
-                GL.Enable(EnableCap.Blend);
-                GL.Color4(renk3b);
-                GL.Begin(BeginMode.Quads);
-                foreach (var item in glTamponlar4B)
-                {
-                    item.CallGLVertex();
-                }
-                GL.End();
+        #region "işlem başlangıcı"
 
-                GL.Disable(EnableCap.Blend);
-            }
+        /// <summary>
+        /// ana ekranı işleme hazırlar
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public FKuyuTemel() {
+            duvar = new WallPit();
+            cizimTabani = new nDrawing.DrawingBase();
+            // 3-B tamponlar: model kurulana dek GL çizimi boş listelerle çalışır
+            glTamponlar4A = new List<Genel.Tools3D.GLBuff4>();
+            glTamponlar4B = new List<Genel.Tools3D.GLBuff4>();
+            glTamponlar3 = new List<Genel.Tools3D.GLBuff3>();
+            InitializeComponent();
         }
+        private nDrawing.DrawingBase cizimTabani;
 
-        void toolStripFile_Click(object sender, EventArgs e)
-        {
-            if (toolStripNew.Equals(sender))
-            {
-                DialogResult cevap = DialogBox.MessageBox(Dil.Doyouwanttostartanewproject, Dil.New, MessageBoxButtons.OKCancel);
-                if (cevap == DialogResult.Cancel)
-                {
-                    return;
-                }
-                FBaslangic.OpenPath = "_new";
-                Close();
+        /// <summary>
+        /// İcon tıklanınca ve program açılınca ilk çağrılan işlemler
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void FKuyuTemel_Load(object sender, EventArgs e) {
+            // uygulamanın adı
+            Text = uygulamaAdi;
+
+            labXY.Text = "";
+
+            //altta labell array'ı dolduruluyor
+            for (int i = 0; i < altEtiketler.Length; i++) {
+                altEtiketler[i] = new Label();
+                altEtiketler[i].AutoSize = true;
+                altEtiketler[i].Cursor = Cursors.Hand;
+                panOutCiz.Controls.Add(altEtiketler[i]);
+                altEtiketler[i].MouseLeave += QR7Ax7QQSP;
+                altEtiketler[i].MouseMove += XFiA5vVNpv;
+                altEtiketler[i].BringToFront();
             }
-            else if (toolStripSave.Equals(sender))
-            {//Harici Kaydet
-                if (Arayuz.DemoWarning())
-                    return;
-                SaveFileDialog d = new SaveFileDialog();
-                d.Filter = "Walls (*.ist)|*.ist|All files (*.*)|*.*";
-                d.ShowDialog(this);
-                String path = d.FileName;
-                if (path != "")
-                {
-                    FBaslangic.SaveWall(path, duvar, true);
-                    sayacA = Environment.TickCount;
-                }
+            if (!butMom.Visible) {
+                butFEModel.Left = butMom.Left;
             }
-            else if (toolStripLoad.Equals(sender))
-            {//Dosyadan Oku
-                OpenFileDialog d = new OpenFileDialog();
-                d.Filter = "Walls (*.ist)|*.ist|All files (*.*)|*.*";
-                d.ShowDialog(this);
-                String path = d.FileName;
-                if (path != "")
-                {
-                    if (FBaslangic.GetFileProgram(path) != "KuyuTem")
-                    {
-                        FBaslangic.OpenPath = path;
-                        Close();
-                        return;
-                    }
-                    else
-                    {
-                        Arayuz.DosyaOkumaSonucu SonucDegeri;
-                        WallGen okunan = FBaslangic.OpenWall(path, out SonucDegeri);
-                        SonucDegeri.HataUyariBildir(FBaslangic.OpenPath);
-                        if (okunan != null)
-                        {
-                            duvar = (WallPit)(object)okunan;
-                            VeriyiGuncelle(true, !duvar.Sonuclar.solved);
-                            this.Text = path + " - " + uygulamaAdi;
-                        }
-                    }
-                    sayacA = Environment.TickCount;
+            GridDemir.BringToFront();
+            gizlemeZamanlayici.Tick += GizlemeZamanlayiciTick;
+
+            drawOut_Resize(this, null);
+            FIsKonsol.OpenGLAyarla();
+
+            OpenGLCont.Dock = DockStyle.Fill;
+            OpenGLCont.ColorUcs = GLControl2.UCSTypes.Color;
+            OpenGLCont.GLProp.v.LightBrightness = 50;
+            OpenGLCont.GLProp.v.LightDiffusion = 2F;
+            OpenGLCont.GLProp.v.Light1Val = 1;
+            OpenGLCont.GLProp.v.Light2Val = 0.8;
+            OpenGLCont.GLProp.v.Light1Angle = 0;
+            OpenGLCont.GLProp.v.Light2Angle = Math.PI / 4;
+            OpenGLCont.GLProp.BackColAlt = FAyarlar.BisqueRenk();
+            OpenGLCont.GLProp.BackColUst = FAyarlar.AcikMaviRenk();
+            DilMetinleriniGuncelle();
+            CadEdit.MouseWheel += xDloOlkw9s;
+
+
+
+            bool dosyaAcildiMi = false;
+
+            if (FBaslangic.OpenPath != "") {
+                Arayuz.DosyaOkumaSonucu dosok;
+                WallPit c = (WallPit)FBaslangic.OpenWall(FBaslangic.OpenPath, out dosok);
+                dosok.HataUyariBildir(FBaslangic.OpenPath);
+                dosyaAcildiMi = (c != null);
+                if (c != null) {
+                    duvar = c;
+                    //işlem başlamadan hesaplama yapılıyor
+                    VeriyiGuncelle(true, !duvar.Sonuclar.solved);
+                    this.Text = FBaslangic.OpenPath + " - " + uygulamaAdi;
                 }
+                FBaslangic.OpenPath = "";
             }
-            else if (toolStripOptions.Equals(sender))
-            {//Parametreler
-                FOptions f = new FOptions(duvar);
-                f.ShowDialog(this);
-                a2JALRQsq4(true);
-                duvar.Analiz(null);
+
+            if (!dosyaAcildiMi) {
                 BuildModel3D(false);
+                VeriyiGuncelle(true);
+            }
+
+
+            if (Settings.Default.CadMode == 0) radCadView.Checked = true; else radCadEdit.Checked = true;
+            chkTxtBack.Checked = Settings.Default.KagitDoku;
+
+            quvoFPHKYT();
+
+            OpenGLCont.SetView(GLProperties.CamPosDfn.Random, false);
+            OpenGLCont.AnimZoom = Settings.Default.UseAnimations;
+            OpenGLCont.DrawCube = Settings.Default.CevKupGos;
+
+            DemoKisitla();
+
+            Application.DoEvents();
+
+            yukleniyor = false;
+
+            ApplyView("tool3D");
+        }
+
+        /// <summary>
+        /// arayüzün diline göre metinleri güncelle
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void DilMetinleriniGuncelle() {
+            if (Arayuz.DilGenel.DilNo == 1) {
+                butCadDel.Text = "Sil(D)";
+                butCadMove.Text = "Kaydır(M)";
+                butCadUndo.Text = "Geri Al(U)";
+                butDesign.Text = "Tasarım";
+                butDims.Text = "Ölçü";
+                butDrw.Text = "Çizim";
+                butFEModel.Text = "SE Modeli";
+                butGenDrw.Text = "Çizim oluştur";
+                butGprRep.Text = "Rapor Oluştur";
+                butLoad.Text = "Yükler";
+                butMom.Text = "Momentler";
+                butOvrtrn.Text = "Top.Göç";
+                butRep.Text = "Rapor";
+                butRet.Text = "Veri Giriş";
+                butSaveDrw.Text = "Çizim Sakla";
+                butSonuc.Text = "Detaylar";
+                butZmAll.Text = "Hepsini Gös.(A)";
+                butZmWin.Text = "Pencere Gös.(W)";
+                chk3DWall.Text = "3 boyut duvar";
+                chk3DWallWhite.Text = "3B için beyaz arkafon";
+                chkGroupSelect.Text = "Grup seçimi";
+                chkShowLnWdth.Text = "Çizgi kalınlıkları";
+                chkTxtBack.Text = "Kağıt doku";
+                groupBarNum1.Text = "Donatı düzeni";
+                groupBarNum4.Text = "Donatı düzeni";
+                groupBox1.Text = "Çizim seç";
+                groupBox2.Text = "Mod";
+                groupBox3.Text = "Ekler";
+                H1.Text = "Dilim";
+                H2.Text = "Açı";
+                labCetvel.Text = "Ruler";
+                label1.Text = "Firma/Mühendis";
+                label19.Text = "Zemin Yatak Kats. Ko(Mpa/m)";
+                label2.Text = "Çalışma Konusu";
+                label4.Text = "Pasif yük çarpanı";
+                label7.Text = "Beton Elas. (GPa)";
+                label9.Text = "Drenaj";
+                labError.Text = "Duvar geometrisi hatalı";
+                rad0Kademe.Text = "Kademe yok";
+                rad1Kademe.Text = "1 kademe";
+                rad2Kademe.Text = "2 kademe";
+                radCadEdit.Text = "Düzenleme";
+                radCadView.Text = "Görünüm";
+                radioBarOr1.Text = "Tek demir";
+                radioBarOr2.Text = "İki demir";
+                radioBarOr3.Text = "Üç demir";
+                radioBarOr4.Text = "Tek demir";
+                radioBarOr5.Text = "İki demir";
+                radioBarOr6.Text = "Üç demir";
+                radRotDisp.Text = "Sonlu eleman çözümü";
+                radSlideDisp.Text = "Klasik çözüm";
+
+                tabPage1.Text = "Veri giriş";
+                tabPage2.Text = "Sonuçlar";
+                tabPage3.Text = "Rapor";
+                tabPage4.Text = "Çizim";
+                tabPage5.Text = "Duvar";
+                tabPage6.Text = "Zemin";
+                toolBack.Text = "Geri";
+                toolButtom.Text = "Alt";
+                toolFront.Text = "Ön";
+                toolSide.Text = "Kenar";
+                toolStripAnaliz.Text = "Analiz";
+                toolStripLoad.Text = "Aç";
+                toolStripNew.Text = "Yeni";
+                toolStripOptions.Text = "Ayarlar";
+                toolStripSave.Text = "Kaydet";
+                toolStripUsepas.Text = "Pasif kuvvetler";
+                toolTop.Text = "Üst";
+                comSoilASMult.Items[0] = "A,B,C: Zem. Güv. Çarp (deprem) = 1.5";
+                comSoilASMult.Items[1] = "D: Zem. Güv. Çarp (deprem) = 1";
+            }
+
+            global::Istinat.Optim.Services.Units.Space = "";
+            label10.Text = "Ao";
+            label13.Text = Dil.Cohesion + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label14.Text = Dil.KuruZÖzk + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label18.Text = Dil.HareketliYük + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label11.Text = Dil.ZmnDvrsürtçarp;
+            label6.Text = Dil.ZmnDvrsürtaçı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            label12.Text = Dil.ZeminSürtAçısı + " (" + global::Istinat.Optim.Services.Units.AngleIn + ")";
+            label8.Text = Dil.ZeminEmnGer + " (" + global::Istinat.Optim.Services.Units.ForceInElementIn2 + ")";
+            label16.Text = Dil.BetonÖzkütlesi + " (" + global::Istinat.Optim.Services.Units.MassInElementIn3 + ")";
+            label15.Text = Dil.YapiOnemKats;
+            label17.Text = Dil.BetonDayanımı + " (MPa)";
+            label5.Text = Dil.ÇelikDayanımı + " (MPa)";
+            label22.Text = label22.Text + " (" + Dil.ZeminSürtAçısı + ")";
+            labDuvGen.Text = Dil.WallLen + " (m)";
+            global::Istinat.Optim.Services.Units.Space = " ";
+
+
+        }
+        #endregion
+        //
+        // HESAPLAMA KISMI BURADA
+        //
+        #region hesaplama
+        /// <summary>
+        /// ana ekrandaki verileri istenen şekle göre günceller ve defteri tekrar hesaba sokar
+        /// </summary>
+        /// <param name="eldekiDosya">true: eldeki dosya, false: dosyanın geçici hali</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void VeriyiGuncelle(bool eldekiDosya) {
+            VeriyiGuncelle(eldekiDosya, true);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void VeriyiGuncelle(bool eldekiDosya, bool analizYap) {
+            if (eldekiDosya) {
+                // eldeki dosya
+                duvar.WallGeomChanged += DuvarGeometrisiDegisti;
+
+                LoadFromModel();
+                BuildModel3D(false);
+
+                DataInpWin.ForceReDraw();
+
+                // rapor için veri firma falandan alınıyor
+                txtFirm.Text = duvar.Rapor.FirmIsm;
+                txtWorkTitle.Text = duvar.Rapor.FirmWorkTitle;
+
+                if (analizYap) {
+                    // analiz yapılsın mı yoksa yapmadan direk anlık ayarlar gösterilsin mi
+                    duvar.Analiz(null);
+                }
                 SonucListesiniDoldur();
+            } else {
+                // geçici dosya
+                duvar.WallGeomChanged -= DuvarGeometrisiDegisti;
             }
         }
 
-        void a2JALRQsq4(bool toControl)
-        {
-            if (toControl)
-            {
-                if (duvar.SolvingOpt.SeisSoilAlwStrMultp == 1.0)
-                {
-                    comSoilASMult.SelectedIndex = 1;
-                }
-                else if (duvar.SolvingOpt.SeisSoilAlwStrMultp == 1.5)
-                {
-                    comSoilASMult.SelectedIndex = 0;
-                }
-                else
-                {
-                    comSoilASMult.Text = duvar.SolvingOpt.SeisSoilAlwStrMultp.ToString();
-                }
-            }
-            else
-            {
-                if (yukleniyor)
-                {
-                    return;
-                }
-                switch (comSoilASMult.SelectedIndex)
-                {
-                    case 0:
-                        duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
-                        break;
-                    case 1:
-                        duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.0;
-                        break;
-                    default:
-                        duvar.SolvingOpt.SeisSoilAlwStrMultp = MyM.SayiYap(comSoilASMult);
-                        if (duvar.SolvingOpt.SeisSoilAlwStrMultp <= 0)
-                        {
-                            duvar.SolvingOpt.SeisSoilAlwStrMultp = 1.5;
-                            comSoilASMult.Text = duvar.SolvingOpt.SeisSoilAlwStrMultp.ToString();
-                        }
-                        break;
-                }
-                duvar.SendEvent(duvar);
+        /// <summary>
+        /// fare hareketsiz kalınca geçici ekran elemanlarını gizler
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void GizlemeZamanlayiciTick(object sender, EventArgs e) {
+            gizlemeZamanlayici.Enabled = false;
+            if (!mouseAnldi && !surekliCiz) {
+                GridDemir.Visible = false;
+                labKesGer.Visible = false;
+                listOut.Visible = false;
             }
         }
 
-        void comSoilASMult_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            a2JALRQsq4(false);
-        }
-
-        void comSoilASMult_KeyUp(object sender, KeyEventArgs e)
-        {
-            a2JALRQsq4(false);
-        }
-
-        void OpenGLCont_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (sayacA != 0)
-            {
-                sayacA = 0;
-            }
-        }
-
-        void OpenGLCont_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (sayacA != 0)
-            {
-                if (Environment.TickCount - sayacA < 1000)
-                {
-                    return;
-                }
-                sayacA = 0;
-            }
-        }
-
-        void toolStripAnaliz_Click(object sender, EventArgs e)
-        {
-            hI8AEFGHpS();
+        /// <summary>
+        /// duvar geometrisi değişince ekranı ve sonuç listesini günceller
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void DuvarGeometrisiDegisti(object sender, EventArgs e) {
+            labError.Visible = !duvar.CheckWallPoints();
+            bool animZoom = OpenGLCont.AnimZoom;
+            OpenGLCont.AnimZoom = false;
             BuildModel3D(false);
-            butGprRep_Click(null, null);
-            tabControl.SelectedIndex = 2;
-        }
-        void butGprRep_Click(object sender, EventArgs e)
-        {
-            duvar.Rapor.FirmIsm = txtFirm.Text;
-            duvar.Rapor.FirmWorkTitle = txtWorkTitle.Text;
-            Properties.Settings.Default.Save();
-            if (!duvar.RaporluAnalizYapildi)
-            {
-                DialogBox.MessageBox(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error);
-                return;
-            }
-            nDocument.DocBase bs = duvar.Rapor.GetSummary();
-            bs.Page.FirmaIs = duvar.Rapor.FirmIsm;
-            bs.Page.ProjeIsim = duvar.Rapor.FirmWorkTitle;
-            bs.Page.HeadFontSize = 12;
-            bs.Page.ParagFontSize = 10;
-            int[] size = new int[] { 900, 600 };
-            if (chk3DWall.Checked)
-            {
-                GLControl2 glC2 = new GLControl2();
-                glC2.Width = size[0];
-                glC2.Height = size[1];
-                if (chk3DWallWhite.Checked)
-                {
-                    glC2.GLProp.BackColAlt = Color.White;
-                    glC2.GLProp.BackColUst = Color.White;
-                }
-                else
-                {
-                    glC2.GLProp.BackColAlt = OpenGLCont.GLProp.BackColAlt;
-                    glC2.GLProp.BackColUst = OpenGLCont.GLProp.BackColUst;
-                }
-                bayrakB = false;
-                glC2.MakeCurrent();
-                OpenGLCont.CopyGLViewTo(glC2.GLProp);
-                glC2.AnimZoom = false;
-                glC2.ZoomAll(false);
-                glC2.DrawModelEvent += OpenGLCont_DrawModelEvent;
-                glC2.ColorUcs = GLControl2.UCSTypes.None;
-                glC2.Draw3D();
-                bayrakB = true;
-                bs.ChangePicture("Duvar3D", (Bitmap)glC2.GrabScreenshot().Clone());
-                glC2.Dispose();
-            }
-            Bitmap pc = new Bitmap(size[0], size[1], System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics gr = Graphics.FromImage(pc);
-            duvar.SekilCiz(gr, WallGen.SekilTuru.Geometry, 1);
-            bs.ChangePicture("DuvarOlcu", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.SekilTuru.Pressure, 1);
-            bs.ChangePicture("DuvarYuk", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.SekilTuru.SlipCircle, 1);
-            bs.ChangePicture("DuvTopGoc", (Bitmap)pc.Clone());
-            duvar.SekilCiz(gr, WallGen.SekilTuru.Reinforcement, 1);
-            bs.ChangePicture("DuvarMetraj", (Bitmap)pc.Clone());
-            gr.Dispose();
-            pc.Dispose();
-            progressBar1.Value = 0;
-            bs.Page.PageFormat = nDocument.DocBase.PageSettings.PageFormats.Sta4CADv13;
-            docView1.RenderDocument(bs);
+            OpenGLCont.AnimZoom = animZoom;
+            SonucListesiniDoldur();
         }
 
-        void hI8AEFGHpS()
-        {
-            Arayuz.List2<ResInfo> list = new Arayuz.List2<ResInfo>();
-
-            if (duvar.SolvingOpt.CheckValues())
-            {
-                duvar.Analiz(list);
-                richTextBox1.Clear();
-                richTextBox1.BackColor = Color.White;
-                foreach (ResInfo item in list)
-                {
-                    switch (item.Flag)
-                    {
-                        case ResInfo.InfoTip.Hata:
-                            richTextBox1.SelectionBackColor = Color.Red;
-                            break;
-
-                        case ResInfo.InfoTip.Uyari:
-                            richTextBox1.SelectionColor = Color.Red;
-                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
-                            break;
-
-                        case ResInfo.InfoTip.Baslik:
-                            richTextBox1.SelectionColor = Color.Blue;
-                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
-                            break;
-
-                        case ResInfo.InfoTip.Vurgu:
-                            richTextBox1.SelectionColor = Color.Olive;
-                            richTextBox1.SelectionBackColor = Color.LightGoldenrodYellow;
-                            break;
-                        
-                        case ResInfo.InfoTip.Bilgi:
-                            richTextBox1.SelectionColor = Color.Orange;
-                            break;
-                        
-                        case ResInfo.InfoTip.Normal:
-                            break;
-                        
-                        default:
-                            break;
-                    }
-                    if (item.Flag == ResInfo.InfoTip.Normal)
-                    {
-                        richTextBox1.AppendText("   " + item.Comment + "\n");
-                    }
-                    else
-                    {
-                        richTextBox1.SelectionFont = new Font("Verdana", 10F, FontStyle.Bold);
-                        richTextBox1.AppendText(item.Comment + "\n");
-                    }
+        /// <summary>
+        /// Sonuçlar sekmesindeki listeyi dolduruyor
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SonucListesiniDoldur() {
+            if (duvar.Sonuclar.IsAdequate()) {
+                listWarn.Items.Clear();
+                listWarn.BackColor = Color.White;
+            } else {
+                listWarn.Items.Clear();
+                List<string> errs = duvar.Sonuclar.GetMessages();
+                foreach (string st in errs) {
+                    if (st != "") listWarn.Items.Add(st);
                 }
-                duvar.RaporluAnalizYapildi = true;
-                SonucListesiniDoldur();
+                listWarn.BackColor = Color.Coral;
             }
-            else
             {
-                MessageBox.Show(Dil.BazıAyarlarGeçersiz);
+                double prBBK = duvar.IsMiktari.TopDemAgir() * Metraj.FiyatDemirKg + duvar.IsMiktari.Beton * Metraj.FiyatBetonM3 + duvar.IsMiktari.Kalip * Metraj.FiyatKalipM2;
+                prBBK = Math.Round(prBBK);
             }
         }
+        private bool yukleniyor = true;
 
-        void butCommand_Click(object sender, EventArgs e)
-        {
-            bool showPanel = false;
-            if (sender.Equals(butSonuc))
-            {
-                showPanel = true;
-            }
-            else if (sender.Equals(butLoad))
-            {
-                secilenTip = WallGen.SekilTuru.Pressure;
-                LKxAzBCi2t(e != null);
-            }
-            else if (sender.Equals(butFEModel))
-            {
-                secilenTip = WallGen.SekilTuru.Fem;
-                LKxAzBCi2t(e != null);
-            }
-            else if (sender.Equals(butDims))
-            {
-                showPanel = false;
-            }
-            else if (sender.Equals(butOvrtrn))
-            {
-                secilenTip = WallGen.SekilTuru.SlipCircle;
-                LKxAzBCi2t(e != null);
-            }
-            else if (sender.Equals(butDesign))
-            {
-                secilenTip = WallGen.SekilTuru.Reinforcement;
-                LKxAzBCi2t(e != null);
-            }
-            else if (sender.Equals(butMom))
-            {
-                secilenTip = WallGen.SekilTuru.Geometry;
-                LKxAzBCi2t(e != null);
-            }
-            else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
-            {
-                if (duvar.RaporluAnalizYapildi)
-                {
-                    tabControl.SelectedIndex = 3;
-                    nycAbtNjUY();
-                }
-                else
-                {
-                    MessageBox.Show(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                return;
-            }
-            else if (sender.Equals(butRep))
-            {
-                if (duvar.RaporluAnalizYapildi)
-                {
-                    tabControl.SelectedIndex = 2;
-                }
-                else
-                {
-                    MessageBox.Show(Dil.İlkOlarakDuvarıAnalizEdin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                return;
-            }
-            else if (sender.Equals(butRet))
-            {
-                tabControl.SelectedIndex = 0;
-                return;
-            }
-            else if (butSaveDrw.Equals(sender))
-            {
-                if (ModifierKeys == Keys.Control)
-                {
-                    OpenFileDialog d = new OpenFileDialog();
-                    d.Filter = "AutoCAD DXF (*.dxf)|*.dxf|All files (*.*)|*.*";
-                    d.ShowDialog(this);
-                    if (d.FileName != "")
-                    {
-                        cizimTabani = new DrawingBase();
-                        DrawingBase.LoadDXF(d.FileName, cizimTabani);
-
-                        uAZocrpTIq(butZmAll.Name.ToString());
-                        return;
-                    }
-                }
-                if (Arayuz.DemoWarning())
-                    return;
-                SaveFileDialog d1 = new SaveFileDialog();
-                d1.Filter = "AutoCAD 2000 DXF (*.dxf)|*.dxf|AutoCAD R12 DXF (*.dxf)|*.dxf|All files (*.*)|*.*";
-                if (Properties.Settings.Default.LastDxfVerSaved == 12)
-                {
-                    d1.FilterIndex = 2;
-                }
-                else
-                {
-                    d1.FilterIndex = 1;
-                }
-                d1.ShowDialog(this);
-                String path = d1.FileName;
-                if (path != "")
-                {
-                    if (d1.FilterIndex == 2)
-                    {
-                        DrawingBase.DXFSaveVer = SupportedDxfSave.DXF12;
-                        Properties.Settings.Default.LastDxfVerSaved = 12;
-                    }
-                    else
-                    {
-                        DrawingBase.DXFSaveVer = SupportedDxfSave.DXF2000v3;
-                        Properties.Settings.Default.LastDxfVerSaved = 2000;
-                    }
-                    if (!cizimTabani.SaveCAD(path))
-                    {
-                        DialogBox.MessageBox("Could not save file: " + path);
-                        return;
-                    }
-                    if (Arayuz.Debugging)
-                    {
-                        string handle = DrawingBase.CheckEntHandNum(path);
-                        if (handle != "")
-                        {
-                            DialogBox.MessageBox("Handle Kullanımda: " + handle);
-                        }
-                    }
-                }
-                return;
-            }
-            else
-            {
-                throw new ArgumentException();
-            }
-            panHesap.Visible = showPanel;
-            panOutCiz.Visible = !showPanel;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void DemoKisitla() {
+            rad0Kademe.Enabled = !Arayuz.DemoMode;
+            rad1Kademe.Enabled = !Arayuz.DemoMode;
+            rad2Kademe.Enabled = !Arayuz.DemoMode;
+            txtKad0Gen.Enabled = !Arayuz.DemoMode;
+            txtKad0Yuk.Enabled = !Arayuz.DemoMode;
+            txtTemGen.Enabled = !Arayuz.DemoMode;
+            txtTemYuk.Enabled = !Arayuz.DemoMode;
+            txtBinaTem.Enabled = !Arayuz.DemoMode;
         }
-
-        void nycAbtNjUY()
-        {
-            duvar.DrenajCiz(cizimTabani, MyM.SayiYap(txtDrain));
-            H7hAhbc8kn();
-        }
-
-        void H7hAhbc8kn()
-        {
-            if (cizimTabani.Entities.Count > 0)
-            {
-                cizimTabani.SetVisibleArea(CadEdit.g);
-                cizimTabani.ToGraphics(CadEdit.g);
-                CadEdit.Refresh();
-            }
-        }
-
-        void XFiA5vVNpv(object sender, EventArgs e)
-        {
-            surekliCiz = true;
-            int nm;
-            for (nm = 0; nm < altEtiketler.Length; nm++)
-            {
-                if (sender.Equals(altEtiketler[nm]))
-                {
-                    break;
-                }
-            }
-            MPyA8YL5a8(nm);
-        }
-
-        void QR7Ax7QQSP(object sender, EventArgs e)
-        {
-            surekliCiz = false;
-            gizlemeZamanlayici.Interval = 500;
-            gizlemeZamanlayici.Enabled = true;
-        }
-
-        bool Ln9AsnM8Jp(WallOptions options)
-        {
-            GridDemir.Columns.Clear();
-            int nmy;
-            for (nmy = 0; nmy < options.IstDon.Boyuna.Count; nmy++)
-            {
-                if (options.IstDon.Boyuna[nmy].acik)
-                {
-                    DemirSnif.Demir tmpDemir = options.IstDon.Boyuna[nmy];
-                    if (tmpDemir.CAP > 0)
-                    {
-                        int nm14 = GridDemir.Columns.Add(options.IstDon.Boyuna[nmy].CAP.ToString(), options.IstDon.Boyuna[nmy].CAP.ToString());
-                        GridDemir.Columns[nm14].Width = 40;
-                        GridDemir.Columns[nm14].Tag = options.IstDon.Boyuna[nmy].CAP;
-                    }
-                }
-            }
-
-            if (GridDemir.Columns.Count == 0)
-            {
-                return false;
-            }
-
-            GridDemir.Visible = true;
-            labKesGer.Visible = GridDemir.Visible;
-
-            return true;
-        }
-
-        void MPyA8YL5a8(int index)
-        {
-            if (!Ln9AsnM8Jp(duvar.SolvingOpt))
-            {
-                MessageBox.Show(Dil.Demirlergösterilemiyorayarlarıkontroledin, Dil.Error, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
-            }
-            GridDemir.Tag = index;
-            float mevcutDeger = duvar.Sonuclar.bars[index].Section.Spacing() * 100;
-            int ftrFatMerBaslangic = (int)mevcutDeger;
-
-            if (duvar.Sonuclar.bars[index].Section.Spacing() >= 1)
-            {
-                ftrFatMerBaslangic = 15;
-            }
-            int aralikBaslangic = ftrFatMerBaslangic - 5;
-            if (aralikBaslangic < 1)
-            {
-                aralikBaslangic = 1;
-            }
-
-            int nm;
-            for (nm = 0; nm < 11; nm++)
-            {
-                GridDemir.Rows.Add();
-                int ftrFatMer = aralikBaslangic + nm;
-                int nm10 = -1;
-                GridDemir.Rows[nm].Tag = ftrFatMer;
-                int nm11 = 0;
-                while (true)
-                {
-                    nm10++;
-                    if (!duvar.SolvingOpt.IstDon.Boyuna[nm10].acik || duvar.SolvingOpt.IstDon.Boyuna[nm10].CAP <= 0)
-                    {
-                        continue;
-                    }
-                    DemirSnif.Demir tmpBoyFatCin = duvar.SolvingOpt.IstDon.Boyuna[nm10];
-                    double tmpAlan = DemirSnif.Demir.Cap2Alan(tmpBoyFatCin.CAP);
-                    double alanCm2 = tmpAlan * 10000 * (100 / (double)ftrFatMer);
-
-                    DemirSnif.Demir tmpDemir = duvar.SolvingOpt.IstDon.Boyuna[nm10];
-
-
-                    if (tmpDemir.CAP == duvar.Sonuclar.bars[index].Section.Diameter &&
-                        ftrFatMer == ftrFatMerBaslangic)
-                    {
-                        GridDemir.Rows[nm].Cells[nm11].Selected = true;
-                    }
-                    GridDemir.Rows[nm].Cells[nm11].Value = Math.Round(alanCm2, 1);
-                    if (alanCm2 < duvar.Sonuclar.bars[index].Section.RequiredArea * 10000)
-                    {
-                        GridDemir.Rows[nm].Cells[nm11].Style.BackColor = Color.LightSalmon;
-                    }
-                    if (nm10 == duvar.SolvingOpt.IstDon.Boyuna.Count - 1)
-                    {
-                        break;
-                    }
-                    nm11++;
-                    if (nm11 >= GridDemir.Columns.Count)
-                    {
-                        break;
-                    }
-                }
-                GridDemir.Rows[nm].HeaderCell.Value = ftrFatMer.ToString();
-                GridDemir.Height = GridDemir.ColumnHeadersHeight + GridDemir.Rows.Count * GridDemir.Rows[0].Height + 2;
-                GridDemir.Width = GridDemir.RowHeadersWidth + GridDemir.Columns.Count * GridDemir.Columns[0].Width + 2;
-            }
-            GridDemir.Left = altEtiketler[index].Left + altEtiketler[index].Width;
-            GridDemir.Top = altEtiketler[index].Top + (altEtiketler[index].Height - GridDemir.Height) / 2;
-            if (GridDemir.Left + GridDemir.Width > drawOut.Width)
-            {
-                GridDemir.Left = altEtiketler[index].Left - GridDemir.Width;
-            }
-            if (GridDemir.Top + GridDemir.Height + labKesGer.Height > drawOut.Height)
-            {
-                GridDemir.Top = drawOut.Height - GridDemir.Height - labKesGer.Height;
-            }
-            if (GridDemir.Top < 0)
-            {
-                GridDemir.Top = 0;
-            }
-            int kesitNo;
-            for (kesitNo = 0; kesitNo < duvar.Sonuclar.sections.Length; kesitNo++)
-            {
-                if (duvar.Sonuclar.sections[kesitNo] != null &&
-                    duvar.Sonuclar.sections[kesitNo].Equals(duvar.Sonuclar.bars[index].Section))
-                {
-                    break;
-                }
-            }
-            labKesGer.Text = duvar.KesitAdi(kesitNo) + ", " + Dil.Areaneeded + Math.Round(duvar.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
-            labKesGer.Top = GridDemir.Top + GridDemir.Height;
-            labKesGer.Left = GridDemir.Left + (GridDemir.Width - labKesGer.Width) / 2;
-            hmnAZR8pvQ(index);
-        }
-
-        void hmnAZR8pvQ(int index)
-        {
-            WallResults.SectionDesign.DesignError kritikKesitKontrol = duvar.UOnYILRvJw(index);
-            if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.No &&
-                duvar.Sonuclar.bars[index].Section.Notes == 0)
-            {
-                return;
-            }
-            List<string> uyarilar = duvar.Sonuclar.bars[index].Section.GetMessages(kritikKesitKontrol, duvar.SolvingOpt);
-            listOut.Clear();
-            listOut.Columns.Add(Dil.Demir);
-            listOut.Columns[0].Width = 20;
-            listOut.Columns.Add(Dil.Warning);
-            listOut.Columns[1].Width = 250;
-            for (int nm = 0; nm < uyarilar.Count; nm++)
-            {
-                ListViewItem lvi = new ListViewItem(index.ToString());
-                lvi.SubItems.Add(uyarilar[nm]);
-                listOut.Items.Add(lvi);
-            }
-            listOut.Visible = true;
-        }
-
-        void DXCAf3vKsp()
-        {
-            LKxAzBCi2t(false);
-        }
+        #endregion
     }
 }
+#pragma warning restore 169

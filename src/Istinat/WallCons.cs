@@ -1,562 +1,494 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+using Istinat.Optim.Services;
+using Genel;
+using System.Drawing;
+using System.ComponentModel;
+
+
 namespace Istinat
 {
-    using System;
-    using System.Drawing;
-    using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
-
-    using Genel;
-
-    public partial class WallCons : WallGen
+    [Serializable]
+    public partial class WallCons:WallGen
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override double CallToptanGocme(PointF[] pIst, PointF O, ref double R, double q1, double q2,
-            ref List<double> KritikAcilar, ref List<double> SliceAngles, ref List<double> SliceWeights, ref List<bool> UnderWL)
+        public const int RealPoints = 12;
+               
+        public double a1;
+        public double a3;
+        public double a4;
+        public double dp1;
+        public double dp2;
+        public double Ht;
+        public double Ht2;
+        public double dt;
+        public double Hd;
+        public double dd;
+        public double Lt;
+        public double Ho;
+        public double Hz;
+        internal KonsolEkAyar EkAyar;
+
+
+
+
+        public WallCons()
         {
-            R = TopGocYaricap(O, pIst);
-            double yki = 0;
-            double yez = 0;
-            if (wl > 0)
+            VarsayilanaDon();
+        }
+        
+        public WallCons(List<string> Satir, out Arayuz.DosyaOkumaSonucu Sonuc)
+        {
+            VarsayilanaDon();
+            Sonuc = DosyaOku(Satir);
+            Arayuz.DegisOku(Satir, "a1", ref a1);
+            Arayuz.DegisOku(Satir, "a3", ref a3);
+            Arayuz.DegisOku(Satir, "a4", ref a4);
+            Arayuz.DegisOku(Satir, "dp1", ref dp1);
+            Arayuz.DegisOku(Satir, "dp2", ref dp2);
+            Arayuz.DegisOku(Satir, "Hz", ref Hz, 0);
+            Arayuz.DegisOku(Satir, "Ht", ref Ht);
+            Arayuz.DegisOku(Satir, "Ht2", ref Ht2);
+            Arayuz.DegisOku(Satir, "dt", ref dt);
+            Arayuz.DegisOku(Satir, "Hd", ref Hd);
+            Arayuz.DegisOku(Satir, "dd", ref dd);
+            Arayuz.DegisOku(Satir, "Lt", ref Lt);
+            Arayuz.DegisOku(Satir, "Ho", ref Ho);
+            Arayuz.DegisOku(Satir, "EkAyar.KonsCekDonAdet", ref EkAyar.KonsCekDonAdet);
+            Arayuz.DegisOku(Satir, "EkAyar.KonsBasDonAdet", ref EkAyar.KonsBasDonAdet);
+
+            double Cozumo = 0;
+            double Cozun = Math.Log10(2 * a1 + 3 * a3 + 4 * a4 + 5 * dp1 + 6 * dp2 + 7 * Ht + 8 * Ht2 + 9 * dt + 10 * Hd + 11 * dd + 12 * Lt + 13 * Ho);
+            Arayuz.DegisOku(Satir, "CozumData", ref Cozumo);
+            bool Donus = (Math.Abs(Cozumo - Cozun) > 0.00000001);
+            if (Donus)
             {
-                if (DilimleriHesapla(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
-                    pIst[25], R, sAng, pIst[20].Y, q1, q2, ref yki, ref yez, ref KritikAcilar, ref SliceAngles, ref SliceWeights, ref UnderWL))
-                {
-                    return Math.Abs(yki / yez);
-                }
-                else
-                {
-                    return 0;
-                }
+                VarsayilanaDon();
             }
-            else
+
+            
+            GeomPnts = CalculateGeomPoints();
+            
+            if (Donus)
             {
-                if (DilimleriHesapla(O, pIst[18], new PointF(pIst[1].X, pIst[3].Y), new PointF(pIst[6].X, pIst[3].Y),
-                    pIst[25], R, sAng, pIst[4].Y - 10 * R, q1, q2, ref yki, ref yez, ref KritikAcilar, ref SliceAngles, ref SliceWeights, ref UnderWL))
-                {
-                    return Math.Abs(yki / yez);
-                }
-                else
-                {
-                    return 0;
-                }
+                Sonuc.Hatalar.Add(Dil.Thefileisnotconsistentitmaybedamaged);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Int32 SideOf(Int32 pointNo, PointF[] points)
+        /// <summary>
+        /// o anki wall bilgisini default değer ile degiştirir.
+        /// </summary>
+        private void VarsayilanaDon()
         {
-            if (pointNo == 5)
-            {
-                if (points[5].X >= points[1].X)
-                { return 3; }
-                else
-                { return 2; }
-            }
+            a1 = 0.8;
+            a3 = 0.8;
+            a4 = 3;
+            dp1 = 0.25;
+            dp2 = 0.9;
 
-            switch (pointNo)
-            {
-                case 1:
-                case 6:
-                case 12:
-                case 13:
-                case 14:
-                case 15: return 1;
-                case 2:
-                case 7:
-                case 10: return 2;
-                case 3:
-                case 8:
-                case 11: return 3;
-                case 4:
-                case 9: return 4;
-            }
-
-            throw new ArgumentException();
+            Hz = 0.5;
+            Ht = 5.4;
+            Ht2 = 0.8;
+            dt = 0.6;
+            Hd = 0.7;
+            dd = 0.7;
+            Lt = 4.5;
+            Ho = 0.3;
+            sAng = 0.08726646259971647;
+            SolvingOpt.duseysurtunmekuvkullan = false;
+            SolvingOpt.TopGocYarOran = 0.1;
+            GeomPnts = CalculateGeomPoints();
+            EkAyar.KonsCekDonAdet = 1;
+            EkAyar.KonsBasDonAdet = 1;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override double[,,] SecMoments(PointF[] pIst, PointF[] pSta)
+        /// <summary>
+        /// sw ye bilgileri yazar
+        /// </summary>
+        public override Arayuz.DosyaOkumaSonucu Kaydet(StreamWriter sw)
         {
-            double[,,] Sonuc = new double[SolvingOpt.LoadFacInc.Count, 16, 2];
-            for (Int32 pNo = 1; pNo < 16; pNo++)
+            Arayuz.DosyaOkumaSonucu Sonuc = new Arayuz.DosyaOkumaSonucu();
+            try
             {
-                Int32 Davul = SideOf(pNo, pSta);
-                double kol;
-                switch (Davul)
+                Arayuz.DegisYaz(sw, "Program", IsimKonsol);
+                double Cozun = Math.Log10(2 * a1 + 3 * a3 + 4 * a4 + 5 * dp1 + 6 * dp2 + 7 * Ht + 8 * Ht2 + 9 * dt + 10 * Hd + 11 * dd + 12 * Lt + 13 * Ho);
+                Arayuz.DegisYaz(sw, "CozumData", Cozun);
+                Sonuc = base.Kaydet(sw);
+                if (Sonuc.HataVar)
                 {
-                    case 1: kol = pSta[6].Y - pSta[pNo].Y; break;
-                    case 2: kol = pSta[pNo].X - pSta[7].X; break;
-                    case 3: kol = pSta[8].X - pSta[pNo].X; break;
-                    case 4: kol = pSta[pNo].Y - pSta[9].Y; break;
+                    return Sonuc;
+                }
 
-                    default: throw new ArgumentException();
-                }
-                for (Int32 k = 0; k < SolvingOpt.LoadFacInc.Count; k++)
-                {
-                    double moment;
-                    double kesme;
-                    SectionForces(Davul, kol, pIst, pSta, k, true, out moment, out kesme);
-                    Sonuc[k, pNo, 0] = moment;
-                    Sonuc[k, pNo, 1] = kesme;
-                }
+                Arayuz.DegisYaz(sw, "a1", a1);
+                Arayuz.DegisYaz(sw, "a3", a3);
+                Arayuz.DegisYaz(sw, "a4", a4);
+                Arayuz.DegisYaz(sw, "dp1", dp1);
+                Arayuz.DegisYaz(sw, "dp2", dp2);
+
+                Arayuz.DegisYaz(sw, "Hz", Hz);
+                Arayuz.DegisYaz(sw, "Ht", Ht);
+                Arayuz.DegisYaz(sw, "Ht2", Ht2);
+                Arayuz.DegisYaz(sw, "dt", dt);
+                Arayuz.DegisYaz(sw, "Hd", Hd);
+                Arayuz.DegisYaz(sw, "dd", dd);
+                Arayuz.DegisYaz(sw, "Lt", Lt);
+                Arayuz.DegisYaz(sw, "Ho", Ho);
+                Arayuz.DegisYaz(sw, "EkAyar.KonsCekDonAdet", EkAyar.KonsCekDonAdet);
+                Arayuz.DegisYaz(sw, "EkAyar.KonsBasDonAdet", EkAyar.KonsBasDonAdet);
+            }
+            catch (Exception e)
+            {
+                Sonuc.AddError(e.Message);
             }
             return Sonuc;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool SectionForces(Int32 Dvl, double kol, PointF[] pIst, PointF[] pSta, Int32 kNo, bool NewGISLike,
-            out double Moment, out double Kesme)
+            
+        }   
+              
+  #region Yardımcı parametreler ve metodlar
+        [Category("Geometry")]
+        public double A1
         {
-            Moment = 0;
-            Kesme = 0;
-            if (!Sonuclar.solved)
-            { return false; }
+            get
+            {
+                return Units.FromSI(a1, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    a1 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+        }
+        [Category("Geometry")]
+        public double A3
+        {
+            get
+            {
+                return Units.FromSI(a3, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    a3 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+        }
+        [Category("Geometry")]
+        public double A4
+        {
+            get
+            {
+                return Units.FromSI(a4, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    a4 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
 
-            if (kol < -1e-10)
-            { throw new ArgumentException(); }
-            if (kol < 0)
-            { kol = 0; }
+        }
+        [Category("Geometry")]
+        [Description("Thickness of wall on top")]
+        public double DP1
+        {
+            get
+            {
+                return Units.FromSI(dp1, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    dp1 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
 
-            double rsunKat = SolvingOpt.RSunekKats;
-            if (rsunKat <= 0)
-            { rsunKat = 1; }
-            double YkiyiOtur = SolvingOpt.LoadFacInc[kNo].Yuk[0];
-            double Ototur = SolvingOpt.LoadFacInc[kNo].Yuk[1];
-            double Cotur = SolvingOpt.LoadFacInc[kNo].Yuk[2] / rsunKat;
+        }
+        [Category("Geometry")]
+        [Description("Thickness of wall on bottom")]
+        public double DP2
+        {
+            get
+            {
+                return Units.FromSI(dp2, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    dp2 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
 
-            double alan, hiz, A1, X;
-            switch (Dvl)
+        }
+        [Category("Geometry")]
+        [Description("Wall height")]
+        public double HZ
+        {
+            get
+            {
+                return Units.FromSI(Hz, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Hz = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        [Description("Wall height")]
+        public double HT
+        {
+            get
+            {
+                return Units.FromSI(Ht, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Ht = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        [Description("Front soil height")]
+        public double HT2
+        {
+            get
+            {
+                return Units.FromSI(Ht2, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Ht2 = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        public double DD
+        {
+            get
+            {
+                return Units.FromSI(dd, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    dd = Units.ToSI(value, Units.DimensionEnum.Length);
+                    if (Hd == 0 && dd > 0)
+                    {
+                        Hd = 0.5;
+                        if (a4 == 0)
+                        {
+                            a4 = 0.5;
+                        }
+                    }
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        [Description("Wall slab length")]
+        public double LT
+        {
+            get
+            {
+                return Units.FromSI(Lt, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Lt = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        [Description("Wall slab thickness")]
+        public double DT
+        {
+
+            get
+            {
+                return Units.FromSI(dt, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    dt = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+        }
+        [Category("Geometry")]
+        public double HD
+        {
+            get
+            {
+                return Units.FromSI(Hd, Units.DimensionEnum.Length, 1);
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Hd = Units.ToSI(value, Units.DimensionEnum.Length);
+                    if (Hd > 0 && dd == 0)
+                    {
+                        dd = 0.5;
+                        if (a4 == 0)
+                        {
+                            a4 = 0.5;
+                        }
+                    }
+                    SendEvent(this);
+                }
+            }
+
+        }
+        [Category("Geometry")]
+        public double HO
+        {
+            get
+            {
+                return Units.FromSI(Ho, Units.DimensionEnum.Length, 1);
+
+            }
+            set
+            {
+                if (value >= 0)
+                {
+                    Ho = Units.ToSI(value, Units.DimensionEnum.Length);
+                    SendEvent(this);
+                }
+            }
+
+        }
+        ///<summary>
+        /// Erozyon bilgileri giriliyor mu yoksa sıfır mı?
+        /// </summary>
+        [Browsable(false)]
+        public bool DisVar
+        {
+            get
+            {
+                return (dd != 0 && Hd != 0);
+            }
+
+        }
+
+  #endregion
+        public override bool CheckWallPoints()
+        {
+            try 
+	        {
+                PointF[] Gmch = GeomPnts;
+                if (Gmch[24].Y <= Gmch[8].Y) { return false; }//düsey kuvvet kolu var mı?
+                if (Gmch[25].Y < Gmch[24].Y) { return false; }//düsey kuvvet yarı genişliği var mı?
+                if (Gmch[8].Y >= Gmch[9].Y) { return false; }
+                if (Gmch[11].Y >= Gmch[10].Y) { return false; }
+                if (Gmch[5].X > Gmch[6].X) { return false; }
+                if (Gmch[12].X > Gmch[13].X) { return false; }
+                if (Gmch[13].X > Gmch[14].X) { return false; }
+                if (Gmch[14].X > Gmch[15].X) { return false; }
+                if (Gmch[15].X > Gmch[16].X) { return false; }
+                if (Gmch[16].X > Gmch[7].X) { return false; }
+                if (Gmch[9].X > Gmch[8].X) { return false; }
+                if (Gmch[11].X > Gmch[10].X) { return false; }
+                if (Gmch[19].Y >= Gmch[10].Y) { return false; }
+                if (Gmch[1].Y >= Gmch[12].Y) { return false; }
+                if (Gmch[10].X >= Gmch[9].X) { return false; }
+                if (Gmch[19].Y >= Gmch[24].Y) { return false; }
+		        return true;
+	        }
+	        catch 
+	        {
+		        return false;
+	        }
+         
+        }
+
+       
+
+        internal override string KesitAdi(int No)
+        {
+            switch (No)
             {
                 case 1:
-                case 4:
-                    if (Sonuclar.data.PasMoiYuk1.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PasMoiYuk1.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PasMoiYuk2.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PasMoiYuk2.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PasBouYuk.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PasBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PasWatYuk.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PasWatYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.QasMoiYuk.IsActive() && Ototur != 0)
-                    {
-                        Sonuclar.data.QasMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Ototur;
-                        Kesme = Kesme + hiz * Ototur;
-                    }
-                    if (Sonuclar.data.QasBouYuk.IsActive() && Ototur != 0)
-                    {
-                        Sonuclar.data.QasBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Ototur;
-                        Kesme = Kesme + hiz * Ototur;
-                    }
-                    if (Sonuclar.data.PadMoiYuk.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.PadMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.PadBouYuk.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.PadBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.QadMoiYuk.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.QadMoiYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.QadBouYuk.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.QadBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.ChYuk.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.ChYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.P1Y.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.P1Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.P2Y.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.P2Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan); Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.P3Y.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.P3Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.P4Y.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.P4Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.P5Y.IsActive() && Cotur != 0)
-                    {
-                        Sonuclar.data.P5Y.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Cotur;
-                        Kesme = Kesme + hiz * Cotur;
-                    }
-                    if (Sonuclar.data.PpsMoiYuk1.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PpsMoiYuk1.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PpsMoiYuk2.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PpsMoiYuk2.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PpsBouYuk.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PpsBouYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PpsWatYuk.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PpsWatYuk.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-
-                    switch (Dvl)
-                    {
-                        case 1: Moment = Moment * -1; break;
-                        case 4: Kesme = Kesme * -1; break;
-
-                        default: throw new ArgumentException();
-                    }
-
-
-                    break;
+                    return Dil.WallBase;
                 case 2:
-                    if (kol - Tolerans > pSta[10].X - pSta[7].X)
-                    { throw new ArgumentException(); }
-                    double hB = Sonuclar.adequacy.CombinationStresses[kNo].YerSag - Sonuclar.adequacy.CombinationStresses[kNo].YerSol;
-                    double piAlan;
-                    double piKol;
-                    if (hB > kol)
-                    {
-                        double r = Sonuclar.adequacy.CombinationStresses[kNo].SigSol + (Sonuclar.adequacy.CombinationStresses[kNo].SigSag - Sonuclar.adequacy.CombinationStresses[kNo].SigSol) * kol / hB;
-                        Intg.YamAlAgMer(Sonuclar.adequacy.CombinationStresses[kNo].SigSol, r, kol, out piAlan, out piKol);
-                    }
-                    else
-                    {
-                        piKol = hB / 3;
-                        piAlan = Sonuclar.adequacy.CombinationStresses[kNo].SigSol *
-                            hB / 2;
-                    }
-                    piKol = kol - piKol;
-                    Moment = Moment + piAlan * piKol;
-                    Kesme = Kesme + piAlan;
-
-                    if (Sonuclar.data.Z1Moi.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z1Moi.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z1BouA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z1BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z1BouB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z1BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z2MoiA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z2MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z2MoiB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z2MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z2BouA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z2BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z2BouB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z2BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PWatLift.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PWatLift.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P1D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P1D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P2D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P2D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P3D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P3D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P4D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P4D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P5D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P5D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P6D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P6D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment - alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-
-                    if (pSta[7].X <= pSta[5].X && pSta[5].X <= pSta[7].X + kol && DisVar)
-                    {
-                        SectionForces(4, pSta[5].Y - pSta[9].Y, pIst, pSta, kNo, false, out A1, out X);
-                        Moment = Moment + A1;
-                    }
-                    Kesme = Kesme * -1;
-                    break;
+                    return Dil.FrontConsole;
                 case 3:
-                    if (pSta[8].X - pSta[11].X + Tolerans < kol)
-                    { throw new ArgumentException(); }
-                    piAlan = 0;
-                    piKol = 0;
-                    double hS = Sonuclar.adequacy.CombinationStresses[kNo].YerSag - Sonuclar.adequacy.CombinationStresses[kNo].YerSol;
-                    if (hS > kol)
-                    {
-                        double r = Sonuclar.adequacy.CombinationStresses[kNo].SigSol + (Sonuclar.adequacy.CombinationStresses[kNo].SigSag - Sonuclar.adequacy.CombinationStresses[kNo].SigSol) * (hS - kol) / hS;
-                        Intg.YamAlAgMer(r, Sonuclar.adequacy.CombinationStresses[kNo].SigSag, kol, out piAlan, out piKol);
-                    }
-                    else
-                    {
-                        piKol = Lt - hS / 3 - kol;
-                        piAlan = Sonuclar.adequacy.CombinationStresses[kNo].SigSag *
-                            hS / 2;
-                    }
-                    Moment = Moment + piAlan * piKol;
-                    Kesme = Kesme + piAlan;
+                    return Dil.BackConsole;
+                case 4:
+                   return Dil.Walltooth;
+                case 5:
+                   return Dil.WallBase + "2";
+                case 6:
+                   return Dil.Wallbackface;
+                case 7:
+                   return Dil.Wallfrontface;
+                case 8:
+                   return Dil.Foundbottomface;
+                case 9:
+                   return Dil.Foundtopface;
+                case 10:
+                   return Dil.Walltoothface;
+                case 11:
+                   return Dil.Wallcenter;
+                    case 12:
+                   return Dil.Walltopsection;
 
-                    if (Sonuclar.data.Z3MoiA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z3MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z3MoiB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z3MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z3Bou.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z3Bou.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z4MoiA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z4MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z4MoiB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z4MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z4BouA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z4BouA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z4BouB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z4BouB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z5MoiA.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z5MoiA.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z5MoiB.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z5MoiB.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.Z5Bou.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.Z5Bou.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.PWatLift.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.PWatLift.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P1D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P1D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P2D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P2D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P3D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P3D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P4D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P4D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P5D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P5D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-                    if (Sonuclar.data.P6D.IsActive() && YkiyiOtur != 0)
-                    {
-                        Sonuclar.data.P6D.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * YkiyiOtur;
-                        Kesme = Kesme + hiz * YkiyiOtur;
-                    }
-
-                    if (Sonuclar.data.PSurc.IsActive() && Ototur != 0)
-                    {
-                        Sonuclar.data.PSurc.CutOnSide(Dvl, kol, pSta, out hiz, out alan);
-                        Moment = Moment + alan * Ototur;
-                        Kesme = Kesme + hiz * Ototur;
-                    }
-
-                    if (pSta[8].X >= pSta[5].X && pSta[5].X >= pSta[8].X - kol && DisVar)
-                    {
-                        SectionForces(4, pSta[5].Y - pSta[9].Y, pIst, pSta, kNo, false, out A1, out X);
-                        Moment = Moment + A1;
-                    }
-                    break;
-                default: throw new ArgumentException();
+                default:
+                    throw new ArgumentException();
             }
-
-            if (NewGISLike)
-            {
-                Moment = Math.Abs(Moment);
-                Kesme = Math.Abs(Kesme);
-            }
-
-            return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override PointF[] StaticPoints(PointF[] pIst)
+        public override bool Analiz(Arayuz.List2<ResInfo> r)
         {
-            PointF[] p = new PointF[16];
-            p[0] = new PointF(0, 0);
-
-            p[1] = new PointF(0, 0);
-            MyM.OrtaNokta(pIst[11], pIst[8], ref p[1]);
-            p[6] = new PointF(p[1].X, Math.Max(pIst[9].Y, pIst[25].Y));
-
-            p[2] = new PointF(pIst[11].X, (pIst[11].Y + pIst[1].Y) / 2);
-            p[7] = new PointF(pIst[1].X, p[2].Y);
-            p[10] = new PointF(p[1].X, p[2].Y);
-
-            p[3] = new PointF(pIst[8].X, (pIst[8].Y + pIst[1].Y) / 2);
-            p[8] = new PointF(pIst[6].X, p[3].Y);
-            p[11] = new PointF(p[1].X, p[3].Y);
-
-            p[9] = new PointF((pIst[3].X + pIst[4].X) / 2, pIst[3].Y);
-            p[4] = new PointF(p[9].X, pIst[2].Y);
-
-            p[5] = p[4];
-            if (p[5].X > p[1].X)
-            { p[5].Y = p[3].Y; }
-            else
-            { p[5].Y = p[2].Y; }
-            p[RealPoints] = p[11];
-            if (p[11].Y < p[10].Y)
-            { p[RealPoints].Y = p[10].Y; }
-
-            if (EkAyar.KonsCekDonAdet == 2) { p[13] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
-            else if (EkAyar.KonsCekDonAdet == 3)
+            if (Arayuz.Debugging)
             {
-                p[13] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3);
-                p[14] = new PointF(p[1].X, (pIst[8].Y + pIst[9].Y * 2) / 3);
+                return AnalizYap(r);
             }
-
-            if (EkAyar.KonsBasDonAdet == 2) { p[15] = new PointF(p[1].X, (pIst[8].Y * 2 + pIst[9].Y) / 3); }
-
-            return p;
+            try
+            {
+                return AnalizYap(r);
+            }
+            catch
+            {
+                r.Add(new ResInfo(ResInfo.InfoTip.Normal, Dil.Anerroroccuredpleasecheckwalldata));
+                Sonuclar.solved = false;
+                return Sonuclar.solved;
+            }
         }
+    }
+    [Serializable]
+    internal struct KonsolEkAyar
+    {
+        public int KonsCekDonAdet;
+        public int KonsBasDonAdet;
     }
 }
