@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Istinat;
 
-namespace sbPy9A4RTexoa2ANBe
+namespace Istinat
 {
     /// <summary>
     /// Kuyu temelin zemin yay modeli (sonlu elemanlar): duvar kesitleri x = 0 ekseninde düşey çubuklar,
@@ -10,17 +10,17 @@ namespace sbPy9A4RTexoa2ANBe
     /// elastik bölgede yan yaylar (derinlikle doğrusal artan, taban seviyesinde Ko), üstteki plastik
     /// bölgede aktif/pasif zemin yükleri. Çözüm Istinat.Statik.Model2D ile yapılır. Birimler N, m.
     /// </summary>
-    internal class WsgVpXMRCpYVhd8hsB
+    internal class SoilFemModel
     {
         /// <summary>
         /// Duvarın bir kesiti (alttan üste sırayla): yükseklik ve x yönündeki genişlik
         /// </summary>
-        internal class hthsMY8bvtlfXjvNPT
+        internal class DuvarKesiti
         {
             internal double Yukseklik;
             internal double Genislik;
 
-            internal hthsMY8bvtlfXjvNPT(double yukseklik, double genislik)
+            internal DuvarKesiti(double yukseklik, double genislik)
             {
                 Yukseklik = yukseklik;
                 Genislik = genislik;
@@ -41,27 +41,27 @@ namespace sbPy9A4RTexoa2ANBe
         /// <summary>
         /// Duvar kesitleri, tabandan yukarı
         /// </summary>
-        internal List<hthsMY8bvtlfXjvNPT> MaqTMRpn7g = new List<hthsMY8bvtlfXjvNPT>();
+        internal List<DuvarKesiti> Kesitler = new List<DuvarKesiti>();
 
         /// <summary>
         /// Taban sürtünme katsayısı
         /// </summary>
-        internal double Y5DTlfLYV7;
+        internal double TabanSurtunme;
 
         /// <summary>
         /// Basınçta kalan düşey yayların başladığı ve bittiği x
         /// </summary>
-        internal double DhQTRgDJsq, VcmTiKKTkh;
+        internal double BasincBasX, BasincSonX;
 
         /// <summary>
         /// Elastik bölgenin üstündeki yayın zemin gerilmesi (yatay)
         /// </summary>
-        internal double jtkT7CdSuY;
+        internal double ElastikUstGerilme;
 
-        internal Statik.Model2D OXWT1aAvLd;
-        internal Statik.Model2D.Sonuc NNHTYRG2qS;
+        internal Statik.Model2D StatikModel;
+        internal Statik.Model2D.Sonuc Cozum;
 
-        internal WsgVpXMRCpYVhd8hsB(double E, double Ko, double tabanY, double elastikAlt, double esitBasincY, double genislik, double derinlik, double birimAgirlik)
+        internal SoilFemModel(double E, double Ko, double tabanY, double elastikAlt, double esitBasincY, double genislik, double derinlik, double birimAgirlik)
         {
             this.E = E;
             this.Ko = Ko;
@@ -77,7 +77,7 @@ namespace sbPy9A4RTexoa2ANBe
         /// Yan yay katsayısı: eşit basınç seviyesinde sıfır, derinlikle doğrusal artar,
         /// eşit basınç seviyesinin seviye kadar altında (taban) k olur
         /// </summary>
-        internal static double rRq3xvYZNS(double k, double seviye, double derinlik)
+        internal static double YanYayKatsayisi(double k, double seviye, double derinlik)
         {
             if (derinlik <= 0) return 0;
             return k * derinlik / seviye;
@@ -87,7 +87,7 @@ namespace sbPy9A4RTexoa2ANBe
         /// yAlt ile yUst arasında doğrusal değişen zemin basıncı ekler (N/m2, 1 m genişlik için);
         /// aktif basınç duvarı +x yönüne iter, pasif basınç -x yönünde karşı koyar
         /// </summary>
-        internal void JhO3e1xqpk(double altDeger, double ustDeger, double yAlt, double yUst, bool aktif)
+        internal void YukEkle(double altDeger, double ustDeger, double yAlt, double yUst, bool aktif)
         {
             ZeminYuku yuk = new ZeminYuku();
             yuk.AltDeger = altDeger;
@@ -138,17 +138,17 @@ namespace sbPy9A4RTexoa2ANBe
         /// <summary>
         /// Modeli kurar ve çözer; çekmeye çalışan taban yayları atılarak çözüm tekrarlanır
         /// </summary>
-        internal void Ejl3uG1daB()
+        internal void Coz()
         {
-            OXWT1aAvLd = new Statik.Model2D();
-            Statik.Model2D model = OXWT1aAvLd;
+            StatikModel = new Statik.Model2D();
+            Statik.Model2D model = StatikModel;
             model.Materials[0].Elastisite = E;
 
             // duvar ekseni (x = 0) seviyeleri
             double ustY = tabanY;
             List<double> seviyeler = new List<double>();
             seviyeler.Add(tabanY);
-            foreach (hthsMY8bvtlfXjvNPT kesit in MaqTMRpn7g)
+            foreach (DuvarKesiti kesit in Kesitler)
             {
                 model.Sections.Add(new Statik.Section.Rectangle("", 0, kesit.Genislik, 1));
                 ustY += kesit.Yukseklik;
@@ -173,9 +173,9 @@ namespace sbPy9A4RTexoa2ANBe
                 double orta = (yler[i] + yler[i + 1]) / 2;
                 int kesitNo = 0;
                 double kesitUst = tabanY;
-                for (int k = 0; k < MaqTMRpn7g.Count; k++)
+                for (int k = 0; k < Kesitler.Count; k++)
                 {
-                    kesitUst += MaqTMRpn7g[k].Yukseklik;
+                    kesitUst += Kesitler[k].Yukseklik;
                     kesitNo = k;
                     if (orta < kesitUst) break;
                 }
@@ -191,7 +191,7 @@ namespace sbPy9A4RTexoa2ANBe
             {
                 if (yler[i] > elastikAlt) continue;
                 double boy = ((i > 0 ? yler[i] - yler[i - 1] : 0) + (i < yler.Count - 1 ? yler[i + 1] - yler[i] : 0)) / 2;
-                yanK[i] = rRq3xvYZNS(Ko, esitBasincY - tabanY, esitBasincY - yler[i]) * boy;
+                yanK[i] = YanYayKatsayisi(Ko, esitBasincY - tabanY, esitBasincY - yler[i]) * boy;
                 if (yanK[i] <= 0) continue;
                 model.Joints[eksen[i]].KSpring = new double[] { 0, yanK[i], 0 };
                 ustYay = i;
@@ -201,7 +201,7 @@ namespace sbPy9A4RTexoa2ANBe
             List<double> xSeviyeler = new List<double>();
             xSeviyeler.Add(0);
             xSeviyeler.Add(genislik);
-            foreach (hthsMY8bvtlfXjvNPT kesit in MaqTMRpn7g)
+            foreach (DuvarKesiti kesit in Kesitler)
             {
                 if (kesit.Genislik > 0 && kesit.Genislik < genislik) xSeviyeler.Add(kesit.Genislik);
             }
@@ -219,7 +219,7 @@ namespace sbPy9A4RTexoa2ANBe
                 Statik.Model2D.Frame cubuk = model.AddFrame(tabanKesit, taban[i], taban[i + 1]);
                 double orta = (xler[i] + xler[i + 1]) / 2;
                 double q = 0;
-                foreach (hthsMY8bvtlfXjvNPT kesit in MaqTMRpn7g)
+                foreach (DuvarKesiti kesit in Kesitler)
                 {
                     if (orta < kesit.Genislik) q += birimAgirlik * kesit.Yukseklik;
                 }
@@ -240,21 +240,21 @@ namespace sbPy9A4RTexoa2ANBe
                 for (int i = 0; i < xler.Count; i++)
                 {
                     double ky = basincta[i] ? Ko * tabanBoy[i] : 0;
-                    model.Joints[taban[i]].KSpring = new double[] { 0, (i == 0 ? yanK[0] : 0) + Y5DTlfLYV7 * ky, ky };
+                    model.Joints[taban[i]].KSpring = new double[] { 0, (i == 0 ? yanK[0] : 0) + TabanSurtunme * ky, ky };
                 }
-                NNHTYRG2qS = model.SolveDisplacements();
+                Cozum = model.SolveDisplacements();
 
                 degisti = false;
                 int kalan = 0;
                 for (int i = 0; i < xler.Count; i++)
                 {
-                    if (basincta[i] && NNHTYRG2qS.DeplJnt(taban[i], Statik.DirGlobal.UY) <= 0) kalan++;
+                    if (basincta[i] && Cozum.DeplJnt(taban[i], Statik.DirGlobal.UY) <= 0) kalan++;
                 }
                 if (kalan >= 2)
                 {
                     for (int i = 0; i < xler.Count; i++)
                     {
-                        if (basincta[i] && NNHTYRG2qS.DeplJnt(taban[i], Statik.DirGlobal.UY) > 0)
+                        if (basincta[i] && Cozum.DeplJnt(taban[i], Statik.DirGlobal.UY) > 0)
                         {
                             basincta[i] = false;
                             degisti = true;
@@ -264,19 +264,19 @@ namespace sbPy9A4RTexoa2ANBe
             }
             while (degisti);
 
-            DhQTRgDJsq = genislik;
-            VcmTiKKTkh = 0;
+            BasincBasX = genislik;
+            BasincSonX = 0;
             for (int i = 0; i < xler.Count; i++)
             {
                 if (!basincta[i]) continue;
-                DhQTRgDJsq = Math.Min(DhQTRgDJsq, xler[i]);
-                VcmTiKKTkh = Math.Max(VcmTiKKTkh, xler[i]);
+                BasincBasX = Math.Min(BasincBasX, xler[i]);
+                BasincSonX = Math.Max(BasincSonX, xler[i]);
             }
 
-            jtkT7CdSuY = 0;
+            ElastikUstGerilme = 0;
             if (ustYay >= 0)
             {
-                jtkT7CdSuY = NNHTYRG2qS.DeplJnt(eksen[ustYay], Statik.DirGlobal.UX) * rRq3xvYZNS(Ko, esitBasincY - tabanY, esitBasincY - yler[ustYay]);
+                ElastikUstGerilme = Cozum.DeplJnt(eksen[ustYay], Statik.DirGlobal.UX) * YanYayKatsayisi(Ko, esitBasincY - tabanY, esitBasincY - yler[ustYay]);
             }
         }
     }

@@ -782,7 +782,7 @@ namespace Istinat
                             do
                             {
 
-                                XMx = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(1, Sonuclar.data.LkYukEsit, Parti);
+                                XMx = SoilFemModel.YanYayKatsayisi(1, Sonuclar.data.LkYukEsit, Parti);
                                 double YTop = Sonuclar.data.LkYukEsit - Parti;
 
                                 kDi.PoliLines.Add();
@@ -930,7 +930,7 @@ namespace Istinat
                             for (int ia = 0; ia < Strt; ia++)
                             {
                                 XDpl[ia] = Sonuclar.data.FEDispcts[ia].X;
-                                XDpl[ia] *= sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB.rRq3xvYZNS(Ko, Sonuclar.data.LkYukEsit, Sonuclar.data.LkYukEsit - Sonuclar.data.FEJoints[ia].Y);
+                                XDpl[ia] *= SoilFemModel.YanYayKatsayisi(Ko, Sonuclar.data.LkYukEsit, Sonuclar.data.LkYukEsit - Sonuclar.data.FEJoints[ia].Y);
                                 XDpl[ia] *= DplScale;
                                 if (MxDpl < Math.Abs(XDpl[ia]))
                                 {

@@ -11,7 +11,6 @@ namespace Istinat
     using UnitFormat = global::Istinat.Optim.Services.Units;
     using UnitPrecision = global::Istinat.Optim.Services.Units.DimensionEnum;
     using WallLoad = Istinat.WallResults.WallLoad;
-    using SoilFemModel = sbPy9A4RTexoa2ANBe.WsgVpXMRCpYVhd8hsB;
 
     internal partial class WallPit : WallGen
     {
@@ -203,27 +202,27 @@ namespace Istinat
                     double activeAtBottom = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
                     double passiveAtBottom = Sonuclar.data.PpsMoiYuk1.V2 * (Sonuclar.data.PpsMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
                     fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.temGen, this.temYuk, base.betonYog * 9.80665);
-                    fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
+                    fem.Kesitler.Add(new SoilFemModel.DuvarKesiti(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
                     if (pts[6].X != pts[5].X)
                     {
-                        fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[5].Y - pts[4].Y, pts[4].X - pts[1].X));
+                        fem.Kesitler.Add(new SoilFemModel.DuvarKesiti(pts[5].Y - pts[4].Y, pts[4].X - pts[1].X));
                     }
                     if (pts[7].X != pts[8].X)
                     {
-                        fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[7].Y - pts[6].Y, pts[6].X - pts[1].X));
+                        fem.Kesitler.Add(new SoilFemModel.DuvarKesiti(pts[7].Y - pts[6].Y, pts[6].X - pts[1].X));
                     }
-                    fem.MaqTMRpn7g.Add(new SoilFemModel.hthsMY8bvtlfXjvNPT(pts[9].Y - pts[8].Y, pts[8].X - pts[1].X));
-                    fem.JhO3e1xqpk(activeAtBottom, Sonuclar.data.PasMoiYuk1.V1, elasticBottom, Sonuclar.data.PasMoiYuk1.X1, true);
-                    fem.JhO3e1xqpk(Sonuclar.data.QasMoiYuk.V2, Sonuclar.data.QasMoiYuk.V1, elasticBottom, Sonuclar.data.QasMoiYuk.X1, true);
-                    fem.JhO3e1xqpk(passiveAtBottom, Sonuclar.data.PpsMoiYuk1.V1, elasticBottom, Sonuclar.data.PpsMoiYuk1.X1, false);
-                    fem.Y5DTlfLYV7 = this.Mu;
-                    fem.Ejl3uG1daB();
-                    Sonuclar.data.DusYayBas = fem.DhQTRgDJsq;
-                    Sonuclar.data.DusYayBit = fem.VcmTiKKTkh;
+                    fem.Kesitler.Add(new SoilFemModel.DuvarKesiti(pts[9].Y - pts[8].Y, pts[8].X - pts[1].X));
+                    fem.YukEkle(activeAtBottom, Sonuclar.data.PasMoiYuk1.V1, elasticBottom, Sonuclar.data.PasMoiYuk1.X1, true);
+                    fem.YukEkle(Sonuclar.data.QasMoiYuk.V2, Sonuclar.data.QasMoiYuk.V1, elasticBottom, Sonuclar.data.QasMoiYuk.X1, true);
+                    fem.YukEkle(passiveAtBottom, Sonuclar.data.PpsMoiYuk1.V1, elasticBottom, Sonuclar.data.PpsMoiYuk1.X1, false);
+                    fem.TabanSurtunme = this.Mu;
+                    fem.Coz();
+                    Sonuclar.data.DusYayBas = fem.BasincBasX;
+                    Sonuclar.data.DusYayBit = fem.BasincSonX;
                     double totalPressure = netCoefficient * moistWeight * elasticHeight;
-                    double ratio = fem.jtkT7CdSuY / totalPressure;
-                    femRows.Add(new double[] { totalPressure, fem.jtkT7CdSuY, ratio });
-                    if (ratio < 1d && fem.jtkT7CdSuY > 0d)
+                    double ratio = fem.ElastikUstGerilme / totalPressure;
+                    femRows.Add(new double[] { totalPressure, fem.ElastikUstGerilme, ratio });
+                    if (ratio < 1d && fem.ElastikUstGerilme > 0d)
                     {
                         break;
                     }
@@ -264,19 +263,19 @@ namespace Istinat
                 }
                 if (Sonuclar.data.HasElasticLength())
                 {
-                    Sonuclar.data.FEJoints = new Vec2[fem.OXWT1aAvLd.Joints.Count];
-                    Sonuclar.data.FEDispcts = new Vec2[fem.OXWT1aAvLd.Joints.Count];
-                    for (int joint = 0; joint < fem.OXWT1aAvLd.Joints.Count; joint++)
+                    Sonuclar.data.FEJoints = new Vec2[fem.StatikModel.Joints.Count];
+                    Sonuclar.data.FEDispcts = new Vec2[fem.StatikModel.Joints.Count];
+                    for (int joint = 0; joint < fem.StatikModel.Joints.Count; joint++)
                     {
-                        Sonuclar.data.FEJoints[joint] = fem.OXWT1aAvLd.Joints[joint].Point;
-                        Sonuclar.data.FEDispcts[joint].X = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UX);
-                        Sonuclar.data.FEDispcts[joint].Y = fem.NNHTYRG2qS.DeplJnt(joint, DirGlobal.UY);
+                        Sonuclar.data.FEJoints[joint] = fem.StatikModel.Joints[joint].Point;
+                        Sonuclar.data.FEDispcts[joint].X = fem.Cozum.DeplJnt(joint, DirGlobal.UX);
+                        Sonuclar.data.FEDispcts[joint].Y = fem.Cozum.DeplJnt(joint, DirGlobal.UY);
                     }
-                    Sonuclar.data.FEMembers = new int[2 * fem.OXWT1aAvLd.Frames.Count];
-                    for (int frame = 0; frame < fem.OXWT1aAvLd.Frames.Count; frame++)
+                    Sonuclar.data.FEMembers = new int[2 * fem.StatikModel.Frames.Count];
+                    for (int frame = 0; frame < fem.StatikModel.Frames.Count; frame++)
                     {
-                        Sonuclar.data.FEMembers[2 * frame] = fem.OXWT1aAvLd.Frames[frame].Start;
-                        Sonuclar.data.FEMembers[2 * frame + 1] = fem.OXWT1aAvLd.Frames[frame].End;
+                        Sonuclar.data.FEMembers[2 * frame] = fem.StatikModel.Frames[frame].Start;
+                        Sonuclar.data.FEMembers[2 * frame + 1] = fem.StatikModel.Frames[frame].End;
                     }
                     if (r != null)
                     {
@@ -339,17 +338,17 @@ namespace Istinat
                 writer.SatirEkle(Dil.ThesystemsolvedwithfiniteelementmethodTherequiredcheckswillbedonefromtheresultsofFEM);
                 writer.SatirEkle(Dil.Thesoilstressesunderthefoundationcalculatedfromthespringreactions);
                 int leftJoint = 0;
-                for (; leftJoint < fem.OXWT1aAvLd.Joints.Count; leftJoint++)
+                for (; leftJoint < fem.StatikModel.Joints.Count; leftJoint++)
                 {
-                    if (fem.OXWT1aAvLd.Joints[leftJoint].Point.X == fem.DhQTRgDJsq)
+                    if (fem.StatikModel.Joints[leftJoint].Point.X == fem.BasincBasX)
                     {
                         break;
                     }
                 }
                 int rightJoint = 0;
-                for (; rightJoint < fem.OXWT1aAvLd.Joints.Count; rightJoint++)
+                for (; rightJoint < fem.StatikModel.Joints.Count; rightJoint++)
                 {
-                    if (fem.OXWT1aAvLd.Joints[rightJoint].Point.X == fem.VcmTiKKTkh)
+                    if (fem.StatikModel.Joints[rightJoint].Point.X == fem.BasincSonX)
                     {
                         break;
                     }
@@ -357,9 +356,9 @@ namespace Istinat
                 if (leftJoint == 0)
                 {
                     leftJoint = 0;
-                    for (; leftJoint < fem.OXWT1aAvLd.Joints.Count; leftJoint++)
+                    for (; leftJoint < fem.StatikModel.Joints.Count; leftJoint++)
                     {
-                        if (fem.OXWT1aAvLd.Joints[leftJoint].Point.X > 0d)
+                        if (fem.StatikModel.Joints[leftJoint].Point.X > 0d)
                         {
                             break;
                         }
@@ -368,12 +367,12 @@ namespace Istinat
                 Sonuclar.adequacy.AllowableStress = base.Fzd;
                 Sonuclar.adequacy.AllowableStressSeismic = base.Fzd * this.SolvingOpt.SeisSoilAlwStrMultp;
                 Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer();
-                Sonuclar.adequacy.StaticStress.YerSol = fem.OXWT1aAvLd.Joints[leftJoint].Point.X;
-                Sonuclar.adequacy.StaticStress.YerSag = fem.OXWT1aAvLd.Joints[rightJoint].Point.X;
+                Sonuclar.adequacy.StaticStress.YerSol = fem.StatikModel.Joints[leftJoint].Point.X;
+                Sonuclar.adequacy.StaticStress.YerSag = fem.StatikModel.Joints[rightJoint].Point.X;
                 report.Add(Dil.Theworkingpointsofthefoundation + " " + Sonuclar.adequacy.StaticStress.YerSol + UnitFormat.ElementInTxt + " / " + Sonuclar.adequacy.StaticStress.YerSag + UnitFormat.ElementInTxt);
-                report.Add(Dil.Displacementsofthesepoints + " " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt + "  /  " + Genel.Bir.Round4(-fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt);
-                double stressLeft = -fem.NNHTYRG2qS.DeplJnt(leftJoint, DirGlobal.UY) * base.Ko;
-                double stressRight = -fem.NNHTYRG2qS.DeplJnt(rightJoint, DirGlobal.UY) * base.Ko;
+                report.Add(Dil.Displacementsofthesepoints + " " + Genel.Bir.Round4(-fem.Cozum.DeplJnt(leftJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt + "  /  " + Genel.Bir.Round4(-fem.Cozum.DeplJnt(rightJoint, DirGlobal.UY)) + UnitFormat.ElementInTxt);
+                double stressLeft = -fem.Cozum.DeplJnt(leftJoint, DirGlobal.UY) * base.Ko;
+                double stressRight = -fem.Cozum.DeplJnt(rightJoint, DirGlobal.UY) * base.Ko;
                 writer.SatirEkle(Dil.Soilstressesaccordingtospringreactions + Genel.Bir.Round4(UnitFormat.FromSI(stressLeft, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2 + " / " + Genel.Bir.Round4(UnitFormat.FromSI(stressRight, (UnitPrecision)2, (UnitPrecision)1, 2)) + UnitFormat.ForceInElementIn2);
                 Sonuclar.adequacy.StaticStress = new WallResults.Yeterlilik.ZemGer(this.temGen, stressLeft, stressRight, default(WallOptions.YukKomb));
                 Sonuclar.adequacy.SeismicStress = Sonuclar.adequacy.StaticStress;
