@@ -130,14 +130,14 @@ namespace Istinat
             {//Parametreler
                 FOptions f = new FOptions(duvar);
                 f.ShowDialog(this);
-                a2JALRQsq4(true);
+                SeisSoilMultSync(true);
                 duvar.Analiz(null);
                 BuildModel3D(false);
                 SonucListesiniDoldur();
             }
         }
 
-        void a2JALRQsq4(bool toControl)
+        void SeisSoilMultSync(bool toControl)
         {
             if (toControl)
             {
@@ -183,12 +183,12 @@ namespace Istinat
 
         void comSoilASMult_SelectedIndexChanged(object sender, EventArgs e)
         {
-            a2JALRQsq4(false);
+            SeisSoilMultSync(false);
         }
 
         void comSoilASMult_KeyUp(object sender, KeyEventArgs e)
         {
-            a2JALRQsq4(false);
+            SeisSoilMultSync(false);
         }
 
         void OpenGLCont_MouseMove(object sender, MouseEventArgs e)
@@ -213,7 +213,7 @@ namespace Istinat
 
         void toolStripAnaliz_Click(object sender, EventArgs e)
         {
-            hI8AEFGHpS();
+            RunAnalysis();
             BuildModel3D(false);
             butGprRep_Click(null, null);
             tabControl.SelectedIndex = 2;
@@ -278,7 +278,7 @@ namespace Istinat
             docView1.RenderDocument(bs);
         }
 
-        void hI8AEFGHpS()
+        void RunAnalysis()
         {
             Arayuz.List2<ResInfo> list = new Arayuz.List2<ResInfo>();
 

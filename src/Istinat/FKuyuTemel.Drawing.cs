@@ -14,7 +14,7 @@ namespace Istinat {
 
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void M1uoNVLb6u(float fromX, float fromY, float fromW, float fromH, float toX, float toY, float toW, float toH) {
+        private void ZoomAnimation(float fromX, float fromY, float fromW, float fromH, float toX, float toY, float toW, float toH) {
             if (fromX == toX && fromY == toY && fromW == toW && fromH == toH) return;
             int steps = 200; int time = 400;
 
@@ -104,7 +104,7 @@ namespace Istinat {
                     }
 
                     x7Uo3q9Axs(false);
-                    M1uoNVLb6u(gPts1[2].X, gPts1[2].Y, CadEdit.g.VisibleClipBounds.Width, CadEdit.g.VisibleClipBounds.Height, degerDizisi[0], degerDizisi[1], degerDizisi[2] - degerDizisi[0], degerDizisi[3] - degerDizisi[1]);
+                    ZoomAnimation(gPts1[2].X, gPts1[2].Y, CadEdit.g.VisibleClipBounds.Width, CadEdit.g.VisibleClipBounds.Height, degerDizisi[0], degerDizisi[1], degerDizisi[2] - degerDizisi[0], degerDizisi[3] - degerDizisi[1]);
                     break;
                     case ToolMode.Move:
                     if (!radCadEdit.Checked) break;
@@ -297,7 +297,7 @@ namespace Istinat {
 
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void quvoFPHKYT() {
+        private void UpdateModeButtons() {
             yardimci = ToolMode.Idle;
             butCadMove.Enabled = radCadEdit.Checked;
             butCadDel.Enabled = radCadEdit.Checked;
@@ -306,7 +306,7 @@ namespace Istinat {
         //************************************************************************************
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void radCadMode_CheckedChanged(object sender, EventArgs e) {
-            quvoFPHKYT();
+            UpdateModeButtons();
         }
 
 

@@ -510,7 +510,7 @@ namespace Istinat
                     CadEdit.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, newCorner);
                     Single newWidth = CadEdit.g.VisibleClipBounds.Width;
                     Single newHeight = CadEdit.g.VisibleClipBounds.Height;
-                    M1uoNVLb6u(oldCorner[0].X, oldCorner[0].Y, oldWidth, oldHeight, newCorner[0].X, newCorner[0].Y, 
+                    ZoomAnimation(oldCorner[0].X, oldCorner[0].Y, oldWidth, oldHeight, newCorner[0].X, newCorner[0].Y, 
                         newWidth, newHeight);
                     break;
             }

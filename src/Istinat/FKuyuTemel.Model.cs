@@ -155,7 +155,7 @@ private void LoadFromModel() {
 	textDeltaDry.Text = duvar.DELTADRY.ToString(); textPhidry.Text = duvar.PHIDRY.ToString();
 	textFzd.Text = duvar.FZD.ToString(); textZemYatKats.Text = duvar.KO_MPa.ToString();
 	textPasKuvCarp.Text = duvar.GetPasKuvCarp().ToString();
-	a2JALRQsq4(true); radSlideDisp.Checked = duvar.GetKaymaIleHesap(); radRotDisp.Checked = !radSlideDisp.Checked;
+	SeisSoilMultSync(true); radSlideDisp.Checked = duvar.GetKaymaIleHesap(); radRotDisp.Checked = !radSlideDisp.Checked;
 	radioBarOr1.Checked = (duvar.KonsCekDonAdet == 1); radioBarOr2.Checked = (duvar.KonsCekDonAdet == 2);
 	radioBarOr3.Checked = (duvar.KonsCekDonAdet == 3); radioBarOr4.Checked = (duvar.KonsBasDonAdet == 1);
 	radioBarOr5.Checked = (duvar.KonsBasDonAdet == 2); radioBarOr6.Checked = (duvar.KonsBasDonAdet == 3);

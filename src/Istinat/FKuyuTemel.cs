@@ -139,7 +139,7 @@ namespace Istinat {
             if (Settings.Default.CadMode == 0) radCadView.Checked = true; else radCadEdit.Checked = true;
             chkTxtBack.Checked = Settings.Default.KagitDoku;
 
-            quvoFPHKYT();
+            UpdateModeButtons();
 
             OpenGLCont.SetView(GLProperties.CamPosDfn.Random, false);
             OpenGLCont.AnimZoom = Settings.Default.UseAnimations;

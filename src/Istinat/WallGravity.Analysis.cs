@@ -16,7 +16,7 @@ namespace Istinat
     internal partial class WallGravity : Istinat.WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool LK7PjBO9E(Genel.Arayuz.List2<Istinat.ResInfo> r)
+        private bool AnalizYap(Genel.Arayuz.List2<Istinat.ResInfo> r)
         {
             var opt = SolvingOpt;
             Sonuclar = null;

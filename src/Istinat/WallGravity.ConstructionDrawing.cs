@@ -148,7 +148,7 @@ namespace Istinat
             dwgbase.Texts.Add(txt, Math.Round(ang * 57.29577951308232) + "°");
             dwgbase.Texts.Last.RotationInRad = ang;
 
-            double vol = Math.Round(aT0ebbtu0(), 2);
+            double vol = Math.Round(DolguHacmi(), 2);
             Genel.Vec2[] bnd = dwgbase.Bounds;
             dwgbase.Texts.Add(bnd[1].X+0.1, (bnd[1].Y*4 + bnd[0].Y)*0.2, Istinat.Dil.FillMaterialVolume+": "+ vol+" m³");
             dwgbase.Texts.Add( Istinat.Dil.WallLen + ": "+ DuvarGen + " m");
@@ -165,7 +165,7 @@ namespace Istinat
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public double aT0ebbtu0()
+        public double DolguHacmi()
         {
             double coef = Alan;
             coef *= DuvarGen;

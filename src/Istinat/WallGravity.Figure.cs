@@ -87,13 +87,13 @@ namespace Istinat
 
             if (Arayuz.Debugging)
             {
-                return MW7WDorPq(g, settings, ref state, mode);
+                return DrawView(g, settings, ref state, mode);
             }
             else
             {
                 try
                 {
-                    return MW7WDorPq(g, settings, ref state, mode);
+                    return DrawView(g, settings, ref state, mode);
                 }
                 catch
                 {

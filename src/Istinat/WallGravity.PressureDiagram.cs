@@ -15,7 +15,7 @@ namespace Istinat
 	internal partial class WallGravity : WallGen
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Vec2[] MW7WDorPq(Graphics graph, SekilTuru plottype, ref object _bmp, int mono)
+		private Vec2[] DrawView(Graphics graph, SekilTuru plottype, ref object _bmp, int mono)
 		{
 			Font f = new Font("Arial", 12);
 			Vec2[] result = new Vec2[30];

@@ -407,12 +407,12 @@ namespace Istinat
         {
             if (Genel.Arayuz.Debugging)
             {
-                return LK7PjBO9E(r);
+                return AnalizYap(r);
             }
 
             try
             {
-                return LK7PjBO9E(r);
+                return AnalizYap(r);
             }
             catch
             {

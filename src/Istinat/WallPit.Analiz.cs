@@ -8,11 +8,11 @@ partial class WallPit : Istinat.WallGen {
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Analiz(Genel.Arayuz.List2<Istinat.ResInfo> r) {
         if (Genel.Arayuz.Debugging) {
-            return OZtYSQZL2F(r);
+            return AnalizYap(r);
         }
         else {
             try {
-                return OZtYSQZL2F(r);
+                return AnalizYap(r);
             }
             catch {
                 r.Add(new Istinat.ResInfo(Istinat.ResInfo.InfoTip.Normal, Istinat.Dil.Anerroroccuredpleasecheckwalldata));

@@ -12,7 +12,7 @@ namespace Istinat
     {
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         #pragma warning disable 612, 618
-        Genel.Vec2[] X8TYQKneJY(Graphics g, SekilTuru Pcase, ref object ClickedSoilObJ, int Mode)
+        Genel.Vec2[] DrawView(Graphics g, SekilTuru Pcase, ref object ClickedSoilObJ, int Mode)
         {
             Font fn = new Font("Arial", 12);
             double Width = 0, hs = 0, hk = 0;

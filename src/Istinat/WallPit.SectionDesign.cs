@@ -36,7 +36,7 @@ namespace Istinat
                 Sonuclar.sections[(int)WallResults.Loc.Explan].Line[1] = ppnt[4];
 
                 Sonuclar.sections[(int)WallResults.Loc.Explan].Forces = new double[op.LoadFacInc.Count, 2];
-                var loadM = TkvYGGjAxc(1,
+                var loadM = SectionForces(1,
                     Sonuclar.sections[(int)WallResults.Loc.Explan].Line[0].Y);
 
                 for (int li = 0; li < op.LoadFacInc.Count; li++)
@@ -86,7 +86,7 @@ namespace Istinat
                     }
 
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Forces = new double[op.LoadFacInc.Count, 2];
-                    var loadM = TkvYGGjAxc(1,
+                    var loadM = SectionForces(1,
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam].Line[0].Y);
 
                     for (int li = 0; li < op.LoadFacInc.Count; li++)
@@ -125,7 +125,7 @@ namespace Istinat
                     }
 
                     Sonuclar.sections[(int)WallResults.Loc.SingleBeam2].Forces = new double[op.LoadFacInc.Count, 2];
-                    var loadM = TkvYGGjAxc(1,
+                    var loadM = SectionForces(1,
                         Sonuclar.sections[(int)WallResults.Loc.SingleBeam2].Line[0].Y);
 
                     for (int li = 0; li < op.LoadFacInc.Count; li++)

@@ -8,7 +8,7 @@ namespace Istinat
     internal partial class WallPit : Istinat.WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double[,] TkvYGGjAxc(int type, double zi)
+        private double[,] SectionForces(int type, double zi)
         {
             if (type != 1)
             {

@@ -15,7 +15,7 @@ namespace Istinat
     internal partial class WallPit : WallGen
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool OZtYSQZL2F(Genel.Arayuz.List2<ResInfo> r)
+        private bool AnalizYap(Genel.Arayuz.List2<ResInfo> r)
         {
             WallOptions options = this.SolvingOpt;
             Sonuclar = null;

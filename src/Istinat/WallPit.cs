@@ -399,12 +399,12 @@ namespace Istinat
 
             if (Genel.Arayuz.Debugging)
             {
-                return X8TYQKneJY(g, Fi, ref cizimVerisi, donusum);
+                return DrawView(g, Fi, ref cizimVerisi, donusum);
             }
 
             try
             {
-                return X8TYQKneJY(g, Fi, ref cizimVerisi, donusum);
+                return DrawView(g, Fi, ref cizimVerisi, donusum);
             }
             catch
             {
