@@ -410,7 +410,7 @@ namespace Istinat
 				if (DuvarVeri.RaporluAnalizYapildi)
 				{
 					tabControl.SelectedIndex = 3;
-					sXScQg0Mk5();
+					GenerateDrawing();
 				}
 				else
 				{
@@ -497,7 +497,7 @@ namespace Istinat
 					return;
 				}
 				ShowPanel(2);
-				kEvcRdAtpX(true);
+				DrawResults(true);
 			}
 		}
 
@@ -548,7 +548,7 @@ namespace Istinat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void DrawWall()
 		{
-			kEvcRdAtpX(false);
+			DrawResults(false);
 		}
 	}
 }

@@ -519,7 +519,7 @@ namespace Istinat
         {
             if (this.DuvarVeri == null || this.noktalar == null)
                 return;
-            this.kEvcRdAtpX(false);
+            this.DrawResults(false);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Istinat
 {
     public partial class FIsKonsol
     {
-        private void kEvcRdAtpX(bool skipIfUnchanged)
+        private void DrawResults(bool skipIfUnchanged)
         {
             if (tabControl.SelectedTab != tabPage2) { return; };
 
@@ -131,7 +131,7 @@ namespace Istinat
 
                             if (n >= hiddenIndices.Length)
                             {
-                                HfTcKWy76V(i);
+                                PlaceBarLabel(i);
 
                                 if (TepNokEtiketi[i].Left < 0) { TepNokEtiketi[i].Left = 0; }
                                 if (TepNokEtiketi[i].Top < 0) { TepNokEtiketi[i].Top = 0; }
@@ -173,10 +173,10 @@ namespace Istinat
                     throw new NotImplementedException();
             };
 
-            MMSciPGn4r();
+            UpdateOverlayVisibility();
             drawOut.Refresh();
         }
-        private void MMSciPGn4r()
+        private void UpdateOverlayVisibility()
         {
             byte[] flags = new byte[10];
             if (DuvarVeri.Sonuclar.solved == true)
@@ -241,7 +241,7 @@ namespace Istinat
             labCetvel.Visible = (aktifTur == WallGen.SekilTuru.Pressure);
             if (labCetvel.Visible) { OlcekYaz(); };
         }
-        private void HfTcKWy76V(int index)
+        private void PlaceBarLabel(int index)
         {
             string labelText = "ø" + DuvarVeri.Sonuclar.bars[index].Section.Diameter
                 + " / " + (DuvarVeri.Sonuclar.bars[index].Section.Spacing() * 100).ToString();
@@ -263,11 +263,11 @@ namespace Istinat
         }
 
         #region main panel events
-        private void qc2cMBVBX2(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void drawOut_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DDfc7KtT21(e.Button == System.Windows.Forms.MouseButtons.Left, e.X, e.Y);
+            DrawOutClick(e.Button == System.Windows.Forms.MouseButtons.Left, e.X, e.Y);
         }
-        private void DDfc7KtT21(bool isLeftButton, float x, float y)
+        private void DrawOutClick(bool isLeftButton, float x, float y)
         {
             if (aktifTur == WallGen.SekilTuru.SlipCircle)
             {
@@ -308,11 +308,11 @@ namespace Istinat
                 }
             }
         }
-        private void WUicAK1CTQ(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void drawOut_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                DDfc7KtT21(true, e.X, e.Y);
+                DrawOutClick(true, e.X, e.Y);
             }
 
             baslangicX = e.X;
@@ -334,19 +334,19 @@ namespace Istinat
 
 
         #region other events
-        private void OCXcoupdtB(object sender, System.EventArgs e)
+        private void drawOut_NeedReDraw(object sender, System.EventArgs e)
         {
             DrawWall();
         }
 
-        private void hRNcHJiHKy(object sender, System.EventArgs e)
+        private void TepNokEtiketi_MouseLeave(object sender, System.EventArgs e)
         {
             listeUzerinde = false;
             gizleZamanlayici.Interval = 500;
             gizleZamanlayici.Enabled = true;
         }
 
-        private void P0Nc1xxj8h(object sender, System.EventArgs e)
+        private void TepNokEtiketi_MouseMove(object sender, System.EventArgs e)
         {
             listeUzerinde = true;
             int i = 0;
@@ -358,25 +358,25 @@ namespace Istinat
                 }
             }
 
-            EE8cYBn5cn(i);
+            ShowBarTable(i);
         }
 
-        private void EE8cYBn5cn(int index)
+        private void ShowBarTable(int index)
         {
             if (index == TepNokEtiketi.Length) { throw new NotImplementedException(); };
             if (GridDemir.Tag == null)
             {
-                uXWc32UkgJ(index);
+                ShowBarGrid(index);
             }
             else
             {
                 if (((int)GridDemir.Tag != index) || (GridDemir.Visible == false))
                 {
-                    uXWc32UkgJ(index);
+                    ShowBarGrid(index);
                 };
             };
         }
-        private void yvdcpCFlnF(int index)
+        private void ShowBarWarnings(int index)
         {
             var result = DuvarVeri.CheckSectionReinf(index);
 
@@ -407,7 +407,7 @@ namespace Istinat
             listOut.Visible = true;
         }
 
-        private bool MFmcdX8TvL(WallOptions options)
+        private bool BuildBarGridColumns(WallOptions options)
         {
             GridDemir.Columns.Clear();
 
@@ -435,7 +435,7 @@ namespace Istinat
             return true;
         }
 
-        private void KXScrGRW6f(object sender, System.EventArgs e)
+        private void GridDemir_MouseLeave(object sender, System.EventArgs e)
         {
             tabloUzerinde = false;
             GridDemir.Visible = false;
@@ -443,7 +443,7 @@ namespace Istinat
             listOut.Visible = false;
         }
 
-        private void hwoct1RYR0(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void GridDemir_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (GridDemir.SelectedCells.Count == 0) { return; };
             int barIndex = (int)GridDemir.Tag;
@@ -453,20 +453,20 @@ namespace Istinat
             spacing = spacing / 100f;
             DuvarVeri.Sonuclar.bars[barIndex].Section.SetByUser(diameter, spacing, DuvarVeri.OppositeSectionUsedArea(barIndex));
 
-            HfTcKWy76V(barIndex);
-            uXWc32UkgJ(barIndex);
+            PlaceBarLabel(barIndex);
+            ShowBarGrid(barIndex);
 
             DrawWall();
         }
 
-        private void BtFcOeqUZJ(object sender, System.EventArgs e)
+        private void GridDemir_MouseEnter(object sender, System.EventArgs e)
         {
             tabloUzerinde = true;
         }
 
-        private void uXWc32UkgJ(int index)
+        private void ShowBarGrid(int index)
         {
-            if (MFmcdX8TvL(DuvarVeri.SolvingOpt) == false)
+            if (BuildBarGridColumns(DuvarVeri.SolvingOpt) == false)
             {
                 System.Windows.Forms.MessageBox.Show(Dil.Demirlergösterilemiyorayarlarıkontroledin, Dil.Error,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -550,15 +550,15 @@ namespace Istinat
             labKesGer.Top = GridDemir.Top + GridDemir.Height;
             labKesGer.Left = GridDemir.Left + (GridDemir.Width - labKesGer.Width) / 2;
 
-            yvdcpCFlnF(index);
+            ShowBarWarnings(index);
         }
 
-        private void QSBcTtkAtg(object sender, System.EventArgs e)
+        private void DataInpWin_Load(object sender, System.EventArgs e)
         {
 
         }
 
-        private void BydccS9Jwb(object sender, System.EventArgs e)
+        private void CekDonAdet_CheckedChanged(object sender, System.EventArgs e)
         {
             if (yukleniyor == true) { return; };
 
@@ -587,10 +587,10 @@ namespace Istinat
             var calculationFlags = (int)Math.Pow(2, 1) | (int)Math.Pow(2, 11) | (int)Math.Pow(2, 12);
             DuvarVeri.KesitHesap(null, calculationFlags);
 
-            kEvcRdAtpX(false);
+            DrawResults(false);
         }
 
-        private void wE7cNgb1NQ(object sender, System.EventArgs e)
+        private void BasDonAdet_CheckedChanged(object sender, System.EventArgs e)
         {
             if (yukleniyor == true) { return; };
 
@@ -615,37 +615,37 @@ namespace Istinat
             var calculationFlags = (int)Math.Pow(2,5);
             DuvarVeri.KesitHesap(null, calculationFlags);
 
-            kEvcRdAtpX(false);
+            DrawResults(false);
         }
 
-        private void WDScqQkGjp(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void GridDemir_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
         }
 
-        private void KOxc9VU0X9(object sender, System.EventArgs e)
-        {
-            if (aktifTur == WallGen.SekilTuru.Reinforcement)
-            {
-                BtFcOeqUZJ(sender, e);
-            }
-        }
-
-        private void YK5cVJJNHJ(object sender, System.EventArgs e)
+        private void listOut_MouseEnter(object sender, System.EventArgs e)
         {
             if (aktifTur == WallGen.SekilTuru.Reinforcement)
             {
-                KXScrGRW6f(sender, e);
+                GridDemir_MouseEnter(sender, e);
             }
         }
 
-        private void TBwcICv5pq(object sender, System.EventArgs e)
+        private void listOut_MouseLeave(object sender, System.EventArgs e)
+        {
+            if (aktifTur == WallGen.SekilTuru.Reinforcement)
+            {
+                GridDemir_MouseLeave(sender, e);
+            }
+        }
+
+        private void drawOut_Load(object sender, System.EventArgs e)
         {
 
         }
 
         #endregion other events
 
-        private void sXScQg0Mk5()
+        private void GenerateDrawing()
         {
             DuvarVeri.DrenajCiz(Cizdir, Genel.MyM.SayiYap(txtDrain));
             ZoomToDrawing();

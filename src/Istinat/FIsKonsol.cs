@@ -129,8 +129,8 @@ namespace Istinat
                 TepNokEtiketi[i].AutoSize = true;
                 TepNokEtiketi[i].Cursor = Cursors.Hand;
                 panOutCiz.Controls.Add(TepNokEtiketi[i]);
-                TepNokEtiketi[i].MouseLeave += hRNcHJiHKy;
-                TepNokEtiketi[i].MouseMove += P0Nc1xxj8h;
+                TepNokEtiketi[i].MouseLeave += TepNokEtiketi_MouseLeave;
+                TepNokEtiketi[i].MouseMove += TepNokEtiketi_MouseMove;
                 TepNokEtiketi[i].BringToFront();
             }
             GridDemir.BringToFront();
