@@ -380,7 +380,7 @@ namespace nDocument
                 {
                     Font f = SubSup ? layout.SmallFont : layout.MathFont;
                     float h = f.GetHeight(g);
-                    return new Boyut(h * 0.5f, h * 0.5f, DocView.DocBlock.jWqyLaeF3L(g, s, f).Right);
+                    return new Boyut(h * 0.5f, h * 0.5f, DocView.DocBlock.MeasureTextBounds(g, s, f).Right);
                 }
             }
             [Serializable]

@@ -287,7 +287,7 @@ namespace nDocument {
 			this.Load += new System.EventHandler(this.DocView_Load);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.DocView_Paint);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnControlKeyDown);
-			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.RqIGhn6q3s);
+			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DocView_MouseDown);
 			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.View_MouseMove);
 			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.View_MouseUp);
 			this.Resize += new System.EventHandler(this.DocView_Resize);

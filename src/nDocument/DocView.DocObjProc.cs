@@ -11,7 +11,7 @@ namespace nDocument
         internal partial class DocBlock
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void aTyyebFHim(PageLayout docViewParameters, Graphics graphics, DocObject docObj, PageLocation konum)
+            internal void LayoutObject(PageLayout docViewParameters, Graphics graphics, DocObject docObj, PageLocation konum)
             {
                 PageLocation ywarz;
                 while (true)
@@ -62,7 +62,7 @@ namespace nDocument
                         }
                     case ObjType.NewPage:
                         {
-                            fURyX6n6jk(docViewParameters, konum);
+                            NextPage(docViewParameters, konum);
                             break;
                         }
                     case ObjType.Text:
@@ -83,7 +83,7 @@ namespace nDocument
                                 {
                                     var D1 = zz[zqrzqrzq].PositionX + docViewParameters.Left();
                                     if (zz[zqrzqrzq].IsPlain())
-                                        jyYy2q5nck(zz[zqrzqrzq].Text, konum, D1, docViewParameters, zqrzqrzq == nnnnn);
+                                        AddTextAt(zz[zqrzqrzq].Text, konum, D1, docViewParameters, zqrzqrzq == nnnnn);
                                     else
                                         RQuy0gfpak(zz[zqrzqrzq], konum, D1, docViewParameters, zqrzqrzq == nnnnn);
                                 }
@@ -129,7 +129,7 @@ namespace nDocument
                                 {
                                     linkText = linkText.Substring("~b".Length, linkText.Length - "~b".Length);
                                     linkWidth = MeasureTextSize(linkText, docViewParameters.UnderlineFont, graphics).Width;
-                                    jyYy2q5nck(linkText, konum, grgrgrg, docViewParameters, i == vn);
+                                    AddTextAt(linkText, konum, grgrgrg, docViewParameters, i == vn);
                                 }
                                 else
                                 {
@@ -286,7 +286,7 @@ namespace nDocument
 
                             
                             if (tabloMaxX < docViewParameters.PaperSize.Y / 5f && tabloMaxX < height)
-                                fURyX6n6jk(docViewParameters, konum);
+                                NextPage(docViewParameters, konum);
 
 
                             if (ek != null)
@@ -301,7 +301,7 @@ namespace nDocument
                                         var D1 = rowBuker[i].PositionX + docViewParameters.Left();
                                         if (rowBuker[i].IsPlain())
                                         {
-                                            jyYy2q5nck(rowBuker[i].Text, konum, D1, docViewParameters, i==why);
+                                            AddTextAt(rowBuker[i].Text, konum, D1, docViewParameters, i==why);
                                         }
                                         else
                                         {
@@ -403,14 +403,14 @@ namespace nDocument
                                         for (var j = 0; j <= say; j++)
                                             Runs.Add(new MarkerItem(tabloYukseklikX[j], tabloYYY, tabloYukseklikX[j], konum.LocY, konum.Page));
                                     }
-                                    fURyX6n6jk(docViewParameters, konum);
+                                    NextPage(docViewParameters, konum);
                                     tabloYYY = konum.LocY;
                                     if (cizgiModu > 1)
                                         Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                                     for (var j = 0; j < baslikSayisi; j++)
                                     {
                                         for (var cf = table.Baslik[j].Length - 1; cf >= 0; cf--)
-                                            jW4ynF2tJh(table.Baslik[j][cf], xxx[j, cf], tabloYukseklikX[cf], tabloYukseklikX[cf + 1], konum, docViewParameters, graphics);
+                                            AddMarkedText(table.Baslik[j][cf], xxx[j, cf], tabloYukseklikX[cf], tabloYukseklikX[cf + 1], konum, docViewParameters, graphics);
 
                                         konum.LocY += satirEkstraSpaceHeight;
 
@@ -439,13 +439,13 @@ namespace nDocument
                                         }
                                         else
                                         {
-                                            jW4ynF2tJh(rowA[j], xxx[i, j], tabloYukseklikX[j], tabloYukseklikX[j + 1], konum, docViewParameters, graphics);
+                                            AddMarkedText(rowA[j], xxx[i, j], tabloYukseklikX[j], tabloYukseklikX[j + 1], konum, docViewParameters, graphics);
                                         }
                                     }
                                 }
                                 else
                                     for (var j = rowA.Length - 1; j >= 0; j--)
-                                        jW4ynF2tJh(rowA[j], xxx[i, j], tabloYukseklikX[j], tabloYukseklikX[j + 1], konum, docViewParameters, graphics);
+                                        AddMarkedText(rowA[j], xxx[i, j], tabloYukseklikX[j], tabloYukseklikX[j + 1], konum, docViewParameters, graphics);
 
                                 konum.LocY += satirEkstraSpaceHeight;
 
@@ -488,25 +488,25 @@ namespace nDocument
                     case ObjType.Heading1:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading1, docViewParameters.Left() + 30, konum, docViewParameters, true);
+                            AddTextbox(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading1, docViewParameters.Left() + 30, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading2:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading2, docViewParameters.Left() + 10, konum, docViewParameters, true);
+                            AddTextbox(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading2, docViewParameters.Left() + 10, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading3:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading3, docViewParameters.Left() + 5, konum, docViewParameters, true);
+                            AddTextbox(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading3, docViewParameters.Left() + 5, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Heading4:
                         {
                             var baslik = (string[])docObj.o;
-                            HM4yw0P1SG(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left() + 2, konum, docViewParameters, true);
+                            AddTextbox(baslik[1] + baslik[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left() + 2, konum, docViewParameters, true);
                             break;
                         }
                     case ObjType.Picture:
@@ -529,7 +529,7 @@ namespace nDocument
                                 docViewParameters.Left() + ((docViewParameters.Width() - width) / 2) :
                                 docViewParameters.Right() - width - 2f;
 
-                            HDTym7FxHJ(bitmap, sol, konum, docViewParameters, true, picInfo.SizeMultip);
+                            LayoutImage(bitmap, sol, konum, docViewParameters, true, picInfo.SizeMultip);
 
                             if (picInfo.Aciklama != null && picInfo.Aciklama != "")
                             {
@@ -540,8 +540,8 @@ namespace nDocument
                                 var kkk = new TextRun(TextRun.RunStyle.None, TextRun.DefaultColorIndex,
                                    (picInfo.Aciklama.EndsWith(".") ? picInfo.Aciklama : picInfo.Aciklama + "."), docViewParameters);
 
-                                kk.Width = jWqyLaeF3L(graphics, kk.Text, kk.GetFont(docViewParameters)).Right;
-                                kkk.Width = jWqyLaeF3L(graphics, kkk.Text, kkk.GetFont(docViewParameters)).Right;
+                                kk.Width = MeasureTextBounds(graphics, kk.Text, kk.GetFont(docViewParameters)).Right;
+                                kkk.Width = MeasureTextBounds(graphics, kkk.Text, kkk.GetFont(docViewParameters)).Right;
                                 var yesyes = sol + (width - kk.Width - kkk.Width) / 2;
 
                                 RQuy0gfpak(kk, konum, yesyes, docViewParameters, false);
@@ -570,7 +570,7 @@ namespace nDocument
                         {
                             PointF max, min;
 
-                            K44yg3XAvk(docObj, konum, docViewParameters, graphics, true, out max, out min);
+                            LayoutDrawing(docObj, konum, docViewParameters, graphics, true, out max, out min);
 
 
                             if ((docObj.Flag & DocObject.Flags.AutoExtraSpace) == DocObject.Flags.AutoExtraSpace)
@@ -616,15 +616,15 @@ namespace nDocument
                                         docViewParameters, true);
                             }
 
-                            docViewParameters.HeaderText = UT1yu9OkR9(yoyo);
+                            docViewParameters.HeaderText = HiddenSectionKey(yoyo);
 
 
                             if (docViewParameters.ForPrinting)
                             {
                                 if (docViewParameters.View.openSections.Contains(docViewParameters.HeaderText))
-                                    HM4yw0P1SG(yoyo.Split('_')[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
+                                    AddTextbox(yoyo.Split('_')[0], TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
                                 else
-                                    HM4yw0P1SG("", TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
+                                    AddTextbox("", TextboxItem.BoxKind.Heading4, docViewParameters.Left(), konum, docViewParameters, false);
 
                                 break;
                             }
@@ -641,7 +641,7 @@ namespace nDocument
                         }
                     case ObjType.HorizRul:
                         {
-                            nqryGu9GyE(docObj, docViewParameters, konum, graphics);
+                            LayoutText(docObj, docViewParameters, konum, graphics);
                             break;
                         }
                     case ObjType.ExtraSpace:
@@ -659,7 +659,7 @@ namespace nDocument
 
                             var rrr = assambly.Height();
                             if (konum.LocY + rrr > docViewParameters.Bottom())
-                                fURyX6n6jk(docViewParameters, konum);
+                                NextPage(docViewParameters, konum);
 
                             var eee = konum.LocY + assambly.Ascent;
                             var sol = docViewParameters.Left();
@@ -682,7 +682,7 @@ namespace nDocument
                                     yesyes = 0;
 
                                 var zzC = DocObject.EquationSystem.Main.ShowRef(ref ref2);
-                                var refLinkBuRA = jWqyLaeF3L(graphics, zzC, docViewParameters.MathFont);
+                                var refLinkBuRA = MeasureTextBounds(graphics, zzC, docViewParameters.MathFont);
 
                                 var linkInfo = new TextRun(TextRun.RunStyle.RefLink, 0, zzC, docViewParameters);
 

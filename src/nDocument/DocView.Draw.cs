@@ -15,10 +15,10 @@ namespace nDocument
             //Parçalar
             #region Parçalar
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void nqryGu9GyE(DocObject obj, PageLayout page, PageLocation cursor, Graphics graphics)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void LayoutText(DocObject obj, PageLayout page, PageLocation cursor, Graphics graphics)
             {
                 float lineHeight = page.LineHeight;
-                if (cursor.LocY + lineHeight > page.Bottom()) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + lineHeight > page.Bottom()) { NextPage(page, cursor); }
 
                 string text = obj.o == null ? "" : obj.o.ToString();
                 float[] xs;
@@ -42,13 +42,13 @@ namespace nDocument
                     float x2 = page.MarginLeftTop.X + page.Width() - 10;
                     text = "[" + text + "]";
                     float w = MeasureTextSize(text, page.UnderlineFont, graphics).Width;
-                    jyYy2q5nck(text, cursor, x2 - w, page, false);
+                    AddTextAt(text, cursor, x2 - w, page, false);
                     cursor.LocY += lineHeight;
                     Runs.Add(new MarkerItem(x1, cursor.LocY, x2, cursor.LocY, cursor.Page));
                 }
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void HM4yw0P1SG(string text, TextboxItem.BoxKind kind, float x, PageLocation cursor, PageLayout page, bool isHeading)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void AddTextbox(string text, TextboxItem.BoxKind kind, float x, PageLocation cursor, PageLayout page, bool isHeading)
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
@@ -56,14 +56,14 @@ namespace nDocument
                 {
                     if (cursor.LocY + (kind == TextboxItem.BoxKind.text ? page.Height() * 0.5f : 6 * lh) > sp)
                     {
-                        fURyX6n6jk(page, cursor);
+                        NextPage(page, cursor);
                     }
                     else
                     {
                         cursor.LocY += lh * 0.5f;
                     }
                 }
-                else if (cursor.LocY + lh > sp) { fURyX6n6jk(page, cursor); }
+                else if (cursor.LocY + lh > sp) { NextPage(page, cursor); }
 
                 Runs.Add(new TextboxItem(text, kind, x, cursor.LocY, cursor.Page));
                 cursor.LocY += isHeading ? 1.5f * lh : lh;
@@ -73,7 +73,7 @@ namespace nDocument
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
-                if (cursor.LocY + lh > sp) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + lh > sp) { NextPage(page, cursor); }
                 if (index != -1)
                 {
                     Runs.Add(new LinkItem(link, index, new PointF(width, lh), x, cursor.LocY, cursor.Page, mode));
@@ -81,16 +81,16 @@ namespace nDocument
                 if (advance) { cursor.LocY += lh; }
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void j3lyCDFe1d(string text, PageLocation cursor, PageLayout page, bool advance)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void AddText(string text, PageLocation cursor, PageLayout page, bool advance)
             {
-                jyYy2q5nck(text, cursor, page.Left(), page, advance);
+                AddTextAt(text, cursor, page.Left(), page, advance);
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void jyYy2q5nck(string text, PageLocation cursor, float x, PageLayout page, bool advance)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void AddTextAt(string text, PageLocation cursor, float x, PageLayout page, bool advance)
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
-                if (cursor.LocY + lh > sp) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + lh > sp) { NextPage(page, cursor); }
 
                 Runs.Add(new TextItem(text, x, cursor.LocY, cursor.Page));
                 if (advance) { cursor.LocY += lh; }
@@ -100,7 +100,7 @@ namespace nDocument
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
-                if (cursor.LocY + lh > sp) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + lh > sp) { NextPage(page, cursor); }
 
                 if (word.OffsetY == 0)
                 {
@@ -114,14 +114,14 @@ namespace nDocument
                 if (advance) { cursor.LocY += lh; }
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void fURyX6n6jk(PageLayout page, PageLocation cursor) { cursor.Page++; cursor.LocY = page.Top(); }
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void NextPage(PageLayout page, PageLocation cursor) { cursor.Page++; cursor.LocY = page.Top(); }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private PointF wFLyUS5GJ6(Vec2f point, Vec3f transform)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private PointF ToPagePoint(Vec2f point, Vec3f transform)
             {
                 return new PointF(transform.X + point.X * transform.Z, transform.Y - point.Y * transform.Z);
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void K44yg3XAvk(DocObject obj, PageLocation cursor, PageLayout page, Graphics graphics, bool framed, out PointF min, out PointF max)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void LayoutDrawing(DocObject obj, PageLocation cursor, PageLayout page, Graphics graphics, bool framed, out PointF min, out PointF max)
             {
                 DocObject.DrawBase drawing = (DocObject.DrawBase)obj.o;
                 Vec2f[] bounds = drawing.Bounds(graphics);
@@ -134,7 +134,7 @@ namespace nDocument
                 scaled[0] *= scale; scaled[1] *= scale;
                 float height = scaled[1].Y - scaled[0].Y;
                 float width = scaled[1].X - scaled[0].X;
-                if (cursor.LocY + height > page.Bottom()) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + height > page.Bottom()) { NextPage(page, cursor); }
 
                 float margin = framed ? 2 : 0;
                 if (drawing.BorderType == DocObject.DrawBase.BorderTypes.Single) { margin += 4; }
@@ -167,8 +167,8 @@ namespace nDocument
 
                 x -= scaled[0].X; y += scaled[0].Y;
                 Vec3f	transform = new Vec3f(x, y, scale);
-                min = wFLyUS5GJ6(bounds[0], transform);
-                max = wFLyUS5GJ6(bounds[1], transform);
+                min = ToPagePoint(bounds[0], transform);
+                max = ToPagePoint(bounds[1], transform);
                 if (drawing.BorderType == DocObject.DrawBase.BorderTypes.Single || drawing.BorderType == DocObject.DrawBase.BorderTypes.Double)
                 {
                     min.X -= 2; min.Y += 2;
@@ -197,7 +197,7 @@ namespace nDocument
                         case DocObject.DrawBase.DrawObject.Types.Line:
                             {
                                 DocObject.DrawBase.Line line = (DocObject.DrawBase.Line)entity;
-                                Runs.Add(new LineItem(wFLyUS5GJ6(line.p1, transform), wFLyUS5GJ6(line.p2, transform), entity.GetPen(), cursor.Page));
+                                Runs.Add(new LineItem(ToPagePoint(line.p1, transform), ToPagePoint(line.p2, transform), entity.GetPen(), cursor.Page));
                             } break;
                         case DocObject.DrawBase.DrawObject.Types.PolyLine:
                             {
@@ -207,20 +207,20 @@ namespace nDocument
                                 List<Vec2f> points = polyLine.p;
                                 PointF[] pts = new PointF[points.Count];
                                 polyItem.Points = pts;
-                                for (int k = points.Count - 1; k >= 0; k--) { pts[k] = wFLyUS5GJ6(points[k], transform); }
+                                for (int k = points.Count - 1; k >= 0; k--) { pts[k] = ToPagePoint(points[k], transform); }
                                 polyItem.Fill = polyLine.GetBrush();
                             } break;
                         case DocObject.DrawBase.DrawObject.Types.Circle:
                             {
                                 DocObject.DrawBase.Circle circle = (DocObject.DrawBase.Circle)entity;
-                                CircleItem circleItem = new CircleItem(wFLyUS5GJ6(circle.cent, transform), circle.rad * scale, entity.GetPen(), cursor.Page);
+                                CircleItem circleItem = new CircleItem(ToPagePoint(circle.cent, transform), circle.rad * scale, entity.GetPen(), cursor.Page);
                                 Runs.Add(circleItem);
                                 circleItem.Fill = circle.GetBrush();
                             } break;
                         case DocObject.DrawBase.DrawObject.Types.Text:
                             {
                                 DocObject.DrawBase.Text textEntity = (DocObject.DrawBase.Text)entity;
-                                Runs.Add(new TextDrawItem(wFLyUS5GJ6(textEntity.loc, transform), textEntity.txt, textEntity.Font(scale), new SolidBrush(textEntity.GetColor()), textEntity.RotInRad, cursor.Page));
+                                Runs.Add(new TextDrawItem(ToPagePoint(textEntity.loc, transform), textEntity.txt, textEntity.Font(scale), new SolidBrush(textEntity.GetColor()), textEntity.RotInRad, cursor.Page));
                             } break;
                         default:
                             throw new Exception();
@@ -230,11 +230,11 @@ namespace nDocument
                 cursor.LocY += height;
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void HDTym7FxHJ(Bitmap image, float x, PageLocation cursor, PageLayout page, bool framed, float maxWidth)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void LayoutImage(Bitmap image, float x, PageLocation cursor, PageLayout page, bool framed, float maxWidth)
             {
                 float scale = ImageItem.GetScale(page.Width(), maxWidth, image);
                 float height = image.Height * scale;
-                if (cursor.LocY + height > page.Bottom()) { fURyX6n6jk(page, cursor); }
+                if (cursor.LocY + height > page.Bottom()) { NextPage(page, cursor); }
                 if (framed)
                 {
                     cursor.LocY += 2;
@@ -246,7 +246,7 @@ namespace nDocument
                 cursor.LocY += height;
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void jW4ynF2tJh(string text, SizeF size, float left, float right, PageLocation cursor, PageLayout page, Graphics graphics)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void AddMarkedText(string text, SizeF size, float left, float right, PageLocation cursor, PageLayout page, Graphics graphics)
             {
                 if (text == null) { return; }
                 if (text.StartsWith("~b")) { Runs.Add(new TextboxItem(text.Substring(2, text.Length - 2), TextboxItem.BoxKind.baslik, left, cursor.LocY, cursor.Page)); }
@@ -274,7 +274,7 @@ namespace nDocument
                         {
                             float x = words[k].PositionX + left;
                             if (words[k].IsPlain())
-                            { jyYy2q5nck(words[k].Text, cursor, x, page, false); }
+                            { AddTextAt(words[k].Text, cursor, x, page, false); }
                             else
                             { RQuy0gfpak(words[k], cursor, x, page, false); }
                         }
@@ -295,7 +295,7 @@ namespace nDocument
             //Yardımcı fonksiyonlar
             #region Yardımcı fonksiyonlar
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] public static RectangleF jWqyLaeF3L(Graphics graphics, string text, Font font)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] public static RectangleF MeasureTextBounds(Graphics graphics, string text, Font font)
             {
                 StringFormat format = new StringFormat();
                 RectangleF layout = new RectangleF(0, 0, 1000, 1000);

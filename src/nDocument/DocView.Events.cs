@@ -41,7 +41,7 @@ namespace nDocument
                 }
             }
 
-            bool overLink = h3HGbqxCAx(location);
+            bool overLink = IsOverLink(location);
 
             foreach (DocBlock.LinkItem area in linkAreas)
                 if (area.Anchor.X < location.X && area.Anchor.Y < location.Y && area.Anchor.X + area.Extent.X > location.X && area.Anchor.Y + area.Extent.Y > location.Y)
@@ -51,12 +51,12 @@ namespace nDocument
                 }
 
             if (overLink)
-                LSMG5GpAnA(3);
+                ChangeCursor(3);
             else
                 if ((ModifierKeys & Keys.Control) != Keys.None)
-                LSMG5GpAnA(5);
+                ChangeCursor(5);
             else
-                LSMG5GpAnA(0);
+                ChangeCursor(0);
 
             if (ModifierKeys == Keys.None && e.Button == MouseButtons.Left)
             {
@@ -196,7 +196,7 @@ namespace nDocument
                         {
                             hasSelection = true;
 
-                            CohGuwmflr();
+                            Redraw();
 
                             foreach (WordBox word in selectedWords)
                             {
@@ -220,7 +220,7 @@ namespace nDocument
             if (DesignMode || Environment.TickCount - lastPopupTick < 500)
                 return;
 
-            LSMG5GpAnA(1);
+            ChangeCursor(1);
 
             if (selectedWords.Count <= 0)
                 return;
@@ -278,7 +278,7 @@ namespace nDocument
             }
 
             Genel.VB6.Clipboard_SetText(text);
-            CohGuwmflr();
+            Redraw();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -298,7 +298,7 @@ namespace nDocument
             if (pageTop < Height)
                 pageOffsetY -= pageTop - Height;
 
-            CohGuwmflr();
+            Redraw();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,7 +364,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            LSMG5GpAnA(4);
+            ChangeCursor(4);
 
             UpdateHover(sender, e);
         }
@@ -484,7 +484,7 @@ namespace nDocument
 
             activeLayout = screenLayout;
 
-            CohGuwmflr();
+            Redraw();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -530,7 +530,7 @@ namespace nDocument
 
             ShowStatus(DocViewText.c("Yazdırma(", "Printing(") + (printPageIndex + 1) + "/" + activeLayout.PageCount + ")", printPageIndex);
 
-            D1XGEQmiu9(this, e.Graphics, 0, 0, printPageIndex);
+            DrawPage(this, e.Graphics, 0, 0, printPageIndex);
 
             switch (printOrder.mod)
             {
@@ -585,7 +585,7 @@ namespace nDocument
 
             screenLayout.Scale = zoom;
 
-            CohGuwmflr();
+            Redraw();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -658,7 +658,7 @@ namespace nDocument
                     fontSettings.FontSize = SelectFonts.ConfirmedYuksek;
 
                     if (document != null)
-                        n1pGxgRG2D();
+                        Relayout();
                 }
 
                 return;
@@ -678,7 +678,7 @@ namespace nDocument
 
                 viewSettings = DocViewSettings.Ayarlar.Yukle(false);
 
-                CohGuwmflr();
+                Redraw();
 
                 return;
             }
@@ -744,7 +744,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            LSMG5GpAnA(4);
+            ChangeCursor(4);
 
             UpdateHover(sender, e);
         }
@@ -755,7 +755,7 @@ namespace nDocument
             if (DesignMode)
                 return;
 
-            LSMG5GpAnA(4);
+            ChangeCursor(4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -83,7 +83,7 @@ namespace nDocument {
 
 			[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal DocBlock (DocObject document, Graphics graphics, PageLayout settings, PageLocation options) {
-				aTyyebFHim (settings, graphics, document, options);
+				LayoutObject (settings, graphics, document, options);
 			}
 		}
 

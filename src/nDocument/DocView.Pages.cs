@@ -11,9 +11,9 @@ namespace nDocument
 {
   public partial class DocView : UserControl
   {
-	#region DocView.cs(private static void D1XGEQmiu9)
+	#region DocView.cs(private static void DrawPage)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private static void D1XGEQmiu9(DocView view, Graphics gr, float x, float y, int startPageIndex)
+	private static void DrawPage(DocView view, Graphics gr, float x, float y, int startPageIndex)
 	{
 	  gr.InterpolationMode = InterpolationMode.High;
 	  gr.PixelOffsetMode = PixelOffsetMode.HighQuality;
@@ -66,7 +66,7 @@ namespace nDocument
 		  {
 			if (!doc.ForPrinting)
 			{
-			  item.VVTyBeKHp9(view.activeLayout, view.viewSettings, gr, startPageIndex, x, y, view.pageWords);
+			  item.PaintPage(view.activeLayout, view.viewSettings, gr, startPageIndex, x, y, view.pageWords);
 			  foreach (var element in item.Runs)
 			  {
 				if (element.Type == DocBlock.DocItem.ItemType.Link)
@@ -80,7 +80,7 @@ namespace nDocument
 			}
 			else
 			{
-			  item.VVTyBeKHp9(view.activeLayout, view.viewSettings, gr, startPageIndex, x, y, null);
+			  item.PaintPage(view.activeLayout, view.viewSettings, gr, startPageIndex, x, y, null);
 			}
 		  }
 		}
@@ -261,9 +261,9 @@ namespace nDocument
 	private float GppGBamVUA(int pageIndex) { return (pageIndex - currentPage) * GetPageDisplayHeight() + pageTopOffset + pageOffsetY; }
 	#endregion
 
-	#region DocView.cs(private void CohGuwmflr)
+	#region DocView.cs(private void Redraw)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void CohGuwmflr()
+	private void Redraw()
 	{
 	  if (skipRedraw)
 	  {
@@ -308,7 +308,7 @@ namespace nDocument
 			break;
 		  }
 		  visiblePages.Add(page);
-		  D1XGEQmiu9(this, viewGraphics, pageLeft, y, page);
+		  DrawPage(this, viewGraphics, pageLeft, y, page);
 		  if (y < 0)
 		  {
 			float pageTop = y + activeLayout.MarginLeftTop.Y;
@@ -381,9 +381,9 @@ namespace nDocument
 	}
 	#endregion
 
-	#region DocView.cs(private bool h3HGbqxCAx)
+	#region DocView.cs(private bool IsOverLink)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private bool h3HGbqxCAx(Point point)
+	private bool IsOverLink(Point point)
 	{
 	  foreach (Point loc in screenLayout.Points)
 	  {
@@ -396,9 +396,9 @@ namespace nDocument
 	}
 	#endregion
 
-	#region DocView.cs(private void RqIGhn6q3s)
+	#region DocView.cs(private void DocView_MouseDown)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void RqIGhn6q3s(object sender, MouseEventArgs e)
+	private void DocView_MouseDown(object sender, MouseEventArgs e)
 	{
 	  resetOnMouseDown = false;
 	  if (screenLayout.PageCount <= 0 || this.DesignMode)
@@ -410,13 +410,13 @@ namespace nDocument
 	  viewGraphics.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, ps);
 	  var ps0 = ps[0];
 	  bool pageNoChanged = false;
-	  if (h3HGbqxCAx(ps0))
+	  if (IsOverLink(ps0))
 	  {
 		var input = Genel.DialogBox.InputBox(DocViewText.c("Ilk sayfa no giriniz", "Enter first page no"), "", firstPageNo.ToString()).Trim();
 		if (Genel.MyM.SayiMi(input, true))
 		{
 		  firstPageNo = Genel.MyM.SayiYapI(input);
-		  n1pGxgRG2D();
+		  Relayout();
 		  pageNoChanged = true;
 		}
 	  }
@@ -462,13 +462,13 @@ namespace nDocument
 			  {
 				openSections.Add(command);
 			  }
-			  n1pGxgRG2D();
+			  Relayout();
 			}
 			break;
 		  }
 		}
 	  }
-	  LSMG5GpAnA(2);
+	  ChangeCursor(2);
 	  dragStartX = ps0.X;
 	  dragStartY = ps0.Y;
 	  dragStartScroll = pageScrollBar.Value;
@@ -477,9 +477,9 @@ namespace nDocument
 	}
 	#endregion
 
-	#region DocView.cs(private void LSMG5GpAnA)
+	#region DocView.cs(private void ChangeCursor)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void LSMG5GpAnA(byte mode)
+	private void ChangeCursor(byte mode)
 	{
 	  if (this.DesignMode)
 	  {
@@ -503,9 +503,9 @@ namespace nDocument
 	}
 	#endregion
 
-	#region DocView.cs(private void n1pGxgRG2D)
+	#region DocView.cs(private void Relayout)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void n1pGxgRG2D()
+	private void Relayout()
 	{
 	  {
 		int savedPage = currentPage;

@@ -35,7 +35,7 @@ namespace nDocument
                 foreach (DocObject d in doc.Data)
                 {
                     if (d.ot == ObjType.GizliAlan && d.o.ToString() != "")
-                        hiddenSections.Add(DocBlock.UT1yu9OkR9(d.o.ToString()));
+                        hiddenSections.Add(DocBlock.HiddenSectionKey(d.o.ToString()));
                 }
                 LayoutDocument(viewGraphics);
             }
@@ -45,7 +45,7 @@ namespace nDocument
             PageScrollBar_Scroll(null, null);
             suspendZoomUpdate = false;
 
-            CohGuwmflr();
+            Redraw();
             {
                 Timer refresh = new Timer();
                 refresh.Tick += RefreshSlideBar;

@@ -264,7 +264,7 @@ namespace nDocument
                 x += AssmSize.Width;
             }
             [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
-            internal void VVTyBeKHp9(PageLayout setting, DocViewSettings.Ayarlar viewSettings, System.Drawing.Graphics graphics, int index, float offsetX, float offsetY, List<WordBox> VisibleWords)
+            internal void PaintPage(PageLayout setting, DocViewSettings.Ayarlar viewSettings, System.Drawing.Graphics graphics, int index, float offsetX, float offsetY, List<WordBox> VisibleWords)
             {
             foreach (DocItem item in Runs)
             {
@@ -425,7 +425,7 @@ namespace nDocument
             }
             }
             [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
-            internal static string UT1yu9OkR9(string text)
+            internal static string HiddenSectionKey(string text)
             {
             return "≤≥" + "ωΩ" + text;
             }

@@ -168,7 +168,7 @@ namespace nDocument
                 }
             } else {
                 if (((int)run.GetStyle() & (int)TextRun.RunStyle.SpaceBefore) >0) { x += spaceWidth; }
-                run.Width = jWqyLaeF3L(graphics, run.Text, run.GetFont(settings)).Right+1f;
+                run.Width = MeasureTextBounds(graphics, run.Text, run.GetFont(settings)).Right+1f;
                 float end = x + run.Width;
                 if (end > lineWidth) { x = 0; end = run.Width; if (line.Count > 0) { line = new List<TextRun>(); lines.Add(line); } run.SetSpaceBefore(false); }
                 run.PositionX = x;

@@ -190,7 +190,7 @@ namespace nDocument
             pageListView.Left = pageListButton.Left - pageListView.Width - 3;
             statusPanel.Left = Math.Max(0, (pageListView.Left - statusPanel.Width) / 2);
             CreateBuffer();
-            CohGuwmflr();
+            Redraw();
         }
         #endregion
 
