@@ -29,9 +29,9 @@ namespace Genel
             Double Alan;
             Vec2 Agirlik = MyM.PoliAgMer(Tt_Plan, out Alan, true);
             Plane DuzlemDenk = new Plane(UcKose[0], UcKose[1], UcKose[2]);
-            Vec3 DzlmOlMscK;
-            DuzlemDenk.Intersection(new Ray(new Vec3(Agirlik.X,Agirlik.Y,0),new Vec3(Agirlik.X, Agirlik.Y, 1)), out DzlmOlMscK);
-            Hacim= DzlmOlMscK.Z * Alan;
+            Vec3 DuzlemNoktasi;
+            DuzlemDenk.Intersection(new Ray(new Vec3(Agirlik.X,Agirlik.Y,0),new Vec3(Agirlik.X, Agirlik.Y, 1)), out DuzlemNoktasi);
+            Hacim= DuzlemNoktasi.Z * Alan;
             return true;
         }
     }

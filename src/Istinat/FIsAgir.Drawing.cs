@@ -270,7 +270,7 @@ namespace Istinat
                         return;
                     }
                     this.drawing.Entities.SelectedDelete();
-                    xiUKqQswFH(true);
+                    CancelCommand(true);
                     break;
                 case "butZmWin":
                     toolMode = ToolMode.ZoomWindow1;
@@ -292,7 +292,7 @@ namespace Istinat
                     float xx2 = this.CadEdit.g.VisibleClipBounds.Width;
                     float yy2 = this.CadEdit.g.VisibleClipBounds.Height;
 
-                    DnGKV5SCEN(p[0].X, p[0].Y, xx, yy, p2[0].X, p2[0].Y, xx2, yy2);
+                    ZoomAnimation(p[0].X, p[0].Y, xx, yy, p2[0].X, p2[0].Y, xx2, yy2);
 
                     break;
                 default:
@@ -411,7 +411,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 
         private void LabCetvelResize(object sender, EventArgs e)
         {
-            pWKKN58X7c();
+            UpdateRuler();
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] 

@@ -109,7 +109,7 @@ namespace Istinat
                 default:throw new ArgumentException();
             }
             labCetvel.Visible = selectedDrawing == WallGen.SekilTuru.Pressure ? true : false;
-            if(labCetvel.Visible == true) pWKKN58X7c();
+            if(labCetvel.Visible == true) UpdateRuler();
             drawOut.Refresh();
         }
         
@@ -118,7 +118,7 @@ namespace Istinat
         /// Duvar yuksekligi olcek etiketini guncelle
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void pWKKN58X7c()
+        void UpdateRuler()
         {
             if(points == null) return;
             if(points.Length < 5) return;
@@ -137,7 +137,7 @@ namespace Istinat
         /// Seçim ve komut durumunu sıfırla
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void xiUKqQswFH(bool deselectAll)
+        void CancelCommand(bool deselectAll)
         {
             if(deselectAll == true) 
             {
@@ -168,7 +168,7 @@ namespace Istinat
         /// Dikdörtgen Pencere Hesaplamasarı
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DnGKV5SCEN(float StrtWX,float StrtWY,float StrtWW,float StrtWH,float EndWX,float EndWY,float EndWW,float EndWH)
+        void ZoomAnimation(float StrtWX,float StrtWY,float StrtWW,float StrtWH,float EndWX,float EndWY,float EndWW,float EndWH)
         {
             if(StrtWX == EndWX && StrtWY == EndWY && StrtWW == EndWW && StrtWH == EndWH) return;
             int CntFrm = 200;
@@ -323,7 +323,7 @@ namespace Istinat
                 } 
                 else if(tabControl.SelectedTab == tabPage4) 
                 {
-                    xiUKqQswFH(true);
+                    CancelCommand(true);
                 } 
                 else if(tabControl.SelectedTab == tabPage1) 
                 {
@@ -344,10 +344,10 @@ namespace Istinat
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void DrawOut_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
-                agKKw7AGvK(e.Button == MouseButtons.Left,e.X,e.Y);
+                DrawOutClick(e.Button == MouseButtons.Left,e.X,e.Y);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private void agKKw7AGvK(bool isLeftButton,float x,float y)
+            private void DrawOutClick(bool isLeftButton,float x,float y)
             {
                 if(selectedDrawing == WallGen.SekilTuru.SlipCircle) 
                 {
@@ -382,7 +382,7 @@ namespace Istinat
             {
                 if(e.Button == MouseButtons.Left) 
                 {
-                    agKKw7AGvK(true,e.X,e.Y);
+                    DrawOutClick(true,e.X,e.Y);
                 }
                 System.Drawing.PointF[] curG = new System.Drawing.PointF[]{new System.Drawing.PointF(e.X,e.Y)};
                 drawOut.g.DonusturNoktalar(System.Drawing.Drawing2D.CoordinateSpace.World,System.Drawing.Drawing2D.CoordinateSpace.Page,curG);
@@ -400,7 +400,7 @@ namespace Istinat
                     case Keys.W:RunCommand("butZmWin");return;
                     case Keys.M:RunCommand("butCadMove");return;
                     case Keys.Delete:case Keys.D:RunCommand("butCadDel");return;
-                    case Keys.Escape:xiUKqQswFH(true);return;
+                    case Keys.Escape:CancelCommand(true);return;
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -461,8 +461,8 @@ namespace Istinat
                                     values[1] = corners[1].Y;
                                     values[3] = corners[0].Y;
                                 }
-                                xiUKqQswFH(false);
-                                DnGKV5SCEN(corners[2].X,corners[2].Y,CadEdit.g.VisibleClipBounds.Width,CadEdit.g.VisibleClipBounds.Height,values[0],values[1],(values[2] - values[0]),(values[3] - values[1]));
+                                CancelCommand(false);
+                                ZoomAnimation(corners[2].X,corners[2].Y,CadEdit.g.VisibleClipBounds.Width,CadEdit.g.VisibleClipBounds.Height,values[0],values[1],(values[2] - values[0]),(values[3] - values[1]));
                                 break;
                             case ToolMode.Move:
                                 if(radCadEdit.Checked == false) return;
@@ -475,7 +475,7 @@ namespace Istinat
                                         break;
                                     case 2:
                                         drawing.Entities.SelectedMove(pointA.X - values[0],pointA.Y - values[1]);
-                                        xiUKqQswFH(true);
+                                        CancelCommand(true);
                                         break;
                                     default:
                                         throw new InvalidOperationException();
@@ -486,14 +486,14 @@ namespace Istinat
                                 {
                                     drawing.ToGraphics(CadEdit.g);
                                 }
-                                xiUKqQswFH(false);
+                                CancelCommand(false);
                                 break;
                             default:
                                 throw new InvalidOperationException();
                         }
                         break;
                     case MouseButtons.Right:
-                        xiUKqQswFH(true);
+                        CancelCommand(true);
                         break;
                     default:break;
                 }

@@ -349,12 +349,12 @@ namespace Istinat
             else if (sender.Equals(butLoad))
             {
                 secilenTip = WallGen.SekilTuru.Pressure;
-                LKxAzBCi2t(e != null);
+                DrawResults(e != null);
             }
             else if (sender.Equals(butFEModel))
             {
                 secilenTip = WallGen.SekilTuru.Fem;
-                LKxAzBCi2t(e != null);
+                DrawResults(e != null);
             }
             else if (sender.Equals(butDims))
             {
@@ -363,24 +363,24 @@ namespace Istinat
             else if (sender.Equals(butOvrtrn))
             {
                 secilenTip = WallGen.SekilTuru.SlipCircle;
-                LKxAzBCi2t(e != null);
+                DrawResults(e != null);
             }
             else if (sender.Equals(butDesign))
             {
                 secilenTip = WallGen.SekilTuru.Reinforcement;
-                LKxAzBCi2t(e != null);
+                DrawResults(e != null);
             }
             else if (sender.Equals(butMom))
             {
                 secilenTip = WallGen.SekilTuru.Geometry;
-                LKxAzBCi2t(e != null);
+                DrawResults(e != null);
             }
             else if (sender.Equals(butDrw) || sender.Equals(butGenDrw))
             {
                 if (duvar.RaporluAnalizYapildi)
                 {
                     tabControl.SelectedIndex = 3;
-                    nycAbtNjUY();
+                    GenerateDrawing();
                 }
                 else
                 {
@@ -471,13 +471,13 @@ namespace Istinat
             panOutCiz.Visible = !showPanel;
         }
 
-        void nycAbtNjUY()
+        void GenerateDrawing()
         {
             duvar.DrenajCiz(cizimTabani, MyM.SayiYap(txtDrain));
-            H7hAhbc8kn();
+            ZoomToDrawing();
         }
 
-        void H7hAhbc8kn()
+        void ZoomToDrawing()
         {
             if (cizimTabani.Entities.Count > 0)
             {
@@ -487,7 +487,7 @@ namespace Istinat
             }
         }
 
-        void XFiA5vVNpv(object sender, EventArgs e)
+        void altEtiketler_MouseMove(object sender, EventArgs e)
         {
             surekliCiz = true;
             int nm;
@@ -501,7 +501,7 @@ namespace Istinat
             MPyA8YL5a8(nm);
         }
 
-        void QR7Ax7QQSP(object sender, EventArgs e)
+        void altEtiketler_MouseLeave(object sender, EventArgs e)
         {
             surekliCiz = false;
             gizlemeZamanlayici.Interval = 500;
@@ -630,12 +630,12 @@ namespace Istinat
             labKesGer.Text = duvar.KesitAdi(kesitNo) + ", " + Dil.Areaneeded + Math.Round(duvar.Sonuclar.bars[index].Section.RequiredArea * 10000, 1);
             labKesGer.Top = GridDemir.Top + GridDemir.Height;
             labKesGer.Left = GridDemir.Left + (GridDemir.Width - labKesGer.Width) / 2;
-            hmnAZR8pvQ(index);
+            ShowBarWarnings(index);
         }
 
-        void hmnAZR8pvQ(int index)
+        void ShowBarWarnings(int index)
         {
-            WallResults.SectionDesign.DesignError kritikKesitKontrol = duvar.UOnYILRvJw(index);
+            WallResults.SectionDesign.DesignError kritikKesitKontrol = duvar.CheckSectionReinf(index);
             if (kritikKesitKontrol == WallResults.SectionDesign.DesignError.No &&
                 duvar.Sonuclar.bars[index].Section.Notes == 0)
             {
@@ -656,9 +656,9 @@ namespace Istinat
             listOut.Visible = true;
         }
 
-        void DXCAf3vKsp()
+        void DrawWall()
         {
-            LKxAzBCi2t(false);
+            DrawResults(false);
         }
     }
 }

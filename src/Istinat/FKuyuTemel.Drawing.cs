@@ -198,7 +198,7 @@ namespace Istinat {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CadEdit_NeedReDraw(object sender, EventArgs e) {
-            H7hAhbc8kn();
+            ZoomToDrawing();
         }
 
         //************************************************************************************
@@ -321,12 +321,12 @@ namespace Istinat {
                     cizimTabani.ArkaFon = null;
                 }
                 cizimTabani.BlackOnly = (cizimTabani.ArkaFon == null) ? false : true;
-                H7hAhbc8kn();
+                ZoomToDrawing();
             }
             else {
                 if (sender.Equals(chkShowLnWdth)) {
                     cizimTabani.ShowLineWidth = chkShowLnWdth.Checked;
-                    H7hAhbc8kn();
+                    ZoomToDrawing();
                 }
                 else {
                     if (sender.Equals(chkGroupSelect)) {

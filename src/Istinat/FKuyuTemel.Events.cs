@@ -11,7 +11,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
     )]
-        void LKxAzBCi2t(bool skipIfUnchanged)
+        void DrawResults(bool skipIfUnchanged)
         {
             if (tabControl.SelectedTab != tabPage2)
                 return;
@@ -86,7 +86,7 @@ namespace Istinat
                 default:
                     throw new ArgumentException();
             }
-            HBJo60ny4C();
+            UpdateOverlayVisibility();
             if (groupBarNum1.Visible)
             {
                 PointF[] points = new PointF[] { vektorler[9].ToPointF, vektorler[10].ToPointF };
@@ -103,7 +103,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
     )]
-        void HBJo60ny4C()
+        void UpdateOverlayVisibility()
         {         
             byte[] flags = new byte[10];
             if (duvar.Sonuclar.solved)
@@ -160,7 +160,7 @@ namespace Istinat
         {
             String text = "ø" + duvar.Sonuclar.bars[index].Section.Diameter + " / " +
                   duvar.Sonuclar.bars[index].Section.Spacing() * 100f;
-            WallResults.SectionDesign.DesignError result = duvar.UOnYILRvJw(index);
+            WallResults.SectionDesign.DesignError result = duvar.CheckSectionReinf(index);
             altEtiketler[index].Text = text;
             if (result == default(WallResults.SectionDesign.DesignError))
                 this.altEtiketler[index].BackColor = Color.GreenYellow;
@@ -177,7 +177,7 @@ namespace Istinat
             this.labXY.Text = " ";
             cizimTabani.Entities.GroupSelect = chkGroupSelect.Checked;
             if (tabControl.SelectedTab == tabPage2)
-                DXCAf3vKsp();
+                DrawWall();
             else if (tabControl.SelectedTab == tabPage4)
                 x7Uo3q9Axs(true);
             else if (tabControl.SelectedTab == tabPage1)
@@ -188,7 +188,7 @@ namespace Istinat
     )]
         private void drawOut_NeedReDraw(object sender, EventArgs e)
         {
-            LKxAzBCi2t(false);
+            DrawResults(false);
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -352,7 +352,7 @@ namespace Istinat
             else
                 throw new ArgumentException();            
             duvar.KesitHesap((Genel.Arayuz.List2<ResInfo>)null, flag);
-            LKxAzBCi2t(false);                            
+            DrawResults(false);                            
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -374,7 +374,7 @@ namespace Istinat
             duvar.Sonuclar.bars[index].Section.SetByUser(column, ratio, 0f);
             XBgoayy4XH(index);
             MPyA8YL5a8(index);
-            this.DXCAf3vKsp();
+            this.DrawWall();
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining

@@ -86,8 +86,8 @@ namespace Istinat {
                 altEtiketler[i].AutoSize = true;
                 altEtiketler[i].Cursor = Cursors.Hand;
                 panOutCiz.Controls.Add(altEtiketler[i]);
-                altEtiketler[i].MouseLeave += QR7Ax7QQSP;
-                altEtiketler[i].MouseMove += XFiA5vVNpv;
+                altEtiketler[i].MouseLeave += altEtiketler_MouseLeave;
+                altEtiketler[i].MouseMove += altEtiketler_MouseMove;
                 altEtiketler[i].BringToFront();
             }
             if (!butMom.Visible) {

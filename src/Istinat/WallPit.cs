@@ -365,7 +365,7 @@ namespace Istinat
             return true;
         }
 
-        internal Istinat.WallResults.SectionDesign.DesignError UOnYILRvJw(int donusum)
+        internal Istinat.WallResults.SectionDesign.DesignError CheckSectionReinf(int donusum)
         {
             return this.Sonuclar.bars[donusum].Section.Check(SolvingOpt, 0f); 
         }
