@@ -542,7 +542,7 @@ namespace Genel
                     {
                         case "Deg":
                             lstBrmCev.Items.Add(percentage + " Deg"); //Deg
-                            lstBrmCev.Items.Add(percentage * 0.0174532925199432957 + " Rad"); //Rad
+                            lstBrmCev.Items.Add(percentage * Vec2.Dgr2Rad + " Rad"); //Rad
                             break;
                         case "Rad":
                             lstBrmCev.Items.Add(percentage * 57.2957795130823208 + " Deg"); //Deg
@@ -1522,7 +1522,7 @@ namespace Genel
                             {
                                 if (double.IsNaN(Sayi))
                                 {
-                                    Sayi = 0.0174532925199432957;
+                                    Sayi = Vec2.Dgr2Rad;
                                 }
                                 else
                                 {
@@ -1530,7 +1530,7 @@ namespace Genel
                                     De.Add(new Terim(TerimTuru.carp));
                                     Sayi = double.NaN; Eks = 1;
                                     Virg = 0;
-                                    Sayi = 0.0174532925199432957;
+                                    Sayi = Vec2.Dgr2Rad;
                                 }
                                 continue;
                             }
@@ -1769,7 +1769,7 @@ namespace Genel
                             }
                             else
                             {
-                                Denk[i] = new Terim(Math.Sin((Denk[i + 1].Deger) * 0.0174532925199432957));
+                                Denk[i] = new Terim(Math.Sin((Denk[i + 1].Deger) * Vec2.Dgr2Rad));
                             }
                             Denk.RemoveAt(i + 1);
                         }
@@ -1781,7 +1781,7 @@ namespace Genel
                             }
                             else
                             {
-                                Denk[i] = new Terim(Math.Cos((Denk[i + 1].Deger) * 0.0174532925199432957));
+                                Denk[i] = new Terim(Math.Cos((Denk[i + 1].Deger) * Vec2.Dgr2Rad));
                             }
                             Denk.RemoveAt(i + 1);
                         }
@@ -1793,7 +1793,7 @@ namespace Genel
                             }
                             else
                             {
-                                Denk[i] = new Terim(Math.Tan((Denk[i + 1].Deger) * 0.0174532925199432957));
+                                Denk[i] = new Terim(Math.Tan((Denk[i + 1].Deger) * Vec2.Dgr2Rad));
                             }
                             Denk.RemoveAt(i + 1);
                         }

@@ -94,8 +94,8 @@ namespace Genel
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static Matrix4 CreateRotation(double angle, double x, double y, double z)
 		{
-			double cos = Math.Cos(angle * 0.017453292519943295);
-			double sin = Math.Sin(angle * 0.017453292519943295);
+			double cos = Math.Cos(angle * Vec2.Dgr2Rad);
+			double sin = Math.Sin(angle * Vec2.Dgr2Rad);
 
 			Vec3 V = new Vec3(x, y, z);
 			V.Normalise();

@@ -42,7 +42,7 @@ namespace Istinat
                 r.Add(new ResInfo(ResInfo.InfoTip.Bilgi, Dil.Allcalculationsarefor1metersofsection));
             }
 
-            const double g = 9.80665;
+            const double g = Bir.g981;
             double concreteWeight = betonYog * g;
             double moistWeight = DenMoist * g;
             double wetWeight = DenWet * g;

@@ -1751,13 +1751,13 @@ namespace Istinat
             if (SuSeviye > SagUst.Y)
             {
                 MyM.PoliAgMer(ref MerX, ref MerY, ref Agr, new PointF[] { SolUst, SolAlt, SagAlt, SagUst });
-                Agr *= (DenWet - DenWater) * 9.80665e0;
+                Agr *= (DenWet - DenWater) * Bir.g981;
                 Batik = true;
             }
             else if ((SuSeviye <= SolAlt.Y) && (SuSeviye <= SagAlt.Y))
             {
                 MyM.PoliAgMer(ref MerX, ref MerY, ref Agr, new PointF[] { SolUst, SolAlt, SagAlt, SagUst });
-                Agr *= DenMoist * 9.80665e0;
+                Agr *= DenMoist * Bir.g981;
                 Batik = false;
             }
             else
@@ -1837,8 +1837,8 @@ namespace Istinat
                         SagAlt.X, SagAlt.Y });
                 }
 
-                BatAgr *= (DenWet - DenWater) * 9.80665e0;
-                KuruAgr *= (DenMoist * 9.80665);
+                BatAgr *= (DenWet - DenWater) * Bir.g981;
+                KuruAgr *= (DenMoist * Bir.g981);
                 Agr = BatAgr + KuruAgr;
                 MerX = (BatX * BatAgr + KuruX * KuruAgr) / Agr;
                 MerY = (BatY * BatAgr + KuruY * KuruAgr) / Agr;

@@ -78,7 +78,7 @@ namespace Istinat
             angle = Math.PI / 2 - dir.AciBul();
             var passiveCoef = ZeminKatsayiBul(angle);
 
-            double concreteWeight = betonYog * 9.80665;
+            double concreteWeight = betonYog * Genel.Bir.g981;
             if (DVar())
             {
                 Genel.MyM.KesisimLL(v[9], v[2], v[8], v[8] + Genel.Vec2.VecY, ref cut, true);
@@ -182,7 +182,7 @@ namespace Istinat
             Sonuclar.data.ExtQh = new WallLoad(mid.Y, PExtHor[1]);
             Sonuclar.data.ExtEh = new WallLoad(mid.Y, PExtHor[2]);
 
-            double soilWeight = DenMoist * 9.80665;
+            double soilWeight = DenMoist * Genel.Bir.g981;
             Sonuclar.data.Z3MoiA = new WallLoad(v[5].X, v[4].X, 0d, (v[4].Y - v[11].Y) * soilWeight);
             if (v[10].X != v[12].X)
             {

@@ -48,7 +48,7 @@ namespace Istinat
             {
                 r.Add(new ResInfo(ResInfo.InfoTip.Bilgi, Dil.Allcalculationsarefor1metersofsection));
             }
-            double concreteWeight = base.betonYog * 9.80665;
+            double concreteWeight = base.betonYog * Genel.Bir.g981;
             Sonuclar.data.P1D = new WallLoad(pts[10].X, pts[9].X, (pts[3].Y - pts[10].Y) * concreteWeight);
             Sonuclar.data.P2D = new WallLoad(pts[8].X, pts[7].X, (pts[3].Y - pts[7].Y) * concreteWeight);
             Sonuclar.data.P3D = new WallLoad(pts[6].X, pts[5].X, (pts[3].Y - pts[5].Y) * concreteWeight);
@@ -134,7 +134,7 @@ namespace Istinat
                     writer.SatirEkle(Dil.Newpassiveloadmultipliers + Genel.Bir.Round4(passiveTotal) + " / " + Genel.Bir.Round4(passiveStatic) + " / " + Genel.Bir.Round4(passiveDynamic));
                 }
             }
-            double moistWeight = base.DenMoist * 9.80665;
+            double moistWeight = base.DenMoist * Genel.Bir.g981;
             double activeTop = pts[10].Y - this.binaDer;
             double cohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(coef.KaKuru);
             double passiveCohesionDepth = 2d * base.cohesion / moistWeight / Math.Sqrt(passiveStatic);
@@ -163,7 +163,7 @@ namespace Istinat
                 r.Add(new ResInfo("PpsMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.PpsMoiYuk1.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
                 r.Add(new ResInfo("QasMoi = " + Genel.Bir.Round4(UnitFormat.FromSI(Sonuclar.data.QasMoiYuk.V2, (UnitPrecision)2, (UnitPrecision)1, -1))));
             }
-            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, this.temGen, this.temYuk, base.betonYog * 9.80665);
+            SoilFemModel fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, 0d, 0d, this.temGen, this.temYuk, base.betonYog * Genel.Bir.g981);
             bool assumeSliding = this.kaymaIleHesap;
             if (!assumeSliding && this.Ao != 0d)
             {
@@ -201,7 +201,7 @@ namespace Istinat
                     double elasticBottom = equalPressureLevel - elasticHeight;
                     double activeAtBottom = Sonuclar.data.PasMoiYuk1.V2 * (Sonuclar.data.PasMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PasMoiYuk1.X1 - Sonuclar.data.PasMoiYuk1.X2);
                     double passiveAtBottom = Sonuclar.data.PpsMoiYuk1.V2 * (Sonuclar.data.PpsMoiYuk1.X1 - elasticBottom) / (Sonuclar.data.PpsMoiYuk1.X1 - Sonuclar.data.PpsMoiYuk1.X2);
-                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.temGen, this.temYuk, base.betonYog * 9.80665);
+                    fem = new SoilFemModel(base.EBeton, base.Ko, pts[1].Y, elasticBottom, equalPressureLevel, this.temGen, this.temYuk, base.betonYog * Genel.Bir.g981);
                     fem.Kesitler.Add(new SoilFemModel.DuvarKesiti(pts[3].Y - pts[2].Y, pts[2].X - pts[1].X));
                     if (pts[6].X != pts[5].X)
                     {

@@ -395,7 +395,7 @@ namespace nDrawing
 				case 50:
 					if (objType == DrwngObjTypes.Arc)
 					{
-						drawing.Arcs.Last.AngStInRad = double.Parse(values[i], formatProvider) * 0.017453292519943295;
+						drawing.Arcs.Last.AngStInRad = double.Parse(values[i], formatProvider) * Vec2.Dgr2Rad;
 					}
 					else if (objType == DrwngObjTypes.Insert)
 					{
@@ -409,14 +409,14 @@ namespace nDrawing
 						}
 						else
 						{
-							drawing.Texts.Last.RotationInRad = double.Parse(values[i], formatProvider) * 0.017453292519943295;
+							drawing.Texts.Last.RotationInRad = double.Parse(values[i], formatProvider) * Vec2.Dgr2Rad;
 						}
 					}
 					break;
 				case 51:
 					if (objType == DrwngObjTypes.Arc)
 					{
-						drawing.Arcs.Last.AngEndInRad = double.Parse(values[i], formatProvider) * 0.017453292519943295;
+						drawing.Arcs.Last.AngEndInRad = double.Parse(values[i], formatProvider) * Vec2.Dgr2Rad;
 					}
 					break;
 				case 62:

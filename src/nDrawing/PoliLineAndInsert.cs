@@ -443,7 +443,7 @@ namespace nDrawing
             Vec2 v3 = v[0];
             v2.X = v[1].X;
             v3.Y = v[1].Y;
-            double asd = RotInDer * 0.017453292519943295;
+            double asd = RotInDer * Vec2.Dgr2Rad;
             v[0].Rotate(asd);
             v[1].Rotate(asd);
             v2.Rotate(asd);
@@ -513,7 +513,7 @@ namespace nDrawing
                 return false;
             double[] m = AEC.Formats.DrawMatrix.Save();
             AEC.Formats.DrawMatrix.Translate(InsPnt.X, InsPnt.Y);
-            AEC.Formats.DrawMatrix.Rotate(RotInDer * 0.017453292519943295);
+            AEC.Formats.DrawMatrix.Rotate(RotInDer * Vec2.Dgr2Rad);
             AEC.Formats.DrawMatrix.Scale(scale.X, scale.Y);
             bool b = Block.Entities.Plot(g, false);
             AEC.Formats.DrawMatrix.Restore(m);

@@ -793,7 +793,7 @@ namespace Istinat.Optim.Services
                     switch (b)
                     {
                         case ForceEnum.Newton: ReturnValue = x * 9806.65; break;
-                        case ForceEnum.kiloNewton: ReturnValue = x * 9.80665; break;
+                        case ForceEnum.kiloNewton: ReturnValue = x * Genel.Bir.g981; break;
                         case ForceEnum.TonForce: ReturnValue = x; break;
                         case ForceEnum.KilogramForce: ReturnValue = x * 1000; break;
                         case ForceEnum.PoundForce: ReturnValue = x * 2204.623; break;
@@ -804,7 +804,7 @@ namespace Istinat.Optim.Services
                 case ForceEnum.KilogramForce:
                     switch (b)
                     {
-                        case ForceEnum.Newton: ReturnValue = x * 9.80665; break;
+                        case ForceEnum.Newton: ReturnValue = x * Genel.Bir.g981; break;
                         case ForceEnum.kiloNewton: ReturnValue = x * 0.00980665; break;
                         case ForceEnum.TonForce: ReturnValue = x * 0.001; break;
                         case ForceEnum.KilogramForce: ReturnValue = x; break;
@@ -1015,7 +1015,7 @@ namespace Istinat.Optim.Services
                                 }
                             case AngleEnum.radian:
                                 {
-                                    OneDegree = x * 0.017453292519943295;
+                                    OneDegree = x * Genel.Vec2.Dgr2Rad;
                                     break;
                                 }
                             default:
