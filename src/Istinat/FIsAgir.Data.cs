@@ -743,7 +743,7 @@ namespace Istinat
 					tabControl.SelectedIndex = 3;
 					drawing = new DrawingBase();
 					wall.DrenajCiz(drawing, MyM.SayiYap(txtDrain));
-					VbIK9nfmIy();
+					ZoomToDrawing();
 				}
 				else
 				{

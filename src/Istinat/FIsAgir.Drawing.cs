@@ -315,12 +315,12 @@ namespace Istinat
                 }
 
                 this.drawing.BlackOnly = !(this.drawing.ArkaFon == null);
-                VbIK9nfmIy();
+                ZoomToDrawing();
             }
             else if (sender.Equals(this.chkShowLnWdth))
             {
                 this.drawing.ShowLineWidth = chkShowLnWdth.Checked;
-                VbIK9nfmIy();
+                ZoomToDrawing();
             }
             else if (sender.Equals(this.chkGroupSelect))
             {

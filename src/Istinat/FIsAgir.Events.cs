@@ -154,7 +154,7 @@ namespace Istinat
         /// Tüm çizimi görünür alana sığdır
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void VbIK9nfmIy()
+        void ZoomToDrawing()
         {
             if(drawing.Entities.Count > 0) 
             {
@@ -267,7 +267,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void CadEdit_NeedReDraw(object sender, System.EventArgs e)
             {
-                VbIK9nfmIy();
+                ZoomToDrawing();
             }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -421,7 +421,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
     )]
-        private void xDloOlkw9s(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void CadEdit_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Single scale = cizimTabani.CizimOrani;
             if (e.Delta > 0)

@@ -110,7 +110,7 @@ namespace Istinat {
             OpenGLCont.GLProp.BackColAlt = FAyarlar.BisqueRenk();
             OpenGLCont.GLProp.BackColUst = FAyarlar.AcikMaviRenk();
             DilMetinleriniGuncelle();
-            CadEdit.MouseWheel += xDloOlkw9s;
+            CadEdit.MouseWheel += CadEdit_MouseWheel;
 
 
 

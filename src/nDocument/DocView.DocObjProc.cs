@@ -92,7 +92,7 @@ namespace nDocument
                                 {
                                     var xxx1 = konum.LocY - docViewParameters.LineHeight * cachedValues[u];
                                     foreach (var zzzC in zzzAzzz[u][nq])
-                                        Runs.Add(new MarkerItem(zzzC.X + docViewParameters.Left(), xxx1, zzzC.Y + docViewParameters.Left(), xxx1, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.Duz));
+                                        Runs.Add(new MarkerItem(zzzC.X + docViewParameters.Left(), xxx1, zzzC.Y + docViewParameters.Left(), xxx1, konum.Page, MarkerItem.Kind.Duz));
                                 }
                                 nq++;
                             }
@@ -109,7 +109,7 @@ namespace nDocument
                             {
                                 if (linkInfo.VisibleInPrint == 0)
                                 {
-                                    f5FyywtKiu(linkInfo, -1, grgrgrg, konum, 0, docViewParameters, true, LinkItem.khvRYwzkd2SIRssKdQ.C);
+                                    AddLink(linkInfo, -1, grgrgrg, konum, 0, docViewParameters, true, LinkItem.Kind.C);
                                     break;
                                 }
                                 else if (linkInfo.VisibleInPrint == 1)
@@ -134,7 +134,7 @@ namespace nDocument
                                 else
                                 {
                                     linkWidth = MeasureTextSize(linkText, docViewParameters.UnderlineFont, graphics).Width;
-                                    f5FyywtKiu(linkInfo, i, grgrgrg, konum, linkWidth, docViewParameters, i == vn, LinkItem.khvRYwzkd2SIRssKdQ.C);
+                                    AddLink(linkInfo, i, grgrgrg, konum, linkWidth, docViewParameters, i == vn, LinkItem.Kind.C);
                                 }
                                 grgrgrg += linkWidth + 10;
                             }
@@ -417,12 +417,12 @@ namespace nDocument
                                         if (cizgiModu != 0)
                                             if (j + 1 == baslikSayisi)
                                             {
-                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.EE));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.Kind.EE));
                                                 konum.LocY += MarkerItem.HoverRadius;
                                             }
                                             else
                                             {
-                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, baslikSayisi == kopyalaBaslik ? MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C : MarkerItem.sgLWC2dxBoN6LkRDyin.Duz));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, baslikSayisi == kopyalaBaslik ? MarkerItem.Kind.C0uC1C : MarkerItem.Kind.Duz));
                                             }
                                     }
                                 }
@@ -435,7 +435,7 @@ namespace nDocument
                                         if (linkInfos[i].ContainsKey(j))
                                         {
                                             var sizef = MeasureTextSize(linkInfos[i][j].LinkText[0], docViewParameters.UnderlineFont, graphics);
-                                            f5FyywtKiu(linkInfos[i][j], 0, tabloYukseklikX[j], konum, sizef.Width, docViewParameters, false, LinkItem.khvRYwzkd2SIRssKdQ.S);
+                                            AddLink(linkInfos[i][j], 0, tabloYukseklikX[j], konum, sizef.Width, docViewParameters, false, LinkItem.Kind.S);
                                         }
                                         else
                                         {
@@ -452,7 +452,7 @@ namespace nDocument
                                 if (cizgiModu > 0)
                                     if (i + 1 == baslikSayisi)
                                     {
-                                        Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.EE));
+                                        Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.Kind.EE));
                                         konum.LocY += MarkerItem.HoverRadius;
                                     }
                                     else
@@ -464,7 +464,7 @@ namespace nDocument
                                                 mod += kopyalaBaslik;
 
                                             if (mod < kopyalaBaslik - 1)
-                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C));
+                                                Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page, MarkerItem.Kind.C0uC1C));
                                             else
                                                 Runs.Add(new MarkerItem(tabloYukseklikX[0], konum.LocY, tabloYukseklikX[say], konum.LocY, konum.Page));
                                         }
@@ -635,8 +635,8 @@ namespace nDocument
 
                             var DS = MeasureTextSize(ds, docViewParameters.UnderlineFont, graphics);
 
-                            f5FyywtKiu(new DocObject.LinkInfo(docViewParameters.HeaderText, 0, new string[] { ds }, null), 0,
-                                docViewParameters.Left(), konum, DS.Width, docViewParameters, true, LinkItem.khvRYwzkd2SIRssKdQ.S);
+                            AddLink(new DocObject.LinkInfo(docViewParameters.HeaderText, 0, new string[] { ds }, null), 0,
+                                docViewParameters.Left(), konum, DS.Width, docViewParameters, true, LinkItem.Kind.S);
                             break;
                         }
                     case ObjType.HorizRul:

@@ -69,7 +69,7 @@ namespace nDocument
                 cursor.LocY += isHeading ? 1.5f * lh : lh;
             }
 
-            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void f5FyywtKiu(DocObject.LinkInfo link, int index, float x, PageLocation cursor, float width, PageLayout page, bool advance, LinkItem.khvRYwzkd2SIRssKdQ mode)
+            [MethodImplAttribute(MethodImplOptions.NoInlining)] private void AddLink(DocObject.LinkInfo link, int index, float x, PageLocation cursor, float width, PageLayout page, bool advance, LinkItem.Kind mode)
             {
                 float lh = page.LineHeight;
                 float sp = page.Bottom();
@@ -283,7 +283,7 @@ namespace nDocument
                             float y = cursor.LocY - page.LineHeight * cachedValues[row];
                             foreach (Vec2f segment in lines[row][0])
                             {
-                                Runs.Add(new MarkerItem(segment.X + page.Left(), y, segment.Y + page.Left(), y, cursor.Page, MarkerItem.sgLWC2dxBoN6LkRDyin.Duz));
+                                Runs.Add(new MarkerItem(segment.X + page.Left(), y, segment.Y + page.Left(), y, cursor.Page, MarkerItem.Kind.Duz));
                             }
                         }
                     }

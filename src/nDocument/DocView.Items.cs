@@ -79,9 +79,9 @@ namespace nDocument {
 				}
 				internal int LinkIndex;
 				internal System.Drawing.PointF Extent;
-				internal khvRYwzkd2SIRssKdQ LinkKind;
+				internal Kind LinkKind;
 				internal System.Drawing.PointF Anchor;
-				internal LinkItem(DocObject.LinkInfo a, int b, System.Drawing.PointF c, float d, float e, int f, khvRYwzkd2SIRssKdQ g) {
+				internal LinkItem(DocObject.LinkInfo a, int b, System.Drawing.PointF c, float d, float e, int f, Kind g) {
 					this.Link = a;
 					this.LinkIndex = b;
 					this.Location = new System.Drawing.PointF(d, e);
@@ -124,14 +124,14 @@ namespace nDocument {
 			internal partial class MarkerItem : DocItem {
 				internal static float HoverRadius = 2f;
 				internal System.Drawing.PointF Location2;
-				internal sgLWC2dxBoN6LkRDyin MarkerKind;
+				internal Kind MarkerKind;
 				internal MarkerItem(float a, float b, float c, float d, int e) {
 					this.Location = new System.Drawing.PointF(a, b);
 					this.Page = e;
 					this.Location2 = new System.Drawing.PointF(c, d);
 				}
 
-				internal MarkerItem(float a, float b, float c, float d, int e, sgLWC2dxBoN6LkRDyin f) {
+				internal MarkerItem(float a, float b, float c, float d, int e, Kind f) {
 					this.Location = new System.Drawing.PointF(a, b);
 					this.Page = e;
 					this.Location2 = new System.Drawing.PointF(c, d);

@@ -348,9 +348,9 @@ namespace nDocument
                     {
                     MarkerItem line = (MarkerItem)item;
                     PointF end = line.Location2;
-                    Pen pen = (line.MarkerKind & MarkerItem.sgLWC2dxBoN6LkRDyin.C0uC1C) == 0 ? Pens.Black : Pens.LightGray;
+                    Pen pen = (line.MarkerKind & MarkerItem.Kind.C0uC1C) == 0 ? Pens.Black : Pens.LightGray;
                     graphics.DrawLine(pen, item.Location.X + offsetX, item.Location.Y + offsetY, end.X + offsetX, end.Y + offsetY);
-                    if ((line.MarkerKind & MarkerItem.sgLWC2dxBoN6LkRDyin.EE) > 0)
+                    if ((line.MarkerKind & MarkerItem.Kind.EE) > 0)
                         {
                         graphics.DrawLine(pen, item.Location.X + offsetX, item.Location.Y + offsetY + MarkerItem.HoverRadius, end.X + offsetX, end.Y + offsetY + MarkerItem.HoverRadius);
                         }

@@ -271,12 +271,12 @@ namespace nDocument
             }
             internal partial class LinkItem
             {
-                internal enum khvRYwzkd2SIRssKdQ { C, S }
+                internal enum Kind { C, S }
             }
             internal partial class MarkerItem
             {
                 [Flags]
-                internal enum sgLWC2dxBoN6LkRDyin { Duz = 0, EE = 1, C0uC1C = 2 }
+                internal enum Kind { Duz = 0, EE = 1, C0uC1C = 2 }
             }
             internal partial class TextRun
             {
