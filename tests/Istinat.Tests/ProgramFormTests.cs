@@ -92,7 +92,7 @@ namespace Istinat.Tests
                 g.q = q;
                 Analyse(f, "ToolStripAnaliz_Click", "wall");
                 string sliding = Genel.Bir.Round4(g.Sonuclar.adequacy.SlidingFactor);
-                Assert.Contains(ReportTexts(f), x => x.Contains(sliding + " ,"));   // "... (βk) 2.2085 , ..."
+                Assert.Contains(ReportTexts(f), x => x.Contains("(βk)") && x.Contains(sliding + " "));   // "... (βk)2.2085 , ..." in either language
             }
             Assert.Equal(1, ((TabControl)Get(f, "tabControl")).SelectedIndex);
             f.Close();
