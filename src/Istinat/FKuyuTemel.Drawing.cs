@@ -163,7 +163,7 @@ namespace Istinat {
 
             if (e.Button == System.Windows.Forms.MouseButtons.Middle)
             {
-                yMvoQkFeHI();
+                PanToMouse();
             }
             else switch (yardimci) {
                     case ToolMode.Move:
@@ -174,7 +174,7 @@ namespace Istinat {
                     case ToolMode.Idle:
                     if (e.Button == System.Windows.Forms.MouseButtons.Left) {
                         if (radCadView.Checked) {
-                            yMvoQkFeHI();
+                            PanToMouse();
                         }
                     }
 
@@ -184,7 +184,7 @@ namespace Istinat {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void yMvoQkFeHI() {
+        void PanToMouse() {
             cizimTabani.SetVisibleArea(CadEdit.g, -noktaC.X, -noktaC.Y);
 
             PointF[] gPts4; CadEdit.g.DonusturNoktalar(CoordinateSpace.World, CoordinateSpace.Page, (gPts4 = new PointF[] { new PointF(sayacD, sayacE) }));

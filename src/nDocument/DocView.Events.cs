@@ -293,7 +293,7 @@ namespace nDocument
 
             pageOffsetY = -remainder * PaperHeight / 100f;
 
-            float pageTop = GppGBamVUA(screenLayout.PageCount + 1);
+            float pageTop = PageTop(screenLayout.PageCount + 1);
 
             if (pageTop < Height)
                 pageOffsetY -= pageTop - Height;

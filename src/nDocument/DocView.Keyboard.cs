@@ -19,14 +19,14 @@ namespace nDocument {
 			float left; float top; float bottom; float right;
 			if (start == 0 && length == run.TEXT.Length) {
 				left = pageLeft + run.Location.X;
-				top = GppGBamVUA (run.Page) + run.Location.Y;
+				top = PageTop (run.Page) + run.Location.Y;
 				bottom = top + screenLayout.TitleFont.Height;
 				right = left + (cache != null ? cache.Width : MeasureTextSize (run.TEXT, screenLayout.NormalFont, viewGraphics).Width);
 			}
 			else {
 				string prefix = run.TEXT.Substring (0, start);
 				left = pageLeft + run.Location.X + MeasureTextSize (prefix, screenLayout.NormalFont, viewGraphics).Width;
-				top = GppGBamVUA (run.Page) + run.Location.Y;
+				top = PageTop (run.Page) + run.Location.Y;
 				bottom = top + screenLayout.TitleFont.Height;
 				right = left + MeasureTextSize (run.TEXT.Substring (start, length), screenLayout.NormalFont, viewGraphics).Width;
 			}

@@ -256,9 +256,9 @@ namespace nDocument
 	}
 	#endregion
 
-	#region DocView.cs(private float GppGBamVUA)
+	#region DocView.cs(private float PageTop)
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private float GppGBamVUA(int pageIndex) { return (pageIndex - currentPage) * GetPageDisplayHeight() + pageTopOffset + pageOffsetY; }
+	private float PageTop(int pageIndex) { return (pageIndex - currentPage) * GetPageDisplayHeight() + pageTopOffset + pageOffsetY; }
 	#endregion
 
 	#region DocView.cs(private void Redraw)
@@ -300,7 +300,7 @@ namespace nDocument
 	  int pageCount = activeLayout.PageCount;
 	  for (int page = 0; page < pageCount; page++)
 	  {
-		float y = GppGBamVUA(page);
+		float y = PageTop(page);
 		if (y + PaperHeight >= 0)
 		{
 		  if (y > Height / activeLayout.Scale)
