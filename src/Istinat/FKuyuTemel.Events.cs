@@ -151,7 +151,7 @@ namespace Istinat
                 groupBarNum4.Visible = flags[3] == 1;
             this.labCetvel.Visible = secilenTip == WallGen.SekilTuru.Pressure;
             if (labCetvel.Visible)
-                P8EoAORqeZ();
+                UpdateRuler();
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -279,7 +279,7 @@ namespace Istinat
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
     )]
-        void P8EoAORqeZ()
+        void UpdateRuler()
         {
             if (vektorler == null)
                 return;
@@ -311,7 +311,7 @@ namespace Istinat
     )]
         void labCetvel_Resize(object sender, EventArgs e)
         {
-            P8EoAORqeZ();
+            UpdateRuler();
         }
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
