@@ -1821,26 +1821,12 @@ namespace Genel
                         }
                         else if (Denk[i].Tur == TerimTuru.sinh)
                         {
-                            if (AngInRad)
-                            {
-                                Denk[i] = new Terim(Math.Sinh(Denk[i + 1].Deger));
-                            }
-                            else
-                            {
-                                Denk[i] = new Terim(Math.Sinh(Denk[i + 1].Deger));
-                            }
+                            Denk[i] = new Terim(Math.Sinh(Denk[i + 1].Deger));
                             Denk.RemoveAt(i + 1);
                         }
                         else if (Denk[i].Tur == TerimTuru.cosh)
                         {
-                            if (AngInRad)
-                            {
-                                Denk[i] = new Terim(Math.Cosh(Denk[i + 1].Deger));
-                            }
-                            else
-                            {
-                                Denk[i] = new Terim(Math.Cosh(Denk[i + 1].Deger));
-                            }
+                            Denk[i] = new Terim(Math.Cosh(Denk[i + 1].Deger));
                             Denk.RemoveAt(i + 1);
                         }
                     }

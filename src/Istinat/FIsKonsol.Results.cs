@@ -5,6 +5,9 @@ namespace Istinat
 {
     public partial class FIsKonsol
     {
+        // bar labels the reinforcement view does not show
+        static readonly int[] hiddenIndices = new int[] { 6, 7, 8, 9, 10, 14, 15 };
+
         private void DrawResults(bool skipIfUnchanged)
         {
             if (tabControl.SelectedTab != tabPage2) { return; };
@@ -113,8 +116,6 @@ namespace Istinat
                         TepNokEtiketi[i].Visible = false;
                     };
 
-                    int[] hiddenIndices = new int[] { 6, 7, 8, 9, 10, 14, 15 };
-
                     for (int i = 0; i < DuvarVeri.Sonuclar.bars.Length; i++)
                     {
                         if (DuvarVeri.Sonuclar.bars[i].Section != null)
@@ -217,7 +218,7 @@ namespace Istinat
                 }
                 else
                 {
-                    TepNokEtiketi[i].Visible = (flags[0] == 1) && (Array.IndexOf(new int[] { 6, 7, 8, 9, 10, 14, 15 }, i) < 0);
+                    TepNokEtiketi[i].Visible = (flags[0] == 1) && (Array.IndexOf(hiddenIndices, i) < 0);
                 }
             };
 

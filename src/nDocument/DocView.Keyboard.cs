@@ -58,13 +58,11 @@ namespace nDocument {
 					}
 				}
 				image = new Bitmap (width, height);
-				Graphics imageGraphics = Graphics.FromImage (image);
 				for (int row = 0; row < height; row++) {
 					for (int col = 0; col < width; col++) {
 						image.SetPixel (col, row, colors[col, row]);
 					}
 				}
-				imageGraphics.Dispose ();
 				if (cache != null) {
 					cache.HighlightImage = image;
 				}

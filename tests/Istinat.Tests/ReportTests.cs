@@ -32,16 +32,23 @@ namespace Istinat.Tests
             return d;
         }
 
+        static DocView ShowViewer(out Form f)
+        {
+            f = new Form();
+            DocView v = new DocView();
+            v.Dock = DockStyle.Fill;
+            f.Controls.Add(v);
+            f.Show();
+            return v;
+        }
+
         static T Get<T>(object o, string f) { return (T)o.GetType().GetField(f, NP).GetValue(o); }
 
         [Fact]
         public void ReportLaysOutIntoPagesAndSearchFindsAWord()
         {
-            Form f = new Form();
-            DocView v = new DocView();
-            v.Dock = DockStyle.Fill;
-            f.Controls.Add(v);
-            f.Show();
+            Form f;
+            DocView v = ShowViewer(out f);
             DocBase d = Doc();
             v.RenderDocument(d);
             int pages = v.PageSa;
@@ -86,11 +93,8 @@ namespace Istinat.Tests
         [Fact]
         public void TableOfContentsAtTheEndGivesItsOwnPage()
         {
-            Form f = new Form();
-            DocView v = new DocView();
-            v.Dock = DockStyle.Fill;
-            f.Controls.Add(v);
-            f.Show();
+            Form f;
+            DocView v = ShowViewer(out f);
             DocBase d = Doc();
             d.Page.AutoAddIndexOnRender = 2;                  // contents appended after the last page
             v.RenderDocument(d);
