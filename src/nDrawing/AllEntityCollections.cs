@@ -76,6 +76,8 @@ namespace nDrawing
             {
                 Block b = d.Blocks.Add(MyM.RandomStr(15));
                 #region CarbonCopies
+                foreach (Point e in Points)
+                { Point p = new Point(b.MyBlockBase.AllEntCol); b.AddEntity(p); e.CarbonCopy(p); }
                 foreach (Line e in Lines)
                     e.CarbonCopy(b.AddLine(e.StrPnt, e.EndPnt));
                 foreach (PoliLine e in PoliLines)

@@ -35,7 +35,7 @@ namespace nDrawing
                 [System.Runtime.CompilerServices.MethodImpl(256)]
                 void Process(Entity e, ref Vec2 kayd)
                 {
-                    if (e.Layer.SkipLayer == Layer.SkipType.SaveAndGraph) return;
+                    if (e.Layer.SkipLayer == Layer.SkipType.SaveAndGraph) { Bnds = Genel.Tools2D.Bounds(); return; }
 
                     Bnds = new Vec2[]{new Vec2(double.MaxValue, double.MaxValue), new Vec2(double.MinValue, double.MinValue) };
                     #region Line

@@ -736,7 +736,7 @@ namespace nDrawing
             try
             {
                 file = new System.IO.FileStream(fileName, FileMode.Create, System.IO.FileAccess.Write);
-                FileStr = new System.IO.StreamWriter(file, Encoding.ASCII);
+                FileStr = new System.IO.StreamWriter(file, Encoding.GetEncoding(1254));
             }
             catch (Exception)
             {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Istinat.Tests
 {
-    // CAD drawing: DXF 2000 / R12 writers read back by the program's reader and by a plain group-code reader; CAD delete.
+    // CAD drawing: DXF 2000 / R12 writers read back by the program's reader and by a plain group-code reader; block merge, hidden layer; CAD delete.
     public class DrawingTests
     {
         static DrawingBase Sample()
@@ -16,7 +16,7 @@ namespace Istinat.Tests
             DrawingBase d = new DrawingBase();
             d.Lines.Add(0, 0, 10, 0);
             d.PoliLines.Add(false, 0, 1, 5, 1, 5, 6);
-            d.Circles.Add(20, 20, 2);
+            d.Circles.Add(20, 20, 2).Layer = d.Layers.Add("Donatı Çizgisi");
             d.Arcs.Add(10, 10, 3, 0, Math.PI / 2);
             d.Texts.Add(new Vec2(1, 2), "DUVAR").Just = Text.Justify.TopLeft;
             d.Dimensions.AddRotated(0, 0, 10, 0, 5, -2, 0);
@@ -74,12 +74,35 @@ namespace Istinat.Tests
             Assert.Equal(new[] { 0.0, 1, 5, 1, 5, 6 }, pl.Koord.SelectMany(x => new[] { x.X, x.Y }));
             Assert.Equal(1, r.Circles.Count);
             Assert.Equal(new[] { 20.0, 20, 2 }, new[] { r.Circles[0].CenPnt.X, r.Circles[0].CenPnt.Y, r.Circles[0].R });
+            Assert.Equal("Donatı Çizgisi", r.Circles[0].Layer.Name);     // the header's ANSI_1254 letters
             Assert.Equal(1, r.Arcs.Count);
             Assert.Equal(Math.PI / 2, r.Arcs[0].AngEndInRad - r.Arcs[0].AngStInRad, 6);
             Assert.Equal(3, r.Arcs[0].R);
             var tx = Enumerable.Range(0, r.Texts.Count).Select(i => r.Texts[i]).Single(t => t.text == "DUVAR");
             double top = tx.InsPnt.Y + (tx.Just == Text.Justify.TopLeft ? 0 : tx.DrawingHeight);  // R12 TEXT stands on its baseline
             Assert.Equal(new[] { 1.0, 2 }, new[] { tx.InsPnt.X, top });
+        }
+
+        [Fact]
+        public void MergedBlockKeepsPointsAndSkippedLayerHasEmptyBounds()
+        {
+            DrawingBase d = new DrawingBase();
+            AllEntityCollections a = new AllEntityCollections(d);
+            a.Points.Add(new Vec2(3, 4));
+            a.Lines.Add(0, 0, 1, 0);
+            a.AddToDrawing(d, new Vec2(0, 0), true);
+            Entities b = d.Inserts[0].Block.Entities;
+            Assert.Equal(2, b.Count);
+            Point p = (Point)Enumerable.Range(0, b.Count).Select(i => b[i]).Single(e => e is Point);
+            Assert.Equal(new[] { 3.0, 4 }, new[] { p.Pnt.X, p.Pnt.Y });
+
+            Line hidden = d.Lines.Add(0, 0, 1, 1);
+            hidden.Layer = d.Layers.Add("Gizli");
+            hidden.Layer.SkipLayer = Layer.SkipType.SaveAndGraph;
+            Vec2 k = new Vec2(0, 0);
+            Vec2[] all = Tools2D.Bounds();
+            Tools2D.BoundAdd(all, new DrawingBase.CadGraphics.EntGrps(hidden, ref k).Bnds);   // CadGraphics.AllBounds' step
+            Assert.Equal(double.MaxValue, all[0].X);
         }
 
         [Fact]
